@@ -1,0 +1,18 @@
+using TALNEVEX;
+using XUtliPoolLib;
+using TALNEVEX;
+using XMainClient.UI;
+using XMainClient.UI.UICommon;
+
+namespace XMainClient
+{
+	class Process_PtcG2C_NoticeDoingGuildInherit
+	{
+        /// <summary>
+        /// The notice is received but no client state changes.
+        /// </summary>
+        public static void Process(PtcG2C_NoticeDoingGuildInherit roPtc)
+        {
+        }
+	}
+}

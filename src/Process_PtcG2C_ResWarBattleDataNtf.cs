@@ -1,0 +1,15 @@
+using ProtoBuf;
+using TALNEVEX;
+using MessageID;
+
+namespace XMainClient
+{
+    class Process_PtcG2C_ResWarBattleDataNtf
+    {
+        public static void Process(PtcG2C_ResWarBattleDataNtf roPtc)
+        {
+            // Passes roPtc whole rather than its Data.
+            XDocuments.GetSpecificDocument<XGuildMineBattleDocument>(XGuildMineBattleDocument.uuID).SetBattleInfo(roPtc);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using ProtoBuf;
+using TALNEVEX;
+using XMainClient;
+using XMainClient.UI;
+using XMainClient.Network;
+using XUpdater;
+using MissionManager;
+using UiNavigation;
+using MusicManager;
+using MobaMissionManager;
+using XSDKLite;
+using XUtliPoolLib;
+using AssetBundles;
+namespace XMainClient
+{
+    class Process_RpcC2M_GiftIbReqGoods
+    {
+        /// <summary>
+        /// The reply and the timeout are both ignored, so this request has no visible result on the
+        /// client.
+        /// </summary>
+        public static void OnReply(GiftIbReqGoodsArg oArg, GiftIbReqGoodsRes oRes)
+        {
+        }
+        public static void OnTimeout(GiftIbReqGoodsArg oArg)
+        {
+        }
+    }
+}

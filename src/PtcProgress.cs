@@ -1,0 +1,5 @@
+using TALNEVEX;
+
+namespace XMainClient
+{
+}

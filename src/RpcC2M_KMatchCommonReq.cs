@@ -1,0 +1,44 @@
+using System.IO;
+using ProtoBuf;
+using TALNEVEX;
+using XMainClient;
+namespace XMainClient
+{
+    /// <summary>
+    /// Match request. oRes stays null until DeSerialize reads a reply.
+    /// </summary>
+    class RpcC2M_KMatchCommonReq : Rpc
+    {
+        public KMatchCommonArg oArg = new KMatchCommonArg();
+        public KMatchCommonRes oRes = null;
+
+        public override uint GetRpcType()
+        {
+            // This id pairs request and reply with the server, so it must match the server's
+            // value.
+            return 57822u;
+        }
+
+        public override void Serialize(MemoryStream stream)        
+        {            
+            global::ProtoBuf.Serializer.Serialize(stream, oArg);        
+        }
+        
+	    public override void DeSerialize(MemoryStream stream)
+        {            
+            oRes = global::ProtoBuf.Serializer.Deserialize<KMatchCommonRes>(stream);        
+        }
+        
+	    public override void Process()
+        {
+            base.Process();
+            Process_RpcC2M_KMatchCommonReq.OnReply(oArg, oRes);
+        }
+        
+        public override void OnTimeout(object args)
+        {
+            // Only oArg reaches the timeout handler.
+            Process_RpcC2M_KMatchCommonReq.OnTimeout(oArg);
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System.IO;
+using ProtoBuf;
+using TALNEVEX;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// Server side RPC
+	/// </summary>
+	internal class RpcC2M_ReqGuildInheritInfo : Rpc
+	{
+		/// <summary>
+		/// Request and reply for the guild inheritance list.
+		/// </summary>
+		public ReqGuildInheritInfoArg oArg = new ReqGuildInheritInfoArg();
+		/// <summary>
+		/// oRes stays null until a reply is deserialized.
+		/// </summary>
+		public ReqGuildInheritInfoRes oRes = null;
+
+		public RpcC2M_ReqGuildInheritInfo()
+		{
+			}
+
+		public override uint GetRpcType()
+		{
+			// Must match the server's RPC id.
+			return 7131u;
+		}
+
+		public override void Serialize(MemoryStream stream)
+		{
+		  		    ProtoBuf.Serializer.Serialize<ReqGuildInheritInfoArg>(stream, oArg);
+
+   		}
+
+		public override void DeSerialize(MemoryStream stream)
+		{
+		  		    oRes = ProtoBuf.Serializer.Deserialize<ReqGuildInheritInfoRes>(stream);
+
+  		}
+
+		public override void Process()
+		{
+	        // The base handling runs before the reply handler.
+	        base.Process();
+		      Process_RpcC2M_ReqGuildInheritInfo.OnReply(oArg, oRes); 
+   		}
+
+
+		/// <summary>
+		/// RPc: 超时
+		/// </summary>
+		/// <param name="args">传入的参数包</param>
+		public override void OnTimeout(object args)
+		{
+           	    // The timeout receives the stored request.
+           	    Process_RpcC2M_ReqGuildInheritInfo.OnTimeout(oArg);
+  		}
+	}
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using UnityEngine;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class assassin_show
+	{
+
+		public static bool Do(List<XActor> actors)
+		{
+			// Always returns true and does nothing to the actors.
+			return true;
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class assassin_slash_show
+	{
+		/// <summary>
+		/// Static, so the timer is set once until a null list resets it.
+		/// </summary>
+		private static bool _start = false;
+
+		private static uint token;
+
+		public static bool Do(List<XActor> actors)
+		{
+			// Acts only when the list holds exactly one actor per role slot.
+			if (actors != null && actors.Count == XGame.RoleCount)
+			{
+				if (actors[0].Dummy.BillBoard != null)
+				{
+					actors[0].Dummy.BillBoard.HideBillboard();
+				}
+				for (int i = 1; i < XGame.RoleCount; i++)
+				{
+					XSelectcharStage.ShowBillboard(actors[i].Dummy);
+				}
+				if (!assassin_slash_show._start)
+				{
+					assassin_slash_show.token = XSingleton<XTimerMgr>.singleton.SetTimer(0.2f, new XTimerMgr.ElapsedEventHandler(assassin_slash_show.ResetBound), actors);
+					assassin_slash_show._start = true;
+				}
+			}
+			// A null list clears the flag and kills the stored timer.
+			if (actors == null)
+			{
+				assassin_slash_show._start = false;
+				XSingleton<XTimerMgr>.singleton.KillTimer(assassin_slash_show.token);
+			}
+			return true;
+		}
+
+		private static void ResetBound(object o)
+		{
+		}
+	}
+}
