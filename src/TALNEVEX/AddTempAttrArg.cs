@@ -2,11 +2,13 @@ using Onemore.Protobuf;
 
 namespace TALNEVEX
 {
+    [ProtoBuf.ProtoContract]
     public sealed class AddTempAttrArg : IMessage
     {
         private uint __type;
         private bool __typeSpecified = false;
         private int _size;
+        [ProtoBuf.ProtoMember(1)]
         public uint type
         {
             get

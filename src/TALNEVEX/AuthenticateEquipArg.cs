@@ -6,12 +6,14 @@ namespace TALNEVEX
     //{
     //optional uint64 uid = 1;
     //}
+    [ProtoBuf.ProtoContract]
     public sealed class AuthenticateEquipArg : Onemore.Protobuf.IMessage
     {
 
         private System.UInt64 __uid;
 
         private bool __uidSpecified;
+        [ProtoBuf.ProtoMember(1)]
         public System.UInt64 uid
         {
             get

@@ -3,11 +3,13 @@ using Onemore.Protobuf;
 
 namespace TALNEVEX
 {
+    [ProtoBuf.ProtoContract]
     public sealed class AuthenticateEquipRes : Onemore.Protobuf.IMessage
     {
         
         private ErrorCode __errorcode;
         private bool __errorcodeSpecified;
+        [ProtoBuf.ProtoMember(1)]
         public ErrorCode errorcode
         {
             set

@@ -2,6 +2,7 @@ namespace TALNEVEX
 {
     #region Messages
 
+    [ProtoBuf.ProtoContract]
     public sealed class BlackListReport :
         global::Onemore.Protobuf.IMessage
     {

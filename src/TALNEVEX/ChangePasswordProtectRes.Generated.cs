@@ -1,9 +1,11 @@
 namespace TALNEVEX
 {
+    [ProtoBuf.ProtoContract]
     public sealed class ChangePasswordProtectRes : Onemore.Protobuf.IMessage {
         private TALNEVEX.ErrorCode __errorCode;
         private bool __errorCodeSpecified;
         private int _size;
+        [ProtoBuf.ProtoMember(1)]
         public TALNEVEX.ErrorCode errorCode {
             get { return __errorCode; }
             set {

@@ -1,11 +1,13 @@
 namespace TALNEVEX
 {
+	[ProtoBuf.ProtoContract]
 	public sealed partial class ChooseSpecialEffectsRes
 		: global::Onemore.Protobuf.IMessage
 	{
 
 	private ErrorCode __result;
 	private bool __resultSpecified;
+	[ProtoBuf.ProtoMember(1)]
 	public ErrorCode result
 	{
 		get { return __result; }

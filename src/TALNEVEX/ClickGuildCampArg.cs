@@ -1,5 +1,6 @@
 namespace TALNEVEX
 {
+	[ProtoBuf.ProtoContract]
 	public sealed class ClickGuildCampArg : Onemore.Protobuf.IMessage
 	{
 		private int _size = 0;

@@ -4,6 +4,7 @@ namespace TALNEVEX
   /// Boss state message. Each optional field keeps a Specified flag next to its value so a zero
   /// value that was set is still written, while an unset field is left off the wire.
   /// </summary>
+  [ProtoBuf.ProtoContract]
   public sealed class RandomBossInfo : global::Onemore.Protobuf.IMessage
   {
     uint __sceneid;
@@ -39,6 +40,7 @@ namespace TALNEVEX
     uint __guild_entercnt;
     bool __guild_entercntSpecified;
     
+    [ProtoBuf.ProtoMember(1)]
     public uint sceneid
     {
       get { return __sceneid; }
@@ -52,6 +54,7 @@ namespace TALNEVEX
       set { __sceneidSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(2)]
     public uint bossid
     {
       get { return __bossid; }
@@ -63,6 +66,7 @@ namespace TALNEVEX
       set { __bossidSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(3)]
     public float maxhp
     {
       get { return __maxhp; }
@@ -74,6 +78,7 @@ namespace TALNEVEX
       set { __maxhpSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(4)]
     public float currenthp
     {
       get { return __currenthp; }
@@ -85,6 +90,7 @@ namespace TALNEVEX
       set { __currenthpSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(5)]
     public uint appeartime
     {
       get { return __appeartime; }
@@ -96,6 +102,7 @@ namespace TALNEVEX
       set { __appeartimeSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(6)]
     public uint refreshtime
     {
       get { return __refreshtime; }
@@ -107,6 +114,7 @@ namespace TALNEVEX
       set { __refreshtimeSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(7)]
     public bool isdead
     {
       get { return __isdead; }
@@ -118,6 +126,7 @@ namespace TALNEVEX
       set { __isdeadSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(8)]
     public uint entercnt
     {
       get { return __entercnt; }
@@ -129,6 +138,7 @@ namespace TALNEVEX
       set { __entercntSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(9)]
     public bool canenter
     {
       get { return __canenter; }
@@ -140,6 +150,7 @@ namespace TALNEVEX
       set { __canenterSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(10)]
     public uint nextrefreshtime
     {
       get { return __nextrefreshtime; }
@@ -151,6 +162,7 @@ namespace TALNEVEX
       set { __nextrefreshtimeSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(11)]
     public uint guild_entercnt
     {
       get { return __guild_entercnt; }
@@ -387,6 +399,7 @@ namespace TALNEVEX
   /// <summary>
   /// Boss team message with a repeated list of member messages.
   /// </summary>
+  [ProtoBuf.ProtoContract]
   public sealed class RandombossTeamInfo : global::Onemore.Protobuf.IMessage
   {
     private readonly global::System.Collections.Generic.List<global::TALNEVEX.RandomBossTeamMemberInfo> __members = new global::System.Collections.Generic.List<global::TALNEVEX.RandomBossTeamMemberInfo>();
@@ -398,6 +411,7 @@ namespace TALNEVEX
     bool __leaderidSpecified;
     
     
+    [ProtoBuf.ProtoMember(1)]
     public ulong teamid
     {
       get { return __teamid; }
@@ -409,6 +423,7 @@ namespace TALNEVEX
       set { __teamidSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(2)]
     public ulong leaderid
     {
       get { return __leaderid; }
@@ -423,6 +438,7 @@ namespace TALNEVEX
     /// <summary>
     /// The list is created once and has no setter; callers fill or clear it in place.
     /// </summary>
+    [ProtoBuf.ProtoMember(3)]
     public global::System.Collections.Generic.List<global::TALNEVEX.RandomBossTeamMemberInfo> members
     {
       get { return __members; }
@@ -553,6 +569,7 @@ namespace TALNEVEX
   /// Team member message. The name and the nested pre message have no Specified flag; they count as
   /// present only while not null.
   /// </summary>
+  [ProtoBuf.ProtoContract]
   public sealed class RandomBossTeamMemberInfo : global::Onemore.Protobuf.IMessage
   {
     ulong __roleid;
@@ -571,6 +588,7 @@ namespace TALNEVEX
     
     global::TALNEVEX.PayConsume __pre = null;
     
+    [ProtoBuf.ProtoMember(1)]
     public ulong roleid
     {
       get { return __roleid; }
@@ -582,6 +600,7 @@ namespace TALNEVEX
       set { __roleidSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(2)]
     public string name
     {
       // The getter turns a missing name into an empty string, so nameSpecified, not the getter,
@@ -594,6 +613,7 @@ namespace TALNEVEX
       get { return __name != null; }
     }
     
+    [ProtoBuf.ProtoMember(3)]
     public uint pro
     {
       get { return __pro; }
@@ -605,6 +625,7 @@ namespace TALNEVEX
       set { __proSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(4)]
     public uint level
     {
       get { return __level; }
@@ -616,6 +637,7 @@ namespace TALNEVEX
       set { __levelSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(5)]
     public uint status
     {
       get { return __status; }
@@ -627,6 +649,7 @@ namespace TALNEVEX
       set { __statusSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(6)]
     public global::TALNEVEX.PayConsume pre
     {
       get { return __pre; }
@@ -783,6 +806,7 @@ namespace TALNEVEX
   /// <summary>
   /// Boss invite message; invitename uses null for absent, like the member name.
   /// </summary>
+  [ProtoBuf.ProtoContract]
   public sealed class RandombossInviteInfo : global::Onemore.Protobuf.IMessage
   {
     uint __sceneid;
@@ -802,6 +826,7 @@ namespace TALNEVEX
     bool __isleader;
     bool __isleaderSpecified;
     
+    [ProtoBuf.ProtoMember(1)]
     public uint sceneid
     {
       get { return __sceneid; }
@@ -813,6 +838,7 @@ namespace TALNEVEX
       set { __sceneidSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(2)]
     public ulong inviteid
     {
       get { return __inviteid; }
@@ -824,6 +850,7 @@ namespace TALNEVEX
       set { __inviteidSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(3)]
     public string invitename
     {
       // An unset invite name reads back as an empty string.
@@ -835,6 +862,7 @@ namespace TALNEVEX
       get { return __invitename != null; }
     }
     
+    [ProtoBuf.ProtoMember(4)]
     public uint time
     {
       get { return __time; }
@@ -846,6 +874,7 @@ namespace TALNEVEX
       set { __timeSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(5)]
     public uint cnt
     {
       get { return __cnt; }
@@ -857,6 +886,7 @@ namespace TALNEVEX
       set { __cntSpecified = value; }
     }
     
+    [ProtoBuf.ProtoMember(6)]
     public bool isleader
     {
       get { return __isleader; }

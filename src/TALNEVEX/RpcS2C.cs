@@ -2,6 +2,7 @@ using Onemore.Protobuf;
 
 namespace TALNEVEX
 {
+    [ProtoBuf.ProtoContract]
     public sealed class ActivatePreShowArg : IMessage
     {
         private uint __id;
@@ -9,6 +10,7 @@ namespace TALNEVEX
 
         private int _size = 0;
 
+        [ProtoBuf.ProtoMember(1)]
         public uint id
         {
             get { return __id; }
@@ -105,6 +107,7 @@ namespace TALNEVEX
         }
     }
 
+    [ProtoBuf.ProtoContract]
     public sealed class ActivatePreShowRes : IMessage
     {
         private ErrorCode __result;
@@ -112,6 +115,7 @@ namespace TALNEVEX
 
         private int _size = 0;
 
+        [ProtoBuf.ProtoMember(1)]
         public ErrorCode result
         {
             get { return __result; }
