@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using XUtliPoolLib;
 
@@ -9,6 +10,15 @@ namespace XMainClient
 
 		public void Init()
 		{
+			string server = Environment.GetEnvironmentVariable(XClientNetwork.ServerSetting);
+			if (string.IsNullOrEmpty(server))
+			{
+				XSingleton<XDebug>.singleton.AddWarningLog(XClientNetwork.ServerSetting, " is not set: the client stays offline");
+			}
+			else
+			{
+				XSingleton<XClientNetwork>.singleton.Connect(server);
+			}
 			this.Initialized = true;
 			XSingleton<XDebug>.singleton.AddGreenLog("XGame initialised");
 		}
@@ -16,6 +26,7 @@ namespace XMainClient
 		public void Update(float fDeltaT)
 		{
 			XSingleton<XTimerMgr>.singleton.Update(fDeltaT);
+			XSingleton<XClientNetwork>.singleton.Update(fDeltaT);
 		}
 	}
 }
