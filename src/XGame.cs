@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using XUtliPoolLib;
 
@@ -8,8 +9,22 @@ namespace XMainClient
 	{
 		public bool Initialized { get; private set; }
 
+		public XDocuments Doc { get; private set; }
+
 		public void Init()
 		{
+			// Each document loads its tables through its own Execute before the documents are created.
+			foreach (uint uuID in XSingleton<XComponentMgr>.singleton.DocumentIDs)
+			{
+				MethodInfo execute = XSingleton<XComponentMgr>.singleton.GetComponentType(uuID).GetMethod("Execute", BindingFlags.Static | BindingFlags.Public);
+				if (execute != null)
+				{
+					execute.Invoke(null, new object[] { null });
+				}
+			}
+			XSingleton<XAttributeMgr>.singleton.XPlayerData = new XAttributes();
+			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
+			this.Doc = new XDocuments();
 			string server = Environment.GetEnvironmentVariable(XClientNetwork.ServerSetting);
 			if (string.IsNullOrEmpty(server))
 			{
@@ -27,6 +42,23 @@ namespace XMainClient
 		{
 			XSingleton<XTimerMgr>.singleton.Update(fDeltaT);
 			XSingleton<XClientNetwork>.singleton.Update(fDeltaT);
+			this.Doc.PostUpdate(fDeltaT);
+		}
+
+		public void OnEnterScene(uint sceneID, TALNEVEX.SceneType sceneType)
+		{
+			XSingleton<XScene>.singleton.SetScene(sceneID, sceneType);
+			this.Doc.OnEnterSceneFinally();
+		}
+
+		public void OnLeaveScene()
+		{
+			this.Doc.OnLeaveScene();
+		}
+
+		public void OnReconnected(XReconnectedEventArgs arg)
+		{
+			this.Doc.OnReconnected(arg);
 		}
 	}
 }

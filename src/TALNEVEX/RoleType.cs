@@ -1,0 +1,6 @@
+namespace TALNEVEX
+{
+	public enum RoleType
+	{
+	}
+}

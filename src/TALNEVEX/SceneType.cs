@@ -1,0 +1,12 @@
+namespace TALNEVEX
+{
+	public enum SceneType
+	{
+		SCENE_HALL,
+		SCENE_GUILD_HALL,
+		SCENE_WORLDBOSS,
+		SCENE_RIFT,
+		SCENE_CASTLE_WAIT,
+		SCENE_CASTLE_FIGHT
+	}
+}

@@ -1,0 +1,10 @@
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XAttributeMgr : XSingleton<XAttributeMgr>
+	{
+		// The player's own attributes, filled at login.
+		public XAttributes XPlayerData = new XAttributes();
+	}
+}

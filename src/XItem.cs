@@ -1,0 +1,9 @@
+namespace XMainClient
+{
+	internal class XItem
+	{
+		public ulong uid;
+		public int itemID;
+		public int itemCount;
+	}
+}

@@ -1,0 +1,6 @@
+namespace XMainClient
+{
+	internal class XReconnectedEventArgs : XEventArgs
+	{
+	}
+}

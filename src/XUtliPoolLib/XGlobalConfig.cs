@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+
+namespace XUtliPoolLib
+{
+	/// <summary>
+	/// The game's config values by key, from Table/GlobalConfig.txt (a header line, then key, tab, value).
+	/// </summary>
+	public class XGlobalConfig : XSingleton<XGlobalConfig>
+	{
+		private readonly Dictionary<string, string> _values = XStringTable.ReadKeyValues("Table/GlobalConfig");
+
+		public string GetValue(string key)
+		{
+			string value;
+			return this._values.TryGetValue(key, out value) ? value : string.Empty;
+		}
+
+		public int GetInt(string key)
+		{
+			int value;
+			int.TryParse(this.GetValue(key), out value);
+			return value;
+		}
+
+		public List<int> GetIntList(string key)
+		{
+			return new List<int>((int[])XTableReader.ParseValue(typeof(int[]), this.GetValue(key)));
+		}
+
+		public SeqList<int> GetSequenceList(string key, bool isGlobal)
+		{
+			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
+		}
+	}
+}
