@@ -47,12 +47,46 @@ namespace UnityEngine
 			this.active = value;
 		}
 
+		public bool activeInHierarchy
+		{
+			get
+			{
+				return this.active && (this.transform.parent == null || this.transform.parent.gameObject.activeInHierarchy);
+			}
+		}
+
+		// Made by the resource loader for a prefab: a child or UI component it lacks is made empty
+		// when asked for, as the prefab would have held it.
+		internal bool fromPrefab;
+
 		public T AddComponent<T>() where T : Component, new()
 		{
-			T component = new T();
+			return (T)this.AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type type)
+		{
+			Component component = (Component)Activator.CreateInstance(type);
 			this.Attach(component);
 			component.Message("Awake");
 			return component;
+		}
+
+		public Component GetComponent(string type)
+		{
+			foreach (Component c in this.components)
+			{
+				if (c.GetType().Name == type)
+				{
+					return c;
+				}
+			}
+			if (!this.fromPrefab)
+			{
+				return null;
+			}
+			Type found = Component.FindType(type);
+			return found == null ? null : this.AddComponent(found);
 		}
 
 		public T GetComponent<T>() where T : class
@@ -90,6 +124,36 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return this.gameObject.transform; } }
 
+		public T GetComponent<T>() where T : class
+		{
+			return this.gameObject.GetComponent<T>();
+		}
+
+		public Component GetComponent(string type)
+		{
+			return this.gameObject.GetComponent(type);
+		}
+
+		public void SendMessage(string methodName)
+		{
+			this.gameObject.SendMessage(methodName);
+		}
+
+		internal static Type FindType(string name)
+		{
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				foreach (Type type in assembly.GetTypes())
+				{
+					if (type.Name == name && typeof(Component).IsAssignableFrom(type))
+					{
+						return type;
+					}
+				}
+			}
+			return null;
+		}
+
 		// The engine finds its messages by name, public or not.
 		internal void Message(string methodName)
 		{
@@ -103,6 +167,55 @@ namespace UnityEngine
 
 	public class Transform : Component
 	{
+		private readonly List<Transform> children = new List<Transform>();
+
+		public Transform parent { get; private set; }
+
+		public int childCount
+		{
+			get { return this.children.Count; }
+		}
+
+		public Transform GetChild(int index)
+		{
+			return this.children[index];
+		}
+
+		public void SetParent(Transform newParent)
+		{
+			if (this.parent != null)
+			{
+				this.parent.children.Remove(this);
+			}
+			this.parent = newParent;
+			if (newParent != null)
+			{
+				newParent.children.Add(this);
+			}
+		}
+
+		// A path of child names separated by '/'.
+		public Transform Find(string path)
+		{
+			Transform current = this;
+			foreach (string name in path.Split('/'))
+			{
+				Transform next = current.children.Find(t => t.gameObject.name == name);
+				if (next == null && this.gameObject.fromPrefab)
+				{
+					GameObject child = new GameObject(name);
+					child.fromPrefab = true;
+					child.transform.SetParent(current);
+					next = child.transform;
+				}
+				if (next == null)
+				{
+					return null;
+				}
+				current = next;
+			}
+			return current;
+		}
 	}
 
 	public class Behaviour : Component
@@ -134,7 +247,7 @@ namespace UnityEngine
 			Time.frameCount++;
 			foreach (GameObject go in GameObject.live.ToArray())
 			{
-				if (!go.activeSelf)
+				if (!go.activeInHierarchy)
 				{
 					continue;
 				}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace XMainClient.UI
+{
+	internal class DlgBehaviourBase : MonoBehaviour
+	{
+	}
+}

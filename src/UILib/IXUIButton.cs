@@ -1,0 +1,9 @@
+namespace UILib
+{
+	public delegate bool ButtonClickEventHandler(IXUIButton button);
+
+	public interface IXUIButton : IXUIObject
+	{
+		void RegisterClickEventHandler(ButtonClickEventHandler eventHandler);
+	}
+}

@@ -1,0 +1,9 @@
+namespace UILib
+{
+	public interface IXUILabel : IXUIObject
+	{
+		void SetText(string strText);
+
+		string GetText();
+	}
+}

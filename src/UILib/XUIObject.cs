@@ -1,0 +1,19 @@
+using UnityEngine;
+
+namespace UILib
+{
+	public class XUIObject : MonoBehaviour, IXUIObject
+	{
+		public ulong ID { get; set; }
+
+		public void SetVisible(bool bVisible)
+		{
+			base.gameObject.SetActive(bVisible);
+		}
+
+		public bool IsVisible()
+		{
+			return base.gameObject.activeInHierarchy;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace XUtliPoolLib
+{
+	public class EquipRandom : XTableReader<EquipRandom.RowData>
+	{
+		public class RowData
+		{
+		}
+	}
+}
