@@ -2,7 +2,6 @@ using UnityEngine;
 using ProtoBuf;
 using TALNEVEX;
 using XUtliPoolLib;
-using XMainClient.UI.UICommon;
 
 namespace XMainClient
 {

@@ -1,8 +1,6 @@
 using TALNEVEX;
 using XUtliPoolLib;
 using TALNEVEX;
-using XMainClient.UI;
-using XMainClient.UI.UICommon;
 
 namespace XMainClient
 {

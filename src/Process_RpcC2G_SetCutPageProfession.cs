@@ -1,7 +1,6 @@
 using UnityEngine;
 using XUtliPoolLib;
 using XMainClient;
-using XMainClient.UI;
 using TALNEVEX;
 
 namespace XMainClient

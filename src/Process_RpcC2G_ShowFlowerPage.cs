@@ -2,7 +2,6 @@ using ProtoBuf;
 using XUtliPoolLib;
 using TALNEVEX;
 using XMainClient;
-using XMainClient.UI;
 namespace XMainClient
 {
 	/// <summary>

@@ -4,7 +4,6 @@ using XMainClient;
 using UnityEngine;
 using ProtoBuf;
 using TALNEVEX;
-using XMainClient.UI;
 using XUtliPoolLib;
 namespace XMainClient
 {

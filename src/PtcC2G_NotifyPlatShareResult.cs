@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using ProtoBuf;
 using TALNEVEX;
-using XMainClient.UI;
 namespace XMainClient
 {
 	//protocol_no:8480

@@ -3,7 +3,6 @@ using System.IO;
 using ProtoBuf;
 using TALNEVEX;
 using XMainClient;
-using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient

@@ -1,6 +1,5 @@
 using System;
 using XUtliPoolLib;
-using UILib;
 using UnityEngine;
 using System.IO;
 using ProtoBuf;

@@ -2,10 +2,7 @@ using System;
 using System.IO;
 using ProtoBuf;
 using TALNEVEX;
-using MessageID;
 
-using UILib;
-using MiscProperty;
 using XUtliPoolLib;
 
 namespace XMainClient

@@ -1,5 +1,4 @@
 using XUtliPoolLib;
-using UILib;
 using UnityEngine;
 using System.IO;
 using ProtoBuf;

@@ -2,7 +2,6 @@ using System.IO;
 using ProtoBuf;
 using TALNEVEX;
 using XMainClient;
-using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient

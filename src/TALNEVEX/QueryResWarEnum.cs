@@ -1,0 +1,7 @@
+namespace TALNEVEX
+{
+	public enum QueryResWarEnum
+	{
+		RESWAR_FLOWAWARD,
+	}
+}
