@@ -64,6 +64,12 @@ namespace GameServer
 			this.replies.GetOrAdd(rpcType, t => new ConcurrentQueue<byte[]>()).Enqueue(data);
 		}
 
+		// Answers a request already received, whatever was queued.
+		public bool ReplyTo(ReceivedFrame request, byte[] data)
+		{
+			return this.Write(request.Type, KindReply, request.Seq, data);
+		}
+
 		public bool Push(uint ptcType, byte[] data)
 		{
 			return this.Write(ptcType, KindNotification, 0u, data);

@@ -1,5 +1,9 @@
+using System;
+using System.IO;
+using System.Threading;
 using UnityEngine;
 using XMainClient;
+using XMainClient.UI;
 using XUtliPoolLib;
 using Xunit;
 
@@ -14,6 +18,22 @@ namespace XMainClient.Tests
 
 		public static GameObject Start()
 		{
+			Environment.SetEnvironmentVariable(XClientNetwork.ServerSetting, null);
+			return GameStart.StartGameObject();
+		}
+
+		// Starts a game server stand-in on a free loopback port and the client connected to it.
+		public static GameServer.GameServer StartOnline()
+		{
+			GameServer.GameServer server = new GameServer.GameServer(0);
+			Environment.SetEnvironmentVariable(XClientNetwork.ServerSetting, "127.0.0.1:" + server.Port);
+			GameStart.StartGameObject();
+			Assert.True(server.WaitForClient(5000));
+			return server;
+		}
+
+		private static GameObject StartGameObject()
+		{
 			GameObject root = new GameObject("XGame");
 			root.AddComponent<XGameEntrance>();
 			return root;
@@ -25,6 +45,43 @@ namespace XMainClient.Tests
 			{
 				EngineLoop.Step(FrameTime);
 			}
+		}
+
+		// Runs frames, with real time between them for the network, until the condition holds.
+		public static bool FramesUntil(Func<bool> condition)
+		{
+			for (int i = 0; i < 200 && !condition(); i++)
+			{
+				Thread.Sleep(10);
+				EngineLoop.Step(0.01f);
+			}
+			return condition();
+		}
+
+		public static string TipText
+		{
+			get
+			{
+				XSystemTipView tip = DlgBase<XSystemTipView, XSystemTipBehaviour>.singleton;
+				return tip.IsVisible() ? tip.uiBehaviour.m_Text.GetText() : null;
+			}
+		}
+
+		public static void HideTip()
+		{
+			DlgBase<XSystemTipView, XSystemTipBehaviour>.singleton.SetVisible(false, true);
+		}
+
+		public static byte[] Bytes<T>(T message)
+		{
+			MemoryStream ms = new MemoryStream();
+			ProtoBuf.Serializer.Serialize(ms, message);
+			return ms.ToArray();
+		}
+
+		public static T Message<T>(byte[] data)
+		{
+			return ProtoBuf.Serializer.Deserialize<T>(new MemoryStream(data));
 		}
 	}
 }
