@@ -32,11 +32,18 @@ namespace XMainClient.Tests
 			return server;
 		}
 
+		private static GameObject _root;
+
+		// One client at a time: the one a test started before is stopped first.
 		private static GameObject StartGameObject()
 		{
-			GameObject root = new GameObject("XGame");
-			root.AddComponent<XGameEntrance>();
-			return root;
+			if (GameStart._root != null)
+			{
+				UnityEngine.Object.Destroy(GameStart._root);
+			}
+			GameStart._root = new GameObject("XGame");
+			GameStart._root.AddComponent<XGameEntrance>();
+			return GameStart._root;
 		}
 
 		public static void Frames(int count)

@@ -19,7 +19,6 @@ namespace XMainClient.Tests
 				GameObject root = GameStart.Start();
 				int before = Time.frameCount;
 				GameStart.Frames(30);
-				Object.Destroy(root);
 				Assert.True(XSingleton<XGame>.singleton.Initialized);
 				Assert.Equal(before + 30, Time.frameCount);
 			}
@@ -41,7 +40,6 @@ namespace XMainClient.Tests
 			GameStart.Frames(4);
 			Assert.Empty(fired);
 			GameStart.Frames(1);
-			Object.Destroy(root);
 			Assert.Equal(new object[] { "due" }, fired);
 		}
 	}
