@@ -1,7 +1,7 @@
 using UnityEngine;
 using XUtliPoolLib;
 
-namespace XMainClient.UI
+namespace XMainClient.UI.UICommon
 {
 	/// <summary>
 	/// A dialog: its prefab (fileName) is loaded the first time it shows, with its behaviour

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace XMainClient.UI
+namespace XMainClient.UI.UICommon
 {
 	internal class DlgBehaviourBase : MonoBehaviour
 	{

@@ -1,3 +1,4 @@
+using XMainClient.UI.UICommon;
 using UILib;
 
 namespace XMainClient.UI

@@ -1,3 +1,4 @@
+using XMainClient.UI.UICommon;
 using TALNEVEX;
 using UILib;
 using XUtliPoolLib;

@@ -1,3 +1,4 @@
+using XMainClient.UI.UICommon;
 namespace XMainClient.UI
 {
 	/// <summary>

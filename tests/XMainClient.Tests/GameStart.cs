@@ -1,3 +1,4 @@
+using XMainClient.UI.UICommon;
 using System;
 using System.IO;
 using System.Threading;
