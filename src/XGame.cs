@@ -43,6 +43,7 @@ namespace XMainClient
 			XSingleton<XTimerMgr>.singleton.Update(fDeltaT);
 			XSingleton<XClientNetwork>.singleton.Update(fDeltaT);
 			this.Doc.PostUpdate(fDeltaT);
+			XSingleton<XGameUI>.singleton.Update();
 		}
 
 		public void OnEnterScene(uint sceneID, TALNEVEX.SceneType sceneType)

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using XUtliPoolLib;
 
@@ -5,7 +6,8 @@ namespace XMainClient.UI.UICommon
 {
 	/// <summary>
 	/// A dialog: its prefab (fileName) is loaded the first time it shows, with its behaviour
-	/// added; Init and RegisterEvent run once, then OnShow at each show and OnHide at each hide.
+	/// added; Init and RegisterEvent run once, then OnShow at each show, OnUpdate each frame while
+	/// it is visible and OnHide at each hide.
 	/// </summary>
 	internal abstract class DlgBase<TDlgClass, TUIBehaviour> where TDlgClass : new() where TUIBehaviour : DlgBehaviourBase, new()
 	{
@@ -26,6 +28,70 @@ namespace XMainClient.UI.UICommon
 			get
 			{
 				return string.Empty;
+			}
+		}
+
+		public virtual bool autoload
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual bool fullscreenui
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual bool hideMainMenu
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual bool isMainUI
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual bool pushstack
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual int group
+		{
+			get
+			{
+				return 0;
+			}
+		}
+
+		public virtual int layer
+		{
+			get
+			{
+				return 0;
+			}
+		}
+
+		public virtual int sysid
+		{
+			get
+			{
+				return 0;
 			}
 		}
 
@@ -52,17 +118,29 @@ namespace XMainClient.UI.UICommon
 				this.Load();
 				this.uiBehaviour.gameObject.SetActive(true);
 				this._visible = true;
+				XSingleton<XGameUI>.singleton.AddUpdate(this.OnUpdate);
 				this.OnShow();
 			}
 			else if (this._visible)
 			{
 				this._visible = false;
+				XSingleton<XGameUI>.singleton.RemoveUpdate(this.OnUpdate);
 				this.uiBehaviour.gameObject.SetActive(false);
 				this.OnHide();
 			}
 		}
 
-		private void Load()
+		// The engine plays the dialog's open or close animation; here it shows or hides at once.
+		public void SetVisibleWithAnimation(bool isVisible, Action callback = null)
+		{
+			this.SetVisible(isVisible, true);
+			if (callback != null)
+			{
+				callback();
+			}
+		}
+
+		public void Load()
 		{
 			if (this.IsLoaded())
 			{
@@ -70,8 +148,26 @@ namespace XMainClient.UI.UICommon
 			}
 			GameObject go = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/" + this.fileName);
 			this.uiBehaviour = go.AddComponent<TUIBehaviour>();
+			this.OnLoad();
 			this.Init();
 			this.RegisterEvent();
+		}
+
+		public void UnLoad()
+		{
+			if (!this.IsLoaded())
+			{
+				return;
+			}
+			this.SetVisible(false, true);
+			this.UnRegisterEvent();
+			this.OnUnload();
+			UnityEngine.Object.Destroy(this.uiBehaviour.gameObject);
+			this.uiBehaviour = null;
+		}
+
+		protected virtual void OnLoad()
+		{
 		}
 
 		protected virtual void Init()
@@ -82,11 +178,27 @@ namespace XMainClient.UI.UICommon
 		{
 		}
 
+		protected virtual void UnRegisterEvent()
+		{
+		}
+
 		protected virtual void OnShow()
 		{
 		}
 
 		protected virtual void OnHide()
+		{
+		}
+
+		protected virtual void OnUnload()
+		{
+		}
+
+		public virtual void OnUpdate()
+		{
+		}
+
+		public virtual void StackRefresh()
 		{
 		}
 	}

@@ -1,0 +1,124 @@
+using UnityEngine;
+using XUtliPoolLib;
+
+namespace XMainClient.UI
+{
+	/// <summary>
+	/// A part of a dialog: its panel is its own prefab (FileName) under the parent it is created
+	/// in, or the parent itself when it has none.
+	/// </summary>
+	internal abstract class DlgHandlerBase
+	{
+		public GameObject PanelObject { get; private set; }
+
+		public Transform transform
+		{
+			get
+			{
+				return this.PanelObject.transform;
+			}
+		}
+
+		protected virtual string FileName
+		{
+			get
+			{
+				return string.Empty;
+			}
+		}
+
+		public static void EnsureCreate<T>(ref T handler, GameObject parent, object parentDlg, bool visible) where T : DlgHandlerBase, new()
+		{
+			DlgHandlerBase.EnsureCreate<T>(ref handler, parent.transform, visible, parentDlg);
+		}
+
+		public static void EnsureCreate<T>(ref T handler, Transform parent, bool visible, object parentDlg) where T : DlgHandlerBase, new()
+		{
+			if (handler == null)
+			{
+				handler = new T();
+				handler.Load(parent);
+			}
+			handler.SetVisible(visible);
+		}
+
+		public static void EnsureUnload<T>(ref T handler) where T : DlgHandlerBase
+		{
+			if (handler != null)
+			{
+				handler.OnUnload();
+				handler = null;
+			}
+		}
+
+		private void Load(Transform parent)
+		{
+			if (string.IsNullOrEmpty(this.FileName))
+			{
+				this.PanelObject = parent.gameObject;
+			}
+			else
+			{
+				this.PanelObject = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/" + this.FileName);
+				this.PanelObject.transform.SetParent(parent);
+			}
+			this.Init();
+			this.RegisterEvent();
+		}
+
+		public void SetVisible(bool bVisible)
+		{
+			this.PanelObject.SetActive(bVisible);
+			if (bVisible)
+			{
+				this.OnShow();
+			}
+			else
+			{
+				this.OnHide();
+			}
+		}
+
+		public bool IsVisible()
+		{
+			return this.PanelObject != null && this.PanelObject.activeInHierarchy;
+		}
+
+		protected virtual void Init()
+		{
+		}
+
+		public virtual void RegisterEvent()
+		{
+		}
+
+		public virtual void UnRegisterEvent()
+		{
+		}
+
+		protected virtual void OnShow()
+		{
+		}
+
+		protected virtual void OnHide()
+		{
+		}
+
+		public virtual void OnUnload()
+		{
+			this.UnRegisterEvent();
+		}
+
+		public virtual void OnUpdate()
+		{
+		}
+
+		public virtual void StackRefresh()
+		{
+		}
+
+		public virtual void RefreshData()
+		{
+		}
+	}
+}
