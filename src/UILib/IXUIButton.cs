@@ -1,9 +1,13 @@
 namespace UILib
 {
-	public delegate bool ButtonClickEventHandler(IXUIButton button);
-
 	public interface IXUIButton : IXUIObject
 	{
 		void RegisterClickEventHandler(ButtonClickEventHandler eventHandler);
+
+		void SetEnable(bool bEnable, bool flag = false);
+
+		void SetGrey(bool bGrey);
+
+		void SetAlpha(float alpha);
 	}
 }

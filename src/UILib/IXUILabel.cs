@@ -5,5 +5,7 @@ namespace UILib
 		void SetText(string strText);
 
 		string GetText();
+
+		void RegisterLabelClickEventHandler(LabelClickEventHandler eventHandler);
 	}
 }

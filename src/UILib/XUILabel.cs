@@ -4,6 +4,8 @@ namespace UILib
 	{
 		private string _text = string.Empty;
 
+		private LabelClickEventHandler _clickEventHandler;
+
 		public void SetText(string strText)
 		{
 			this._text = strText;
@@ -12,6 +14,20 @@ namespace UILib
 		public string GetText()
 		{
 			return this._text;
+		}
+
+		public void RegisterLabelClickEventHandler(LabelClickEventHandler eventHandler)
+		{
+			this._clickEventHandler = eventHandler;
+		}
+
+		// The engine's message for a press.
+		private void OnClick()
+		{
+			if (this._clickEventHandler != null)
+			{
+				this._clickEventHandler(this);
+			}
 		}
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace UILib
 {
-	public class XUIObject : MonoBehaviour, IXUIObject
+	public class XUIObject : MonoBehaviour, IXUIObject, IUIRect
 	{
 		public ulong ID { get; set; }
 

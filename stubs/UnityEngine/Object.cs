@@ -18,6 +18,24 @@ namespace UnityEngine
 				GameObject.live.Remove(go);
 			}
 		}
+
+		// A copy of a GameObject with its children and the types of their components (each new,
+		// Awake sent once the copy is whole); a copy of a prefab's object answers as the prefab.
+		public static Object Instantiate(Object original)
+		{
+			GameObject go = original as GameObject;
+			if (go == null)
+			{
+				throw new NotSupportedException("only GameObjects are copied");
+			}
+			List<Component> made = new List<Component>();
+			GameObject copy = go.Copy(go.name + "(Clone)", made);
+			foreach (Component c in made)
+			{
+				c.Message("Awake");
+			}
+			return copy;
+		}
 	}
 
 	public class GameObject : Object
@@ -110,10 +128,42 @@ namespace UnityEngine
 			}
 		}
 
+		public void SendMessage(string methodName, object value)
+		{
+			foreach (Component c in this.components.ToArray())
+			{
+				c.Message(methodName, value);
+			}
+		}
+
 		private void Attach(Component component)
 		{
 			component.gameObject = this;
 			this.components.Add(component);
+		}
+
+		internal GameObject Copy(string copyName, List<Component> made)
+		{
+			GameObject copy = new GameObject(copyName);
+			copy.active = this.active;
+			copy.fromPrefab = this.fromPrefab;
+			copy.transform.localPosition = this.transform.localPosition;
+			foreach (Component c in this.components)
+			{
+				if (c is Transform)
+				{
+					continue;
+				}
+				Component added = (Component)Activator.CreateInstance(c.GetType());
+				copy.Attach(added);
+				made.Add(added);
+			}
+			for (int i = 0; i < this.transform.childCount; i++)
+			{
+				GameObject child = this.transform.GetChild(i).gameObject;
+				child.Copy(child.name, made).transform.SetParent(copy.transform);
+			}
+			return copy;
 		}
 	}
 
@@ -137,6 +187,11 @@ namespace UnityEngine
 		public void SendMessage(string methodName)
 		{
 			this.gameObject.SendMessage(methodName);
+		}
+
+		public void SendMessage(string methodName, object value)
+		{
+			this.gameObject.SendMessage(methodName, value);
 		}
 
 		internal static Type FindType(string name)
@@ -163,6 +218,20 @@ namespace UnityEngine
 				m.Invoke(this, null);
 			}
 		}
+
+		// A message with one argument goes to the method of that name that takes one parameter.
+		internal void Message(string methodName, object value)
+		{
+			foreach (MethodInfo m in this.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				ParameterInfo[] ps = m.GetParameters();
+				if (m.Name == methodName && ps.Length == 1 && (value == null ? !ps[0].ParameterType.IsValueType : ps[0].ParameterType.IsInstanceOfType(value)))
+				{
+					m.Invoke(this, new object[] { value });
+					return;
+				}
+			}
+		}
 	}
 
 	public class Transform : Component
@@ -170,6 +239,8 @@ namespace UnityEngine
 		private readonly List<Transform> children = new List<Transform>();
 
 		public Transform parent { get; private set; }
+
+		public Vector3 localPosition { get; set; }
 
 		public int childCount
 		{

@@ -1,0 +1,4 @@
+namespace UILib
+{
+	public delegate bool CheckBoxOnCheckEventHandler(IXUICheckBox iXUICheckBox);
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace UILib
+{
+	public interface IUIDummy : IXUIObject
+	{
+		Transform transform { get; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace UILib
+{
+	public interface IXUILabelSymbol : IXUIObject
+	{
+		string InputText { get; set; }
+	}
+}

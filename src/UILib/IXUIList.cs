@@ -1,0 +1,7 @@
+namespace UILib
+{
+	public interface IXUIList : IXUIObject
+	{
+		void Refresh();
+	}
+}

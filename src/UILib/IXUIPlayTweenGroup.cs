@@ -1,0 +1,9 @@
+namespace UILib
+{
+	public interface IXUIPlayTweenGroup : IXUIObject
+	{
+		void PlayTween(bool bForward);
+
+		void ResetTween(bool bForward);
+	}
+}

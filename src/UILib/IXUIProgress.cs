@@ -1,0 +1,7 @@
+namespace UILib
+{
+	public interface IXUIProgress : IXUIObject
+	{
+		float value { get; set; }
+	}
+}

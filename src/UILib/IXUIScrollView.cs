@@ -1,0 +1,9 @@
+namespace UILib
+{
+	public interface IXUIScrollView : IXUIObject
+	{
+		void ResetPosition();
+
+		void SetDragPositionX(float x);
+	}
+}

@@ -1,0 +1,7 @@
+namespace UILib
+{
+	public interface IXUISlider : IXUIObject
+	{
+		float Value { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace UILib
+{
+	public interface IXUITable : IXUIObject
+	{
+		void RePositionNow();
+	}
+}

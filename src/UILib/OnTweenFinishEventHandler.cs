@@ -1,0 +1,4 @@
+namespace UILib
+{
+	public delegate void OnTweenFinishEventHandler(IXUITweenTool iPlayTween);
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace UILib
+{
+	public delegate bool SpriteDragEventHandler(Vector2 delta);
+}

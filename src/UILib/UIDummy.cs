@@ -1,0 +1,6 @@
+namespace UILib
+{
+	public class UIDummy : XUIObject, IUIDummy
+	{
+	}
+}

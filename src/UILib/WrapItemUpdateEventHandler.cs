@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace UILib
+{
+	public delegate void WrapItemUpdateEventHandler(Transform item, int index);
+}

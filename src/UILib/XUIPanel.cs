@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace UILib
+{
+	public class XUIPanel : XUIObject, IXUIPanel
+	{
+		public Vector2 offset { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace UILib
+{
+	public class XUIProgress : XUIObject, IXUIProgress
+	{
+		public float value { get; set; }
+	}
+}

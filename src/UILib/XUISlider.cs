@@ -1,0 +1,7 @@
+namespace UILib
+{
+	public class XUISlider : XUIObject, IXUISlider
+	{
+		public float Value { get; set; }
+	}
+}
