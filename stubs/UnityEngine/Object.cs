@@ -107,6 +107,8 @@ namespace UnityEngine
 			return found == null ? null : this.AddComponent(found);
 		}
 
+		// On a prefab object, a missing component asked for by an interface (IXUILabel) is made
+		// from the component class of the same name without its "I" (XUILabel).
 		public T GetComponent<T>() where T : class
 		{
 			foreach (Component c in this.components)
@@ -117,7 +119,17 @@ namespace UnityEngine
 					return t;
 				}
 			}
-			return null;
+			if (!this.fromPrefab)
+			{
+				return null;
+			}
+			Type wanted = typeof(T);
+			Type found = wanted.IsInterface ? Component.FindType(wanted.Name.Substring(1)) : (typeof(Component).IsAssignableFrom(wanted) && !wanted.IsAbstract ? wanted : null);
+			if (found == null || !wanted.IsAssignableFrom(found))
+			{
+				return null;
+			}
+			return this.AddComponent(found) as T;
 		}
 
 		public void SendMessage(string methodName)
