@@ -1,0 +1,7 @@
+namespace XMainClient
+{
+	internal abstract class XDataBase
+	{
+		public abstract void Recycle();
+	}
+}
