@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class GroupChatQuitC2S
+	{
+		[ProtoMember(1)]
+		public ulong groupchatID { get; set; }
+	}
+}

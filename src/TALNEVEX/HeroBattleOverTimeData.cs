@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class HeroBattleOverTimeData
+	{
+		[ProtoMember(1)]
+		public uint millisecond { get; set; }
+	}
+}
