@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class MarriageNewPrivilegeNtfData
+	{
+		[ProtoMember(1)]
+		public uint marriageLevel { get; set; }
+	}
+}

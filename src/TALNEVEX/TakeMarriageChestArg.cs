@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class TakeMarriageChestArg
+	{
+		[ProtoMember(1)]
+		public uint index { get; set; }
+	}
+}
