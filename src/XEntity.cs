@@ -12,5 +12,21 @@ namespace XMainClient
 				return this.Attributes.Name;
 			}
 		}
+
+		public XSkillComponent Skill
+		{
+			get
+			{
+				return this.GetXComponent(XSkillComponent.uuID) as XSkillComponent;
+			}
+		}
+
+		public XBuffComponent Buffs
+		{
+			get
+			{
+				return this.GetXComponent(XBuffComponent.uuID) as XBuffComponent;
+			}
+		}
 	}
 }

@@ -17,6 +17,8 @@ namespace XMainClient
 			this.Player.ID = attributes.RoleID;
 			this.Player.Attributes = attributes;
 			this._entities[this.Player.ID] = this.Player;
+			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XSkillComponent.uuID);
+			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XBuffComponent.uuID);
 			return this.Player;
 		}
 
@@ -25,6 +27,36 @@ namespace XMainClient
 			XEntity entity;
 			this._entities.TryGetValue(id, out entity);
 			return entity;
+		}
+
+		private XEntityStatistics _entityStatistics;
+
+		// Read from its file the first time it is asked for.
+		public XEntityStatistics EntityStatistics
+		{
+			get
+			{
+				if (this._entityStatistics == null)
+				{
+					this._entityStatistics = new XEntityStatistics();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/XEntityStatistics", this._entityStatistics, false);
+					loader.Execute(null);
+				}
+				return this._entityStatistics;
+			}
+		}
+
+		// A dummy shows a model with an outlook and takes no part in the game, so it is not one of
+		// the entities. No caller shows what the three flags select; nothing here depends on them.
+		public XDummy CreateDummy(uint presentID, uint typeID, XOutlookData outlook, bool flag1, bool flag2, bool flag3)
+		{
+			XDummy dummy = new XDummy();
+			dummy.PresentID = presentID;
+			dummy.TypeID = typeID;
+			dummy.Outlook = outlook;
+			XSingleton<XComponentMgr>.singleton.CreateComponent(dummy, XEquipComponent.uuID);
+			return dummy;
 		}
 	}
 }

@@ -61,5 +61,14 @@ namespace XMainClient
 		{
 			this.Doc.OnReconnected(arg);
 		}
+
+		// The number of roles (professions) a player can choose from.
+		public static int RoleCount
+		{
+			get
+			{
+				return XSingleton<XGlobalConfig>.singleton.GetInt("RoleCount");
+			}
+		}
 	}
 }

@@ -69,5 +69,13 @@ namespace XUtliPoolLib
 				return this._list[index, dim];
 			}
 		}
+
+		public int count
+		{
+			get
+			{
+				return this.Count;
+			}
+		}
 	}
 }

@@ -1,0 +1,9 @@
+namespace XMainClient
+{
+	/// <summary>
+	/// An object of the engine's scene that the game holds, such as an effect on a render layer.
+	/// </summary>
+	internal class XGameObject
+	{
+	}
+}

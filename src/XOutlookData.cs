@@ -1,0 +1,15 @@
+namespace XMainClient
+{
+	/// <summary>
+	/// How a model looks: the fashion it wears.
+	/// </summary>
+	internal class XOutlookData
+	{
+		public int DefaultFashion;
+
+		public void SetDefaultFashion(int fashionTemplate)
+		{
+			this.DefaultFashion = fashionTemplate;
+		}
+	}
+}

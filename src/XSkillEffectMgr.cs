@@ -1,0 +1,41 @@
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The skills' configuration by skill id (the hash of its script name) and level.
+	/// </summary>
+	internal class XSkillEffectMgr : XSingleton<XSkillEffectMgr>
+	{
+		private readonly SkillList _skillList = new SkillList();
+
+		public XSkillEffectMgr()
+		{
+			XTableAsyncLoader loader = new XTableAsyncLoader();
+			loader.AddTask("Table/SkillList", this._skillList, false);
+			loader.Execute(null);
+		}
+
+		public SkillList.RowData GetSkillConfig(uint skillHash, uint skillLevel)
+		{
+			SkillList.RowData first = null;
+			foreach (SkillList.RowData row in this._skillList.Table)
+			{
+				if (XSingleton<XCommon>.singleton.XHash(row.SkillScript) != skillHash)
+				{
+					continue;
+				}
+				if (row.SkillLevel == skillLevel)
+				{
+					return row;
+				}
+				if (first == null || row.SkillLevel < first.SkillLevel)
+				{
+					first = row;
+				}
+			}
+			// A skill not learned yet (level 0) shows as its first level.
+			return skillLevel == 0u ? first : null;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The player's skill tree, with the black house: the stage apart where skills are shown.
+	/// </summary>
+	internal class XSkillTreeDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XSkillTreeDocument");
+
+		public GameObject BlackHouse;
+
+		public override uint ID
+		{
+			get
+			{
+				return XSkillTreeDocument.uuID;
+			}
+		}
+
+		public void CreateSkillBlackHouse()
+		{
+			if (this.BlackHouse == null)
+			{
+				this.BlackHouse = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("Common/SkillBlackHouse");
+			}
+		}
+	}
+}

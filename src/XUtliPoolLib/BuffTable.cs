@@ -1,0 +1,12 @@
+namespace XUtliPoolLib
+{
+	public class BuffTable : XTableReader<BuffTable.RowData>
+	{
+		public class RowData
+		{
+			public int BuffID;
+			// Pairs of skill names: a base skill and the skill that stands in for it while the buff lasts.
+			public SeqListRef<string> ActiveSkills;
+		}
+	}
+}
