@@ -68,6 +68,7 @@ namespace XMainClient
 				return false;
 			}
 			this._stream = this._client.GetStream();
+			this.Server = address;
 			ConcurrentQueue<Frame> received = new ConcurrentQueue<Frame>();
 			this._received = received;
 			NetworkStream stream = this._stream;
@@ -205,5 +206,8 @@ namespace XMainClient
 				// The connection closed.
 			}
 		}
+
+		// The server the client is connected to, as the setting names it.
+		public string Server { get; private set; }
 	}
 }

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class BattlePassRankData
+	{
+		[ProtoMember(1)]
+		public uint level { get; set; }
+	}
+}

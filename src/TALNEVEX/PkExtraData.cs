@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class PkExtraData
+	{
+		[ProtoMember(1)]
+		public uint joincount { get; set; }
+	}
+}

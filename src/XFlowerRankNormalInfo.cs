@@ -1,0 +1,7 @@
+namespace XMainClient
+{
+	// Filled by the base entry from each RankData record.
+	public class XFlowerRankNormalInfo : XBaseRankInfo
+	{
+	}
+}

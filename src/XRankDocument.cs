@@ -1,0 +1,58 @@
+using TALNEVEX;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XRankDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XRankDocument");
+
+		// The rank of an entry that is not on the board.
+		public const uint INVALID_RANK = uint.MaxValue;
+
+		public override uint ID
+		{
+			get
+			{
+				return XRankDocument.uuID;
+			}
+		}
+
+		/// <summary>
+		/// The reply's rows become the board's entries, in the reply's order. A reply without a
+		/// list leaves the board as it was.
+		/// </summary>
+		public static void ProcessRankListData(RankList data, XBaseRankList rankList)
+		{
+			if (data == null)
+			{
+				return;
+			}
+			rankList.rankList.Clear();
+			for (int i = 0; i < data.RankData.Count; i++)
+			{
+				XBaseRankInfo info = rankList.CreateNewInfo();
+				info.ProcessData(data.RankData[i]);
+				rankList.rankList.Add(info);
+			}
+		}
+
+		/// <summary>
+		/// The player's own entry is the reply's RoleRankData; without one the player is not on
+		/// the board.
+		/// </summary>
+		public static void ProcessSelfRankData(ClientQueryRankListRes oRes, XBaseRankList rankList)
+		{
+			XBaseRankInfo info = rankList.CreateNewInfo();
+			if (oRes.RoleRankData != null)
+			{
+				info.ProcessData(oRes.RoleRankData);
+			}
+			else
+			{
+				info.rank = XRankDocument.INVALID_RANK;
+			}
+			rankList.myRankInfo = info;
+		}
+	}
+}

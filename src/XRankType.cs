@@ -1,0 +1,32 @@
+namespace XMainClient
+{
+	public enum XRankType
+	{
+		BigMeleeRank,
+		CampDuelRankLeft,
+		CampDuelRankRight,
+		ChickenDinnerRank,
+		DragonGuildRank,
+		DuelPVPRank,
+		FashionRank,
+		FlowerActivityRank,
+		FlowerTodayRank,
+		GuildBossRank,
+		GuildBossRoleRank,
+		GuildRank,
+		ItemPsychicRank,
+		ItemScoreRank,
+		LevelRank,
+		NightmareRank,
+		PPTRank,
+		PetRank,
+		QualifyingRank,
+		RiftRank,
+		SkyArenaRank,
+		TeamTowerRank,
+		WorldBossDamageRank,
+		WorldBossGuildRank,
+		WorldBossGuildRoleRank,
+		XBattlepassRank
+	}
+}

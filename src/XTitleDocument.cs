@@ -1,0 +1,45 @@
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XTitleDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XTitleDocument");
+
+		public static XTableAsyncLoader AsyncLoader = new XTableAsyncLoader();
+
+		private static TitleTable m_TitleTable = new TitleTable();
+
+		public override uint ID
+		{
+			get
+			{
+				return XTitleDocument.uuID;
+			}
+		}
+
+		public static void Execute(OnLoadedCallback callback = null)
+		{
+			XTitleDocument.AsyncLoader.AddTask("Table/TitleTable", XTitleDocument.m_TitleTable, false);
+			XTitleDocument.AsyncLoader.Execute(callback);
+		}
+
+		/// <summary>
+		/// A name shown with the title the role wears. Title 0, or one the table does not hold,
+		/// shows the name alone; without a name the title is shown alone.
+		/// </summary>
+		public static string GetTitleWithFormat(uint titleID, string name = "")
+		{
+			TitleTable.RowData row = (titleID == 0u) ? null : XTitleDocument.m_TitleTable.GetByID(titleID);
+			if (row == null)
+			{
+				return name;
+			}
+			if (string.IsNullOrEmpty(name))
+			{
+				return row.Name;
+			}
+			return XStringDefineProxy.GetString("TITLE_NAME_FORMAT", row.Name, name);
+		}
+	}
+}
