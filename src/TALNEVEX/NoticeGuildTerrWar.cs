@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class NoticeGuildTerrWar
+	{
+		[ProtoMember(1)]
+		public bool isbegin { get; set; }
+	}
+}
