@@ -1,0 +1,8 @@
+namespace TALNEVEX
+{
+	public enum FriendOpType
+	{
+		Friend_AgreeApply,
+		Friend_IgnoreApply,
+	}
+}

@@ -1,0 +1,82 @@
+using TALNEVEX;
+using XMainClient.UI;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XTeamDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XTeamDocument");
+
+		public override uint ID
+		{
+			get
+			{
+				return XTeamDocument.uuID;
+			}
+		}
+
+		// The team as the server last sent it whole; null while the player has no team.
+		public TeamFullDataNtf TeamFullData;
+
+		public TeamChanged LastTeamChange;
+
+		public RoleStateMatch MatchState;
+
+		public LeaveTeamType LeaveReason;
+
+		public uint TarjaTime;
+
+		public FetchTeamListRes TeamList;
+
+		public bool bInTeam
+		{
+			get
+			{
+				return this.TeamFullData != null;
+			}
+		}
+
+		public void OnTeamFullDataNotify(TeamFullDataNtf data)
+		{
+			this.TeamFullData = data;
+		}
+
+		public void OnTeamInfoChanged(TeamChanged data)
+		{
+			this.LastTeamChange = data;
+		}
+
+		public void OnRoleMatchStateNotify(RoleStateMatch data)
+		{
+			this.MatchState = data;
+		}
+
+		public void OnLeaveTeam(LeaveTeamType reason)
+		{
+			this.LeaveReason = reason;
+			this.TeamFullData = null;
+			this.LastTeamChange = null;
+		}
+
+		public void SetTarja(uint time)
+		{
+			this.TarjaTime = time;
+		}
+
+		public void OnGetTeamList(FetchTeamListRes oRes)
+		{
+			if (oRes.errcode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.errcode, "fece00");
+				return;
+			}
+			this.TeamList = oRes;
+		}
+
+		public void ProcessTeamOPErrorCode(ErrorCode reason, ulong proUserID)
+		{
+			XSingleton<UiUtility>.singleton.ShowSystemTip(reason, "fece00");
+		}
+	}
+}
