@@ -125,7 +125,7 @@ namespace GameServer
 					reader.Start();
 				}
 			}
-			catch (SocketException)
+			catch (Exception ex) when (ex is SocketException || ex is InvalidOperationException || ex is ObjectDisposedException)
 			{
 				// The listener stopped.
 			}
