@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class GuildZiCaiDonateHistory_C2M
+	{
+	}
+}

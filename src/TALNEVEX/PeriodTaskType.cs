@@ -1,0 +1,8 @@
+namespace TALNEVEX
+{
+	public enum PeriodTaskType
+	{
+		PeriodTaskType_Daily,
+		PeriodTaskType_Weekly,
+	}
+}
