@@ -50,5 +50,104 @@ namespace XMainClient
 		{
 			return this.ItemBag.Find(item => item.uid == uid);
 		}
+
+		public XBodyBag EquipBag = new XBodyBag();
+
+		public XBodyBag EmblemBag = new XBodyBag();
+
+		public XBodyBag ArtifactBag = new XBodyBag();
+
+		public static XTableAsyncLoader AsyncLoader = new XTableAsyncLoader();
+
+		private static ItemList m_ItemTable = new ItemList();
+
+		private static EquipList m_EquipTable = new EquipList();
+
+		public static void Execute(OnLoadedCallback callback = null)
+		{
+			AsyncLoader.AddTask("Table/ItemList", m_ItemTable, false);
+			AsyncLoader.AddTask("Table/EquipList", m_EquipTable, false);
+			AsyncLoader.Execute(callback);
+		}
+
+		public static ItemList.RowData GetItemConf(int itemID)
+		{
+			return m_ItemTable.GetByItemID(itemID);
+		}
+
+		public static EquipList.RowData GetEquipConf(int itemID)
+		{
+			return m_EquipTable.GetByItemID(itemID);
+		}
+
+		// Names and icons are listed by profession; a profession past the list takes the first.
+		private static string ByProfession(string[] values, uint profession)
+		{
+			if (values == null || values.Length == 0)
+			{
+				return string.Empty;
+			}
+			return values[profession < values.Length ? (int)profession : 0];
+		}
+
+		public static string GetItemName(int itemID, uint profession = 0u)
+		{
+			ItemList.RowData conf = XBagDocument.GetItemConf(itemID);
+			return conf == null ? string.Empty : XBagDocument.ByProfession(conf.ItemName, profession);
+		}
+
+		public static void GetItemSmallIconAndAtlas(int itemID, out string icon, out string atlas, uint profession = 0u)
+		{
+			ItemList.RowData conf = XBagDocument.GetItemConf(itemID);
+			icon = conf == null ? string.Empty : XBagDocument.ByProfession(conf.ItemIcon, profession);
+			atlas = conf == null ? string.Empty : XBagDocument.ByProfession(conf.ItemAtlas, profession);
+		}
+
+		// An item of the table made for showing, of the class of its kind.
+		public static XItem MakeXItem(int itemID, bool bBinding = false)
+		{
+			ItemList.RowData conf = XBagDocument.GetItemConf(itemID);
+			XItem item;
+			switch (conf == null ? (ItemType)0 : (ItemType)conf.ItemType)
+			{
+				case ItemType.LOTTERY_BOX:
+					item = XDataPool<XLotteryBoxItem>.GetData();
+					break;
+				case ItemType.ANCIENT:
+					item = XDataPool<XAncientItem>.GetData();
+					break;
+				default:
+					item = XDataPool<XNormalItem>.GetData();
+					break;
+			}
+			item.Init();
+			item.itemID = itemID;
+			item.bBinding = bBinding;
+			return item;
+		}
+
+		// True when the bag holds the item; items gets every stack of it.
+		public bool GetItemByItemId(int itemID, out List<XItem> items)
+		{
+			items = this.ItemBag.FindAll(item => item.itemID == itemID);
+			return items.Count > 0;
+		}
+
+		// The items whose kind has its bit (1 << kind) set in the mask.
+		public void GetItemsByType(ulong typeMask, ref List<XItem> items)
+		{
+			if (items == null)
+			{
+				items = new List<XItem>();
+			}
+			items.Clear();
+			foreach (XItem item in this.ItemBag)
+			{
+				if ((typeMask & (1UL << (int)item.Type)) != 0UL)
+				{
+					items.Add(item);
+				}
+			}
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace XMainClient
@@ -9,6 +10,12 @@ namespace XMainClient
 		public static void Recycle(T data)
 		{
 			XDataPool<T>._pool.Push(data);
+		}
+
+		// A recycled instance, or a new one when none is left; the caller readies it.
+		public static T GetData()
+		{
+			return XDataPool<T>._pool.Count > 0 ? XDataPool<T>._pool.Pop() : Activator.CreateInstance<T>();
 		}
 	}
 }

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace XMainClient.UI
+{
+	internal class AttrFrameParam
+	{
+		public string Title;
+
+		public List<AttrParam> AttrList = new List<AttrParam>();
+	}
+}

@@ -1,0 +1,6 @@
+namespace XMainClient.UI
+{
+	internal class EmblemTooltipDlgBehaviour : TooltipDlgBehaviour
+	{
+	}
+}

@@ -1,0 +1,13 @@
+namespace XMainClient.UI
+{
+	internal class FashionHairToolTipDlg : TooltipDlg<FashionHairToolTipDlg, FashionHairToolTipBehaviour>
+	{
+		public override string fileName
+		{
+			get
+			{
+				return "GameSystem/FashionHairToolTipDlg";
+			}
+		}
+	}
+}

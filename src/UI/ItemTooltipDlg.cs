@@ -1,0 +1,13 @@
+namespace XMainClient.UI
+{
+	internal class ItemTooltipDlg : TooltipDlg<ItemTooltipDlg, ItemTooltipDlgBehaviour>
+	{
+		public override string fileName
+		{
+			get
+			{
+				return "GameSystem/ItemToolTipDlg";
+			}
+		}
+	}
+}

@@ -1,0 +1,162 @@
+using System.Collections.Generic;
+using UILib;
+using UnityEngine;
+using XMainClient.UI.UICommon;
+using XUtliPoolLib;
+
+namespace XMainClient.UI
+{
+	/// <summary>
+	/// An item's tooltip. Each of its frames (the main item's, and the compared item's beside it)
+	/// shows the item drawn by its description's drawer, its name in its quality's colour, its power
+	/// and its attributes.
+	/// </summary>
+	internal abstract class TooltipDlg<TDlgClass, TUIBehaviour> : DlgBase<TDlgClass, TUIBehaviour>, ITooltipDlg where TDlgClass : new() where TUIBehaviour : TooltipDlgBehaviour, new()
+	{
+		protected bool bShowButtons;
+
+		protected uint profession;
+
+		// The height of the frames set up so far in the tooltip being filled.
+		protected int totalFrameHeight;
+
+		public void ShowToolTip(XItem mainItem, XItem compareItem, bool bShowButtons, uint profession)
+		{
+			this.bShowButtons = bShowButtons;
+			this.profession = profession;
+			base.SetVisible(true, true);
+			this.SetupToolTip(base.uiBehaviour.m_MainToolTip, mainItem, compareItem, true);
+			base.uiBehaviour.m_CompareToolTip.SetActive(compareItem != null);
+			if (compareItem != null)
+			{
+				this.SetupToolTip(base.uiBehaviour.m_CompareToolTip, compareItem, mainItem, false);
+			}
+		}
+
+		// False when the tooltip was not showing.
+		public virtual bool HideToolTip(bool forceHide = false)
+		{
+			if (!base.IsVisible())
+			{
+				return false;
+			}
+			base.SetVisible(false, true);
+			XSingleton<TooltipParam>.singleton.BodyBag = null;
+			return true;
+		}
+
+		private void SetupToolTip(GameObject goToolTip, XItem item, XItem otherItem, bool bMain)
+		{
+			this.totalFrameHeight = 0;
+			this.SetupTopFrame(goToolTip, item.itemConf, bMain, item, otherItem);
+			this.SetupOtherFrame(goToolTip, item, otherItem, bMain);
+		}
+
+		protected virtual void SetupTopFrame(GameObject goToolTip, ItemList.RowData data, bool bMain, XItem instanceData = null, XItem compareData = null)
+		{
+			Transform top = goToolTip.transform.Find("TopFrame");
+			this.totalFrameHeight += (top.GetComponent("XUISprite") as IXUISprite).spriteHeight;
+			GameObject itemGo = top.Find("Item").gameObject;
+			if (instanceData != null)
+			{
+				XSingleton<XItemDrawerMgr>.singleton.DrawItem(itemGo, instanceData);
+			}
+			else
+			{
+				XSingleton<XItemDrawerMgr>.singleton.normalItemDrawer.DrawItem(itemGo, data, 0, false);
+			}
+			string color = XSingleton<UiUtility>.singleton.GetItemQualityRGB(data.ItemQuality);
+			(top.Find("Name").GetComponent("XUILabel") as IXUILabel).SetText(string.Format("[{0}]{1}[-]", color, XBagDocument.GetItemName(data.ItemID, this.profession)));
+			top.Find("Bind").gameObject.SetActive(instanceData != null && instanceData.bBinding);
+			this._SetupPPTFrame(goToolTip, data, bMain, instanceData, compareData);
+		}
+
+		// Without a power to show, the frame is hidden and its height taken off the total.
+		protected virtual void _SetupPPTFrame(GameObject goToolTip, ItemList.RowData data, bool bMain, XItem instanceData = null, XItem compareData = null)
+		{
+			Transform transform = goToolTip.transform.Find("TopFrame/PPTFrame");
+			string valueText = string.Empty;
+			if (instanceData == null || this._GetPPT(instanceData, bMain, ref valueText) < 0)
+			{
+				this.totalFrameHeight -= (transform.GetComponent("XUISprite") as IXUISprite).spriteHeight;
+				transform.gameObject.SetActive(false);
+				return;
+			}
+			transform.gameObject.SetActive(true);
+			(transform.Find("Value").GetComponent("XUILabel") as IXUILabel).SetText(valueText);
+		}
+
+		// The item's power for the attributes of its frame; -1 for an item that has none.
+		protected virtual int _GetPPT(XItem item, bool bMain, ref string valueText)
+		{
+			if (!item.bHasPPT)
+			{
+				return -1;
+			}
+			XAttributes attributes = bMain ? XSingleton<TooltipParam>.singleton.mainAttributes : XSingleton<TooltipParam>.singleton.compareAttributes;
+			valueText = item.ToPPTString(attributes);
+			return (int)item.GetPPT(attributes);
+		}
+
+		protected virtual void SetupOtherFrame(GameObject goToolTip, XItem mainItem, XItem compareItem, bool bMain)
+		{
+			this.SetAllAttrFrames(goToolTip, mainItem as XAttrItem, compareItem as XAttrItem, bMain);
+		}
+
+		// An item with attributes of its own shows them in the basic attribute frame.
+		protected virtual void SetAllAttrFrames(GameObject goToolTip, XAttrItem item, XAttrItem compareItem, bool bMain)
+		{
+			this.SetupBasicAttrFrame(goToolTip, item == null ? new List<XItemChangeAttr>() : item.BasicAttr(), bMain);
+		}
+
+		// Each attribute as its name and +value; the frame is hidden when there are none.
+		protected void SetupBasicAttrFrame(GameObject goToolTip, IEnumerable<XItemChangeAttr> attrs, bool bMain)
+		{
+			GameObject frame = goToolTip.transform.Find("ScrollPanel/BasicAttr").gameObject;
+			AttrFrameParam attrFrameParam = new AttrFrameParam();
+			attrFrameParam.Title = XStringDefineProxy.GetString("TOOLTIP_BASIC_ATTR");
+			foreach (XItemChangeAttr attr in attrs)
+			{
+				AttrParam item = default(AttrParam);
+				item.Text = XAttributeCommon.GetAttrStr((int)attr.AttrID);
+				item.Value = "+" + attr.AttrValue;
+				attrFrameParam.AttrList.Add(item);
+			}
+			frame.SetActive(attrFrameParam.AttrList.Count > 0);
+			if (attrFrameParam.AttrList.Count > 0)
+			{
+				this.totalFrameHeight += this.SetupAttrFrame(frame, attrFrameParam, bMain);
+			}
+		}
+
+		// Fills the frame's title and its lines Attr0, Attr1…, hides lines left from a longer list,
+		// and gives the frame's height.
+		protected int SetupAttrFrame(GameObject frame, AttrFrameParam param, bool bMain)
+		{
+			(frame.transform.Find("Title").GetComponent("XUILabel") as IXUILabel).SetText(param.Title);
+			for (int i = 0; i < param.AttrList.Count; i++)
+			{
+				Transform line = frame.transform.Find("Attr" + i);
+				line.gameObject.SetActive(true);
+				(line.Find("Text").GetComponent("XUILabel") as IXUILabel).SetText(param.AttrList[i].Text);
+				(line.Find("Value").GetComponent("XUILabel") as IXUILabel).SetText(param.AttrList[i].Value);
+				IXUISprite icon = line.Find("Icon").GetComponent("XUISprite") as IXUISprite;
+				icon.SetVisible(param.AttrList[i].IsShowTipsIcon);
+				if (param.AttrList[i].IsShowTipsIcon)
+				{
+					icon.SetSprite(param.AttrList[i].IconName);
+				}
+			}
+			for (int i = 0; i < frame.transform.childCount; i++)
+			{
+				GameObject child = frame.transform.GetChild(i).gameObject;
+				int index;
+				if (child.name.StartsWith("Attr") && int.TryParse(child.name.Substring(4), out index) && index >= param.AttrList.Count)
+				{
+					child.SetActive(false);
+				}
+			}
+			return (frame.GetComponent("XUISprite") as IXUISprite).spriteHeight;
+		}
+	}
+}

@@ -1,0 +1,29 @@
+namespace XUtliPoolLib
+{
+	public class ItemList : XTableReader<ItemList.RowData>
+	{
+		public class RowData
+		{
+			public int ItemID;
+			public string[] ItemName;
+			public string[] ItemIcon;
+			public string[] ItemAtlas;
+			public int ItemQuality;
+			public int ItemType;
+			// String table keys of the places where the item is got, shown by the item access dialog.
+			public string[] Access;
+		}
+
+		public RowData GetByItemID(int key)
+		{
+			foreach (RowData row in this.Table)
+			{
+				if (row.ItemID == key)
+				{
+					return row;
+				}
+			}
+			return null;
+		}
+	}
+}
