@@ -56,15 +56,7 @@ namespace XMainClient.UI
 		{
 			Transform top = goToolTip.transform.Find("TopFrame");
 			this.totalFrameHeight += (top.GetComponent("XUISprite") as IXUISprite).spriteHeight;
-			GameObject itemGo = top.Find("Item").gameObject;
-			if (instanceData != null)
-			{
-				XSingleton<XItemDrawerMgr>.singleton.DrawItem(itemGo, instanceData);
-			}
-			else
-			{
-				XSingleton<XItemDrawerMgr>.singleton.normalItemDrawer.DrawItem(itemGo, data, 0, false);
-			}
+			XSingleton<XItemDrawerMgr>.singleton.DrawItem(top.Find("Item").gameObject, instanceData);
 			string color = XSingleton<UiUtility>.singleton.GetItemQualityRGB(data.ItemQuality);
 			(top.Find("Name").GetComponent("XUILabel") as IXUILabel).SetText(string.Format("[{0}]{1}[-]", color, XBagDocument.GetItemName(data.ItemID, this.profession)));
 			top.Find("Bind").gameObject.SetActive(instanceData != null && instanceData.bBinding);
