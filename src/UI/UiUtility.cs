@@ -106,6 +106,8 @@ namespace XMainClient.UI
 				}
 			}
 			return string.Join(" ", parts);
+		}
+
 		public string GetItemQualityFrame(int quality)
 		{
 			return string.Format("kuang_dj_{0}", quality);
