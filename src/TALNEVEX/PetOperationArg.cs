@@ -1,0 +1,17 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class PetOperationArg
+	{
+		[ProtoMember(1)]
+		public PetOP type { get; set; }
+
+		[ProtoMember(2)]
+		public ulong uid { get; set; }
+
+		[ProtoMember(3)]
+		public bool setpairride { get; set; }
+	}
+}

@@ -1,0 +1,17 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class RefreshRiskChestRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode errorcode { get; set; }
+
+		[ProtoMember(2)]
+		public int chestID { get; set; }
+
+		[ProtoMember(3)]
+		public int refreshCount { get; set; }
+	}
+}

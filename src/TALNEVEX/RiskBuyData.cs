@@ -1,0 +1,14 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class RiskBuyData
+	{
+		[ProtoMember(1)]
+		public int chestID { get; set; }
+
+		[ProtoMember(2)]
+		public int refreshCount { get; set; }
+	}
+}

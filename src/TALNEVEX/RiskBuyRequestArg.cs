@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class RiskBuyRequestArg
+	{
+		[ProtoMember(1)]
+		public int chestID { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class SynPetInfoArg
+	{
+		[ProtoMember(1)]
+		public ulong uid { get; set; }
+	}
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class TeamOPRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode result { get; set; }
+
+		[ProtoMember(2)]
+		public TeamRoleMirrorHelpType mirrorhelptype { get; set; }
+
+		[ProtoMember(3)]
+		public List<TeamCountInfo> teamcount { get; } = new List<TeamCountInfo>();
+	}
+}
