@@ -17,14 +17,14 @@ namespace XMainClient
 		// Set when someone applies to a group of the player's; the apply notice carries nothing else.
 		public bool bShowMotion = false;
 
-		// The groups the player created here, by id, with the name they were created with.
-		public Dictionary<ulong, string> Groups { get; private set; } = new Dictionary<ulong, string>();
+		// The ids of the groups the player created here.
+		public HashSet<ulong> Groups { get; private set; } = new HashSet<ulong>();
 
 		public List<GroupChatPlayerInfo> GroupPlayerList { get; private set; } = new List<GroupChatPlayerInfo>();
 
-		public List<GroupChatPlayerInfo> FindRoleInfoList { get; private set; } = new List<GroupChatPlayerInfo>();
+		public GroupChatFindRoleInfoListS2C FindRoleInfo { get; private set; }
 
-		public List<GroupChatTeamInfo> FindTeamInfoList { get; private set; } = new List<GroupChatTeamInfo>();
+		public GroupChatFindTeamInfoListS2C FindTeamInfo { get; private set; }
 
 		public List<GroupChatPlayerInfo> ReviewList { get; private set; } = new List<GroupChatPlayerInfo>();
 
@@ -40,7 +40,7 @@ namespace XMainClient
 
 		public void ResCreateGroupChat(GroupChatCreateC2S oArg, GroupChatCreateS2C oRes)
 		{
-			this.Groups[oRes.groupchatID] = oArg.groupchatName;
+			this.Groups.Add(oRes.groupchatID);
 		}
 
 		public void ResQuitGroup(ulong groupchatID)
@@ -74,7 +74,7 @@ namespace XMainClient
 			{
 				return;
 			}
-			this.FindRoleInfoList = oRes.rolelist;
+			this.FindRoleInfo = oRes;
 		}
 
 		public void ReceiveGroupChatFindTeamInfoList(GroupChatFindTeamInfoListS2C oRes)
@@ -83,7 +83,7 @@ namespace XMainClient
 			{
 				return;
 			}
-			this.FindTeamInfoList = oRes.teamlist;
+			this.FindTeamInfo = oRes;
 		}
 
 		public void ReceiveGroupChatLeaderInfo(GroupChatLeaderIssueInfoS2C oRes)

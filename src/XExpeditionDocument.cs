@@ -29,7 +29,11 @@ namespace XMainClient
 
 		public TeamTowerData SingleTowerData { get; private set; } = new TeamTowerData();
 
-		public int GoddessRewardsCanGetTimes { get; private set; }
+		// The last goddess trial rewards reply that succeeded.
+		public GetGoddessTrialRewardsRes GoddessTrialRewards { get; private set; }
+
+		// The reply of the last team count query.
+		public TeamOPRes TeamCountRes { get; private set; }
 
 		public int SweepRefreshResult { get; private set; }
 
@@ -50,10 +54,7 @@ namespace XMainClient
 
 		public void SetTeamCount(TeamOPRes oRes)
 		{
-			foreach (TeamCountInfo info in oRes.teamcount)
-			{
-				this.currentDayCount[(TeamLevelType)info.teamtype] = info.count;
-			}
+			this.TeamCountRes = oRes;
 		}
 
 		public void OnBuyCount(BuyTeamSceneCountP oArg, BuyTeamSceneCountRet oRes)
@@ -67,7 +68,7 @@ namespace XMainClient
 
 		public void SetGoddessRewardsCanGetTimes(GetGoddessTrialRewardsRes oRes)
 		{
-			this.GoddessRewardsCanGetTimes = oRes.canGetTimes;
+			this.GoddessTrialRewards = oRes;
 		}
 
 		public void GetSingleTowerActivityTopRes(GetTowerActivityTopRes oRes)
@@ -81,7 +82,6 @@ namespace XMainClient
 
 		public void SweepSingleTowerRes(SweepTowerArg oArg, SweepTowerRes oRes)
 		{
-			this.SingleTowerData.difficulty = oArg.hardLevel;
 			this.SingleTowerData.sweeplefttime = oRes.timeleft;
 		}
 

@@ -31,13 +31,19 @@ namespace XMainClient
 
 		public ulong FightPetUID { get; private set; }
 
-		public uint Seats { get; private set; }
+		// The reply of the last seat expansion.
+		public PetOperationRes SeatRes { get; private set; }
 
-		public bool IsPairRide { get; private set; }
+		// The reply of the last pair ride setting; dropped when pair riding is turned off.
+		public PetOperationRes PairRideRes { get; private set; }
 
 		public List<ulong> InviteList { get; private set; } = new List<ulong>();
 
-		public Dictionary<uint, double> PetTotalAttr { get; private set; } = new Dictionary<uint, double>();
+		// The reply of the last total attribute query.
+		public QueryRolePetAttrRes PetTotalAttr { get; private set; }
+
+		// The last pet change notice.
+		public PetChangeNotfiy PetChange { get; private set; }
 
 		// 0 when the pet has no row.
 		public static uint GetPresentID(uint petID)
@@ -46,13 +52,9 @@ namespace XMainClient
 			return row == null ? 0u : row.PresentID;
 		}
 
-		// Each pet of the notice replaces the one with its uid or joins the list.
 		public void OnPetChange(PetChangeNotfiy data)
 		{
-			foreach (PetSingle pet in data.pets)
-			{
-				this.SetPet(pet);
-			}
+			this.PetChange = data;
 		}
 
 		public void OnPetInfo(SynPetInfoArg oArg, SynPetInfoRes oRes)
@@ -66,11 +68,7 @@ namespace XMainClient
 
 		public void OnReqPetTotalAttr(QueryRolePetAttrRes oRes)
 		{
-			this.PetTotalAttr.Clear();
-			for (int i = 0; i < oRes.attrid.Count && i < oRes.attrvalue.Count; i++)
-			{
-				this.PetTotalAttr[oRes.attrid[i]] = oRes.attrvalue[i];
-			}
+			this.PetTotalAttr = oRes;
 		}
 
 		public void OnMount(PetOperationArg oArg, PetOperationRes oRes)
@@ -98,7 +96,7 @@ namespace XMainClient
 
 		public void OnBuySeat(PetOperationArg oArg, PetOperationRes oRes)
 		{
-			this.Seats = oRes.seats;
+			this.SeatRes = oRes;
 		}
 
 		public void OnPetTouch(PetOperationArg oArg, PetOperationRes oRes)
@@ -111,7 +109,7 @@ namespace XMainClient
 
 		public void OnReqSetTravelSetBack(PetOperationArg oArg, PetOperationRes oRes)
 		{
-			this.IsPairRide = oArg.setpairride;
+			this.PairRideRes = oRes;
 		}
 
 		public void OnReqReqInviteListBack(PetOperationArg oArg, PetOperationRes oRes)
@@ -121,7 +119,7 @@ namespace XMainClient
 
 		public void OnReqOffPetPairRideBack()
 		{
-			this.IsPairRide = false;
+			this.PairRideRes = null;
 		}
 
 		public void OnReqIgnoreAllBack()

@@ -13,8 +13,8 @@ namespace XMainClient
 	{
 		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XSkillsRecommendedDocument");
 
-		// The skills not learned under each setup type, as the last reply for that type gave them.
-		private readonly Dictionary<int, List<uint>> _unlearnedSkills = new Dictionary<int, List<uint>>();
+		// The last successful reply for each setup type.
+		private readonly Dictionary<int, RecommendSkillOperRes> _replies = new Dictionary<int, RecommendSkillOperRes>();
 
 		public override uint ID
 		{
@@ -48,17 +48,24 @@ namespace XMainClient
 			}
 			// XSkillsResetView sends its setup type plus two as the op.
 			int type = (int)oArg.op - 2;
-			this._unlearnedSkills[type] = oRes.unlearnedskills;
+			this._replies[type] = oRes;
 			if (DlgBase<XSkillsResetView, XSkillsResetBehavior>.singleton.IsVisible())
 			{
 				DlgBase<XSkillsResetView, XSkillsResetBehavior>.singleton.Refresh(type);
 			}
 		}
 
+		// null until a reply for the type has succeeded.
+		public RecommendSkillOperRes GetRecommendSkillsRes(int type)
+		{
+			RecommendSkillOperRes res;
+			return this._replies.TryGetValue(type, out res) ? res : null;
+		}
+
+		// No message of this build lists the unlearned skills, so the list is always empty.
 		public List<uint> GetUnlearnedSkills(int type)
 		{
-			List<uint> skills;
-			return this._unlearnedSkills.TryGetValue(type, out skills) ? skills : new List<uint>();
+			return new List<uint>();
 		}
 	}
 }

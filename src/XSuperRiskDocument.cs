@@ -39,6 +39,7 @@ namespace XMainClient
 		// The chest the map offers for sale; 0 while none is offered.
 		public int SurpriseChestID { get; private set; }
 
+		// No message of this build carries the refresh count, so it stays 0.
 		public int SurpriseChestRefreshCount { get; private set; }
 
 		public RiskMapChestTable.RowData GetMapChestRow(int chestId)
@@ -55,7 +56,6 @@ namespace XMainClient
 		public void RiskBuyNtfBack(PtcG2C_RiskBuyNtf roPtc)
 		{
 			this.SurpriseChestID = roPtc.Data.chestID;
-			this.SurpriseChestRefreshCount = roPtc.Data.refreshCount;
 		}
 
 		public void ReqRefreshRiskChest()
@@ -71,7 +71,6 @@ namespace XMainClient
 				return;
 			}
 			this.SurpriseChestID = oRes.chestID;
-			this.SurpriseChestRefreshCount = oRes.refreshCount;
 		}
 
 		public void ReqBuyOnlineBox()

@@ -17,8 +17,11 @@ namespace XMainClient
 		// The goal types that have a reward to claim.
 		public List<uint> RedPointList { get; private set; } = new List<uint>();
 
-		// The goals of each type that the server listed.
-		public Dictionary<uint, List<GoalAwardsInfo>> TargetRewardList { get; private set; } = new Dictionary<uint, List<GoalAwardsInfo>>();
+		// The list reply of each goal type that the server answered.
+		public Dictionary<uint, GoalAwardsGetList_M2C> TargetRewardList { get; private set; } = new Dictionary<uint, GoalAwardsGetList_M2C>();
+
+		// The claimed award index of each goal, as the claim replies gave it.
+		public Dictionary<uint, uint> ClaimedAwardsIndex { get; private set; } = new Dictionary<uint, uint>();
 
 		public void SetRedPointList(List<uint> typelist)
 		{
@@ -32,21 +35,12 @@ namespace XMainClient
 				XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.errorcode, "fece00");
 				return;
 			}
-			this.TargetRewardList[oArg.type] = new List<GoalAwardsInfo>(oRes.goalinfo);
+			this.TargetRewardList[oArg.type] = oRes;
 		}
 
 		public void OnClaimedAchieve(uint goalAwardsID, uint gottenAwardsIndex)
 		{
-			foreach (List<GoalAwardsInfo> goals in this.TargetRewardList.Values)
-			{
-				foreach (GoalAwardsInfo goal in goals)
-				{
-					if (goal.goalAwardsID == goalAwardsID)
-					{
-						goal.gottenAwardsIndex = gottenAwardsIndex;
-					}
-				}
-			}
+			this.ClaimedAwardsIndex[goalAwardsID] = gottenAwardsIndex;
 		}
 	}
 }

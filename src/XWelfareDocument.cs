@@ -66,9 +66,10 @@ namespace XMainClient
 			this.PayMemberPrivilege = data;
 		}
 
+		// No message of this build says which privileges the player owns, so none is owned.
 		public bool IsOwnMemberPrivilege(MemberPrivilege privilege)
 		{
-			return this.PayMemberPrivilege != null && this.PayMemberPrivilege.privilegeid.Contains((uint)privilege);
+			return false;
 		}
 
 		public void OnGetPayFirstAward(PayFirstAwardRes oRes)

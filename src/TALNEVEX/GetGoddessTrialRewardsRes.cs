@@ -7,8 +7,5 @@ namespace TALNEVEX
 	{
 		[ProtoMember(1)]
 		public ErrorCode errorcode { get; set; }
-
-		[ProtoMember(2)]
-		public int canGetTimes { get; set; }
 	}
 }

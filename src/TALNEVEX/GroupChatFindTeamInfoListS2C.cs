@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -8,8 +7,5 @@ namespace TALNEVEX
 	{
 		[ProtoMember(1)]
 		public ErrorCode errorcode { get; set; }
-
-		[ProtoMember(2)]
-		public List<GroupChatTeamInfo> teamlist { get; } = new List<GroupChatTeamInfo>();
 	}
 }

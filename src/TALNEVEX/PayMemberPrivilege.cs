@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -6,7 +5,5 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class PayMemberPrivilege
 	{
-		[ProtoMember(1)]
-		public List<uint> privilegeid { get; } = new List<uint>();
 	}
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -6,7 +5,5 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class PetChangeNotfiy
 	{
-		[ProtoMember(1)]
-		public List<PetSingle> pets { get; } = new List<PetSingle>();
 	}
 }

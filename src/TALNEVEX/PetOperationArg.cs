@@ -10,8 +10,5 @@ namespace TALNEVEX
 
 		[ProtoMember(2)]
 		public ulong uid { get; set; }
-
-		[ProtoMember(3)]
-		public bool setpairride { get; set; }
 	}
 }

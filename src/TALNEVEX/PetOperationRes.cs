@@ -9,9 +9,6 @@ namespace TALNEVEX
 		[ProtoMember(1)]
 		public ErrorCode errorcode { get; set; }
 
-		[ProtoMember(2)]
-		public uint seats { get; set; }
-
 		[ProtoMember(3)]
 		public PetSingle pet { get; set; }
 

@@ -16,8 +16,5 @@ namespace TALNEVEX
 
 		[ProtoMember(4)]
 		public uint exp { get; set; }
-
-		[ProtoMember(5)]
-		public uint mood { get; set; }
 	}
 }

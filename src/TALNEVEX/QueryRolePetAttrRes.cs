@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -6,10 +5,5 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class QueryRolePetAttrRes
 	{
-		[ProtoMember(1)]
-		public List<uint> attrid { get; } = new List<uint>();
-
-		[ProtoMember(2)]
-		public List<double> attrvalue { get; } = new List<double>();
 	}
 }

@@ -10,8 +10,5 @@ namespace TALNEVEX
 
 		[ProtoMember(2)]
 		public int chestID { get; set; }
-
-		[ProtoMember(3)]
-		public int refreshCount { get; set; }
 	}
 }

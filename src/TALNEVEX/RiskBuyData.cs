@@ -7,8 +7,5 @@ namespace TALNEVEX
 	{
 		[ProtoMember(1)]
 		public int chestID { get; set; }
-
-		[ProtoMember(2)]
-		public int refreshCount { get; set; }
 	}
 }

@@ -5,7 +5,5 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class SweepTowerArg
 	{
-		[ProtoMember(1)]
-		public int hardLevel { get; set; }
 	}
 }

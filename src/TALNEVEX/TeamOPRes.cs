@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -11,8 +10,5 @@ namespace TALNEVEX
 
 		[ProtoMember(2)]
 		public TeamRoleMirrorHelpType mirrorhelptype { get; set; }
-
-		[ProtoMember(3)]
-		public List<TeamCountInfo> teamcount { get; } = new List<TeamCountInfo>();
 	}
 }

@@ -43,17 +43,15 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				RpcC2M_GroupChatCreate create = new RpcC2M_GroupChatCreate();
-				create.oArg.groupchatName = "friends";
 				GroupChatCreateS2C created = new GroupChatCreateS2C { groupchatID = 7UL };
-				Assert.Equal("friends", Exchange<GroupChatCreateC2S>(server, GroupChatCreate, created, create).groupchatName);
-				Assert.True(GameStart.FramesUntil(() => GroupChatDoc.Groups.ContainsKey(7UL)));
-				Assert.Equal("friends", GroupChatDoc.Groups[7UL]);
+				Exchange<GroupChatCreateC2S>(server, GroupChatCreate, created, new RpcC2M_GroupChatCreate());
+				Assert.True(GameStart.FramesUntil(() => GroupChatDoc.Groups.Contains(7UL)));
+				Assert.Single(GroupChatDoc.Groups);
 
 				RpcC2M_GroupChatQuit quit = new RpcC2M_GroupChatQuit();
 				quit.oArg.groupchatID = 7UL;
 				Assert.Equal(7UL, Exchange<GroupChatQuitC2S>(server, GroupChatQuit, new GroupChatQuitS2C(), quit).groupchatID);
-				Assert.True(GameStart.FramesUntil(() => !GroupChatDoc.Groups.ContainsKey(7UL)));
+				Assert.True(GameStart.FramesUntil(() => !GroupChatDoc.Groups.Contains(7UL)));
 			}
 		}
 

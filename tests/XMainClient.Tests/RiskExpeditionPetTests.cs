@@ -62,9 +62,8 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Exchange<EmptyData>(server, RefreshRiskChest, new RefreshRiskChestRes { chestID = 5, refreshCount = 1 }, () => XSuperRiskDocument.Doc.ReqRefreshRiskChest());
+				Exchange<EmptyData>(server, RefreshRiskChest, new RefreshRiskChestRes { chestID = 5 }, () => XSuperRiskDocument.Doc.ReqRefreshRiskChest());
 				Assert.True(GameStart.FramesUntil(() => XSuperRiskDocument.Doc.SurpriseChestID == 5));
-				Assert.Equal(1, XSuperRiskDocument.Doc.SurpriseChestRefreshCount);
 
 				RiskBuyRequestArg sent = Exchange<RiskBuyRequestArg>(server, RiskBuyRequest, new RiskBuyRequestRes(), () => XSuperRiskDocument.Doc.ReqBuyOnlineBox());
 				Assert.Equal(5, sent.chestID);
@@ -89,15 +88,12 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void TowerSweepReplyLeavesItsDifficultyAndTimeInTheDocument()
+		public void TowerSweepReplyLeavesItsTimeInTheDocument()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				RpcC2G_SweepTower sweep = new RpcC2G_SweepTower();
-				sweep.oArg.hardLevel = 2;
-				Assert.Equal(2, Exchange<SweepTowerArg>(server, SweepTower, new SweepTowerRes { timeleft = 30 }, sweep).hardLevel);
+				Exchange<SweepTowerArg>(server, SweepTower, new SweepTowerRes { timeleft = 30 }, new RpcC2G_SweepTower());
 				Assert.True(GameStart.FramesUntil(() => ExpeditionDoc.SingleTowerData.sweeplefttime == 30));
-				Assert.Equal(2, ExpeditionDoc.SingleTowerData.difficulty);
 			}
 		}
 
@@ -187,8 +183,8 @@ namespace XMainClient.Tests
 
 				RpcC2G_PetOperation seat = new RpcC2G_PetOperation();
 				seat.oArg.type = PetOP.ExpandSeat;
-				Exchange<PetOperationArg>(server, PetOperation, new PetOperationRes { seats = 3u }, seat);
-				Assert.True(GameStart.FramesUntil(() => PetDoc.Seats == 3u));
+				Exchange<PetOperationArg>(server, PetOperation, new PetOperationRes(), seat);
+				Assert.True(GameStart.FramesUntil(() => PetDoc.SeatRes != null));
 			}
 		}
 
@@ -208,21 +204,21 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void GoalListThenClaimUpdatesTheGoalsClaimedIndex()
+		public void GoalListIsKeptByTypeAndAClaimKeepsTheGoalsClaimedIndex()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				RpcC2M_GoalAwardsGetList list = new RpcC2M_GoalAwardsGetList();
 				list.oArg.type = 3u;
-				GoalAwardsGetList_M2C goals = new GoalAwardsGetList_M2C();
-				goals.goalinfo.Add(new GoalAwardsInfo { goalAwardsID = 11u });
-				Assert.Equal(3u, Exchange<GoalAwardsGetList_C2M>(server, GoalAwardsGetList, goals, list).type);
+				Assert.Equal(3u, Exchange<GoalAwardsGetList_C2M>(server, GoalAwardsGetList, new GoalAwardsGetList_M2C(), list).type);
 				Assert.True(GameStart.FramesUntil(() => TargetDoc.TargetRewardList.ContainsKey(3u)));
+				Assert.Single(TargetDoc.TargetRewardList);
 
 				RpcC2M_GoalAwardsGetAwards claim = new RpcC2M_GoalAwardsGetAwards();
 				claim.oArg.goalAwardsID = 11u;
 				Exchange<GoalAwardsGetAwards_C2M>(server, GoalAwardsGetAwards, new GoalAwardsGetAwards_M2C { gottenAwardsIndex = 2u }, claim);
-				Assert.True(GameStart.FramesUntil(() => TargetDoc.TargetRewardList[3u][0].gottenAwardsIndex == 2u));
+				Assert.True(GameStart.FramesUntil(() => TargetDoc.ClaimedAwardsIndex.ContainsKey(11u)));
+				Assert.Equal(2u, TargetDoc.ClaimedAwardsIndex[11u]);
 			}
 		}
 
@@ -238,6 +234,7 @@ namespace XMainClient.Tests
 				Exchange<GoalAwardsGetAwards_C2M>(server, GoalAwardsGetAwards, new GoalAwardsGetAwards_M2C { errorcode = ErrorCode.ERR_FAILED }, new RpcC2M_GoalAwardsGetAwards());
 				AssertTip("Operation failed");
 				Assert.Empty(TargetDoc.TargetRewardList);
+				Assert.Empty(TargetDoc.ClaimedAwardsIndex);
 			}
 		}
 	}

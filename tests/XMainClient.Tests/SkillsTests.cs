@@ -31,7 +31,7 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void ResetViewSendsTheSetupAndShowsTheSkillsTheReplyLeavesUnlearned()
+		public void ResetViewSendsTheSetupAndTheReplyIsKeptForIt()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
@@ -45,17 +45,13 @@ namespace XMainClient.Tests
 				Assert.False(view.uiBehaviour.LearnBtn.gameObject.activeSelf);
 				Assert.NotNull(XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).BlackHouse);
 
-				RecommendSkillOperRes res = new RecommendSkillOperRes();
-				res.unlearnedskills.Add(Hash("skill_whirl"));
-				res.unlearnedskills.Add(Hash("skill_slash"));
-				server.QueueReply(RecommendSkillOper, GameStart.Bytes(res));
+				server.QueueReply(RecommendSkillOper, GameStart.Bytes(new RecommendSkillOperRes()));
 				view.uiBehaviour.UseBtn.gameObject.SendMessage("OnClick");
 				Assert.Equal(5u, GameStart.Message<RecommendSkillOperArg>(server.WaitFor(RecommendSkillOper, 5000).Data).op);
-				Assert.True(GameStart.FramesUntil(() => rows[1].gameObject.activeSelf));
-				Assert.Equal("Whirlwind", (rows[0].Find("SkillName").GetComponent("XUILabel") as IXUILabel).GetText());
-				Assert.Equal("Slash", (rows[1].Find("SkillName").GetComponent("XUILabel") as IXUILabel).GetText());
-				Assert.Equal("icon_slash", (rows[1].Find("SkillTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
-				Assert.False(rows[2].gameObject.activeSelf);
+				Assert.True(GameStart.FramesUntil(() => XSkillsRecommendedDocument.Doc.GetRecommendSkillsRes(3) != null));
+				// No message lists unlearned skills, so the refreshed view shows no row.
+				Assert.False(rows[0].gameObject.activeSelf);
+				Assert.True(view.IsVisible());
 
 				view.uiBehaviour.BlockBtn.gameObject.SendMessage("OnClick");
 				Assert.False(view.IsVisible());
@@ -69,21 +65,20 @@ namespace XMainClient.Tests
 			{
 				GameStart.HideTip();
 				XSkillsRecommendedDocument doc = XSkillsRecommendedDocument.Doc;
-				RecommendSkillOperRes res = new RecommendSkillOperRes();
-				res.unlearnedskills.Add(Hash("skill_slash"));
-				server.QueueReply(RecommendSkillOper, GameStart.Bytes(res));
+				server.QueueReply(RecommendSkillOper, GameStart.Bytes(new RecommendSkillOperRes()));
 				doc.SendRecommendSkillsOp(4u);
-				Assert.True(GameStart.FramesUntil(() => doc.GetUnlearnedSkills(2).Count == 1));
-				Assert.Empty(doc.GetUnlearnedSkills(3));
+				Assert.True(GameStart.FramesUntil(() => doc.GetRecommendSkillsRes(2) != null));
+				RecommendSkillOperRes kept = doc.GetRecommendSkillsRes(2);
+				Assert.Null(doc.GetRecommendSkillsRes(3));
+				Assert.Empty(doc.GetUnlearnedSkills(2));
 
 				RecommendSkillOperRes failed = new RecommendSkillOperRes();
 				failed.errorcode = ErrorCode.ERR_FAILED;
-				failed.unlearnedskills.Add(Hash("skill_whirl"));
 				server.QueueReply(RecommendSkillOper, GameStart.Bytes(failed));
 				doc.SendRecommendSkillsOp(4u);
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);
-				Assert.Equal(new[] { Hash("skill_slash") }, doc.GetUnlearnedSkills(2));
+				Assert.Same(kept, doc.GetRecommendSkillsRes(2));
 			}
 		}
 
