@@ -1,9 +1,0 @@
-using ProtoBuf;
-
-namespace TALNEVEX
-{
-	[ProtoContract]
-	public class GroupChatTeamInfo
-	{
-	}
-}
