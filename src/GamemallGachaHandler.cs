@@ -104,7 +104,8 @@ namespace XMainClient
             // j counts the tab slots filled so far, and x walks the table. Rows past the twelve
             // slots in m_TabList are dropped. A row gets a tab only if the player's level is
             // within OpenLevel[0]..OpenLevel[1] inclusive and its Label matches typeID().
-            for (int x = 0, j = 0; x < _doc.GachaConfig.Table.Length && j < m_TabList.Count; x++)
+            int j = 0;
+            for (int x = 0; x < _doc.GachaConfig.Table.Length && j < m_TabList.Count; x++)
             {
 
                 XUtliPoolLib.GachaTable.RowData data = _doc.GachaConfig.Table[x];

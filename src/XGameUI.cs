@@ -28,5 +28,9 @@ namespace XMainClient
 				update();
 			}
 		}
+
+		// The engine's UI tool that pools copy their templates with; the engine stand-in copies
+		// them itself, so nothing sets it.
+		public object m_uiTool;
 	}
 }

@@ -13,5 +13,7 @@ namespace XMainClient
 			this.SceneID = sceneID;
 			this.SceneType = sceneType;
 		}
+
+		public XGameCamera GameCamera { get; } = new XGameCamera();
 	}
 }

@@ -1,8 +1,13 @@
 using UnityEngine;
+using XUtliPoolLib;
 
 namespace XMainClient.UI.UICommon
 {
 	internal class DlgBehaviourBase : MonoBehaviour
 	{
+		public DlgBehaviourBase()
+		{
+			XSingleton<UIManager>.singleton.AddDialog(this);
+		}
 	}
 }

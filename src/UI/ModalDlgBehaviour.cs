@@ -23,5 +23,13 @@ namespace XMainClient.UI
 			this.m_CancelButton = (base.transform.Find("Tip/Cancel").GetComponent("XUIButton") as IXUIButton);
 			this.m_CancelLabel = (base.transform.Find("Tip/Cancel/Label").GetComponent("XUILabel") as IXUILabel);
 		}
+
+		public IXUIButton m_OKButton
+		{
+			get
+			{
+				return this.m_OkButton;
+			}
+		}
 	}
 }

@@ -212,5 +212,24 @@ namespace XMainClient.UI
 			this.ShowSystemTip(XStringDefineProxy.GetString("ITEM_NOT_ENOUGH", XBagDocument.GetItemName(itemID, 0u)), "fece00");
 			this.ShowItemAccess(itemID, null, false);
 		}
+
+		// The question with the OK and Cancel buttons of the string table.
+		public void ShowModalDialog(string label, ButtonClickEventHandler handler)
+		{
+			this.ShowModalDialog(label, XStringDefineProxy.GetString("COMMON_OK"), XStringDefineProxy.GetString("COMMON_CANCEL"), handler);
+		}
+
+		// A time in seconds since 1970-01-01 UTC as this device's local time. No caller shows what the
+		// flag selects; nothing here depends on it.
+		public DateTime TimeNow(long time, bool flag)
+		{
+			return DateTimeOffset.FromUnixTimeSeconds(time).LocalDateTime;
+		}
+
+		// Where the item that a draw asks for is got.
+		public void ShowGachaAcessTips(uint itemID)
+		{
+			DlgBase<ItemAccessDlg, ItemAccessDlgBehaviour>.singleton.ShowAccess((int)itemID);
+		}
 	}
 }

@@ -40,5 +40,9 @@ namespace UnityEngine
 		{
 			get { return new Vector3(1f, 1f, 1f); }
 		}
+
+		public Vector3(float x, float y) : this(x, y, 0f)
+		{
+		}
 	}
 }

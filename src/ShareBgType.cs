@@ -1,0 +1,9 @@
+namespace XMainClient
+{
+	// The background of the share screen.
+	internal enum ShareBgType
+	{
+		None,
+		LuckyGacha
+	}
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using UnityEngine;
+using XMainClient.UI.UICommon;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// Knows the dialogs that are loaded and can hide every shown one at once and bring them back,
+	/// without their OnHide or OnShow ("without call"): to the game they stay visible.
+	/// </summary>
+	internal class UIManager : XSingleton<UIManager>
+	{
+		private readonly List<DlgBehaviourBase> _dialogs = new List<DlgBehaviourBase>();
+
+		private readonly List<GameObject> _hidden = new List<GameObject>();
+
+		public void AddDialog(DlgBehaviourBase dialog)
+		{
+			this._dialogs.Add(dialog);
+		}
+
+		public void HideAllUIWithOutCall()
+		{
+			foreach (DlgBehaviourBase dialog in this._dialogs)
+			{
+				if (dialog.gameObject != null && dialog.gameObject.activeSelf)
+				{
+					dialog.gameObject.SetActive(false);
+					this._hidden.Add(dialog.gameObject);
+				}
+			}
+		}
+
+		public void RestoreAllUIWithOutCall()
+		{
+			foreach (GameObject go in this._hidden)
+			{
+				go.SetActive(true);
+			}
+			this._hidden.Clear();
+		}
+	}
+}

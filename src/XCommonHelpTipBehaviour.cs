@@ -1,0 +1,21 @@
+using UILib;
+using XMainClient.UI.UICommon;
+
+namespace XMainClient
+{
+	internal class XCommonHelpTipBehaviour : DlgBehaviourBase
+	{
+		public IXUILabel m_Title;
+
+		public IXUILabel m_Content;
+
+		public IXUIButton m_Close;
+
+		private void Awake()
+		{
+			this.m_Title = (base.transform.Find("Bg/Title").GetComponent("XUILabel") as IXUILabel);
+			this.m_Content = (base.transform.Find("Bg/Content").GetComponent("XUILabel") as IXUILabel);
+			this.m_Close = (base.transform.Find("Bg/Close").GetComponent("XUIButton") as IXUIButton);
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// A countdown in seconds: each Update takes off the time passed since it was set or last updated.
+	/// </summary>
+	internal class XElapseTimer
+	{
+		private float _leftTime;
+
+		private float _lastTime;
+
+		public float LeftTime
+		{
+			get
+			{
+				return this._leftTime;
+			}
+			set
+			{
+				this._leftTime = value;
+				this._lastTime = Time.time;
+			}
+		}
+
+		public void Update()
+		{
+			float now = Time.time;
+			this._leftTime -= now - this._lastTime;
+			this._lastTime = now;
+			if (this._leftTime < 0f)
+			{
+				this._leftTime = 0f;
+			}
+		}
+	}
+}

@@ -1,0 +1,20 @@
+namespace XMainClient
+{
+	/// <summary>
+	/// Text for a symbol label (XUILabelSymbol), which draws an item's small icon where its text
+	/// holds "[icon=item ID]".
+	/// </summary>
+	internal static class XLabelSymbolHelper
+	{
+		public static string FormatSmallIcon(int itemID)
+		{
+			return "[icon=" + itemID + "]";
+		}
+
+		// The icon of the item paid and, after a blank, the count paid.
+		public static string FormatCostWithIconBlank(int count, ItemEnum itemID)
+		{
+			return XLabelSymbolHelper.FormatSmallIcon((int)itemID) + " " + count;
+		}
+	}
+}

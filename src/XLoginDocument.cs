@@ -1,0 +1,17 @@
+using UnityEngine;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The player's account with the game's service.
+	/// </summary>
+	internal class XLoginDocument : XSingleton<XLoginDocument>
+	{
+		// The customer service is a web page, opened in the device's browser.
+		public void RequestCustomerService()
+		{
+			Application.OpenURL(XSingleton<XGlobalConfig>.singleton.GetValue("CustomerServiceURL"));
+		}
+	}
+}

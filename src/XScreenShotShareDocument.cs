@@ -1,0 +1,30 @@
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The share of a screenshot: the background it is shared on and the sprite it shows.
+	/// </summary>
+	internal class XScreenShotShareDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XScreenShotShareDocument");
+
+		public override uint ID
+		{
+			get
+			{
+				return XScreenShotShareDocument.uuID;
+			}
+		}
+
+		public ShareBgType CurShareBgType;
+
+		public uint SpriteID;
+
+		// A sprite's ID is the ID of its item: it exists when the item table holds it.
+		public bool ExistSpriteID()
+		{
+			return XBagDocument.GetItemConf((int)this.SpriteID) != null;
+		}
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in for the engine's application: an opened URL would go to the device's browser; here it
+// is kept as the last one opened.
+namespace UnityEngine
+{
+	public static class Application
+	{
+		public static string lastOpenedURL { get; private set; }
+
+		public static void OpenURL(string url)
+		{
+			Application.lastOpenedURL = url;
+		}
+	}
+}
