@@ -8,5 +8,9 @@ namespace XMainClient
 	internal class UIBuffInfo
 	{
 		public BuffTable.RowData buffInfo;
+
+		public uint buffID;
+
+		public uint buffLevel;
 	}
 }

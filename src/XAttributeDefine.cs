@@ -5,5 +5,10 @@ namespace XMainClient
 	/// </summary>
 	internal enum XAttributeDefine
 	{
+		XAttr_CurrentHP_Basic,
+		XAttr_MaxHP_Total,
+		XAttr_MaxHP_Percent,
+		XAttr_CurrentMP_Basic,
+		XAttr_MaxMP_Total
 	}
 }

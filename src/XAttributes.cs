@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TALNEVEX;
 
 namespace XMainClient
@@ -8,5 +9,21 @@ namespace XMainClient
 		public string Name;
 		public uint Level;
 		public RoleType Profession;
+
+		private readonly Dictionary<XAttributeDefine, double> _attrs = new Dictionary<XAttributeDefine, double>();
+
+		public uint SkinID;
+
+		public double GetAttr(XAttributeDefine attr)
+		{
+			double value;
+			this._attrs.TryGetValue(attr, out value);
+			return value;
+		}
+
+		public void SetAttr(XAttributeDefine attr, double value)
+		{
+			this._attrs[attr] = value;
+		}
 	}
 }

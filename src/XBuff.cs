@@ -16,5 +16,7 @@ namespace XMainClient
 		{
 			this._effects.Add(effect);
 		}
+
+		public UIBuffInfo UIBuff;
 	}
 }

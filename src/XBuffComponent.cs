@@ -31,5 +31,18 @@ namespace XMainClient
 			}
 			return null;
 		}
+
+		public bool IsBuffStateOn(XBuffType type)
+		{
+			for (int i = 0; i < this._buffs.Count; i++)
+			{
+				byte[] states = this._buffs[i].BuffInfo.BuffState;
+				if (states != null && System.Array.IndexOf(states, (byte)type) >= 0)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
 	}
 }

@@ -26,5 +26,31 @@ namespace XMainClient
 				return this.GetXComponent(XEquipComponent.uuID) as XEquipComponent;
 			}
 		}
+
+		// Set once the avatar manager has destroyed it.
+		public bool Deprecated;
+
+		public float Rotation;
+
+		public string[] Textures { get; private set; }
+
+		public string Animation { get; private set; }
+
+		public void TransforAllTexture(string[] textures)
+		{
+			this.Textures = textures;
+		}
+
+		// Plays the clip and gives its length. Clips are art, blank placeholders without length here.
+		public float SetAnimationGetLength(string clip)
+		{
+			this.Animation = clip;
+			return 0f;
+		}
+
+		public void ResetAnimation()
+		{
+			this.Animation = null;
+		}
 	}
 }

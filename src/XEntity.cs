@@ -28,5 +28,24 @@ namespace XMainClient
 				return this.GetXComponent(XBuffComponent.uuID) as XBuffComponent;
 			}
 		}
+
+		public XGameObject EngineObject = new XGameObject();
+
+		public bool IsPlayer
+		{
+			get
+			{
+				return this is XPlayer;
+			}
+		}
+
+		// The entity shown for this one; no entity of this build takes another's form.
+		public XEntity RealEntity
+		{
+			get
+			{
+				return this;
+			}
+		}
 	}
 }

@@ -11,6 +11,9 @@ namespace XMainClient
 		XEvent_BuffChange,
 		XEvent_Move,
 		XEvent_OnRevived,
-		XEvent_RealDead
+		XEvent_RealDead,
+		XEvent_BuffAdd,
+		XEvent_BuffRemove,
+		XEvent_AttributeChange
 	}
 }

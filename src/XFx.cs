@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace XMainClient
+namespace XUtliPoolLib
 {
 	/// <summary>
 	/// A visual effect. Effects are art: this one is a blank placeholder GameObject that keeps

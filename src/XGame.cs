@@ -21,6 +21,12 @@ namespace XMainClient
 				{
 					execute.Invoke(null, new object[] { null });
 				}
+				// Then it builds its caches from them (OnTableLoaded), once: a restart keeps them.
+				MethodInfo onTableLoaded = XSingleton<XComponentMgr>.singleton.GetComponentType(uuID).GetMethod("OnTableLoaded", BindingFlags.Static | BindingFlags.Public);
+				if (onTableLoaded != null && !this.Initialized)
+				{
+					onTableLoaded.Invoke(null, null);
+				}
 			}
 			XSingleton<XAttributeMgr>.singleton.XPlayerData = new XAttributes();
 			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
@@ -29,6 +35,7 @@ namespace XMainClient
 			if (string.IsNullOrEmpty(server))
 			{
 				XSingleton<XDebug>.singleton.AddWarningLog(XClientNetwork.ServerSetting, " is not set: the client stays offline");
+				XSingleton<XClientNetwork>.singleton.Close();
 			}
 			else
 			{
@@ -49,6 +56,7 @@ namespace XMainClient
 		public void OnEnterScene(uint sceneID, TALNEVEX.SceneType sceneType)
 		{
 			XSingleton<XScene>.singleton.SetScene(sceneID, sceneType);
+			this.CurrentStage = new XStage(sceneType == TALNEVEX.SceneType.SCENE_HALL || sceneType == TALNEVEX.SceneType.SCENE_GUILD_HALL ? EXStage.Hall : EXStage.World);
 			this.Doc.OnEnterSceneFinally();
 		}
 
@@ -68,6 +76,18 @@ namespace XMainClient
 			get
 			{
 				return XSingleton<XGlobalConfig>.singleton.GetInt("RoleCount");
+			}
+		}
+
+		public XStage CurrentStage { get; private set; } = new XStage(EXStage.Null);
+
+		// In sync mode the server keeps the game's state and the client asks it; with no server
+		// connected the client keeps the state itself.
+		public bool SyncMode
+		{
+			get
+			{
+				return XSingleton<XClientNetwork>.singleton.Connected;
 			}
 		}
 	}

@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace XMainClient
 {
 	/// <summary>
@@ -5,5 +7,14 @@ namespace XMainClient
 	/// </summary>
 	internal class XGameObject
 	{
+		public GameObject gameObject;
+
+		public bool IsLoaded
+		{
+			get
+			{
+				return this.gameObject != null;
+			}
+		}
 	}
 }

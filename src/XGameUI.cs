@@ -28,5 +28,8 @@ namespace XMainClient
 				update();
 			}
 		}
+
+		// The engine's UI tool that the UI pools are made with; nothing in this build calls it.
+		public object m_uiTool;
 	}
 }

@@ -37,5 +37,19 @@ namespace XMainClient
 			// A skill not learned yet (level 0) shows as its first level.
 			return skillLevel == 0u ? first : null;
 		}
+
+		// The highest level the skill table gives the skill; 0 for a skill it does not hold.
+		public uint GetSkillCanLearnMaxLevel(uint skillHash)
+		{
+			uint max = 0u;
+			foreach (SkillList.RowData row in this._skillList.Table)
+			{
+				if (XSingleton<XCommon>.singleton.XHash(row.SkillScript) == skillHash && row.SkillLevel > max)
+				{
+					max = row.SkillLevel;
+				}
+			}
+			return max;
+		}
 	}
 }

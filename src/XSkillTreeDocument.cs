@@ -27,5 +27,11 @@ namespace XMainClient
 				this.BlackHouse = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("Common/SkillBlackHouse");
 			}
 		}
+
+		// The name of a skill's element, from the string table.
+		public static string GetSkillAttrStr(int element)
+		{
+			return XStringDefineProxy.GetString("SkillAttr" + element);
+		}
 	}
 }

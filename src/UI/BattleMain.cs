@@ -30,5 +30,18 @@ namespace XMainClient.UI
 			base.Init();
 			DlgHandlerBase.EnsureCreate<BattleSkillHandler>(ref this._skillHandler, base.uiBehaviour.m_SkillPanel, true, this);
 		}
+
+		public XMechaFightingState MechaFightState { get; private set; }
+
+		public void RefreshMechaFightState(XMechaFightingState state)
+		{
+			this.MechaFightState = state;
+		}
+
+		protected override void OnUnload()
+		{
+			DlgHandlerBase.EnsureUnload<BattleSkillHandler>(ref this._skillHandler);
+			base.OnUnload();
+		}
 	}
 }

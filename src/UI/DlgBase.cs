@@ -201,5 +201,25 @@ namespace XMainClient.UI.UICommon
 		public virtual void StackRefresh()
 		{
 		}
+
+		// The avatar manager's pool that the dialog's models live in while it is shown; -1 for none.
+		protected int m_dummPool = -1;
+
+		protected void Alloc3DAvatarPool(string user)
+		{
+			if (this.m_dummPool < 0)
+			{
+				this.m_dummPool = XSingleton<X3DAvatarMgr>.singleton.AllocDummyPool(user);
+			}
+		}
+
+		protected void Return3DAvatarPool()
+		{
+			if (this.m_dummPool >= 0)
+			{
+				XSingleton<X3DAvatarMgr>.singleton.ReturnDummyPool(this.m_dummPool);
+				this.m_dummPool = -1;
+			}
+		}
 	}
 }

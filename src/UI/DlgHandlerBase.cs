@@ -32,7 +32,7 @@ namespace XMainClient.UI
 			DlgHandlerBase.EnsureCreate<T>(ref handler, parent.transform, visible, parentDlg);
 		}
 
-		public static void EnsureCreate<T>(ref T handler, Transform parent, bool visible, object parentDlg) where T : DlgHandlerBase, new()
+		public static T EnsureCreate<T>(ref T handler, Transform parent, bool visible, object parentDlg) where T : DlgHandlerBase, new()
 		{
 			if (handler == null)
 			{
@@ -40,6 +40,7 @@ namespace XMainClient.UI
 				handler.Load(parent);
 			}
 			handler.SetVisible(visible);
+			return handler;
 		}
 
 		public static void EnsureUnload<T>(ref T handler) where T : DlgHandlerBase

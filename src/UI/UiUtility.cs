@@ -212,5 +212,11 @@ namespace XMainClient.UI
 			this.ShowSystemTip(XStringDefineProxy.GetString("ITEM_NOT_ENOUGH", XBagDocument.GetItemName(itemID, 0u)), "fece00");
 			this.ShowItemAccess(itemID, null, false);
 		}
+
+		// A table text writes its line breaks as "\n".
+		public string ReplaceReturn(string text)
+		{
+			return text == null ? null : text.Replace("\\n", "\n");
+		}
 	}
 }

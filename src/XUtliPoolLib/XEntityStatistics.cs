@@ -7,6 +7,8 @@ namespace XUtliPoolLib
 			public uint ID;
 			public uint PresentID;
 			public int FashionTemplate;
+			public string Name;
+			public float AttackBase;
 		}
 
 		public RowData GetByID(uint key)

@@ -1,0 +1,12 @@
+namespace XMainClient
+{
+	/// <summary>
+	/// A buff to add: its id and level and who casts it.
+	/// </summary>
+	internal struct BuffDesc
+	{
+		public int BuffID;
+		public int BuffLevel;
+		public ulong CasterID;
+	}
+}

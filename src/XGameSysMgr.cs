@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The game's systems and their red points (a system that has something for the player to do).
+	/// </summary>
+	internal class XGameSysMgr : XSingleton<XGameSysMgr>
+	{
+		private readonly HashSet<XSysDefine> _redPoints = new HashSet<XSysDefine>();
+
+		public bool GetSysRedPointState(XSysDefine sys)
+		{
+			return this._redPoints.Contains(sys);
+		}
+
+		public void SetSysRedState(XSysDefine sys, bool state)
+		{
+			if (state)
+			{
+				this._redPoints.Add(sys);
+			}
+			else
+			{
+				this._redPoints.Remove(sys);
+			}
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace XUtliPoolLib
+{
+	public class XEntityPresentation : XTableReader<XEntityPresentation.RowData>
+	{
+		public class RowData
+		{
+			public uint PresentID;
+			public string Avatar;
+			public string Atlas;
+			public string SkillLocation;
+		}
+
+		public RowData GetByPresentID(uint key)
+		{
+			foreach (RowData row in this.Table)
+			{
+				if (row.PresentID == key)
+				{
+					return row;
+				}
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,361 @@
+using System.Collections.Generic;
+using TALNEVEX;
+using UILib;
+using UnityEngine;
+using XMainClient.UI;
+using XMainClient.UI.UICommon;
+using XUtliPoolLib;
+using Xunit;
+
+namespace XMainClient.Tests
+{
+	public class MachineArmorTests
+	{
+		private const uint MechaOperation = 33871u;
+
+		// The player at level 30 in the hall, owning the machines given (as the login data would).
+		private static XMachineArmorDocument Hall(params MechaOne[] owned)
+		{
+			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 30u;
+			XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+			XMachineArmorDocument doc = XMachineArmorDocument.Doc;
+			doc.AllMechaInfoList = new List<MechaOne>(owned);
+			return doc;
+		}
+
+		private static MechaOne Mecha(uint id, uint level, uint chip, uint skin, params uint[] skins)
+		{
+			MechaOne mecha = new MechaOne { mechaID = id, level = level, smallLevel = chip, chooseSkin = skin };
+			mecha.activeSkins.AddRange(skins);
+			return mecha;
+		}
+
+		private static void AddItem(int itemID, int count)
+		{
+			XBagDocument.BagDoc.AddItem(new XItem { uid = (ulong)itemID, itemID = itemID, itemCount = count });
+		}
+
+		// Opens the dialog with two machine rows of three chip slots and three skill rows.
+		private static XMachineArmorDlg OpenDlg(out Transform[] rows, out Transform[] skills)
+		{
+			XMachineArmorDlg dlg = XMachineArmorDlg.singleton;
+			dlg.UnLoad();
+			dlg.Load();
+			Transform machines = dlg.uiBehaviour.MachineWrapContent.gameObject.transform;
+			rows = new[] { machines.Find("Item0"), machines.Find("Item1") };
+			foreach (Transform row in rows)
+			{
+				row.Find("Chips/chipTpl0");
+				row.Find("Chips/chipTpl1");
+				row.Find("Chips/chipTpl2");
+			}
+			Transform skillWrap = dlg.uiBehaviour.SkillsWrapContent.gameObject.transform;
+			skills = new[] { skillWrap.Find("Item0"), skillWrap.Find("Item1"), skillWrap.Find("Item2") };
+			dlg.SetVisible(true, true);
+			return dlg;
+		}
+
+		private static string Label(Transform t, string path)
+		{
+			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
+		}
+
+		private static string Sprite(Transform t, string path)
+		{
+			return (t.Find(path).GetComponent("XUISprite") as IXUISprite).spriteName;
+		}
+
+		private static bool Shown(Transform t, string path)
+		{
+			return t.Find(path).gameObject.activeSelf;
+		}
+
+		// The texts of the shown rows of a pool: its copies of the template.
+		private static List<string> PoolRows(XUIPool pool)
+		{
+			List<string> texts = new List<string>();
+			Transform parent = pool._tpl.transform.parent;
+			for (int i = 0; i < parent.childCount; i++)
+			{
+				Transform row = parent.GetChild(i);
+				if (row.gameObject != pool._tpl && row.gameObject.activeSelf)
+				{
+					texts.Add(Label(row, "Left") + " " + Label(row, "Right"));
+				}
+			}
+			return texts;
+		}
+
+		private static MechaOperationArg Sent(GameServer.GameServer server, int index)
+		{
+			Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == MechaOperation).Count > index));
+			return GameStart.Message<MechaOperationArg>(server.Received.FindAll(f => f.Type == MechaOperation)[index].Data);
+		}
+
+		[Fact]
+		public void DialogShowsTheOwnedMachineFirstWithItsLevelChipsSkinAndSkills()
+		{
+			GameStart.Start();
+			XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 1u, 102u, 101u, 102u));
+			doc.FightingMechaid = 1u;
+			Transform[] rows;
+			Transform[] skills;
+			XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
+
+			Assert.Equal("Iron Guard", Label(rows[0], "Name"));
+			Assert.Equal("Falcon", Label(rows[1], "Name"));
+			Assert.Equal("avatar_iron_guard", Sprite(rows[0], "HeadIcon"));
+			Assert.Equal("700", Label(rows[0], "PowerPoint"));
+			Assert.True(Shown(rows[0], "Select") && Shown(rows[0], "Fight"));
+			Assert.True(Shown(rows[0], "Chips/chipTpl0"));
+			Assert.False(Shown(rows[0], "Chips/chipTpl1"));
+			Assert.False(Shown(rows[1], "Select"));
+
+			Assert.Equal("Lv.2", Label(skills[0], "Text"));
+			Assert.Equal("icon_mecha_punch", Sprite(skills[0], "Icon"));
+			Assert.False(Shown(skills[1], "Lock"));
+			Assert.True(Shown(skills[2], "Lock"));
+			Assert.Equal(new[] { "Max HP 100", "Max MP 50" }, PoolRows(ui.AttributeTplUp));
+			Assert.Equal(new[] { "Max HP 250", "Max MP 50" }, PoolRows(ui.AttributeTplDown));
+			Assert.Equal("Transform lasts 25s", ui.FightTip.GetText());
+			Assert.Equal("Steel never bends!", ui.StyleTip.GetText());
+			Assert.True(ui.CancelPlayBtn.gameObject.activeSelf);
+			Assert.False(ui.PlayedBtn.gameObject.activeSelf);
+			Assert.True(ui.SkinBtn.gameObject.activeSelf);
+			Assert.Equal("Dummy5001", ui.SnapShot.transform.GetChild(0).gameObject.name);
+			Assert.Equal(102u, XSingleton<XAttributeMgr>.singleton.XPlayerData.SkinID);
+		}
+
+		[Fact]
+		public void OperationsChosenInTheDialogSendTheirRequestsAndTheRepliesShowTheNewState()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 1u, 101u, 101u));
+				AddItem(901, 2);
+				AddItem(902, 5);
+				Transform[] rows;
+				Transform[] skills;
+				XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
+
+				rows[1].gameObject.SendMessage("OnClick");
+				Assert.True(ui.ActiveBtn.gameObject.transform.parent.gameObject.activeSelf);
+				server.QueueReply(MechaOperation, GameStart.Bytes(new MechaOperationRes()));
+				ui.ActiveBtn.gameObject.SendMessage("OnClick");
+				MechaOperationArg active = Sent(server, 0);
+				Assert.Equal(MechaOpType.MechaOpType_Active, active.type);
+				Assert.Equal(2u, active.mechaID);
+				Assert.True(GameStart.FramesUntil(() => !doc.MachineNotActivedYet(2u)));
+				Assert.False(ui.ActiveBtn.gameObject.transform.parent.gameObject.activeSelf);
+				Assert.True(ui.UpgradeBtn.gameObject.activeSelf && ui.PlayedBtn.gameObject.activeSelf);
+
+				rows[0].gameObject.SendMessage("OnClick");
+				ui.UpgradeBtn.gameObject.SendMessage("OnClick");
+				Transform chip = ui.TipRoot.Find("MachineChiplevel");
+				Assert.True(chip.gameObject.activeInHierarchy);
+				GameStart.HideTip();
+				server.QueueReply(MechaOperation, GameStart.Bytes(new MechaOperationRes { errorcode = ErrorCode.ERR_FAILED }));
+				chip.Find("Bg/levelup/AwakenBtn").gameObject.SendMessage("OnClick");
+				Assert.Equal(MechaOpType.MechaOpType_LevelUp, Sent(server, 1).type);
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+				Assert.Equal("Operation failed", GameStart.TipText);
+				Assert.Equal(1u, doc.GetCurrentChipLevel(1u, 1u));
+
+				server.QueueReply(MechaOperation, GameStart.Bytes(new MechaOperationRes()));
+				chip.Find("Bg/levelup/AwakenBtn").gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => doc.GetCurrentChipLevel(1u, 1u) == 2u));
+				Assert.False(Shown(chip, "Bg/levelup/AwakenBtn"));
+				Assert.True(Shown(chip, "Bg/levelup/BreachBtn"));
+
+				server.QueueReply(MechaOperation, GameStart.Bytes(new MechaOperationRes()));
+				chip.Find("Bg/levelup/BreachBtn").gameObject.SendMessage("OnClick");
+				Assert.Equal(1u, Sent(server, 3).mechaID);
+				Assert.True(GameStart.FramesUntil(() => doc.GetCurrMaxMechaLevel(1u) == 2u));
+				Assert.Equal(0u, doc.GetCurrentChipLevel(1u, 2u));
+				Assert.True(Shown(chip, "Bg/Highest"));
+				Assert.True(Shown(rows[0], "Chips/chipTpl1"));
+			}
+		}
+
+		[Fact]
+		public void UsingTheMachineAsksTheServerAndRemovingItEndsTheTransform()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+				doc.FightingMechaid = 1u;
+				BattleMain battle = DlgBase<BattleMain, BattleMainBehaviour>.singleton;
+				battle.SetVisible(true, true);
+
+				server.QueueReply(MechaOperation, GameStart.Bytes(new MechaOperationRes()));
+				doc.OnUseMecha();
+				MechaOperationArg use = Sent(server, 0);
+				Assert.Equal(MechaOpType.MechaOpType_UseMecha, use.type);
+				Assert.Equal(1u, use.mechaID);
+				Assert.True(GameStart.FramesUntil(() => doc.MechaFightingState == XMechaFightingState.Fighting));
+				Assert.Equal(XMechaFightingState.Fighting, battle.MechaFightState);
+				Assert.InRange(doc.MechaBuffRestTime, 20f, 25f);
+
+				doc.OnRemoveMecha();
+				Assert.Equal(XMechaFightingState.Finished, doc.MechaFightingState);
+				Assert.Equal(XMechaFightingState.Finished, battle.MechaFightState);
+				battle.SetVisible(false, true);
+			}
+		}
+
+		[Fact]
+		public void SkillPreviewAndIntroTipShowTheSelectedMachinesSkillsAndText()
+		{
+			GameStart.Start();
+			Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+			Transform[] rows;
+			Transform[] skills;
+			XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
+			XMachineSkillPreviewView preview = XMachineSkillPreviewView.singleton;
+
+			skills[0].Find("Icon").gameObject.SendMessage("OnClick");
+			Assert.True(preview.IsVisible());
+			XMachineSkillPreviewBehavior tip = preview.uiBehaviour;
+			Assert.Equal("Rocket Punch(2/3)", tip.m_SkillName_L.GetText());
+			Assert.Equal("Normal skill", tip.m_SkillType_L.GetText());
+			Assert.Equal("Physical", tip.m_SkillAttrText.GetText());
+			Assert.Equal("4s", tip.m_SkillCDText.GetText());
+			Assert.Equal("Deals 20% attack plus 40 damage.", tip.m_SkillCurrDesc.GetText());
+			Assert.Equal("Deals 25% attack plus 50 damage.", tip.m_SkillNextDesc.GetText());
+			Assert.False(tip.m_MechaLevelTip.gameObject.activeSelf);
+
+			skills[2].Find("Icon").gameObject.SendMessage("OnClick");
+			Assert.Equal("Energy Shield(1/1)", tip.m_SkillName_L.GetText());
+			Assert.Equal("Buff skill", tip.m_SkillType_L.GetText());
+			Assert.Equal("Max level reached", tip.m_SkillNextDesc.GetText());
+			Assert.Equal("Needs armor star 2", tip.m_MechaLevelTip.GetText());
+			preview.SetVisible(false, true);
+
+			rows[1].Find("HeadIcon").gameObject.SendMessage("OnClick");
+			Transform intro = ui.TipRoot.Find("MachineTips");
+			Assert.True(intro.gameObject.activeSelf);
+			Assert.Equal("Built for the sky patrols.", Label(intro, "Bg/JS/label"));
+			Assert.Equal("Light armor that strikes from afar.", Label(intro, "Bg/Desc/Intro"));
+			Assert.Equal("avatar_falcon", Sprite(intro, "Bg/JS/HeadIcon"));
+			Assert.Equal("icondjdj_4", Sprite(intro, "Bg/JS/HeadIcon/Quality"));
+			Assert.Equal(901UL, (intro.Find("Bg/Access/Obtain").GetComponent("XUISprite") as IXUISprite).ID);
+		}
+
+		[Fact]
+		public void LevelUpReplyAddsAChipUntilTheStarIsFullThenBreaksAndStopsAtTheTopStar()
+		{
+			GameStart.Start();
+			XMachineArmorDocument doc = Hall(Mecha(1u, 2u, 0u, 101u, 101u), Mecha(2u, 0u, 0u, 201u, 201u));
+			MechaOperationArg levelUp2 = new MechaOperationArg { type = MechaOpType.MechaOpType_LevelUp, mechaID = 2u };
+			Process_RpcC2G_MechaOperation.OnReply(levelUp2, new MechaOperationRes());
+			Assert.Equal(1u, doc.GetCurrentChipLevel(2u, 0u));
+			Process_RpcC2G_MechaOperation.OnReply(levelUp2, new MechaOperationRes());
+			Assert.Equal(1u, doc.GetCurrMaxMechaLevel(2u));
+			Assert.Equal(0u, doc.GetCurrentChipLevel(2u, 1u));
+
+			MechaOperationArg levelUp1 = new MechaOperationArg { type = MechaOpType.MechaOpType_LevelUp, mechaID = 1u };
+			Process_RpcC2G_MechaOperation.OnReply(levelUp1, new MechaOperationRes());
+			Assert.Equal(2u, doc.GetCurrMaxMechaLevel(1u));
+			Assert.Equal(0u, doc.GetCurrentChipLevel(1u, 2u));
+
+			Process_RpcC2G_MechaOperation.OnReply(levelUp2, new MechaOperationRes { errorcode = ErrorCode.ERR_INVALID_REQUEST });
+			Assert.Equal("The request was refused: XMainClient.Process_RpcC2G_MechaOperation", GameStart.TipText);
+			Assert.Equal(1u, doc.GetCurrMaxMechaLevel(2u));
+		}
+
+		[Fact]
+		public void LevelUpConditionsNameTheFirstMissingItemAndSetTheSystemRedPoint()
+		{
+			GameStart.Start();
+			XMachineArmorDocument doc = Hall(Mecha(1u, 0u, 0u, 101u, 101u));
+			Assert.Equal(902, doc.IsLevelUpConditionsMet(1u));
+			Assert.Equal(901, doc.IsLevelUpConditionsMet(2u));
+			Assert.False(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_Machine));
+
+			AddItem(902, 2);
+			XSingleton<XEventMgr>.singleton.FireEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_AddItem, Firer = XSingleton<XGame>.singleton.Doc });
+			Assert.Equal(0, doc.IsLevelUpConditionsMet(1u));
+			Assert.True(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_Machine));
+
+			doc.AllMechaInfoList = new List<MechaOne> { Mecha(1u, 2u, 0u, 101u, 101u) };
+			Assert.Equal(-1, doc.IsLevelUpConditionsMet(1u));
+			Assert.False(doc.IsCanUpgrade(1u));
+		}
+
+		[Fact]
+		public void ShowingListKeepsMachinesOfThePlayersLevelOwnedFirstThenByQuality()
+		{
+			GameStart.Start();
+			XMachineArmorDocument doc = Hall();
+			Assert.Equal(new[] { 2u, 1u }, doc.GetShowingMechaList());
+			doc.AllMechaInfoList = new List<MechaOne> { Mecha(1u, 0u, 0u, 101u, 101u) };
+			Assert.Equal(new[] { 1u, 2u }, doc.GetShowingMechaList());
+			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 15u;
+			Assert.Equal(new[] { 1u }, doc.GetShowingMechaList());
+		}
+
+		[Fact]
+		public void SkillsUnlockWithTheOwnedStarAndTheNextStarMarksNewAndRaisedSkills()
+		{
+			GameStart.Start();
+			XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+			List<MechaSkillData> skills = doc.GetMachineSkills(1u);
+			Assert.Equal(new uint[] { 2u, 1u, 1u }, skills.ConvertAll(s => s.skillLevel));
+			Assert.Equal(new[] { false, false, true }, skills.ConvertAll(s => s.isLocked));
+			Assert.True(skills[0].canLearn && skills[1].canLearn);
+			Assert.All(doc.GetMachineSkills(2u), s => Assert.True(s.isLocked && s.skillLevel == 1u));
+
+			List<MechaSkillData> next = doc.GetNextLevelMachineSkills(1u, 2u);
+			Assert.Equal(new[] { false, false, true }, next.ConvertAll(s => s.isNew));
+			Assert.Equal(new[] { true, true, true }, next.ConvertAll(s => s.change));
+			Assert.Equal(new[] { true, false }, doc.GetNextLevelMachineSkills(2u, 1u).ConvertAll(s => s.change && !s.isNew));
+		}
+
+		[Fact]
+		public void SkinRepliesActivateAndChooseAndTheRedDotNeedsTheItemOrTheStar()
+		{
+			GameStart.Start();
+			XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+			doc.FightingMechaid = 1u;
+			Assert.False(doc.TheSkinHadRedDot(1u, 102u));
+			Assert.False(doc.TheSkinHadRedDot(1u, 103u));
+			AddItem(903, 1);
+			Assert.True(doc.TheSkinHadRedDot(1u, 102u));
+
+			Process_RpcC2G_MechaOperation.OnReply(new MechaOperationArg { type = MechaOpType.MechaOpType_ActiveSkin, mechaID = 1u, skinID = 102u }, new MechaOperationRes());
+			Assert.True(doc.SkinIsActived(1u, 102u));
+			Assert.False(doc.TheSkinHadRedDot(1u, 102u));
+			Assert.Equal("Skin activated", GameStart.TipText);
+
+			Process_RpcC2G_MechaOperation.OnReply(new MechaOperationArg { type = MechaOpType.MechaOpType_ChooseSkin, mechaID = 1u, skinID = 102u }, new MechaOperationRes());
+			Assert.True(doc.SkinIsSelected(1u, 102u));
+			Assert.Equal(102u, XSingleton<XAttributeMgr>.singleton.XPlayerData.SkinID);
+			Assert.Equal("Now wearing Crimson", GameStart.TipText);
+		}
+
+		[Fact]
+		public void OfflineTheTransformFollowsTheMachineBuffAndEndingItRestoresHpAndMpRatios()
+		{
+			GameStart.Start();
+			XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+			doc.FightingMechaid = 1u;
+			XAttributes attrs = XSingleton<XAttributeMgr>.singleton.XPlayerData;
+			attrs.SetAttr(XAttributeDefine.XAttr_CurrentHP_Basic, 400.0);
+			attrs.SetAttr(XAttributeDefine.XAttr_MaxHP_Total, 1000.0);
+			attrs.SetAttr(XAttributeDefine.XAttr_CurrentMP_Basic, 50.0);
+			attrs.SetAttr(XAttributeDefine.XAttr_MaxMP_Total, 100.0);
+			doc.OnUseMecha();
+			XObject docs = XSingleton<XGame>.singleton.Doc;
+			XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
+			XSingleton<XEventMgr>.singleton.FireEvent(new XBuffChangeEventArgs { Firer = docs, entity = player, addBuff = new UIBuffInfo { buffID = 7001u } });
+			Assert.Equal(XMechaFightingState.Fighting, doc.MechaFightingState);
+			Assert.Equal(25f, doc.MechaBuffRestTime);
+
+			attrs.SetAttr(XAttributeDefine.XAttr_MaxHP_Total, 2000.0);
+			XSingleton<XEventMgr>.singleton.FireEvent(new XBuffChangeEventArgs { Firer = docs, entity = player, removeBuff = new UIBuffInfo { buffID = 7001u } });
+			Assert.Equal(XMechaFightingState.Finished, doc.MechaFightingState);
+			Assert.Equal(800.0, attrs.GetAttr(XAttributeDefine.XAttr_CurrentHP_Basic));
+			Assert.Equal(50.0, attrs.GetAttr(XAttributeDefine.XAttr_CurrentMP_Basic));
+		}
+	}
+}
