@@ -6,8 +6,9 @@ using XUtliPoolLib;
 namespace XMainClient
 {
 	/// <summary>
-	/// Knows the dialogs that are loaded and can hide every shown one at once and bring them back,
-	/// without their OnHide or OnShow ("without call"): to the game they stay visible.
+	/// The UI's root object, with the camera that draws the UI. It knows the dialogs that are
+	/// loaded and can hide every shown one at once and bring them back, without their OnHide or
+	/// OnShow ("without call"): to the game they stay visible.
 	/// </summary>
 	internal class UIManager : XSingleton<UIManager>
 	{
@@ -39,6 +40,21 @@ namespace XMainClient
 				go.SetActive(true);
 			}
 			this._hidden.Clear();
+		}
+
+		private Transform _uiRoot;
+
+		public Transform UIRoot
+		{
+			get
+			{
+				if (this._uiRoot == null)
+				{
+					this._uiRoot = new GameObject("UIRoot").transform;
+					new GameObject("Camera").transform.SetParent(this._uiRoot);
+				}
+				return this._uiRoot;
+			}
 		}
 	}
 }

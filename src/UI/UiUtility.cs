@@ -231,5 +231,11 @@ namespace XMainClient.UI
 		{
 			DlgBase<ItemAccessDlg, ItemAccessDlgBehaviour>.singleton.ShowAccess((int)itemID);
 		}
+
+		// A table text writes its line breaks as "\n".
+		public string ReplaceReturn(string text)
+		{
+			return text == null ? null : text.Replace("\\n", "\n");
+		}
 	}
 }
