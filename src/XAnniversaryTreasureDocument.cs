@@ -265,7 +265,7 @@ namespace XMainClient
 				m_MyRankInfo = null;
 			for (int i = 0; i < oRes.RankList.RankData.Count; i++)
 			{
-				if (oRes.RankType == (uint)RankeType.FLOWERS_TO_DAY)
+				if (oRes.RankType == (uint)RankeType.TreasureTodayRank)
 				{
 					m_TodayRanklist.Add(TurnServerRankData(oRes.RankList.RankData[i], i+1));
 				}

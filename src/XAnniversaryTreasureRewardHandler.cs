@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using XUtliPoolLib;
 using UILib;
+using XMainClient.UI;
 using XMainClient.UI.UICommon;
 
 namespace XMainClient

@@ -28,5 +28,14 @@ namespace XMainClient
 				update();
 			}
 		}
+
+		// What the UI pools make their copies with: here the UI itself.
+		public object m_uiTool
+		{
+			get
+			{
+				return this;
+			}
+		}
 	}
 }

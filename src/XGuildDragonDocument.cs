@@ -46,5 +46,12 @@ namespace XMainClient
 		{
 			this.ChallengeResult = data;
 		}
+
+		public ClientQueryRankListRes GuildBossRoleRank { get; private set; }
+
+		public void OnGuildBossRoleRank(ClientQueryRankListRes oRes)
+		{
+			this.GuildBossRoleRank = oRes;
+		}
 	}
 }

@@ -96,5 +96,21 @@ namespace XMainClient
 				this.AddTimeLeft = Math.Max(0f, this.AddTimeLeft - fDeltaT);
 			}
 		}
+
+		public ClientQueryRankListRes RankInfo { get; private set; }
+
+		public ClientQueryRankListRes LastWeekRankInfo { get; private set; }
+
+		public void SetRankInfo(ClientQueryRankListRes oRes, bool lastWeek)
+		{
+			if (lastWeek)
+			{
+				this.LastWeekRankInfo = oRes;
+			}
+			else
+			{
+				this.RankInfo = oRes;
+			}
+		}
 	}
 }

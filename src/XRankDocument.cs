@@ -54,5 +54,20 @@ namespace XMainClient
 			}
 			rankList.myRankInfo = info;
 		}
+
+		public static XRankDocument Doc
+		{
+			get
+			{
+				return XDocuments.GetSpecificDocument<XRankDocument>(XRankDocument.uuID);
+			}
+		}
+
+		public ClientQueryRankListRes RankListRes { get; private set; }
+
+		public void OnGetRankList(ClientQueryRankListRes oRes)
+		{
+			this.RankListRes = oRes;
+		}
 	}
 }

@@ -38,5 +38,13 @@ namespace XUtliPoolLib
 			this._builder.Length = 0;
 			return this._builder.Append(s1).Append(s2).Append(s3).Append(s4).ToString();
 		}
+
+		private readonly System.Random _random = new System.Random();
+
+		// From min up to max, max not included.
+		public int RandomInt(int min, int max)
+		{
+			return this._random.Next(min, max);
+		}
 	}
 }

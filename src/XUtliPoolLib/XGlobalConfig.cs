@@ -31,5 +31,11 @@ namespace XUtliPoolLib
 		{
 			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
 		}
+
+		// Rows of values, as many in each as in the first: "500=801=1|1000=801=2".
+		public SeqList<int> GetSequence3List(string key, bool isGlobal)
+		{
+			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
+		}
 	}
 }

@@ -250,7 +250,13 @@ namespace UnityEngine
 	{
 		private readonly List<Transform> children = new List<Transform>();
 
-		public Transform parent { get; private set; }
+		private Transform _parent;
+
+		public Transform parent
+		{
+			get { return this._parent; }
+			set { this.SetParent(value); }
+		}
 
 		public Vector3 localPosition { get; set; }
 
@@ -266,11 +272,11 @@ namespace UnityEngine
 
 		public void SetParent(Transform newParent)
 		{
-			if (this.parent != null)
+			if (this._parent != null)
 			{
-				this.parent.children.Remove(this);
+				this._parent.children.Remove(this);
 			}
-			this.parent = newParent;
+			this._parent = newParent;
 			if (newParent != null)
 			{
 				newParent.children.Add(this);
@@ -298,6 +304,23 @@ namespace UnityEngine
 				current = next;
 			}
 			return current;
+		}
+
+		public Vector3 localScale { get; set; } = Vector3.one;
+
+		// The position in the world: the parents' positions added up (nothing here rotates or scales).
+		public Vector3 position
+		{
+			get
+			{
+				Vector3 up = this._parent == null ? Vector3.zero : this._parent.position;
+				return new Vector3(up.x + this.localPosition.x, up.y + this.localPosition.y, up.z + this.localPosition.z);
+			}
+			set
+			{
+				Vector3 up = this._parent == null ? Vector3.zero : this._parent.position;
+				this.localPosition = new Vector3(value.x - up.x, value.y - up.y, value.z - up.z);
+			}
 		}
 	}
 

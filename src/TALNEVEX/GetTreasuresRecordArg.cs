@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class GetTreasuresRecordArg
+	{
+		[ProtoMember(1)]
+		public uint op { get; set; }
+	}
+}

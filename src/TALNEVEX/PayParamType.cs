@@ -1,0 +1,7 @@
+namespace TALNEVEX
+{
+	public enum PayParamType
+	{
+		PAY_PARAM_LIST
+	}
+}

@@ -1,0 +1,28 @@
+using TALNEVEX;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XDuelPVPDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XDuelPVPDocument");
+
+		public override uint ID
+		{
+			get
+			{
+				return XDuelPVPDocument.uuID;
+			}
+		}
+
+		public ClientQueryRankListRes RankInfo { get; private set; }
+
+		public int RankProfession { get; private set; }
+
+		public void OnGetRankInfo(ClientQueryRankListRes oRes, int profession)
+		{
+			this.RankInfo = oRes;
+			this.RankProfession = profession;
+		}
+	}
+}

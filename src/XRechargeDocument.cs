@@ -1,0 +1,31 @@
+using TALNEVEX;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XRechargeDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XRechargeDocument");
+
+		public override uint ID
+		{
+			get
+			{
+				return XRechargeDocument.uuID;
+			}
+		}
+
+		// Whether prices are shown with the extra package's points; nothing in this build turns it on.
+		public static bool IsExPackageUsed;
+
+		// Hands the order to the platform's payment. What is bought comes from the server once it is
+		// paid, never from this answer.
+		public void SDKRecharge(int price, string paramID, PayParamType type)
+		{
+			if (!XSingleton<XUpdater.XUpdater>.singleton.XPlatform.Pay(price, paramID, type.ToString()))
+			{
+				XSingleton<XDebug>.singleton.AddWarningLog("payment not made: ", paramID);
+			}
+		}
+	}
+}

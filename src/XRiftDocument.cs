@@ -1,0 +1,26 @@
+using TALNEVEX;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XRiftDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XRiftDocument");
+
+		public override uint ID
+		{
+			get
+			{
+				return XRiftDocument.uuID;
+			}
+		}
+
+		// The player's own rift rank; -1 when the player has none.
+		public int MyRank { get; private set; }
+
+		public void ResRank(int rank)
+		{
+			this.MyRank = rank;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace XUtliPoolLib
+{
+	public class TreasuresTable : XTableReader<TreasuresTable.RowData>
+	{
+		public class RowData
+		{
+		}
+	}
+}

@@ -1,0 +1,27 @@
+// Stand-in for the platform SDK behind XUpdater.XPlatform (ads, billing, sign-in): it records what
+// it is sent. A payment answers unpaid; only a test's own call (AnswerPaid) makes it answer otherwise.
+using System.Collections.Generic;
+
+namespace PlatformSDK
+{
+	public class PaymentOrder
+	{
+		public int Price;
+		public string ParamID;
+		public string ParamType;
+	}
+
+	public class XPlatform
+	{
+		public List<PaymentOrder> Payments { get; } = new List<PaymentOrder>();
+
+		public bool AnswerPaid { get; set; }
+
+		// True when the payment was made.
+		public bool Pay(int price, string paramID, string paramType)
+		{
+			this.Payments.Add(new PaymentOrder { Price = price, ParamID = paramID, ParamType = paramType });
+			return this.AnswerPaid;
+		}
+	}
+}
