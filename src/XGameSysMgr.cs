@@ -26,5 +26,17 @@ namespace XMainClient
 				this._redPoints.Remove(sys);
 			}
 		}
+
+		// Takes the system's red point again from the document that keeps it. Nothing in this
+		// build draws red points later, so bImmediately changes nothing.
+		public void RecalculateRedPointState(XSysDefine sys, bool bImmediately = true)
+		{
+			switch (sys)
+			{
+			case XSysDefine.XSys_AnniversaryTreasures:
+				this.SetSysRedState(sys, XDocuments.GetSpecificDocument<XAnniversaryTreasureDocument>(XAnniversaryTreasureDocument.uuID).RedPoint);
+				break;
+			}
+		}
 	}
 }

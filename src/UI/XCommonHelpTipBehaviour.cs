@@ -5,11 +5,17 @@ namespace XMainClient.UI
 {
 	internal class XCommonHelpTipBehaviour : DlgBehaviourBase
 	{
-		public IXUILabel m_Text;
+		public IXUILabel m_Title;
+
+		public IXUILabel m_Content;
+
+		public IXUIButton m_Close;
 
 		private void Awake()
 		{
-			this.m_Text = (base.transform.Find("Bg/Text").GetComponent("XUILabel") as IXUILabel);
+			this.m_Title = (base.transform.Find("Bg/Title").GetComponent("XUILabel") as IXUILabel);
+			this.m_Content = (base.transform.Find("Bg/Content").GetComponent("XUILabel") as IXUILabel);
+			this.m_Close = (base.transform.Find("Bg/Close").GetComponent("XUIButton") as IXUIButton);
 		}
 	}
 }

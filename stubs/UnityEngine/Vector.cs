@@ -31,6 +31,13 @@ namespace UnityEngine
 			this.z = z;
 		}
 
+		public Vector3(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = 0f;
+		}
+
 		public static Vector3 zero
 		{
 			get { return new Vector3(0f, 0f, 0f); }
@@ -39,10 +46,6 @@ namespace UnityEngine
 		public static Vector3 one
 		{
 			get { return new Vector3(1f, 1f, 1f); }
-		}
-
-		public Vector3(float x, float y) : this(x, y, 0f)
-		{
 		}
 
 		public static Vector3 up
