@@ -164,7 +164,7 @@ namespace XMainClient
                 
                 Transform headTrans = o.transform.Find("PicFrameParent");
                 
-                uint pre = member.pre;
+                var pre = member.pre;
 
                 PlayerName.SetText(member.name);
                 Level.SetText("Lv" + member.level);

@@ -149,5 +149,37 @@ namespace XMainClient
 				}
 			}
 		}
+
+		private static DropList m_DropListTable;
+
+		// The items that the drops give at the player's level (the Level range of a DropList row
+		// holds it); false when they give none.
+		public static bool TryGetDropConfLimitByLevel(uint[] dropIDs, ref List<DropList.RowData> list)
+		{
+			if (m_DropListTable == null)
+			{
+				m_DropListTable = new DropList();
+				XTableAsyncLoader loader = new XTableAsyncLoader();
+				loader.AddTask("Table/DropList", m_DropListTable, false);
+				loader.Execute(null);
+			}
+			if (list == null)
+			{
+				list = new List<DropList.RowData>();
+			}
+			list.Clear();
+			uint level = XSingleton<XAttributeMgr>.singleton.XPlayerData.Level;
+			for (int i = 0; i < dropIDs.Length; i++)
+			{
+				foreach (DropList.RowData row in m_DropListTable.Table)
+				{
+					if (row.DropID == dropIDs[i] && level >= row.Level[0] && level <= row.Level[1])
+					{
+						list.Add(row);
+					}
+				}
+			}
+			return list.Count > 0;
+		}
 	}
 }

@@ -35,5 +35,11 @@ namespace XMainClient
 			this.SetVisible(false, true);
 			return true;
 		}
+
+		// The help of a system is the string table's pair of rows named after it.
+		public void ShowHelp(XSysDefine sys)
+		{
+			this.ShowHelp(XStringDefineProxy.GetString(sys + "_HelpTitle"), XStringDefineProxy.GetString(sys + "_HelpContent"), 0);
+		}
 	}
 }

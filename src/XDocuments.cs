@@ -9,12 +9,26 @@ namespace XMainClient
 	/// </summary>
 	internal class XDocuments : XObject
 	{
+		// The host being made: a document that looks up another as it is attached finds it here,
+		// before XGame holds the host.
+		private static XDocuments _building;
+
 		public XDocuments()
 		{
+			List<XComponent> documents = new List<XComponent>();
 			foreach (uint uuID in XSingleton<XComponentMgr>.singleton.DocumentIDs)
 			{
-				XSingleton<XComponentMgr>.singleton.CreateComponent(this, uuID);
+				XComponent document = (XComponent)Activator.CreateInstance(XSingleton<XComponentMgr>.singleton.GetComponentType(uuID));
+				this._components[document.ID] = document;
+				documents.Add(document);
 			}
+			// Every document is there before the first is attached.
+			XDocuments._building = this;
+			foreach (XComponent document in documents)
+			{
+				document.OnAttachToHost(this);
+			}
+			XDocuments._building = null;
 		}
 
 		public XBagDocument XBagDoc
@@ -27,7 +41,7 @@ namespace XMainClient
 
 		public static T GetSpecificDocument<T>(uint uuID) where T : XDocComponent
 		{
-			return XSingleton<XGame>.singleton.Doc.GetXComponent(uuID) as T;
+			return (XDocuments._building ?? XSingleton<XGame>.singleton.Doc).GetXComponent(uuID) as T;
 		}
 
 		public IEnumerable<XDocComponent> Documents

@@ -26,5 +26,9 @@ namespace XMainClient
 				return this.GetXComponent(XEquipComponent.uuID) as XEquipComponent;
 			}
 		}
+
+		public float Scale = 1f;
+
+		public XGameObject EngineObject = new XGameObject();
 	}
 }

@@ -49,6 +49,7 @@ namespace XMainClient
 		public void OnEnterScene(uint sceneID, TALNEVEX.SceneType sceneType)
 		{
 			XSingleton<XScene>.singleton.SetScene(sceneID, sceneType);
+			this.CurrentStage = new XStage(sceneType == TALNEVEX.SceneType.SCENE_HALL || sceneType == TALNEVEX.SceneType.SCENE_GUILD_HALL ? EXStage.Hall : EXStage.World);
 			this.Doc.OnEnterSceneFinally();
 		}
 
@@ -70,5 +71,8 @@ namespace XMainClient
 				return XSingleton<XGlobalConfig>.singleton.GetInt("RoleCount");
 			}
 		}
+
+		// Null until the first scene is entered.
+		public XStage CurrentStage { get; private set; } = new XStage(EXStage.Null);
 	}
 }

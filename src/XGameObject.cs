@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace XMainClient
 {
 	/// <summary>
@@ -5,5 +7,26 @@ namespace XMainClient
 	/// </summary>
 	internal class XGameObject
 	{
+		public Vector3 LocalPosition { get; private set; }
+
+		public Quaternion LocalRotation { get; private set; } = Quaternion.identity;
+
+		public Vector3 LocalScale { get; private set; } = Vector3.one;
+
+		public void SetLocalPRS(Vector3 position, bool setPosition, Quaternion rotation, bool setRotation, Vector3 scale, bool setScale)
+		{
+			if (setPosition)
+			{
+				this.LocalPosition = position;
+			}
+			if (setRotation)
+			{
+				this.LocalRotation = rotation;
+			}
+			if (setScale)
+			{
+				this.LocalScale = scale;
+			}
+		}
 	}
 }

@@ -5,6 +5,7 @@ using XUtliPoolLib;
 using XMainClient;
 using TALNEVEX;
 using XMainClient.UI;
+using XMainClient.UI.UICommon;
 
 namespace XMainClient
 {

@@ -1,6 +1,5 @@
 using XUtliPoolLib;
 using UnityEngine;
-using MiniJSON;
 using XMainClient.UI;
 using TALNEVEX;
 

@@ -15,5 +15,8 @@ namespace XMainClient
 		}
 
 		public XGameCamera GameCamera { get; } = new XGameCamera();
+
+		// Set while the player watches a battle instead of playing in it.
+		public bool bSpectator;
 	}
 }

@@ -1,4 +1,5 @@
 using TALNEVEX;
+using UILib;
 using XMainClient.UI;
 using XUtliPoolLib;
 
@@ -77,6 +78,19 @@ namespace XMainClient
 		public void ProcessTeamOPErrorCode(ErrorCode reason, ulong proUserID)
 		{
 			XSingleton<UiUtility>.singleton.ShowSystemTip(reason, "fece00");
+		}
+
+		// A single battle is entered alone: a player in a team is told to leave it first, and the
+		// entry stops there (true).
+		public static bool GoSingleBattleBeforeNeed(ButtonClickEventHandler handler, IXUIButton btn)
+		{
+			XTeamDocument doc = XDocuments.GetSpecificDocument<XTeamDocument>(XTeamDocument.uuID);
+			if (!doc.bInTeam)
+			{
+				return false;
+			}
+			XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("TEAM_LEAVE_BEFORE_SINGLE_BATTLE"), "fece00");
+			return true;
 		}
 	}
 }

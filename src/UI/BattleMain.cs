@@ -1,4 +1,6 @@
+using UILib;
 using XMainClient.UI.UICommon;
+using XUtliPoolLib;
 
 namespace XMainClient.UI
 {
@@ -29,6 +31,19 @@ namespace XMainClient.UI
 		{
 			base.Init();
 			DlgHandlerBase.EnsureCreate<BattleSkillHandler>(ref this._skillHandler, base.uiBehaviour.m_SkillPanel, true, this);
+		}
+
+		// The time left of the battle, shown from the moment it is set.
+		public void SetLeftTime(uint leftTime)
+		{
+			base.uiBehaviour.transform.Find("LeftTime").GetComponent<IXUILabel>().SetText(XSingleton<UiUtility>.singleton.TimeFormatString((int)leftTime, 2, 3, 4, false, true));
+		}
+
+		// The skill buttons go with the screen, to be made again when it loads again.
+		protected override void OnUnload()
+		{
+			DlgHandlerBase.EnsureUnload<BattleSkillHandler>(ref this._skillHandler);
+			base.OnUnload();
 		}
 	}
 }

@@ -120,5 +120,19 @@ namespace XMainClient.UI
 		public virtual void RefreshData()
 		{
 		}
+
+		// The pool of the models this part shows, taken while it is shown.
+		protected int m_dummPool;
+
+		protected void Alloc3DAvatarPool(string user, int count = 1)
+		{
+			this.m_dummPool = XSingleton<X3DAvatarMgr>.singleton.AllocDummyPool(user, count);
+		}
+
+		protected void Return3DAvatarPool()
+		{
+			XSingleton<X3DAvatarMgr>.singleton.ReturnDummyPool(this.m_dummPool);
+			this.m_dummPool = 0;
+		}
 	}
 }

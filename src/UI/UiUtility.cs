@@ -231,5 +231,20 @@ namespace XMainClient.UI
 		{
 			DlgBase<ItemAccessDlg, ItemAccessDlgBehaviour>.singleton.ShowAccess((int)itemID);
 		}
+
+		public string TimeFormatSince1970(uint time, string format, bool flag)
+		{
+			return this.TimeNow((long)time, flag).ToString(format, CultureInfo.InvariantCulture);
+		}
+
+		// Numbers of a billion and more are written in billions with one decimal.
+		public string NumberFormatBillion(ulong number)
+		{
+			if (number < 1000000000UL)
+			{
+				return this.NumberFormat(number, false);
+			}
+			return XStringDefineProxy.GetString("NUMBER_BILLION", (number / 1000000000.0).ToString("0.#", CultureInfo.InvariantCulture));
+		}
 	}
 }

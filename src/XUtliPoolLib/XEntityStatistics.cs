@@ -7,6 +7,7 @@ namespace XUtliPoolLib
 			public uint ID;
 			public uint PresentID;
 			public int FashionTemplate;
+			public string Name;
 		}
 
 		public RowData GetByID(uint key)

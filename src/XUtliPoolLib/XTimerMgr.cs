@@ -55,5 +55,10 @@ namespace XUtliPoolLib
 				}
 			}
 		}
+
+		public void KillAllTimers()
+		{
+			this._timers.Clear();
+		}
 	}
 }

@@ -124,7 +124,7 @@ namespace UnityEngine
 				return null;
 			}
 			Type wanted = typeof(T);
-			Type found = wanted.IsInterface ? Component.FindType(wanted.Name.Substring(1)) : (typeof(Component).IsAssignableFrom(wanted) && !wanted.IsAbstract ? wanted : null);
+			Type found = wanted.IsInterface ? (Component.FindType(wanted.Name.Substring(1)) ?? Component.FindImplementation(wanted)) : (typeof(Component).IsAssignableFrom(wanted) && !wanted.IsAbstract ? wanted : null);
 			if (found == null || !wanted.IsAssignableFrom(found))
 			{
 				return null;
@@ -221,6 +221,22 @@ namespace UnityEngine
 			return null;
 		}
 
+		// The component class that implements an interface, when none bears its name.
+		internal static Type FindImplementation(Type wanted)
+		{
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				foreach (Type type in assembly.GetTypes())
+				{
+					if (!type.IsAbstract && wanted.IsAssignableFrom(type) && typeof(Component).IsAssignableFrom(type))
+					{
+						return type;
+					}
+				}
+			}
+			return null;
+		}
+
 		// The engine finds its messages by name, public or not.
 		internal void Message(string methodName)
 		{
@@ -250,7 +266,13 @@ namespace UnityEngine
 	{
 		private readonly List<Transform> children = new List<Transform>();
 
-		public Transform parent { get; private set; }
+		private Transform _parent;
+
+		public Transform parent
+		{
+			get { return this._parent; }
+			set { this.SetParent(value); }
+		}
 
 		public Vector3 localPosition { get; set; }
 
@@ -266,11 +288,11 @@ namespace UnityEngine
 
 		public void SetParent(Transform newParent)
 		{
-			if (this.parent != null)
+			if (this._parent != null)
 			{
-				this.parent.children.Remove(this);
+				this._parent.children.Remove(this);
 			}
-			this.parent = newParent;
+			this._parent = newParent;
 			if (newParent != null)
 			{
 				newParent.children.Add(this);
@@ -299,6 +321,8 @@ namespace UnityEngine
 			}
 			return current;
 		}
+
+		public Vector3 localScale { get; set; } = Vector3.one;
 	}
 
 	public class Behaviour : Component
@@ -315,6 +339,14 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float time { get; internal set; }
 		public static int frameCount { get; internal set; }
+
+		private static readonly DateTime startup = System.Diagnostics.Process.GetCurrentProcess().StartTime;
+
+		// Real seconds since the program started, whatever the frames do.
+		public static float realtimeSinceStartup
+		{
+			get { return (float)(DateTime.Now - Time.startup).TotalSeconds; }
+		}
 	}
 
 	/// <summary>

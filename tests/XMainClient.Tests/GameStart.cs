@@ -42,6 +42,10 @@ namespace XMainClient.Tests
 			{
 				UnityEngine.Object.Destroy(GameStart._root);
 			}
+			// The timers of the client stopped go with it, and the dialogs it hid at once (its show
+			// of draws) come back.
+			XSingleton<XTimerMgr>.singleton.KillAllTimers();
+			XSingleton<UIManager>.singleton.RestoreAllUIWithOutCall();
 			GameStart._root = new GameObject("XGame");
 			GameStart._root.AddComponent<XGameEntrance>();
 			return GameStart._root;

@@ -1,0 +1,8 @@
+namespace XMainClient
+{
+	internal enum AuctionActType
+	{
+		WorldBoss = 1,
+		GuildBoss = 2
+	}
+}

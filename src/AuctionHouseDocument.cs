@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The guild auction: the rewards each guild activity puts up for auction.
+	/// </summary>
+	internal class AuctionHouseDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("AuctionHouseDocument");
+
+		public static XTableAsyncLoader AsyncLoader = new XTableAsyncLoader();
+
+		private static GuildAuctReward m_GuildAuctReward = new GuildAuctReward();
+
+		public override uint ID
+		{
+			get { return AuctionHouseDocument.uuID; }
+		}
+
+		public static void Execute(OnLoadedCallback callback = null)
+		{
+			AsyncLoader.AddTask("Table/GuildAuctReward", m_GuildAuctReward, false);
+			AsyncLoader.Execute(callback);
+		}
+
+		public List<GuildAuctReward.RowData> GetGuildAuctReward(AuctionActType type)
+		{
+			List<GuildAuctReward.RowData> list = new List<GuildAuctReward.RowData>();
+			for (int i = 0; i < m_GuildAuctReward.Table.Length; i++)
+			{
+				if (m_GuildAuctReward.Table[i].ActType == (uint)type)
+				{
+					list.Add(m_GuildAuctReward.Table[i]);
+				}
+			}
+			return list;
+		}
+	}
+}

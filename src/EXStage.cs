@@ -1,0 +1,9 @@
+namespace XMainClient
+{
+	internal enum EXStage
+	{
+		Null,
+		Hall,
+		World
+	}
+}

@@ -1,0 +1,44 @@
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The professions: their names and icons (Table/ProfSkillTable).
+	/// </summary>
+	internal class XProfessionSkillMgr : XSingleton<XProfessionSkillMgr>
+	{
+		private ProfSkillTable _profSkillTable;
+
+		private ProfSkillTable ProfSkill
+		{
+			get
+			{
+				if (this._profSkillTable == null)
+				{
+					this._profSkillTable = new ProfSkillTable();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/ProfSkillTable", this._profSkillTable, false);
+					loader.Execute(null);
+				}
+				return this._profSkillTable;
+			}
+		}
+
+		public ProfSkillTable.RowData GetByProfID(int profID)
+		{
+			return this.ProfSkill.GetByProfID(profID);
+		}
+
+		public string GetProfHeadIcon2(int profID)
+		{
+			ProfSkillTable.RowData row = this.GetByProfID(profID);
+			return row == null ? string.Empty : row.ProfHeadIcon2;
+		}
+
+		public string GetProfName(int profID)
+		{
+			ProfSkillTable.RowData row = this.GetByProfID(profID);
+			return row == null ? string.Empty : row.ProfName;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The scenes of the game (Table/SceneList).
+	/// </summary>
+	internal class XSceneMgr : XSingleton<XSceneMgr>
+	{
+		private SceneList _sceneList;
+
+		public SceneList.RowData GetSceneData(uint sceneID)
+		{
+			if (this._sceneList == null)
+			{
+				this._sceneList = new SceneList();
+				XTableAsyncLoader loader = new XTableAsyncLoader();
+				loader.AddTask("Table/SceneList", this._sceneList, false);
+				loader.Execute(null);
+			}
+			return this._sceneList.GetBySceneID(sceneID);
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using TALNEVEX;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The roles the player can invite, one list for each tab of the invite screen: recommended
+	/// (0), friends (1) and guild members (2).
+	/// </summary>
+	internal class XTeamInviteDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XTeamInviteDocument");
+
+		public List<XTeamInviteListDataNew>[] InviteLists = new List<XTeamInviteListDataNew>[]
+		{
+			new List<XTeamInviteListDataNew>(),
+			new List<XTeamInviteListDataNew>(),
+			new List<XTeamInviteListDataNew>()
+		};
+
+		public RandomBossTeamInviteView RandBossInviteView;
+
+		public override uint ID
+		{
+			get { return XTeamInviteDocument.uuID; }
+		}
+
+		// The reply of the last invite list query.
+		public TeamInviteListRes InviteListRes { get; private set; }
+
+		public void OnGetInviteList(TeamInviteListRes oRes)
+		{
+			this.InviteListRes = oRes;
+			if (this.RandBossInviteView != null && this.RandBossInviteView.IsVisible())
+			{
+				this.RandBossInviteView.LocalServerRefresh();
+			}
+		}
+	}
+}

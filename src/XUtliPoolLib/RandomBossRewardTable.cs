@@ -1,0 +1,10 @@
+namespace XUtliPoolLib
+{
+	public class RandomBossRewardTable : XTableReader<RandomBossRewardTable.RowData>
+	{
+		public class RowData
+		{
+			public uint[] ShowReward;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace XUtliPoolLib
+{
+	public class RandomGuildBossRankReward : XTableReader<RandomGuildBossRankReward.RowData>
+	{
+		public class RowData
+		{
+			public uint[] ShowReward;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+namespace XUtliPoolLib
+{
+	public class XEntityPresentation : XTableReader<XEntityPresentation.RowData>
+	{
+		public class RowData
+		{
+			public uint PresentID;
+
+			public float UIAvatarScale;
+		}
+
+		public RowData GetByPresentID(uint key)
+		{
+			foreach (RowData row in this.Table)
+			{
+				if (row.PresentID == key)
+				{
+					return row;
+				}
+			}
+			return null;
+		}
+	}
+}
