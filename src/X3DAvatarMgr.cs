@@ -13,12 +13,13 @@ namespace XMainClient
 	{
 		private readonly Dictionary<int, List<XDummy>> _pools = new Dictionary<int, List<XDummy>>();
 
-		private int _nextPool = 0;
+		// Pools count from 1: callers keep 0 or -1 for no pool.
+		private int _nextPool = 1;
 
-		public int AllocDummyPool(string user)
+		public int AllocDummyPool(string user, int count = 0)
 		{
 			int pool = this._nextPool++;
-			this._pools[pool] = new List<XDummy>();
+			this._pools[pool] = new List<XDummy>(count);
 			return pool;
 		}
 
@@ -36,16 +37,18 @@ namespace XMainClient
 		}
 
 		// The dummy given is kept when it already shows that entity, and replaced otherwise. Models
-		// are art: the model is a blank placeholder under the snapshot.
-		public XDummy CreateCommonEntityDummy(int pool, uint presentID, IUIDummy snapshot, XDummy dummy)
+		// are art: the model is a blank placeholder under the snapshot, shown at the scale given.
+		public XDummy CreateCommonEntityDummy(int pool, uint presentID, IUIDummy snapshot, XDummy dummy, float scale = 1f)
 		{
 			if (dummy != null && !dummy.Deprecated && dummy.PresentID == presentID)
 			{
+				dummy.Scale = scale;
 				return dummy;
 			}
 			this.DestroyDummy(pool, dummy);
 			XDummy created = new XDummy();
 			created.PresentID = presentID;
+			created.Scale = scale;
 			created.EngineObject.gameObject = new GameObject("Dummy" + presentID);
 			if (snapshot != null)
 			{

@@ -52,5 +52,7 @@ namespace XMainClient
 		{
 			this.Animation = null;
 		}
+
+		public float Scale = 1f;
 	}
 }

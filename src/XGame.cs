@@ -79,6 +79,7 @@ namespace XMainClient
 			}
 		}
 
+		// Null until the first scene is entered.
 		public XStage CurrentStage { get; private set; } = new XStage(EXStage.Null);
 
 		// In sync mode the server keeps the game's state and the client asks it; with no server

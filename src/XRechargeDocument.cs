@@ -27,5 +27,11 @@ namespace XMainClient
 				XSingleton<XDebug>.singleton.AddWarningLog("payment not made: ", paramID);
 			}
 		}
+
+		// The icon put after a name for its VIP level; a role without VIP gets none.
+		public static string GetVIPIconString(uint vip)
+		{
+			return vip == 0u ? string.Empty : XStringDefineProxy.GetString("VIP_ICON", vip);
+		}
 	}
 }

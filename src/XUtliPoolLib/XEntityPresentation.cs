@@ -8,6 +8,7 @@ namespace XUtliPoolLib
 			public string Avatar;
 			public string Atlas;
 			public string SkillLocation;
+			public float UIAvatarScale;
 		}
 
 		public RowData GetByPresentID(uint key)

@@ -124,7 +124,7 @@ namespace UnityEngine
 				return null;
 			}
 			Type wanted = typeof(T);
-			Type found = wanted.IsInterface ? Component.FindType(wanted.Name.Substring(1)) : (typeof(Component).IsAssignableFrom(wanted) && !wanted.IsAbstract ? wanted : null);
+			Type found = wanted.IsInterface ? (Component.FindType(wanted.Name.Substring(1)) ?? Component.FindImplementation(wanted)) : (typeof(Component).IsAssignableFrom(wanted) && !wanted.IsAbstract ? wanted : null);
 			if (found == null || !wanted.IsAssignableFrom(found))
 			{
 				return null;
@@ -213,6 +213,22 @@ namespace UnityEngine
 				foreach (Type type in assembly.GetTypes())
 				{
 					if (type.Name == name && typeof(Component).IsAssignableFrom(type))
+					{
+						return type;
+					}
+				}
+			}
+			return null;
+		}
+
+		// The component class that implements an interface, when none bears its name.
+		internal static Type FindImplementation(Type wanted)
+		{
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				foreach (Type type in assembly.GetTypes())
+				{
+					if (!type.IsAbstract && wanted.IsAssignableFrom(type) && typeof(Component).IsAssignableFrom(type))
 					{
 						return type;
 					}
@@ -338,6 +354,14 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float time { get; internal set; }
 		public static int frameCount { get; internal set; }
+
+		private static readonly DateTime startup = System.Diagnostics.Process.GetCurrentProcess().StartTime;
+
+		// Real seconds since the program started, whatever the frames do.
+		public static float realtimeSinceStartup
+		{
+			get { return (float)(DateTime.Now - Time.startup).TotalSeconds; }
+		}
 	}
 
 	/// <summary>
