@@ -83,5 +83,13 @@ namespace XMainClient
 		{
 			dummy.Rotation += degree;
 		}
+
+		// The same, with the model shown at the scale given.
+		public XDummy CreateCommonEntityDummy(int pool, uint presentID, IUIDummy snapshot, XDummy dummy, float scale)
+		{
+			XDummy created = this.CreateCommonEntityDummy(pool, presentID, snapshot, dummy);
+			created.Scale = scale;
+			return created;
+		}
 	}
 }

@@ -25,5 +25,16 @@ namespace XMainClient
 		{
 			this._attrs[attr] = value;
 		}
+
+		// The basic profession: the last decimal digit of the profession.
+		public uint BasicTypeID
+		{
+			get
+			{
+				return (uint)this.Profession % 10u;
+			}
+		}
+
+		public XOutlookData Outlook = new XOutlookData();
 	}
 }

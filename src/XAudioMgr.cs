@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -13,6 +14,41 @@ namespace XMainClient
 		public void PlayUISound(string location, bool flag = true)
 		{
 			this.LastUISound = location;
+		}
+
+		private readonly Dictionary<XEntity, Dictionary<AudioChannel, string>> _entitySounds = new Dictionary<XEntity, Dictionary<AudioChannel, string>>();
+
+		public void PlaySound(XEntity entity, AudioChannel channel, string location)
+		{
+			Dictionary<AudioChannel, string> sounds;
+			if (!this._entitySounds.TryGetValue(entity, out sounds))
+			{
+				sounds = new Dictionary<AudioChannel, string>();
+				this._entitySounds[entity] = sounds;
+			}
+			sounds[channel] = location;
+		}
+
+		public void StopSound(XEntity entity, AudioChannel channel)
+		{
+			Dictionary<AudioChannel, string> sounds;
+			if (this._entitySounds.TryGetValue(entity, out sounds))
+			{
+				sounds.Remove(channel);
+			}
+		}
+
+		// While set, the scene's background music is paused.
+		public bool BGMPaused { get; private set; }
+
+		public void PauseBGM()
+		{
+			this.BGMPaused = true;
+		}
+
+		public void ResumeBGM()
+		{
+			this.BGMPaused = false;
 		}
 	}
 }

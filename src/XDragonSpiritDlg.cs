@@ -4,7 +4,6 @@ using UnityEngine;
 using XUtliPoolLib;
 using XMainClient.UI.UICommon;
 using UILib;
-using XUpgrade;
 using XMainClient.UI;
 
 namespace XMainClient

@@ -52,5 +52,8 @@ namespace XMainClient
 		{
 			this.Animation = null;
 		}
+
+		// The model's scale in the snapshot.
+		public float Scale = 1f;
 	}
 }

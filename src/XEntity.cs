@@ -47,5 +47,31 @@ namespace XMainClient
 				return this;
 			}
 		}
+
+		// The object that moves the entity through the scene; what plays on the entity follows it.
+		public XGameObject MoveObj
+		{
+			get
+			{
+				return this.EngineObject;
+			}
+		}
+
+		// The way finding of an entity in a scene with a navigation map; null without one.
+		public XNavigationComponent Nav
+		{
+			get
+			{
+				return this.GetXComponent(XNavigationComponent.uuID) as XNavigationComponent;
+			}
+		}
+
+		// An entity is shown unless the scene hides it.
+		public bool IsVisible { get; set; } = true;
+
+		// Whether the scene camera has the entity in view.
+		public bool IsInnerCamera { get; set; } = true;
+
+		public XStateMachine Machine = new XStateMachine();
 	}
 }

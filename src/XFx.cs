@@ -44,5 +44,12 @@ namespace XUtliPoolLib
 		{
 			this.gameObject.SetActive(active);
 		}
+
+		// Plays on the object given, where it is loaded. The bone and the delay select where on the
+		// model and when the effect starts; models are art, so here it starts at once on the object.
+		public void Play(XMainClient.XGameObject parent, Vector3 offset, Vector3 scale, float speed, bool follow, bool sticky, string bone, float delay)
+		{
+			this.Play(parent != null && parent.IsLoaded ? parent.gameObject.transform : null, offset, scale, speed, follow, sticky);
+		}
 	}
 }

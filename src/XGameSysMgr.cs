@@ -36,7 +36,40 @@ namespace XMainClient
 			case XSysDefine.XSys_AnniversaryTreasures:
 				this.SetSysRedState(sys, XDocuments.GetSpecificDocument<XAnniversaryTreasureDocument>(XAnniversaryTreasureDocument.uuID).RedPoint);
 				break;
+			case XSysDefine.XSys_DragonSpirit:
+				this.SetSysRedState(sys, XDragonSpiritDocument.Doc.IsHadRedPoint());
+				break;
 			}
+		}
+
+		private OpenSystemTable _openSystemTable;
+
+		// Read from its file the first time it is asked for.
+		private OpenSystemTable OpenSystemData
+		{
+			get
+			{
+				if (this._openSystemTable == null)
+				{
+					this._openSystemTable = new OpenSystemTable();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/OpenSystem", this._openSystemTable, false);
+					loader.Execute(null);
+				}
+				return this._openSystemTable;
+			}
+		}
+
+		public OpenSystemTable.RowData GetSystemOpen(XSysDefine sys)
+		{
+			return this.OpenSystemData.GetBySystemID(sys);
+		}
+
+		// A system is open once the player's level reaches the level of its row.
+		public bool IsSystemOpened(XSysDefine sys)
+		{
+			OpenSystemTable.RowData row = this.GetSystemOpen(sys);
+			return row != null && XSingleton<XAttributeMgr>.singleton.XPlayerData.Level >= row.PlayerLevel;
 		}
 	}
 }

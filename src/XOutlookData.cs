@@ -11,5 +11,8 @@ namespace XMainClient
 		{
 			this.DefaultFashion = fashionTemplate;
 		}
+
+		// The state the role shows itself in.
+		public XOutlookState state = new XOutlookState();
 	}
 }

@@ -37,5 +37,8 @@ namespace XUtliPoolLib
 		{
 			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
 		}
+
+		// What separates the items of a list in a config value or a string.
+		public static readonly char[] ListSeparator = new char[] { '|' };
 	}
 }

@@ -322,6 +322,9 @@ namespace UnityEngine
 				this.localPosition = new Vector3(value.x - up.x, value.y - up.y, value.z - up.z);
 			}
 		}
+
+		// The rotation as angles in degrees about x, y and z.
+		public Vector3 localEulerAngles { get; set; }
 	}
 
 	public class Behaviour : Component

@@ -1,0 +1,7 @@
+namespace TALNEVEX
+{
+	public enum XPlayerState
+	{
+		Normal
+	}
+}

@@ -1,0 +1,101 @@
+using UILib;
+using UnityEngine;
+using XMainClient.UI.UICommon;
+using XUtliPoolLib;
+
+namespace XMainClient.UI
+{
+	/// <summary>
+	/// The main screen over the scene: the dragon spirit button that opens the list of spirit
+	/// skills, and the bar that fills while a spirit skill prepares.
+	/// </summary>
+	internal class XMainInterface : DlgBase<XMainInterface, XMainInterfaceBehaviour>
+	{
+		public XDragonSoulSkillListHandler _dragonSoulSkillHandler;
+
+		private float m_dragonSoulBarTime;
+
+		private float m_dragonSoulBarElapsed;
+
+		public override string fileName
+		{
+			get
+			{
+				return "GameSystem/MainInterface";
+			}
+		}
+
+		protected override void Init()
+		{
+			base.Init();
+			DlgHandlerBase.EnsureCreate<XDragonSoulSkillListHandler>(ref this._dragonSoulSkillHandler, base.uiBehaviour.transform, false, this);
+		}
+
+		public override void RegisterEvent()
+		{
+			base.RegisterEvent();
+			base.uiBehaviour.m_DragonSoulBtn.RegisterClickEventHandler(new ButtonClickEventHandler(this.OnDragonSoulBtnClicked));
+		}
+
+		protected override void OnShow()
+		{
+			base.OnShow();
+			this.SetDragonSoulBtn();
+		}
+
+		protected override void OnUnload()
+		{
+			DlgHandlerBase.EnsureUnload<XDragonSoulSkillListHandler>(ref this._dragonSoulSkillHandler);
+			base.OnUnload();
+		}
+
+		public override void OnUpdate()
+		{
+			base.OnUpdate();
+			if (this.m_dragonSoulBarTime > 0f)
+			{
+				this.m_dragonSoulBarElapsed += Time.deltaTime;
+				base.uiBehaviour.m_DragonSoulBar.value = System.Math.Min(1f, this.m_dragonSoulBarElapsed / this.m_dragonSoulBarTime);
+			}
+		}
+
+		// The spirit button shows while the player has a spirit skill to play.
+		public void SetDragonSoulBtn()
+		{
+			if (!base.IsLoaded())
+			{
+				return;
+			}
+			base.uiBehaviour.m_DragonSoulBtn.SetVisible(XDragonSpiritDocument.Doc.GetOpenSkillList().Count > 0);
+		}
+
+		// The bar fills from empty to full over the prepare time of the skill, in seconds.
+		public void StarDragonSoulBar(float time)
+		{
+			if (!base.IsLoaded())
+			{
+				return;
+			}
+			this.m_dragonSoulBarTime = time;
+			this.m_dragonSoulBarElapsed = 0f;
+			base.uiBehaviour.m_DragonSoulBar.value = time > 0f ? 0f : 1f;
+			base.uiBehaviour.m_DragonSoulBar.SetVisible(true);
+		}
+
+		public void EndDragonSoulBar()
+		{
+			if (!base.IsLoaded())
+			{
+				return;
+			}
+			this.m_dragonSoulBarTime = 0f;
+			base.uiBehaviour.m_DragonSoulBar.SetVisible(false);
+		}
+
+		private bool OnDragonSoulBtnClicked(IXUIButton btn)
+		{
+			this._dragonSoulSkillHandler.SetVisible(true);
+			return true;
+		}
+	}
+}

@@ -1,0 +1,396 @@
+using System.Collections.Generic;
+using TALNEVEX;
+using UILib;
+using UnityEngine;
+using XMainClient.UI;
+using XMainClient.UI.UICommon;
+using XUtliPoolLib;
+using Xunit;
+
+namespace XMainClient.Tests
+{
+	public class DragonSpiritTests
+	{
+		private const uint GetSoul = 17355u;
+		private const uint Operator = 23166u;
+		private const uint Skill = 19634u;
+
+		private static XDragonSpiritDocument Doc
+		{
+			get { return XDragonSpiritDocument.Doc; }
+		}
+
+		// A level 30 player of the first profession in the hall, where the spirit system (open at
+		// level 20) asks for the spirits.
+		private static void Hall(uint level = 30u)
+		{
+			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = level;
+			XSingleton<XAttributeMgr>.singleton.XPlayerData.Profession = (RoleType)1;
+			XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+		}
+
+		private static TALNEVEX.DragonSoulInfo Info(uint id, uint level, uint lucky = 0u, uint cd = 0u)
+		{
+			return new TALNEVEX.DragonSoulInfo { id = id, level = level, highlv = level, luckyvalue = lucky, cdtime = cd };
+		}
+
+		private static byte[] Souls(params TALNEVEX.DragonSoulInfo[] infos)
+		{
+			GetDragonSoulRes res = new GetDragonSoulRes { record = new DragonSoulRecord() };
+			res.record.info.AddRange(infos);
+			return GameStart.Bytes(res);
+		}
+
+		private static byte[] OpReply(TALNEVEX.DragonSoulInfo info, ErrorCode error = ErrorCode.ERR_SUCCESS)
+		{
+			return GameStart.Bytes(new DragonSoulOperatorRes { error = error, info = info });
+		}
+
+		private static void AddItem(int itemID, int count)
+		{
+			XBagDocument.BagDoc.AddItem(new XItem { uid = (ulong)itemID, itemID = itemID, itemCount = count });
+		}
+
+		// The dialog as first opened in this game, with the spirits of the reply given.
+		private static XDragonSpiritDlg Open(GameServer.GameServer server, byte[] souls)
+		{
+			server.QueueReply(GetSoul, souls);
+			XDragonSpiritDlg dlg = DlgBase<XDragonSpiritDlg, XDragonSpiritBehaviour>.singleton;
+			dlg.UnLoad();
+			dlg.SetVisible(true, true);
+			// The details are drawn once the reply has come.
+			Assert.True(GameStart.FramesUntil(() => dlg.uiBehaviour.m_bossNameLab.GetText().Length > 0));
+			return dlg;
+		}
+
+		private static List<T> Sent<T>(GameServer.GameServer server, uint type, int count)
+		{
+			Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == type).Count >= count));
+			return server.Received.FindAll(f => f.Type == type).ConvertAll(f => GameStart.Message<T>(f.Data));
+		}
+
+		private static string Label(Transform t, string path)
+		{
+			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
+		}
+
+		private static void Click(Component widget)
+		{
+			widget.gameObject.SendMessage("OnClick");
+		}
+
+		// The name of the object put last under the parent, such as the effect playing there.
+		private static string LastChild(Transform parent)
+		{
+			return parent.GetChild(parent.childCount - 1).gameObject.name;
+		}
+
+		// The shown copies of a pool's template.
+		private static List<Transform> Rows(XUIPool pool)
+		{
+			List<Transform> rows = new List<Transform>();
+			Transform parent = pool._tpl.transform.parent;
+			for (int i = 0; i < parent.childCount; i++)
+			{
+				Transform row = parent.GetChild(i);
+				if (row.gameObject != pool._tpl && row.gameObject.activeSelf)
+				{
+					rows.Add(row);
+				}
+			}
+			return rows;
+		}
+
+		private static List<string> Attrs(XUIPool pool)
+		{
+			return Rows(pool).ConvertAll(r => Label(r, "Att") + " " + Label(r, "Num"));
+		}
+
+		[Fact]
+		public void OpeningTheDialogRequestsTheSpiritsAndShowsThemFromTheReplyAndTables()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Hall();
+				XDragonSpiritBehaviour ui = Open(server, Souls(Info(1u, 2u, 5u))).uiBehaviour;
+
+				// One request on entering the hall, one on opening.
+				Assert.Equal(2, server.Received.FindAll(f => f.Type == GetSoul).Count);
+				List<Transform> cards = Rows(ui.m_avatraItemPool);
+				Assert.Equal(2, cards.Count);
+				Assert.Equal("avatar_azure_drake", (cards[0].Find("HeadIcon").GetComponent("XUISprite") as IXUISprite).spriteName);
+				Assert.True(cards[0].Find("Select").gameObject.activeSelf);
+				Assert.False(cards[0].Find("lock").gameObject.activeSelf);
+				Assert.True(cards[1].Find("lock").gameObject.activeSelf);
+
+				Assert.Equal("Azure Drake", ui.m_bossNameLab.GetText());
+				Assert.Contains(ui.m_sayLab.GetText(), new[] { "The sky is mine.", "Call and I will come." });
+				Assert.Equal("2", ui.m_levelLab.GetText());
+				Assert.Equal(new[] { "Attack 180", "HP 800", "Defense 40" }, Attrs(ui.m_singleAttrPool));
+				Assert.Equal(new[] { "Attack 180", "HP 800", "Defense 40" }, Attrs(ui.m_totalAttrPool));
+				Assert.True(ui.m_levelUpBtn.IsVisible());
+				Assert.False(ui.m_activeBtn.IsVisible());
+				Assert.False(ui.m_maxLevelGo.activeSelf);
+				Assert.Equal("Dummy6001", ui.m_snapshot.transform.GetChild(0).gameObject.name);
+				Assert.Equal(120f, ui.m_snapshot.transform.localScale.x);
+				Assert.Equal(30f, ui.m_snapshot.transform.localEulerAngles.y);
+
+				List<Transform> stages = Rows(ui.m_skillItemPool);
+				Assert.Equal(new[] { "[a47950]Opened[-]", "[a47950]Opened[-]", "[fb3321]Opens at level 3[-]" }, stages.ConvertAll(s => Label(s, "Stage")));
+				Assert.False(stages[0].Find("Open").gameObject.activeSelf);
+				Assert.True(stages[1].Find("Open").gameObject.activeSelf);
+				Assert.True(stages[2].Find("lock").gameObject.activeSelf);
+				Assert.Equal("icon_slash", (stages[0].Find("SkillTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+				Assert.Equal("icon_dragon_roar", (stages[1].Find("SkillTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+				Assert.True(stages[2].Find("ItemTpl").gameObject.activeSelf);
+
+				// The second card shows the second spirit, not yet activated, with its cost.
+				Click(cards[1].GetComponent("XUISprite"));
+				Assert.Equal("Ember Wyrm", ui.m_bossNameLab.GetText());
+				Assert.Equal("0", ui.m_levelLab.GetText());
+				Assert.True(ui.m_activeBtn.IsVisible());
+				Assert.Equal(new[] { "[ff0000]0[-]/3", "[ff0000]0[-]/1" }, Rows(ui.m_costItemPool).ConvertAll(r => Label(r, "Num")));
+			}
+		}
+
+		[Fact]
+		public void ActivateAndLevelUpSendTheirRequestsAndTheRepliesChangeTheLevelAndStagesShown()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Hall();
+				AddItem(2101, 5);
+				XDragonSpiritDlg dlg = Open(server, Souls());
+				XDragonSpiritBehaviour ui = dlg.uiBehaviour;
+				Assert.Equal("[00ff00]5[-]/2", Label(Rows(ui.m_costItemPool)[0], "Num"));
+
+				server.QueueReply(Operator, OpReply(Info(1u, 1u)));
+				Click(ui.m_activeBtn.gameObject.transform);
+				DragonSoulOperatorArg active = Sent<DragonSoulOperatorArg>(server, Operator, 1)[0];
+				Assert.Equal(DragonSoulOperation.DRAGONSOUL_OP_ACTIVE, active.op);
+				Assert.Equal(1, active.id);
+				Assert.True(GameStart.FramesUntil(() => ui.m_levelLab.GetText() == "1"));
+				Assert.False(ui.m_activeBtn.IsVisible());
+				Assert.Equal("[a47950]Opened[-]", Label(Rows(ui.m_skillItemPool)[0], "Stage"));
+				Assert.Equal("[fb3321]Opens at level 2[-]", Label(Rows(ui.m_skillItemPool)[1], "Stage"));
+
+				Click(ui.m_levelUpBtn.gameObject.transform);
+				Transform panel = Doc.LevelUpHandler.PanelObject.transform;
+				Assert.True(panel.gameObject.activeInHierarchy);
+				Assert.Equal("0/10", Label(panel, "Lucky"));
+
+				// A failed level-up keeps the level, shows the luck gained and plays the failure effect.
+				server.QueueReply(Operator, OpReply(Info(1u, 1u, 4u), ErrorCode.ERR_DRAGONSOUL_LEVELUPFAILD));
+				Click(panel.Find("LevelUpBtn"));
+				Assert.Equal(DragonSoulOperation.DRAGONSOUL_OP_LEVELUP, Sent<DragonSoulOperatorArg>(server, Operator, 2)[1].op);
+				Assert.True(GameStart.FramesUntil(() => Label(panel, "Lucky") == "4/10"));
+				Assert.Equal("Effects/FX_DragonSpirit_LevelUp_Fail", LastChild(panel.Find("Fx")));
+				Assert.Equal("1", Label(panel, "Level"));
+
+				server.QueueReply(Operator, OpReply(Info(1u, 2u)));
+				Click(panel.Find("LevelUpManyBtn"));
+				Assert.Equal(DragonSoulOperation.DRAGONSOUL_OP_DIRECTUP, Sent<DragonSoulOperatorArg>(server, Operator, 3)[2].op);
+				Assert.True(GameStart.FramesUntil(() => ui.m_levelLab.GetText() == "2"));
+				Assert.Equal("2", Label(panel, "Level"));
+				Assert.Equal("Effects/FX_DragonSpirit_LevelUp_Success", LastChild(panel.Find("Fx")));
+				Assert.Equal("[a47950]Opened[-]", Label(Rows(ui.m_skillItemPool)[1], "Stage"));
+				Assert.Equal(new[] { "Attack 180", "HP 800", "Defense 40" }, Attrs(ui.m_singleAttrPool));
+			}
+		}
+
+		[Fact]
+		public void UseAndTheSkillListPlayASpiritSkillAndAMoveStopsIt()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Hall();
+				XDragonSpiritDlg dlg = Open(server, Souls(Info(1u, 2u)));
+				// FillCostItems hides the use button at every refresh; its click still sends.
+				server.QueueReply(Operator, OpReply(null));
+				Click(dlg.uiBehaviour.m_usedBtn.gameObject.transform);
+				DragonSoulOperatorArg use = Sent<DragonSoulOperatorArg>(server, Operator, 1)[0];
+				Assert.Equal(DragonSoulOperation.DRAGONSOUL_OP_USE, use.op);
+				Assert.Equal(1, use.id);
+				dlg.SetVisible(false, true);
+
+				XMainInterface main = DlgBase<XMainInterface, XMainInterfaceBehaviour>.singleton;
+				main.UnLoad();
+				main.SetVisible(true, true);
+				Assert.True(main.uiBehaviour.m_DragonSoulBtn.IsVisible());
+				server.QueueReply(GetSoul, Souls(Info(1u, 2u)));
+				Click(main.uiBehaviour.m_DragonSoulBtn.gameObject.transform);
+				Assert.True(main._dragonSoulSkillHandler.IsVisible());
+				Sent<GetDragonSoulArg>(server, GetSoul, 3);
+				Transform list = main._dragonSoulSkillHandler.PanelObject.transform.Find("MotionFrame/MotionSV/MotionList");
+				Assert.True(GameStart.FramesUntil(() => list.childCount > 1 && list.GetChild(1).gameObject.activeSelf));
+				Transform row = list.GetChild(1);
+				Assert.Equal("avatar_azure_drake", (row.Find("HeadIcon").GetComponent("XUISprite") as IXUISprite).spriteName);
+
+				server.QueueReply(Skill, GameStart.Bytes(new DragonSoulSkillRes()));
+				Click(row.GetComponent("XUISprite"));
+				DragonSoulSkillArg play = Sent<DragonSoulSkillArg>(server, Skill, 1)[0];
+				Assert.Equal(OutLookStateType.OutLook_DragonSoulSkill, play.type);
+				Assert.Equal(1, play.id);
+				Assert.False(main._dragonSoulSkillHandler.IsVisible());
+
+				// The player's outlook turns to the showcase: the bar fills, moves are locked.
+				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
+				XDragonSpiritDocument.OnPlaySkill(true, player);
+				Assert.True(Doc.PlayskingSkill);
+				Assert.True(main.uiBehaviour.m_DragonSoulBar.IsVisible());
+				Assert.True(XSingleton<XInput>.singleton.Freezed);
+				Assert.True(XSingleton<XAudioMgr>.singleton.BGMPaused);
+				Assert.Equal("DragonRoar", player.SpecifiedAnimation);
+
+				XSingleton<XEventMgr>.singleton.FireEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_Move, Firer = XSingleton<XGame>.singleton.Doc });
+				Assert.Equal(OutLookStateType.OutLook_Normal, Sent<DragonSoulSkillArg>(server, Skill, 2)[1].type);
+				Assert.False(main.uiBehaviour.m_DragonSoulBar.IsVisible());
+
+				XDragonSpiritDocument.OnPlaySkill(false, player);
+				Assert.False(Doc.PlayskingSkill);
+				Assert.False(XSingleton<XInput>.singleton.Freezed);
+				Assert.False(XSingleton<XAudioMgr>.singleton.BGMPaused);
+				main.SetVisible(false, true);
+			}
+		}
+
+		// The spirits as the server's reply gives them, with no dialog open.
+		private static void Reply(params TALNEVEX.DragonSoulInfo[] infos)
+		{
+			Process_RpcC2G_GetDragonSoul.OnReply(new GetDragonSoulArg(), GameStart.Message<GetDragonSoulRes>(Souls(infos)));
+		}
+
+		[Fact]
+		public void TotalsNextLevelGainsAndRedPointsFollowTheLevelUpTableAndTheBag()
+		{
+			GameStart.Start();
+			Hall();
+			Reply(Info(1u, 3u), Info(2u, 1u));
+			List<XItemChangeAttr> total = Doc.GetTotalAttr();
+			Assert.Equal(new[] { "1=260", "3=1100", "2=140" }, total.ConvertAll(a => a.AttrID + "=" + a.AttrValue));
+			Reply(Info(1u, 3u), Info(2u, 2u));
+			Assert.Equal(new[] { "1=260", "3=1400", "2=200" }, Doc.GetTotalAttr().ConvertAll(a => a.AttrID + "=" + a.AttrValue));
+
+			// The next level of spirit 2 raises attribute 2 by 60 and adds attribute 3 from 0.
+			Reply(Info(1u, 3u), Info(2u, 1u));
+			List<DragonSoulData> next = Doc.GetLevelUpData(Doc.GetSoulInfo(2u));
+			Assert.Equal(new[] { "2:60>120+60", "3:0>300+300" }, next.ConvertAll(d => d.AttrId + ":" + d.CurAttrValue + ">" + d.NextAttrValue + "+" + d.Dvalue));
+			Assert.All(Doc.GetLevelUpData(Doc.GetSoulInfo(1u)), d => Assert.Equal(0u, d.Dvalue));
+
+			// At its top level a spirit has no red point; below it, a full luck or the level's items
+			// give one, and an inactive spirit asks for its activation items.
+			Assert.False(Doc.GetSoulInfo(1u).IsHadRedPoint());
+			Assert.False(Doc.GetSoulInfo(2u).IsHadRedPoint());
+			Assert.False(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_DragonSpirit));
+			Reply(Info(1u, 3u), Info(2u, 1u, 15u));
+			Assert.True(Doc.GetSoulInfo(2u).IsHadRedPoint());
+			Assert.True(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_DragonSpirit));
+			Reply(Info(1u, 0u), Info(2u, 1u));
+			AddItem(2102, 1);
+			Assert.True(Doc.GetSoulInfo(2u).IsHadRedPoint());
+			Assert.False(Doc.GetSoulInfo(1u).IsHadRedPoint());
+			AddItem(2101, 2);
+			Assert.True(Doc.GetSoulInfo(1u).IsHadRedPoint());
+		}
+
+		[Fact]
+		public void FailedRepliesShowTheirTipAndKeepTheSpiritsAndMissingItemsBlockActivation()
+		{
+			GameStart.Start();
+			Hall();
+			Reply(Info(1u, 1u));
+			Process_RpcC2G_GetDragonSoul.OnReply(new GetDragonSoulArg(), new GetDragonSoulRes { error = ErrorCode.ERR_FAILED, record = new DragonSoulRecord() });
+			Assert.Equal("Operation failed", GameStart.TipText);
+			Process_RpcC2G_GetDragonSoul.OnReply(new GetDragonSoulArg(), new GetDragonSoulRes { error = ErrorCode.ERR_INVALID_REQUEST });
+			Assert.Equal("The request was refused: XMainClient.XDragonSpiritDocument", GameStart.TipText);
+			DragonSoulOperatorArg levelUp = new DragonSoulOperatorArg { op = DragonSoulOperation.DRAGONSOUL_OP_LEVELUP, id = 1 };
+			GameStart.HideTip();
+			Process_RpcC2G_DragonSoulOperator.OnReply(levelUp, new DragonSoulOperatorRes { error = ErrorCode.ERR_FAILED, info = Info(1u, 2u) });
+			Assert.Equal("Operation failed", GameStart.TipText);
+			Assert.Equal(1u, Doc.GetSoulInfo(1u).CurLevel);
+
+			// With too few items the activate button names the item and sends nothing.
+			XDragonSpiritDlg dlg = DlgBase<XDragonSpiritDlg, XDragonSpiritBehaviour>.singleton;
+			dlg.UnLoad();
+			dlg.SetVisible(true, true);
+			Reply(Info(1u, 0u));
+			AddItem(2101, 1);
+			Click(dlg.uiBehaviour.m_activeBtn.gameObject.transform);
+			Assert.Equal("Not enough Dragon Scale", GameStart.TipText);
+			dlg.SetVisible(false, true);
+		}
+
+		[Fact]
+		public void TheSkillListHoldsReachedShowcasesAndRefusesOneCoolingDownOrWhilePlaying()
+		{
+			GameStart.Start();
+			Hall();
+			XMainInterface main = DlgBase<XMainInterface, XMainInterfaceBehaviour>.singleton;
+			main.UnLoad();
+			main.SetVisible(true, true);
+			Assert.False(main.uiBehaviour.m_DragonSoulBtn.IsVisible());
+			main._dragonSoulSkillHandler.SetVisible(true);
+			// Spirit 2 at level 1 has not reached its showcase stage, so only spirit 1 is listed.
+			Reply(Info(1u, 2u, 0u, 2u), Info(2u, 1u));
+			Assert.True(main.uiBehaviour.m_DragonSoulBtn.IsVisible());
+			Transform list = main._dragonSoulSkillHandler.PanelObject.transform.Find("MotionFrame/MotionSV/MotionList");
+			List<Transform> rows = new List<Transform>();
+			for (int i = 0; i < list.childCount; i++)
+			{
+				if (list.GetChild(i).gameObject.activeSelf)
+				{
+					rows.Add(list.GetChild(i));
+				}
+			}
+			Assert.Single(rows);
+			Assert.False(rows[0].Find("Select").gameObject.activeSelf);
+
+			Click(rows[0].GetComponent("XUISprite"));
+			Assert.Equal("This spirit skill is cooling down: 2s", GameStart.TipText);
+			GameStart.Frames(25);
+			Assert.True(rows[0].Find("Select").gameObject.activeSelf);
+
+			// Cooled down, a tap asks to play it and closes the list; while it plays, another tap is refused.
+			Reply(Info(1u, 2u));
+			Click(rows[0].GetComponent("XUISprite"));
+			Assert.False(main._dragonSoulSkillHandler.IsVisible());
+			XDragonSpiritDocument.OnPlaySkill(true, XSingleton<XEntityMgr>.singleton.Player);
+			main._dragonSoulSkillHandler.SetVisible(true);
+			Click(rows[0].GetComponent("XUISprite"));
+			Assert.Equal("A spirit skill is already playing", GameStart.TipText);
+			XDragonSpiritDocument.OnPlaySkill(false, XSingleton<XEntityMgr>.singleton.Player);
+			main.SetVisible(false, true);
+		}
+
+		[Fact]
+		public void TheSkillNoticePlaysOnAShownRoleAndTellsThePlayerAndTheHallAsksOnlyWhenOpen()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Hall(10u);
+				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
+				PtcG2C_DragonSoulSkillNtf ntf = new PtcG2C_DragonSoulSkillNtf();
+				ntf.Data = new DragonSoulSkillPtc { roleid = player.ID, skillhash = 1u };
+				ntf.Process();
+				player.IsVisible = false;
+				ntf.Data.skillhash = XSingleton<XCommon>.singleton.XHash("dragon_soul_roar");
+				ntf.Process();
+				Assert.Null(player.DragonSoulBuffFx);
+				Assert.Null(GameStart.TipText);
+				player.IsVisible = true;
+
+				// No file of the build registers it, nor does PtcRegister list it.
+				Protocol.RegistProtocol(new PtcG2C_DragonSoulSkillNtf());
+				server.Push(ntf.GetProtoType(), GameStart.Bytes(ntf.Data));
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+				Assert.Equal("The Azure Drake roars for you!", GameStart.TipText);
+				Assert.Equal("Effects/FX_DragonSoul_Buff_Roar", player.DragonSoulBuffFx.gameObject.name);
+
+				// Below the system's open level the hall asks nothing; at it, it asks for the spirits.
+				Assert.Empty(server.Received.FindAll(f => f.Type == GetSoul));
+				Hall(20u);
+				Sent<GetDragonSoulArg>(server, GetSoul, 1);
+			}
+		}
+	}
+}
