@@ -368,6 +368,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Hall(10u);
+				GameStart.HideTip();
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
 				PtcG2C_DragonSoulSkillNtf ntf = new PtcG2C_DragonSoulSkillNtf();
 				ntf.Data = new DragonSoulSkillPtc { roleid = player.ID, skillhash = 1u };
