@@ -143,6 +143,11 @@ namespace XMainClient.Tests
 				Assert.Equal("icon_slash", (stages[0].Find("SkillTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
 				Assert.Equal("icon_dragon_roar", (stages[1].Find("SkillTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
 				Assert.True(stages[2].Find("ItemTpl").gameObject.activeSelf);
+				Click(stages[1].Find("SkillTpl/Icon"));
+				Transform preview = ui.transform.Find("DragonSpiritSkillPreview");
+				Assert.True(preview.gameObject.activeSelf);
+				Assert.Equal("icon_dragon_roar", (preview.Find("Skill/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+				Assert.False(preview.Find("Skill/Lock").gameObject.activeSelf);
 
 				// The second card shows the second spirit, not yet activated, with its cost.
 				Click(cards[1].GetComponent("XUISprite"));
