@@ -53,6 +53,7 @@ namespace XMainClient
 			this.Animation = null;
 		}
 
+		// The model's scale in the snapshot.
 		public float Scale = 1f;
 	}
 }

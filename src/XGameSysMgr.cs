@@ -4,41 +4,18 @@ using XUtliPoolLib;
 namespace XMainClient
 {
 	/// <summary>
-	/// The game's systems: the player level at which each opens (Table/SystemList, a row by system
-	/// name; a system without a row does not open) and their red points (a system that has
-	/// something for the player to do).
+	/// The game's systems: the player level at which each opens (Table/OpenSystem, a row by system;
+	/// a system without a row does not open) and their red points (a system that has something for
+	/// the player to do).
 	/// </summary>
 	internal class XGameSysMgr : XSingleton<XGameSysMgr>
 	{
 		private readonly HashSet<XSysDefine> _redPoints = new HashSet<XSysDefine>();
 
-		private SystemList _systemList;
-
-		private SystemList SystemList
-		{
-			get
-			{
-				if (this._systemList == null)
-				{
-					this._systemList = new SystemList();
-					XTableAsyncLoader loader = new XTableAsyncLoader();
-					loader.AddTask("Table/SystemList", this._systemList, false);
-					loader.Execute(null);
-				}
-				return this._systemList;
-			}
-		}
-
-		public bool IsSystemOpened(XSysDefine sys)
-		{
-			SystemList.RowData row = this.SystemList.GetBySysName(sys.ToString());
-			return row != null && XSingleton<XAttributeMgr>.singleton.XPlayerData.Level >= row.OpenLevel;
-		}
-
 		public int GetSysOpenLevel(int sysID)
 		{
-			SystemList.RowData row = this.SystemList.GetBySysName(((XSysDefine)sysID).ToString());
-			return row == null ? 0 : (int)row.OpenLevel;
+			OpenSystemTable.RowData row = this.GetSystemOpen((XSysDefine)sysID);
+			return row == null ? 0 : (int)row.PlayerLevel;
 		}
 
 		public bool GetSysRedPointState(XSysDefine sys)
@@ -67,7 +44,40 @@ namespace XMainClient
 			case XSysDefine.XSys_AnniversaryTreasures:
 				this.SetSysRedState(sys, XDocuments.GetSpecificDocument<XAnniversaryTreasureDocument>(XAnniversaryTreasureDocument.uuID).RedPoint);
 				break;
+			case XSysDefine.XSys_DragonSpirit:
+				this.SetSysRedState(sys, XDragonSpiritDocument.Doc.IsHadRedPoint());
+				break;
 			}
+		}
+
+		private OpenSystemTable _openSystemTable;
+
+		// Read from its file the first time it is asked for.
+		private OpenSystemTable OpenSystemData
+		{
+			get
+			{
+				if (this._openSystemTable == null)
+				{
+					this._openSystemTable = new OpenSystemTable();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/OpenSystem", this._openSystemTable, false);
+					loader.Execute(null);
+				}
+				return this._openSystemTable;
+			}
+		}
+
+		public OpenSystemTable.RowData GetSystemOpen(XSysDefine sys)
+		{
+			return this.OpenSystemData.GetBySystemID(sys);
+		}
+
+		// A system is open once the player's level reaches the level of its row.
+		public bool IsSystemOpened(XSysDefine sys)
+		{
+			OpenSystemTable.RowData row = this.GetSystemOpen(sys);
+			return row != null && XSingleton<XAttributeMgr>.singleton.XPlayerData.Level >= row.PlayerLevel;
 		}
 	}
 }
