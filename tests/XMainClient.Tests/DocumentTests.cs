@@ -28,6 +28,36 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
+		public void AnEventReachesOnlyTheComponentsOfItsFirerThatSubscribedToIt()
+		{
+			GameStart.Start();
+			XEventMgr events = XSingleton<XEventMgr>.singleton;
+			// The machine armor document subscribes to item changes in its EventSubscribe.
+			Assert.True(events.FireEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_AddItem, Firer = XSingleton<XGame>.singleton.Doc }));
+			Assert.False(events.FireEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_AddItem, Firer = XSingleton<XEntityMgr>.singleton.Player }));
+			Assert.False(events.FireEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_Invalid, Firer = XSingleton<XGame>.singleton.Doc }));
+		}
+
+		[Fact]
+		public void EnteringTheHallReachesTheDocumentsWithThePlayersLevel()
+		{
+			const uint GetDragonSoul = 17355u;
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				// The dragon spirit opens at level 20: its document asks for its info in the hall only then.
+				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 10u;
+				XSingleton<XGame>.singleton.OnEnterScene(1u, TALNEVEX.SceneType.SCENE_HALL);
+				Assert.Null(server.WaitFor(GetDragonSoul, 300));
+				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 30u;
+				XSingleton<XGame>.singleton.OnEnterScene(2u, TALNEVEX.SceneType.SCENE_GUILD_HALL);
+				Assert.Null(server.WaitFor(GetDragonSoul, 300));
+				XSingleton<XGame>.singleton.OnEnterScene(1u, TALNEVEX.SceneType.SCENE_HALL);
+				Assert.NotNull(server.WaitFor(GetDragonSoul, 5000));
+				Assert.Equal(1u, XSingleton<XScene>.singleton.SceneID);
+			}
+		}
+
+		[Fact]
 		public void BagCountsItemsById()
 		{
 			GameStart.Start();
