@@ -5,6 +5,6 @@ namespace XMainClient
 	internal class XAttributeMgr : XSingleton<XAttributeMgr>
 	{
 		// The player's own attributes, filled at login.
-		public XAttributes XPlayerData = new XAttributes();
+		public XPlayerAttributes XPlayerData = new XPlayerAttributes();
 	}
 }

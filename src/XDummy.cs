@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace XMainClient
 {
 	/// <summary>
@@ -26,5 +28,8 @@ namespace XMainClient
 				return this.GetXComponent(XEquipComponent.uuID) as XEquipComponent;
 			}
 		}
+
+		// The fashions the model is shown wearing.
+		public List<uint> DisplayFashions = new List<uint>();
 	}
 }

@@ -28,5 +28,8 @@ namespace XMainClient
 				return this.GetXComponent(XBuffComponent.uuID) as XBuffComponent;
 			}
 		}
+
+		// The entity's model in the engine's scene.
+		public XGameObject EngineObject;
 	}
 }

@@ -22,7 +22,7 @@ namespace XMainClient
 					execute.Invoke(null, new object[] { null });
 				}
 			}
-			XSingleton<XAttributeMgr>.singleton.XPlayerData = new XAttributes();
+			XSingleton<XAttributeMgr>.singleton.XPlayerData = new XPlayerAttributes();
 			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
 			this.Doc = new XDocuments();
 			string server = Environment.GetEnvironmentVariable(XClientNetwork.ServerSetting);

@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace XMainClient
 {
 	/// <summary>
@@ -5,5 +7,20 @@ namespace XMainClient
 	/// </summary>
 	internal class XGameObject
 	{
+		public XGameObject(string name)
+		{
+			this.gameObject = new GameObject(name);
+		}
+
+		public GameObject gameObject { get; private set; }
+
+		public Vector3 LocalEulerAngles { get; set; }
+
+		// Turns the object by degree around the axis.
+		public void Rotate(Vector3 axis, float degree)
+		{
+			Vector3 angles = this.LocalEulerAngles;
+			this.LocalEulerAngles = new Vector3(angles.x + axis.x * degree, angles.y + axis.y * degree, angles.z + axis.z * degree);
+		}
 	}
 }

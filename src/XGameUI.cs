@@ -28,5 +28,8 @@ namespace XMainClient
 				update();
 			}
 		}
+
+		// The UI library's tool that pools are made with; no call of this build goes through it.
+		public object m_uiTool;
 	}
 }

@@ -40,5 +40,22 @@ namespace UnityEngine
 		{
 			get { return new Vector3(1f, 1f, 1f); }
 		}
+
+		public Vector3(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = 0f;
+		}
+
+		public static Vector3 up
+		{
+			get { return new Vector3(0f, 1f, 0f); }
+		}
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
 	}
 }

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class BattlePassTakeTaskRewardRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode error_code { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class OutLook
+	{
+		[ProtoMember(1)]
+		public OutLookDisplayFashion display_fashion { get; set; }
+	}
+}

@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using XMainClient.UI;
+using XMainClient.UI.UICommon;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The game's systems: the level each opens at (OpenSystemTable), their screens and their red
+	/// points.
+	/// </summary>
+	internal class XGameSysMgr : XSingleton<XGameSysMgr>
+	{
+		private OpenSystemTable _openSystemTable;
+
+		private readonly Dictionary<XSysDefine, bool> _redPoints = new Dictionary<XSysDefine, bool>();
+
+		// Read from its file the first time it is asked for.
+		private OpenSystemTable SystemTable
+		{
+			get
+			{
+				if (this._openSystemTable == null)
+				{
+					this._openSystemTable = new OpenSystemTable();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/SystemList", this._openSystemTable, false);
+					loader.Execute(null);
+				}
+				return this._openSystemTable;
+			}
+		}
+
+		// A system without a row opens at once.
+		public int GetSysOpenLevel(int sysID)
+		{
+			OpenSystemTable.RowData row = this.SystemTable.GetBySystemID(sysID);
+			return row == null ? 0 : (int)row.PlayerLevel;
+		}
+
+		public bool IsSystemOpen(int sysID)
+		{
+			return XSingleton<XAttributeMgr>.singleton.XPlayerData.Level >= this.GetSysOpenLevel(sysID);
+		}
+
+		// Shows the system's screen; a system whose screen this build does not have is logged.
+		public void OpenSystem(int sysID)
+		{
+			switch ((XSysDefine)sysID)
+			{
+				case XSysDefine.XSys_BattlePass:
+					DlgBase<BattlePassDlg, BattlePassBehaviour>.singleton.SetVisible(true, true);
+					break;
+				default:
+					XSingleton<XDebug>.singleton.AddWarningLog("no screen in this build for system ", ((XSysDefine)sysID).ToString());
+					break;
+			}
+		}
+
+		/// <summary>
+		/// A system's red point shows while any of its parts has something to take, as its document
+		/// counts them. No caller shows what the flag selects; nothing here depends on it.
+		/// </summary>
+		public void RecalculateRedPointState(XSysDefine sys, bool flag = true)
+		{
+			switch (sys)
+			{
+				case XSysDefine.XSys_BattlePass:
+					XBattlePassDocument doc = XBattlePassDocument.Doc;
+					this._redPoints[sys] = doc.BookRedPoint || doc.DailyTaskRedPoint || doc.WeekTaskRedPoint || doc.SeasonTaskRedPoint;
+					break;
+			}
+		}
+
+		public bool GetSysRedPointState(XSysDefine sys)
+		{
+			bool state;
+			return this._redPoints.TryGetValue(sys, out state) && state;
+		}
+	}
+}
