@@ -132,6 +132,10 @@ namespace XMainClient.Tests
 				Transform row = book.Find("Right/middle/ScrollView/Grid/ItemTpl");
 				Assert.Equal("Lv.1", Text(row, "titleBg/rank_select"));
 				Assert.Equal(new[] { true, false, false, true }, new[] { Shown(row, "top/ylq"), Shown(row, "top/lock"), Shown(row, "bottom/ylq"), Shown(row, "bottom/lock") });
+				// The showcase turns to the season's second outfit, worn by the player's model.
+				Click(book, "Left/R");
+				Assert.Equal("Dawn Outfit", Text(book, "Left/title/name"));
+				Assert.Equal("RoleDummy", book.Find("Left/display/avatar").GetChild(0).gameObject.name);
 
 				Transform tasks = Doc.TaskHandler.transform.Find("Right/ScrollView/WrapContent");
 				tasks.Find("Row0");
