@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TALNEVEX;
 using UILib;
 using UnityEngine;
 using XUtliPoolLib;
@@ -15,7 +16,8 @@ namespace XMainClient
 
 		private int _nextPool = 0;
 
-		public int AllocDummyPool(string user)
+		// No caller shows what happens past count; a pool holds the models made from it.
+		public int AllocDummyPool(string user, int count = 1)
 		{
 			int pool = this._nextPool++;
 			this._pools[pool] = new List<XDummy>();
@@ -57,6 +59,47 @@ namespace XMainClient
 				dummies.Add(created);
 			}
 			return created;
+		}
+
+		/// <summary>
+		/// The role's model wearing the outlook's display fashions, shown in the avatar widget; a
+		/// model of the pool that is passed in is dressed again instead of a new one made.
+		/// </summary>
+		public XDummy CreateCommonRoleDummy(int pool, ulong roleID, uint profession, OutLook outlook, IUIDummy snapshot, XDummy replace)
+		{
+			List<XDummy> dummies;
+			if (!this._pools.TryGetValue(pool, out dummies))
+			{
+				return null;
+			}
+			XDummy dummy = replace;
+			if (dummy == null || !dummies.Contains(dummy))
+			{
+				dummy = new XDummy();
+				dummy.EngineObject = new XGameObject("RoleDummy");
+				dummies.Add(dummy);
+			}
+			dummy.ID = roleID;
+			dummy.Attributes = new XAttributes();
+			dummy.Attributes.RoleID = roleID;
+			dummy.Attributes.Profession = (RoleType)profession;
+			dummy.DisplayFashions.Clear();
+			if (outlook != null && outlook.display_fashion != null)
+			{
+				dummy.DisplayFashions.AddRange(outlook.display_fashion.display_fashions);
+			}
+			this.EnableCommonDummy(dummy, snapshot, true);
+			return dummy;
+		}
+
+		public void EnableCommonDummy(XDummy dummy, IUIDummy snapshot, bool enable)
+		{
+			if (dummy == null || snapshot == null || dummy.EngineObject.gameObject == null)
+			{
+				return;
+			}
+			dummy.EngineObject.gameObject.transform.SetParent(snapshot.transform);
+			dummy.EngineObject.gameObject.SetActive(enable);
 		}
 
 		public void DestroyDummy(int pool, XDummy dummy)

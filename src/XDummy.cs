@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace XMainClient
 {
 	/// <summary>
@@ -52,5 +54,8 @@ namespace XMainClient
 		{
 			this.Animation = null;
 		}
+
+		// The fashions the model is shown wearing.
+		public List<uint> DisplayFashions = new List<uint>();
 	}
 }

@@ -7,6 +7,15 @@ namespace XMainClient
 	/// </summary>
 	internal class XGameObject
 	{
+		public XGameObject()
+		{
+		}
+
+		public XGameObject(string name)
+		{
+			this.gameObject = new GameObject(name);
+		}
+
 		public GameObject gameObject;
 
 		public bool IsLoaded
@@ -15,6 +24,15 @@ namespace XMainClient
 			{
 				return this.gameObject != null;
 			}
+		}
+
+		public Vector3 LocalEulerAngles { get; set; }
+
+		// Turns the object by degree around the axis.
+		public void Rotate(Vector3 axis, float degree)
+		{
+			Vector3 angles = this.LocalEulerAngles;
+			this.LocalEulerAngles = new Vector3(angles.x + axis.x * degree, angles.y + axis.y * degree, angles.z + axis.z * degree);
 		}
 	}
 }

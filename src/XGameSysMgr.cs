@@ -1,14 +1,61 @@
 using System.Collections.Generic;
+using XMainClient.UI;
+using XMainClient.UI.UICommon;
 using XUtliPoolLib;
 
 namespace XMainClient
 {
 	/// <summary>
-	/// The game's systems and their red points (a system that has something for the player to do).
+	/// The game's systems: the level each opens at (OpenSystemTable), their screens and their red
+	/// points (a system that has something for the player to do).
 	/// </summary>
 	internal class XGameSysMgr : XSingleton<XGameSysMgr>
 	{
+		private OpenSystemTable _openSystemTable;
+
 		private readonly HashSet<XSysDefine> _redPoints = new HashSet<XSysDefine>();
+
+		// Read from its file the first time it is asked for.
+		private OpenSystemTable SystemTable
+		{
+			get
+			{
+				if (this._openSystemTable == null)
+				{
+					this._openSystemTable = new OpenSystemTable();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/SystemList", this._openSystemTable, false);
+					loader.Execute(null);
+				}
+				return this._openSystemTable;
+			}
+		}
+
+		// A system without a row opens at once.
+		public int GetSysOpenLevel(int sysID)
+		{
+			OpenSystemTable.RowData row = this.SystemTable.GetBySystemID(sysID);
+			return row == null ? 0 : (int)row.PlayerLevel;
+		}
+
+		public bool IsSystemOpen(int sysID)
+		{
+			return XSingleton<XAttributeMgr>.singleton.XPlayerData.Level >= this.GetSysOpenLevel(sysID);
+		}
+
+		// Shows the system's screen; a system whose screen this build does not have is logged.
+		public void OpenSystem(int sysID)
+		{
+			switch ((XSysDefine)sysID)
+			{
+			case XSysDefine.XSys_BattlePass:
+				DlgBase<BattlePassDlg, BattlePassBehaviour>.singleton.SetVisible(true, true);
+				break;
+			default:
+				XSingleton<XDebug>.singleton.AddWarningLog("no screen in this build for system ", ((XSysDefine)sysID).ToString());
+				break;
+			}
+		}
 
 		public bool GetSysRedPointState(XSysDefine sys)
 		{
@@ -27,8 +74,9 @@ namespace XMainClient
 			}
 		}
 
-		// Takes the system's red point again from the document that keeps it. Nothing in this
-		// build draws red points later, so bImmediately changes nothing.
+		// Takes the system's red point again from the document that keeps it: a system's red point
+		// shows while any of its parts has something to take, as its document counts them. Nothing
+		// in this build draws red points later, so bImmediately changes nothing.
 		public void RecalculateRedPointState(XSysDefine sys, bool bImmediately = true)
 		{
 			switch (sys)
@@ -36,6 +84,12 @@ namespace XMainClient
 			case XSysDefine.XSys_AnniversaryTreasures:
 				this.SetSysRedState(sys, XDocuments.GetSpecificDocument<XAnniversaryTreasureDocument>(XAnniversaryTreasureDocument.uuID).RedPoint);
 				break;
+			case XSysDefine.XSys_BattlePass:
+			{
+				XBattlePassDocument doc = XBattlePassDocument.Doc;
+				this.SetSysRedState(sys, doc.BookRedPoint || doc.DailyTaskRedPoint || doc.WeekTaskRedPoint || doc.SeasonTaskRedPoint);
+				break;
+			}
 			}
 		}
 	}

@@ -2,7 +2,7 @@ namespace XMainClient
 {
 	/// <summary>
 	/// Text for a symbol label (XUILabelSymbol), which draws an item's small icon where its text
-	/// holds "[icon=item ID]".
+	/// holds "[icon=item ID]" or "[icon=atlas|sprite]".
 	/// </summary>
 	internal static class XLabelSymbolHelper
 	{
@@ -15,6 +15,15 @@ namespace XMainClient
 		public static string FormatCostWithIconBlank(int count, ItemEnum itemID)
 		{
 			return XLabelSymbolHelper.FormatSmallIcon((int)itemID) + " " + count;
+		}
+
+		// The cost followed by the icon of its currency, as [icon=atlas|sprite].
+		public static string FormatCostWithIcon(int cost, ItemEnum currency)
+		{
+			string icon;
+			string atlas;
+			XBagDocument.GetItemSmallIconAndAtlas((int)currency, out icon, out atlas, 0u);
+			return string.Format("{0}[icon={1}|{2}]", cost, atlas, icon);
 		}
 	}
 }
