@@ -209,5 +209,8 @@ namespace XMainClient
 
 		// The server the client is connected to, as the setting names it.
 		public string Server { get; private set; }
+
+		// The id of the game server the role plays on; the login names it.
+		public uint ServerID { get; set; }
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using UILib;
 using XMainClient.UI.UICommon;
 
@@ -34,6 +35,35 @@ namespace XMainClient
 		{
 			this.SetVisible(false, true);
 			return true;
+		}
+
+		// A system's help: the strings named for the system.
+		public void ShowHelp(XSysDefine system)
+		{
+			this.ShowHelp(XStringDefineProxy.GetString(system.ToString() + "_HelpTitle"), XStringDefineProxy.GetString(system.ToString() + "_HelpDesc"), 40);
+		}
+
+		private Action<string> m_UiClick;
+
+		/// <summary>
+		/// The handler of a link in the help text: a click on the text gives it the link's
+		/// parameter. The engine here tells no place of a click, so the first link is clicked.
+		/// </summary>
+		public void RegiestUiClick(Action<string> handler)
+		{
+			this.m_UiClick = handler;
+			base.uiBehaviour.m_Content.RegisterLabelClickEventHandler(new LabelClickEventHandler(this.OnContentClicked));
+		}
+
+		private void OnContentClicked(IXUILabel label)
+		{
+			string text = label.GetText();
+			int begin = text.IndexOf("[url=");
+			int end = begin < 0 ? -1 : text.IndexOf("]", begin);
+			if (this.m_UiClick != null && end > begin)
+			{
+				this.m_UiClick(text.Substring(begin + 5, end - begin - 5));
+			}
 		}
 	}
 }

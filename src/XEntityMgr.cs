@@ -58,5 +58,23 @@ namespace XMainClient
 			XSingleton<XComponentMgr>.singleton.CreateComponent(dummy, XEquipComponent.uuID);
 			return dummy;
 		}
+
+		private XEntityPresentation _entityInfo;
+
+		// Read from its file the first time it is asked for.
+		public XEntityPresentation EntityInfo
+		{
+			get
+			{
+				if (this._entityInfo == null)
+				{
+					this._entityInfo = new XEntityPresentation();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/XEntityPresentation", this._entityInfo, false);
+					loader.Execute(null);
+				}
+				return this._entityInfo;
+			}
+		}
 	}
 }

@@ -16,5 +16,11 @@ namespace XMainClient
 		{
 			return XLabelSymbolHelper.FormatSmallIcon((int)itemID) + " " + count;
 		}
+
+		// The icon of the item paid and the count paid.
+		public static string FormatCostWithIcon(int count, ItemEnum itemID)
+		{
+			return XLabelSymbolHelper.FormatSmallIcon((int)itemID) + count;
+		}
 	}
 }

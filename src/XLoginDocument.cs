@@ -13,5 +13,14 @@ namespace XMainClient
 		{
 			Application.OpenURL(XSingleton<XGlobalConfig>.singleton.GetValue("CustomerServiceURL"));
 		}
+
+		// Whether the device has the Facebook app, as the platform's sign-in reports it; none
+		// reports it in this build.
+		public bool FacebookAppInstalled { get; set; }
+
+		public bool HasFacebookApp()
+		{
+			return this.FacebookAppInstalled;
+		}
 	}
 }

@@ -54,5 +54,13 @@ namespace XMainClient
 			}
 			rankList.myRankInfo = info;
 		}
+
+		// The appearance of the entry chosen on the board.
+		public UnitAppearance Appearance { get; private set; }
+
+		public void OnGetUnitAppearance(GetUnitAppearanceRes oRes)
+		{
+			this.Appearance = oRes.UnitAppearance;
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -10,5 +11,14 @@ namespace TALNEVEX
 
 		[ProtoMember(2)]
 		public string unitName { get; set; }
+
+		[ProtoMember(3)]
+		public CharmShowInfo CharmShow { get; set; }
+
+		[ProtoMember(4)]
+		public List<SpriteInfo> sprites { get; } = new List<SpriteInfo>();
+
+		[ProtoMember(5)]
+		public PetSingle pet { get; set; }
 	}
 }

@@ -201,5 +201,30 @@ namespace XMainClient.UI.UICommon
 		public virtual void StackRefresh()
 		{
 		}
+
+		public TUIBehaviour m_uiBehaviour
+		{
+			get
+			{
+				return this.uiBehaviour;
+			}
+		}
+
+		// The pool of 3D models that the dialog shows, 0 while it has none.
+		protected int m_dummPool;
+
+		protected void Alloc3DAvatarPool(string user, int maxCount = 1)
+		{
+			if (this.m_dummPool == 0)
+			{
+				this.m_dummPool = XSingleton<X3DAvatarMgr>.singleton.AllocDummyPool(user, maxCount);
+			}
+		}
+
+		protected void Return3DAvatarPool()
+		{
+			XSingleton<X3DAvatarMgr>.singleton.ReturnDummyPool(this.m_dummPool);
+			this.m_dummPool = 0;
+		}
 	}
 }

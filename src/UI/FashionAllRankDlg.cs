@@ -2,7 +2,6 @@ using UILib;
 using UnityEngine;
 using XMainClient.UI.UICommon;
 using XUtliPoolLib;
-using XUtliPoolLib.LitJson;
 using TALNEVEX;
 
 namespace XMainClient.UI

@@ -6,7 +6,6 @@ using XMainClient;
 using XMainClient.UI.UICommon;
 using XUtliPoolLib;
 using System.Collections.Generic;
-using UnityEngine.Events;
 
 namespace XMainClient.UI
 {

@@ -231,5 +231,19 @@ namespace XMainClient.UI
 		{
 			DlgBase<ItemAccessDlg, ItemAccessDlgBehaviour>.singleton.ShowAccess((int)itemID);
 		}
+
+		// The component of the interface T on the child at path.
+		public T GetCom<T>(Transform parent, string path) where T : class
+		{
+			Transform child = parent.Find(path);
+			return child == null ? null : child.GetComponent<T>();
+		}
+
+		// A time in seconds since 1970 written by a date format. No caller shows what the flag
+		// selects; nothing here depends on it.
+		public string TimeFormatSince1970(uint time, string format, bool flag)
+		{
+			return this.TimeNow((long)time, flag).ToString(format, CultureInfo.InvariantCulture);
+		}
 	}
 }

@@ -10,5 +10,11 @@ namespace UnityEngine
 		{
 			Application.lastOpenedURL = url;
 		}
+
+		// The engine here runs on this machine, a desktop.
+		public static RuntimePlatform platform
+		{
+			get { return RuntimePlatform.LinuxPlayer; }
+		}
 	}
 }

@@ -44,5 +44,10 @@ namespace UnityEngine
 		public Vector3(float x, float y) : this(x, y, 0f)
 		{
 		}
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
 	}
 }

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class RegionGetRes
+	{
+		[ProtoMember(1)]
+		public bool isfreechange { get; set; }
+	}
+}

@@ -1,0 +1,40 @@
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The professions: their icons, from the profession table.
+	/// </summary>
+	internal class XProfessionSkillMgr : XSingleton<XProfessionSkillMgr>
+	{
+		private ProfSkillTable _profSkillTable;
+
+		// Read from its file the first time it is asked for.
+		private ProfSkillTable ProfSkill
+		{
+			get
+			{
+				if (this._profSkillTable == null)
+				{
+					this._profSkillTable = new ProfSkillTable();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/ProfSkill", this._profSkillTable, false);
+					loader.Execute(null);
+				}
+				return this._profSkillTable;
+			}
+		}
+
+		public ProfSkillTable.RowData GetByProfID(int profID)
+		{
+			return this.ProfSkill.GetByProfID(profID);
+		}
+
+		// Empty for a profession the table has no row for.
+		public string GetProfHeadIcon(int profID)
+		{
+			ProfSkillTable.RowData row = this.GetByProfID(profID);
+			return row == null ? string.Empty : row.ProfHeadIcon;
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// The sprites: their table, which gives each sprite its model.
+	/// </summary>
+	internal class XSpriteSystemDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XSpriteSystemDocument");
+
+		public static XTableAsyncLoader AsyncLoader = new XTableAsyncLoader();
+
+		private static SpriteTable m_SpriteTable = new SpriteTable();
+
+		public override uint ID
+		{
+			get
+			{
+				return XSpriteSystemDocument.uuID;
+			}
+		}
+
+		public SpriteTable _SpriteTable
+		{
+			get
+			{
+				return XSpriteSystemDocument.m_SpriteTable;
+			}
+		}
+
+		public static void Execute(OnLoadedCallback callback = null)
+		{
+			XSpriteSystemDocument.AsyncLoader.AddTask("Table/SpriteTable", XSpriteSystemDocument.m_SpriteTable, false);
+			XSpriteSystemDocument.AsyncLoader.Execute(callback);
+		}
+	}
+}
