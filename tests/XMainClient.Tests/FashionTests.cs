@@ -68,7 +68,7 @@ namespace XMainClient.Tests
 
 		private static void Click(Transform root, string path)
 		{
-			root.Find(path).gameObject.SendMessage("OnClick");
+			(path.Length == 0 ? root : root.Find(path)).gameObject.SendMessage("OnClick");
 		}
 
 		private static string Text(Transform root, string path)
@@ -128,6 +128,167 @@ namespace XMainClient.Tests
 				Assert.Equal((uint)RankeType.CharmTotalRank, Sent<ClientQueryRankListArg>(server, QueryRankList, 2).RankType);
 				Assert.True(GameStart.FramesUntil(() => RowNames().SequenceEqual(new[] { "Bob", "Me" })));
 				Assert.False(RankView.uiBehaviour.m_AreaFrame.gameObject.activeSelf);
+			}
+		}
+
+		[Fact]
+		public void ChoosingAnEntryRequestsThatPlayersAppearanceAndShowsIt()
+		{
+			using (GameServer.GameServer server = Start(30u))
+			{
+				server.QueueReply(QueryRankList, Ranks(RankeType.CharmCrossTotalRank, 2u, Row(7UL, "Ann", 900u, 11u), Row(5UL, "Me", 700u, 11u)));
+				RankView.Show(FashionAllRankMainType.All);
+				// The first row is chosen as the list is shown.
+				Assert.Equal(7UL, Sent<GetUnitAppearanceArg>(server, GetAppearance).roleid);
+
+				UnitAppearance me = new UnitAppearance { unitType = 2u, unitName = "Me", CharmShow = new CharmShowInfo { selfsprite = new SpriteInfo { SpriteID = 3001u } } };
+				server.QueueReply(GetAppearance, GameStart.Bytes(new GetUnitAppearanceRes { UnitAppearance = me }));
+				Click(Copies(RankView.uiBehaviour.transform.Find("Bg/Right/Rank/Panel/NormalList"), "Tpl")[1], "");
+				GetUnitAppearanceArg arg = Sent<GetUnitAppearanceArg>(server, GetAppearance, 2);
+				Assert.Equal(5UL, arg.roleid);
+				Assert.Equal(10u, arg.type);
+				Assert.Equal("Me", RankView.uiBehaviour.m_CharacterInfoName.GetText());
+				Assert.True(GameStart.FramesUntil(() => Shown(RankView.uiBehaviour.m_PlayerDummy) != null));
+				Assert.Equal("Me", Shown(RankView.uiBehaviour.m_PlayerDummy).Name);
+				Assert.Equal(2u, Shown(RankView.uiBehaviour.m_PlayerDummy).PresentID);
+				Assert.Equal(4001u, Shown(RankView.uiBehaviour.m_SpriteDummy).PresentID);
+				Assert.Null(Shown(RankView.uiBehaviour.m_PetDummy));
+			}
+		}
+
+		// The model shown in the widget.
+		private static XDummy Shown(IUIDummy snapshot)
+		{
+			return XSingleton<X3DAvatarMgr>.singleton.Dummies.Find(d => d.Snapshot == snapshot && d.Visible);
+		}
+
+		[Fact]
+		public void TheStorageTabsShowTheStoredFashionsAndHairColours()
+		{
+			using (GameServer.GameServer server = Start(30u))
+			{
+				Protocol.RegistProtocol(new PtcG2C_DisplayAddItem());
+				DisplayAddItemArg added = new DisplayAddItemArg();
+				added.add_item_id.AddRange(new uint[] { 501u, 502u });
+				server.Push(new PtcG2C_DisplayAddItem().GetProtoType(), GameStart.Bytes(added));
+				FashionStorageDisplay display = new FashionStorageDisplay((FashionStoragePosition)1);
+				Assert.True(GameStart.FramesUntil(() => display.GetFashionList().Length == 2));
+				Assert.Equal(new uint[] { 501u, 502u }, display.GetFashionList());
+				Assert.Equal("Head(0)", display.GetName());
+				Assert.Equal(1, display.GetID());
+
+				DisplayAddItemArg removed = new DisplayAddItemArg();
+				removed.del_item_id.Add(501u);
+				server.Push(new PtcG2C_DisplayAddItem().GetProtoType(), GameStart.Bytes(removed));
+				Assert.True(GameStart.FramesUntil(() => display.GetFashionList().Length == 1));
+				Assert.Equal(502u, display.GetFashionList()[0]);
+
+				// The default colour first, then those to unlock; the name is the hair item's.
+				FashionStorageHairColor hair = new FashionStorageHairColor(new FashionHair.RowData { HairID = 502u, DefaultColorID = 1u, UnLookColorID = new uint[] { 2u, 3u } });
+				Assert.Equal(new uint[] { 1u, 2u, 3u }, hair.GetFashionList());
+				Assert.Equal(new List<uint> { 1u }, hair.GetItems());
+				Assert.Equal("Long Braid", hair.GetName());
+				IFashionStorageSelect tab = hair;
+				tab.Select = true;
+				Assert.True(hair.Select);
+			}
+		}
+
+		[Fact]
+		public void TheListKeepsRowsByTabAndScoresTheWeekByLikes()
+		{
+			using (GameServer.GameServer server = Start(30u))
+			{
+				ClientQueryRankListRes res = GameStart.Message<ClientQueryRankListRes>(Ranks(RankeType.CharmWeekRank, 2u, Row(7UL, "Ann", 900u, 11u), Row(8UL, "Bob", 800u, 12u), Row(5UL, "Me", 700u, 11u)));
+				res.RankList.RankData[0].isfriend = true;
+				RankDoc._MainIndex = FashionAllRankMainType.WeekFashion;
+				RankDoc._SecondIndex = FashionAllRankSecondType.Friend;
+				RankDoc.OnGetRankData(new ClientQueryRankListArg(), res);
+				// Friends and the player: ranks 1 and 3 of the server's list, shown as 1 and 2.
+				Assert.Equal(new[] { "Ann", "Me" }, RankDoc.TargetRankList.Select(r => r.name));
+				Assert.Equal(new[] { 1, 3 }, RankDoc.TargetRankList.Select(r => r.rank));
+				Assert.Equal(new[] { 1, 2 }, RankDoc.TargetRankList.Select(r => r.showrank));
+				Assert.Equal(new uint[] { 90u, 70u }, RankDoc.TargetRankList.Select(r => r.value));
+				// The player's own rank is the server's shifted to count from 1.
+				Assert.Equal(3, RankDoc.FashionMyRankInfo.rank);
+
+				RankDoc._MainIndex = FashionAllRankMainType.All;
+				RankDoc._SecondIndex = FashionAllRankSecondType.All;
+				RankDoc._AreaIndex = FashionAllRankAreaType.Small;
+				RankDoc.OnGetRankData(new ClientQueryRankListArg(), res);
+				Assert.Equal(new[] { "Ann", "Me" }, RankDoc.TargetRankList.Select(r => r.name));
+				Assert.Equal(900u, RankDoc.TargetRankList[0].value);
+
+				// A failed reply shows its error and leaves the list.
+				RankDoc.OnGetRankData(new ClientQueryRankListArg(), new ClientQueryRankListRes { ErrorCode = ErrorCode.ERR_FAILED });
+				Assert.Equal("Operation failed", GameStart.TipText);
+				Assert.Equal(2, RankDoc.TargetRankList.Count);
+			}
+		}
+
+		[Fact]
+		public void RewardsAndAreaNamesComeFromTheirTables()
+		{
+			using (GameServer.GameServer server = Start(30u))
+			{
+				// World rows by rank range, both ends included; the server's ranking has its own rows.
+				Assert.Equal(601u, RankDoc.GetRewardByRank(3u, true)[0, 0]);
+				Assert.Equal(701u, RankDoc.GetRewardByRank(4u, true)[0, 0]);
+				Assert.Equal(801u, RankDoc.GetRewardByRank(4u, false)[0, 0]);
+				Assert.Equal(0, RankDoc.GetRewardByRank(11u, true).Count);
+				Assert.Equal("FashionArea_West", RankDoc.GetAreaName(2));
+				Assert.Equal("FashionAllAreaEmpty", RankDoc.GetAreaName(99));
+
+				// The week's rows take the treasure ranking's rewards of type 10.
+				ClientQueryRankListRes week = GameStart.Message<ClientQueryRankListRes>(Ranks(RankeType.CharmWeekRank, 0u, Row(7UL, "Ann", 900u, 0u)));
+				week.RoleRankData = null;
+				server.QueueReply(QueryRankList, GameStart.Bytes(week));
+				RankView.Show(FashionAllRankMainType.WeekFashion);
+				Assert.True(GameStart.FramesUntil(() => RowNames().Count == 1));
+				Transform row = Copies(RankView.uiBehaviour.transform.Find("Bg/Right/Rank/Panel/NormalList"), "Tpl")[0];
+				Assert.Equal("602", (row.Find("main/gift/Item/Icon").GetComponent("XUISprite") as IXUISprite).ID.ToString());
+				Assert.Equal("Likes", Text(row, "main/meili"));
+				// No entry of the player's own: not ranked.
+				Assert.True(RankView.uiBehaviour.m_MyRankOutOfRange.gameObject.activeSelf);
+			}
+		}
+
+		[Fact]
+		public void TheAreaChoiceIsSentFreeOrAfterTheCostIsConfirmed()
+		{
+			using (GameServer.GameServer server = Start(30u))
+			{
+				FashionAllSelectAreaDlg dlg = DlgBase<FashionAllSelectAreaDlg, FashionAllSelectAreaBehaviour>.singleton;
+				server.QueueReply(RegionGet, GameStart.Bytes(new RegionGetRes { isfreechange = true }));
+				dlg.SetVisible(true, true);
+				Sent<EmptyData>(server, RegionGet);
+				Assert.True(GameStart.FramesUntil(() => RankDoc.IsFree));
+				// Free with the ranking closed: only the choice stays open.
+				Assert.True(dlg.IsVisible());
+				Assert.False(RankView.IsVisible());
+				Transform grid = dlg.uiBehaviour.transform.Find("Bg/ProfFrame1/Panel/Grid");
+				Assert.Equal(new[] { "East", "West" }, Copies(grid, "ProfTpl").Select(t => Text(t, "T")));
+				Click(Copies(grid, "ProfTpl")[1], "");
+				Assert.Equal("West", dlg.uiBehaviour.m_BigLabel.GetText());
+				server.QueueReply(RegionSet, GameStart.Bytes(new RegionRes { error = ErrorCode.ERR_SUCCESS }));
+				dlg.uiBehaviour.m_BtnOk.gameObject.SendMessage("OnClick");
+				RegionArg arg = Sent<RegionArg>(server, RegionSet);
+				Assert.Equal(2u, arg.regionlargeid);
+				Assert.Equal(0u, arg.regionsmallid);
+				Assert.False(dlg.IsVisible());
+				Assert.True(GameStart.FramesUntil(() => RankView.IsVisible()));
+
+				// Not free: the cost is asked first, and no area chosen sends the configured one.
+				RankView.SetVisible(false, true);
+				server.QueueReply(RegionGet, GameStart.Bytes(new RegionGetRes { isfreechange = false }));
+				dlg.SetVisible(true, true);
+				Sent<EmptyData>(server, RegionGet, 2);
+				Assert.True(GameStart.FramesUntil(() => RankView.IsVisible() || !RankDoc.IsFree));
+				Assert.False(RankView.IsVisible());
+				dlg.uiBehaviour.m_BtnOk.gameObject.SendMessage("OnClick");
+				ModalDlg modal = DlgBase<ModalDlg, ModalDlgBehaviour>.singleton;
+				Assert.Equal("Changing the area costs [icon=1]100. Change it?", modal.uiBehaviour.m_Text.GetText());
+				Assert.Equal(1, Count(server, RegionSet));
 			}
 		}
 	}
