@@ -291,5 +291,170 @@ namespace XMainClient.Tests
 				Assert.Equal(1, Count(server, RegionSet));
 			}
 		}
+
+		private static WeekFashionShowDlg ShowDlg
+		{
+			get { return DlgBase<WeekFashionShowDlg, WeekFashionShowBehaviour>.singleton; }
+		}
+
+		private static WeekFashionVs VsDlg
+		{
+			get { return DlgBase<WeekFashionVs, WeekFashionVsBehaviour>.singleton; }
+		}
+
+		private static byte[] Looks(uint unitType, string name)
+		{
+			UnitAppearance unit = new UnitAppearance { unitType = unitType, unitName = name };
+			unit.sprites.Add(new SpriteInfo { SpriteID = 3001u });
+			return GameStart.Bytes(new GetUnitAppearanceRes { UnitAppearance = unit });
+		}
+
+		// The show opened, with its info, history and the player's looks answered.
+		private static void OpenShow(GameServer.GameServer server, uint likes)
+		{
+			server.QueueReply(ShowData, GameStart.Bytes(new CharmShowData { rank = 2u, likenum = likes, isjoin = false, star = 3u }));
+			CharmShowHistoryRes history = new CharmShowHistoryRes();
+			history.data.Add(new CharmShowHistory { roleid = 8UL, name = "Bob", time = 1700000000u });
+			history.data.Add(new CharmShowHistory { roleid = 7UL, name = "Ann", time = 1710000000u });
+			server.QueueReply(ShowHistory, GameStart.Bytes(history));
+			server.QueueReply(GetAppearance, Looks(1u, "Me"));
+			ShowDlg.SetVisible(true, true);
+			Assert.True(GameStart.FramesUntil(() => ShowDoc.ServerData != null && ShowDoc.ServerData.unit != null && ShowDoc.ServerData.list != null));
+		}
+
+		[Fact]
+		public void OpeningTheShowRequestsTheInfoAndShowsIt()
+		{
+			using (GameServer.GameServer server = Start(30u))
+			{
+				OpenShow(server, 35u);
+				Sent<EmptyData>(server, ShowData);
+				Sent<EmptyData>(server, ShowHistory);
+				GetUnitAppearanceArg looks = Sent<GetUnitAppearanceArg>(server, GetAppearance);
+				Assert.Equal(5UL, looks.roleid);
+				Assert.Equal(7u, looks.type);
+				WeekFashionShowBehaviour b = ShowDlg.uiBehaviour;
+				Assert.Equal("N2", b.rankspr.spriteName);
+				Assert.False(b.ranklabel.gameObject.activeSelf);
+				// The next reward is the first whose threshold is above the votes.
+				Assert.Equal("35/60", b.ticketnum.GetText());
+				Assert.Equal(3, b.starpool.ActiveCount);
+				Assert.True(b.Competitionbtn.gameObject.activeSelf);
+				Assert.Equal("Me", Shown(b.playerdummy).Name);
+				Assert.Equal(4001u, Shown(b.spritedummy).PresentID);
+				Assert.Equal(new[] { "Ann", "Bob" }, ShowDoc.ServerData.list.Select(h => h.rolename));
+			}
+		}
+
+		[Fact]
+		public void TheShowsButtonsEnterShowHistoryAndOpenTheRankingAndShop()
+		{
+			using (GameServer.GameServer server = Start(30u))
+			{
+				OpenShow(server, 35u);
+				WeekFashionShowBehaviour b = ShowDlg.uiBehaviour;
+				server.QueueReply(ShowJoin, GameStart.Bytes(new ErrorInfo { errorno = 0u }));
+				b.Competitionbtn.gameObject.SendMessage("OnClick");
+				ModalDlg modal = DlgBase<ModalDlg, ModalDlgBehaviour>.singleton;
+				Assert.Equal("Enter this week's fashion show?", modal.uiBehaviour.m_Text.GetText());
+				modal.uiBehaviour.m_OkButton.gameObject.SendMessage("OnClick");
+				Sent<EmptyData>(server, ShowJoin);
+				Assert.True(GameStart.FramesUntil(() => !b.Competitionbtn.gameObject.activeSelf));
+
+				b.historybtn.gameObject.SendMessage("OnClick");
+				XCommonHelpTipView help = DlgBase<XCommonHelpTipView, XCommonHelpTipBehaviour>.singleton;
+				Assert.Equal("Past winners", help.uiBehaviour.m_Title.GetText());
+				Assert.StartsWith("[url=7]Ann[/url] won the show on 2024-03-", help.uiBehaviour.m_Content.GetText());
+				// A winner's name asks for that player's looks.
+				help.uiBehaviour.m_Content.gameObject.SendMessage("OnClick");
+				GetUnitAppearanceArg looks = Sent<GetUnitAppearanceArg>(server, GetAppearance, 2);
+				Assert.Equal(7UL, looks.roleid);
+				Assert.Equal(4u, looks.type);
+
+				b.rankbtn.gameObject.SendMessage("OnClick");
+				Assert.True(RankView.IsVisible());
+				Assert.Equal(FashionAllRankMainType.WeekFashion, RankDoc._MainIndex);
+
+				b.shopbtn.gameObject.SendMessage("OnClick");
+				Assert.True(DlgBase<MallSystemDlg, MallSystemBehaviour>.singleton.IsVisible());
+				Assert.Equal(XSysDefine.XSys_Mall_CharmPK, DlgBase<MallSystemDlg, MallSystemBehaviour>.singleton.ShopSystem);
+			}
+		}
+
+		[Fact]
+		public void TheVersusShowsTheTwoEntriesAndAVoteShowsTheNextPair()
+		{
+			using (GameServer.GameServer server = Start(30u))
+			{
+				OpenShow(server, 35u);
+				server.QueueReply(ShowLike, GameStart.Bytes(new CharmShowPkRes { roleidl = 7UL, roleidr = 8UL, likenum = 12u }));
+				server.QueueReply(GetAppearance, Looks(11u, "Ann"));
+				server.QueueReply(GetAppearance, Looks(2u, "Bob"));
+				ShowDlg.uiBehaviour.Reviewbtn.gameObject.SendMessage("OnClick");
+				Assert.Equal(0UL, Sent<CharmShowLikeArg>(server, ShowLike).roleid);
+				Assert.Equal(8u, Sent<GetUnitAppearanceArg>(server, GetAppearance, 2).type);
+				Assert.Equal(9u, Sent<GetUnitAppearanceArg>(server, GetAppearance, 3).type);
+				Assert.True(GameStart.FramesUntil(() => VsDlg.IsVisible()));
+				WeekFashionVsBehaviour b = VsDlg.uiBehaviour;
+				Assert.Equal("Ann", b.left.rolename.GetText());
+				Assert.Equal("teamhead_01", b.left.spr.spriteName);
+				Assert.Equal("Bob", b.right.rolename.GetText());
+				Assert.Equal("teamhead_02", b.right.spr.spriteName);
+				Assert.Equal("Bob", Shown(b.right.snap).Name);
+				Assert.Equal("0/10", b.rewardlabel.GetText());
+
+				XItem flower = XBagDocument.MakeXItem(1101, false);
+				flower.itemCount = 1;
+				XBagDocument.BagDoc.AddItem(flower);
+				server.QueueReply(ShowLike, GameStart.Bytes(new CharmShowPkRes { roleidl = 9UL, roleidr = 10UL }));
+				server.QueueReply(GetAppearance, Looks(1u, "Cid"));
+				server.QueueReply(GetAppearance, Looks(2u, "Dee"));
+				b.right.good.gameObject.SendMessage("OnClick");
+				CharmShowLikeArg vote = Sent<CharmShowLikeArg>(server, ShowLike, 2);
+				Assert.Equal(8UL, vote.roleid);
+				Assert.Equal("Bob", vote.name);
+				// The like plays on the side voted for, then the next pair is shown.
+				Assert.True(GameStart.FramesUntil(() => b.right.rolename.GetText() == "Dee"));
+				Assert.Equal("Cid", b.left.rolename.GetText());
+				Assert.False(b.dzfx.gameObject.activeSelf);
+			}
+		}
+
+		[Fact]
+		public void VotesNeedTheItemAndChangesWaitASecondAndErrorsShowTheirTip()
+		{
+			using (GameServer.GameServer server = Start(30u))
+			{
+				OpenShow(server, 70u);
+				// Past the last threshold the last reward stays.
+				Assert.Equal("70/60", ShowDlg.uiBehaviour.ticketnum.GetText());
+				server.QueueReply(ShowPkChange, GameStart.Bytes(new CharmShowPkRes { roleidl = 7UL, roleidr = 0UL }));
+				server.QueueReply(GetAppearance, Looks(11u, "Ann"));
+				ShowDoc.OnChangeClick();
+				Sent<EmptyData>(server, ShowPkChange);
+				// With no right entry no right reply comes; the dialog opens on the left one.
+				Assert.True(GameStart.FramesUntil(() => ShowDoc.VsServerData != null && ShowDoc.VsServerData.left.unit != null));
+				VsDlg.SetVisible(true, true);
+				Assert.Equal("", VsDlg.uiBehaviour.right.rolename.GetText());
+
+				VsDlg.uiBehaviour.left.good.gameObject.SendMessage("OnClick");
+				Assert.Equal("Not enough items", GameStart.TipText);
+				Assert.Equal(0, Count(server, ShowLike));
+
+				server.QueueReply(ShowPkChange, GameStart.Bytes(new CharmShowPkRes { error = ErrorCode.ERR_FAILED }));
+				VsDlg.uiBehaviour.changebtn.gameObject.SendMessage("OnClick");
+				VsDlg.uiBehaviour.changebtn.gameObject.SendMessage("OnClick");
+				Assert.Equal("Too quick, try again in a moment", GameStart.TipText);
+				Sent<EmptyData>(server, ShowPkChange, 2);
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "Operation failed"));
+				Assert.Equal(2, Count(server, ShowPkChange));
+
+				server.QueueReply(ShowJoin, GameStart.Bytes(new ErrorInfo { errorno = (uint)ErrorCode.ERR_INVALID_REQUEST }));
+				GameStart.HideTip();
+				ShowDoc.CompetitionClick();
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+				Assert.False(ShowDoc.ServerData.state);
+			}
+		}
 	}
 }
