@@ -8,13 +8,16 @@ namespace XMainClient
 {
 	/// <summary>
 	/// The models that dialogs show in their snapshots: a dialog takes a pool while it is shown and
-	/// its dummies live in that pool until it gives the pool back.
+	/// its dummies live in that pool until it gives the pool back, which destroys them.
 	/// </summary>
 	internal class X3DAvatarMgr : XSingleton<X3DAvatarMgr>
 	{
 		private readonly Dictionary<int, List<XDummy>> _pools = new Dictionary<int, List<XDummy>>();
 
 		private int _nextPool = 0;
+
+		// The models alive now, in every pool.
+		public List<XDummy> Dummies { get; private set; } = new List<XDummy>();
 
 		// No caller shows what happens past count; a pool holds the models made from it.
 		public int AllocDummyPool(string user, int count = 1)
@@ -39,26 +42,13 @@ namespace XMainClient
 
 		// The dummy given is kept when it already shows that entity, and replaced otherwise. Models
 		// are art: the model is a blank placeholder under the snapshot.
-		public XDummy CreateCommonEntityDummy(int pool, uint presentID, IUIDummy snapshot, XDummy dummy)
+		public XDummy CreateCommonEntityDummy(int pool, uint presentID, IUIDummy snapshot, XDummy dummy, float scale = 1f)
 		{
 			if (dummy != null && !dummy.Deprecated && dummy.PresentID == presentID)
 			{
 				return dummy;
 			}
-			this.DestroyDummy(pool, dummy);
-			XDummy created = new XDummy();
-			created.PresentID = presentID;
-			created.EngineObject.gameObject = new GameObject("Dummy" + presentID);
-			if (snapshot != null)
-			{
-				created.EngineObject.gameObject.transform.SetParent(snapshot.transform);
-			}
-			List<XDummy> dummies;
-			if (this._pools.TryGetValue(pool, out dummies))
-			{
-				dummies.Add(created);
-			}
-			return created;
+			return this.CreateDummy(pool, presentID, 0u, snapshot, dummy, scale);
 		}
 
 		/// <summary>
@@ -78,6 +68,7 @@ namespace XMainClient
 				dummy = new XDummy();
 				dummy.EngineObject = new XGameObject("RoleDummy");
 				dummies.Add(dummy);
+				this.Dummies.Add(dummy);
 			}
 			dummy.ID = roleID;
 			dummy.Attributes = new XAttributes();
@@ -92,14 +83,34 @@ namespace XMainClient
 			return dummy;
 		}
 
+		// A role's model: the present of its profession, the last digit of its unit type.
+		public XDummy CreateCommonRoleDummy(int pool, UnitAppearance unit, IUIDummy snapshot, XDummy dummy)
+		{
+			XDummy created = this.CreateDummy(pool, unit.unitType % 10u, unit.unitType, snapshot, dummy, 1f);
+			created.Attributes = new XAttributes();
+			created.Attributes.Name = unit.unitName;
+			return created;
+		}
+
+		// A role's model as the charm show presents it.
+		public XDummy CreateCharmRoleDummy(int pool, UnitAppearance unit, IUIDummy snapshot, XDummy dummy)
+		{
+			return this.CreateCommonRoleDummy(pool, unit, snapshot, dummy);
+		}
+
 		public void EnableCommonDummy(XDummy dummy, IUIDummy snapshot, bool enable)
 		{
-			if (dummy == null || snapshot == null || dummy.EngineObject.gameObject == null)
+			if (dummy == null || dummy.Deprecated)
 			{
 				return;
 			}
-			dummy.EngineObject.gameObject.transform.SetParent(snapshot.transform);
-			dummy.EngineObject.gameObject.SetActive(enable);
+			dummy.Snapshot = snapshot;
+			dummy.Visible = enable;
+			if (snapshot != null && dummy.EngineObject.gameObject != null)
+			{
+				dummy.EngineObject.gameObject.transform.SetParent(snapshot.transform);
+				dummy.EngineObject.gameObject.SetActive(enable);
+			}
 		}
 
 		public void DestroyDummy(int pool, XDummy dummy)
@@ -109,6 +120,7 @@ namespace XMainClient
 				return;
 			}
 			dummy.Deprecated = true;
+			dummy.Visible = false;
 			if (dummy.EngineObject.gameObject != null)
 			{
 				dummy.EngineObject.gameObject.transform.SetParent(null);
@@ -120,11 +132,33 @@ namespace XMainClient
 			{
 				dummies.Remove(dummy);
 			}
+			this.Dummies.Remove(dummy);
 		}
 
 		public void RotateDummy(XDummy dummy, float degree)
 		{
+			if (dummy == null || dummy.Deprecated)
+			{
+				return;
+			}
 			dummy.Rotation += degree;
+		}
+
+		// The model made replaces the one the widget showed before.
+		private XDummy CreateDummy(int pool, uint presentID, uint typeID, IUIDummy snapshot, XDummy dummy, float scale)
+		{
+			this.DestroyDummy(pool, dummy);
+			XDummy created = XSingleton<XEntityMgr>.singleton.CreateDummy(presentID, typeID, new XOutlookData(), false, false, false);
+			created.EngineObject.gameObject = new GameObject("Dummy" + presentID);
+			created.Scale = scale;
+			this.EnableCommonDummy(created, snapshot, true);
+			List<XDummy> dummies;
+			if (this._pools.TryGetValue(pool, out dummies))
+			{
+				dummies.Add(created);
+			}
+			this.Dummies.Add(created);
+			return created;
 		}
 	}
 }

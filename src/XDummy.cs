@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UILib;
 
 namespace XMainClient
 {
@@ -29,14 +30,27 @@ namespace XMainClient
 			}
 		}
 
-		// Set once the avatar manager has destroyed it.
+		// Set once the avatar manager has destroyed it; a deprecated dummy is no longer shown or
+		// turned.
 		public bool Deprecated;
 
+		// The UI widget the model is shown in, and whether it is shown there.
+		public IUIDummy Snapshot;
+
+		public bool Visible;
+
+		// The model's turn about its upright axis, in degrees.
 		public float Rotation;
+
+		public float Scale = 1f;
 
 		public string[] Textures { get; private set; }
 
+		// The animation clip the model plays.
 		public string Animation { get; private set; }
+
+		// The animation state the model plays.
+		public string State;
 
 		public void TransforAllTexture(string[] textures)
 		{
@@ -53,6 +67,11 @@ namespace XMainClient
 		public void ResetAnimation()
 		{
 			this.Animation = null;
+		}
+
+		public void PlaySpecifiedState(string state)
+		{
+			this.State = state;
 		}
 
 		// The fashions the model is shown wearing.

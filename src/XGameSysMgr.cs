@@ -6,8 +6,8 @@ using XUtliPoolLib;
 namespace XMainClient
 {
 	/// <summary>
-	/// The game's systems: the level each opens at (OpenSystemTable), their screens and their red
-	/// points (a system that has something for the player to do).
+	/// The game's systems: the level each opens at (its row of the open system table), their
+	/// screens and their red points (a system that has something for the player to do).
 	/// </summary>
 	internal class XGameSysMgr : XSingleton<XGameSysMgr>
 	{
@@ -16,7 +16,7 @@ namespace XMainClient
 		private readonly HashSet<XSysDefine> _redPoints = new HashSet<XSysDefine>();
 
 		// Read from its file the first time it is asked for.
-		private OpenSystemTable SystemTable
+		private OpenSystemTable OpenSystemData
 		{
 			get
 			{
@@ -24,7 +24,7 @@ namespace XMainClient
 				{
 					this._openSystemTable = new OpenSystemTable();
 					XTableAsyncLoader loader = new XTableAsyncLoader();
-					loader.AddTask("Table/SystemList", this._openSystemTable, false);
+					loader.AddTask("Table/OpenSystem", this._openSystemTable, false);
 					loader.Execute(null);
 				}
 				return this._openSystemTable;
@@ -34,7 +34,7 @@ namespace XMainClient
 		// A system without a row opens at once.
 		public int GetSysOpenLevel(int sysID)
 		{
-			OpenSystemTable.RowData row = this.SystemTable.GetBySystemID(sysID);
+			OpenSystemTable.RowData row = this.OpenSystemData.GetBySystemID(((XSysDefine)sysID).ToString());
 			return row == null ? 0 : (int)row.PlayerLevel;
 		}
 
@@ -43,18 +43,36 @@ namespace XMainClient
 			return XSingleton<XAttributeMgr>.singleton.XPlayerData.Level >= this.GetSysOpenLevel(sysID);
 		}
 
-		// Shows the system's screen; a system whose screen this build does not have is logged.
+		public bool IsSystemOpened(XSysDefine system)
+		{
+			return this.IsSystemOpen((int)system);
+		}
+
 		public void OpenSystem(int sysID)
 		{
-			switch ((XSysDefine)sysID)
+			this.OpenSystem((XSysDefine)sysID, 0UL);
+		}
+
+		// Shows the dialog of the system; param is what the dialog is opened at. A system whose
+		// screen this build does not have is logged.
+		public void OpenSystem(XSysDefine system, ulong param = 0UL)
+		{
+			switch (system)
 			{
 			case XSysDefine.XSys_BattlePass:
 				DlgBase<BattlePassDlg, BattlePassBehaviour>.singleton.SetVisible(true, true);
-				break;
-			default:
-				XSingleton<XDebug>.singleton.AddWarningLog("no screen in this build for system ", ((XSysDefine)sysID).ToString());
-				break;
+				return;
+			case XSysDefine.XSys_FashionAllRank:
+				DlgBase<FashionAllRankView, FashionAllRankBehaviour>.singleton.SetVisible(true, true);
+				return;
+			case XSysDefine.XSys_WeekFashion:
+				DlgBase<WeekFashionShowDlg, WeekFashionShowBehaviour>.singleton.SetVisible(true, true);
+				return;
+			case XSysDefine.XSys_Mall_CharmPK:
+				DlgBase<MallSystemDlg, MallSystemBehaviour>.singleton.ShowShopSystem(system, param);
+				return;
 			}
+			XSingleton<XDebug>.singleton.AddWarningLog("no screen in this build for system ", system.ToString());
 		}
 
 		public bool GetSysRedPointState(XSysDefine sys)

@@ -2,7 +2,7 @@ namespace XMainClient
 {
 	/// <summary>
 	/// Text for a symbol label (XUILabelSymbol), which draws an item's small icon where its text
-	/// holds "[icon=item ID]" or "[icon=atlas|sprite]".
+	/// holds "[icon=item ID]".
 	/// </summary>
 	internal static class XLabelSymbolHelper
 	{
@@ -17,13 +17,10 @@ namespace XMainClient
 			return XLabelSymbolHelper.FormatSmallIcon((int)itemID) + " " + count;
 		}
 
-		// The cost followed by the icon of its currency, as [icon=atlas|sprite].
-		public static string FormatCostWithIcon(int cost, ItemEnum currency)
+		// The icon of the item paid and the count paid.
+		public static string FormatCostWithIcon(int count, ItemEnum itemID)
 		{
-			string icon;
-			string atlas;
-			XBagDocument.GetItemSmallIconAndAtlas((int)currency, out icon, out atlas, 0u);
-			return string.Format("{0}[icon={1}|{2}]", cost, atlas, icon);
+			return XLabelSymbolHelper.FormatSmallIcon((int)itemID) + count;
 		}
 	}
 }

@@ -69,5 +69,13 @@ namespace XMainClient
 		{
 			this.RankListRes = oRes;
 		}
+
+		// The appearance of the entry chosen on the board.
+		public UnitAppearance Appearance { get; private set; }
+
+		public void OnGetUnitAppearance(GetUnitAppearanceRes oRes)
+		{
+			this.Appearance = oRes.UnitAppearance;
+		}
 	}
 }

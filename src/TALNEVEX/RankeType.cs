@@ -61,6 +61,7 @@ namespace TALNEVEX
 		RandomGuildBossGuildRank1,
 		RandomGuildBossGuildRank2,
 		RandomGuildBossRoleRank1,
-		RandomGuildBossRoleRank2
+		RandomGuildBossRoleRank2,
+		FLOWERS_TO_DAY
 	}
 }

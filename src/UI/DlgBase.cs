@@ -202,14 +202,22 @@ namespace XMainClient.UI.UICommon
 		{
 		}
 
+		public TUIBehaviour m_uiBehaviour
+		{
+			get
+			{
+				return this.uiBehaviour;
+			}
+		}
+
 		// The avatar manager's pool that the dialog's models live in while it is shown; -1 for none.
 		protected int m_dummPool = -1;
 
-		protected void Alloc3DAvatarPool(string user)
+		protected void Alloc3DAvatarPool(string user, int maxCount = 1)
 		{
 			if (this.m_dummPool < 0)
 			{
-				this.m_dummPool = XSingleton<X3DAvatarMgr>.singleton.AllocDummyPool(user);
+				this.m_dummPool = XSingleton<X3DAvatarMgr>.singleton.AllocDummyPool(user, maxCount);
 			}
 		}
 

@@ -4,13 +4,14 @@ namespace XUtliPoolLib
 	{
 		public class RowData
 		{
-			// The XSysDefine of the system.
-			public int SystemID;
-			// The player level the system opens at.
+			// The system's XSysDefine name.
+			public string SystemID;
+
+			// The player level from which the system is open.
 			public uint PlayerLevel;
 		}
 
-		public RowData GetBySystemID(int key)
+		public RowData GetBySystemID(string key)
 		{
 			foreach (RowData row in this.Table)
 			{

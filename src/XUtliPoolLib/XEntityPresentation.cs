@@ -8,6 +8,8 @@ namespace XUtliPoolLib
 			public string Avatar;
 			public string Atlas;
 			public string SkillLocation;
+			// The animation the model plays as it goes.
+			public string Disappear;
 		}
 
 		public RowData GetByPresentID(uint key)

@@ -208,7 +208,7 @@ namespace XMainClient.Tests
 
 				ui.m_BtnR.gameObject.SendMessage("OnClick");
 				ModalDlgBehaviour modal = DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.uiBehaviour;
-				Assert.Equal("Buy the gold pass for 1280[icon=ItemIcon|icon_diamond]?", modal.m_Text.GetText());
+				Assert.Equal("Buy the gold pass for [icon=904]1280?", modal.m_Text.GetText());
 				Assert.DoesNotContain(server.Received, f => f.Type == BuyPass);
 
 				Reply(server, BuyPass, new BattlePassBuyPassRes { error_code = ErrorCode.ERR_FAILED });
@@ -221,7 +221,7 @@ namespace XMainClient.Tests
 				Reply(server, BuyPass, new BattlePassBuyPassRes { error_code = ErrorCode.ERR_SUCCESS });
 				Reply(server, Info, InfoRes(3u, 30u, BattlePassType.kBattlePass_Gold));
 				ui.m_BtnL.gameObject.SendMessage("OnClick");
-				Assert.Equal("Buy the gold pass for 680[icon=ItemIcon|icon_diamond]?", modal.m_Text.GetText());
+				Assert.Equal("Buy the gold pass for [icon=904]680?", modal.m_Text.GetText());
 				modal.m_OkButton.gameObject.SendMessage("OnClick");
 				Assert.True(GameStart.FramesUntil(() => Doc.Type == BattlePassType.kBattlePass_Gold));
 				Assert.False(view.IsVisible());
