@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using UILib;
+
 namespace XMainClient
 {
 	/// <summary>
@@ -27,14 +30,28 @@ namespace XMainClient
 			}
 		}
 
-		// Set once the avatar manager has destroyed it.
+		// Set once the avatar manager has destroyed it; a deprecated dummy is no longer shown or
+		// turned.
 		public bool Deprecated;
 
+		// The UI widget the model is shown in, and whether it is shown there.
+		public IUIDummy Snapshot;
+
+		public bool Visible;
+
+		// The model's turn about its upright axis, in degrees.
 		public float Rotation;
+
+		// The model's scale in the snapshot.
+		public float Scale = 1f;
 
 		public string[] Textures { get; private set; }
 
+		// The animation clip the model plays.
 		public string Animation { get; private set; }
+
+		// The animation state the model plays.
+		public string State;
 
 		public void TransforAllTexture(string[] textures)
 		{
@@ -53,7 +70,12 @@ namespace XMainClient
 			this.Animation = null;
 		}
 
-		// The model's scale in the snapshot.
-		public float Scale = 1f;
+		public void PlaySpecifiedState(string state)
+		{
+			this.State = state;
+		}
+
+		// The fashions the model is shown wearing.
+		public List<uint> DisplayFashions = new List<uint>();
 	}
 }

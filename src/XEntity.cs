@@ -29,6 +29,7 @@ namespace XMainClient
 			}
 		}
 
+		// The entity's model in the engine's scene.
 		public XGameObject EngineObject = new XGameObject();
 
 		public bool IsPlayer

@@ -3,6 +3,9 @@ using XUtliPoolLib;
 
 namespace XMainClient
 {
+	/// <summary>
+	/// The flower rankings: the rank list received and the appearance of the entry chosen.
+	/// </summary>
 	internal class XFlowerRankDocument : XDocComponent
 	{
 		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XFlowerRankDocument");
@@ -17,9 +20,16 @@ namespace XMainClient
 
 		public ClientQueryRankListRes RankList { get; private set; }
 
+		public UnitAppearance Appearance { get; private set; }
+
 		public void OnGetRankList(ClientQueryRankListRes oRes)
 		{
 			this.RankList = oRes;
+		}
+
+		public void OnGetUnitAppearance(GetUnitAppearanceRes oRes)
+		{
+			this.Appearance = oRes.UnitAppearance;
 		}
 	}
 }

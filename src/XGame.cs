@@ -28,7 +28,7 @@ namespace XMainClient
 					onTableLoaded.Invoke(null, null);
 				}
 			}
-			XSingleton<XAttributeMgr>.singleton.XPlayerData = new XAttributes();
+			XSingleton<XAttributeMgr>.singleton.XPlayerData = new XPlayerAttributes();
 			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
 			this.Doc = new XDocuments();
 			string server = Environment.GetEnvironmentVariable(XClientNetwork.ServerSetting);

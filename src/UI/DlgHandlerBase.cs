@@ -122,18 +122,24 @@ namespace XMainClient.UI
 		{
 		}
 
-		// The pool of the models this part shows, taken while it is shown.
-		protected int m_dummPool;
+		// The avatar pool that this part's 3D models are shown from, -1 while it has none.
+		protected int m_dummPool = -1;
 
 		protected void Alloc3DAvatarPool(string user, int count = 1)
 		{
-			this.m_dummPool = XSingleton<X3DAvatarMgr>.singleton.AllocDummyPool(user, count);
+			if (this.m_dummPool < 0)
+			{
+				this.m_dummPool = XSingleton<X3DAvatarMgr>.singleton.AllocDummyPool(user, count);
+			}
 		}
 
 		protected void Return3DAvatarPool()
 		{
-			XSingleton<X3DAvatarMgr>.singleton.ReturnDummyPool(this.m_dummPool);
-			this.m_dummPool = 0;
+			if (this.m_dummPool >= 0)
+			{
+				XSingleton<X3DAvatarMgr>.singleton.ReturnDummyPool(this.m_dummPool);
+				this.m_dummPool = -1;
+			}
 		}
 	}
 }

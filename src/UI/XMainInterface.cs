@@ -8,11 +8,14 @@ namespace XMainClient.UI
 	/// <summary>
 	/// The main screen over the scene: a small button for each system that has something waiting
 	/// (named by the system under H5Buttons), the dragon spirit button that opens the list of
-	/// spirit skills, and the bar that fills while a spirit skill prepares.
+	/// spirit skills, the bar that fills while a spirit skill prepares, and the task navigation
+	/// part, which nothing creates yet.
 	/// </summary>
 	internal class XMainInterface : DlgBase<XMainInterface, XMainInterfaceBehaviour>
 	{
 		public XDragonSoulSkillListHandler _dragonSoulSkillHandler;
+
+		public TaskNaviHandler _TaskNaviHandler;
 
 		private float m_dragonSoulBarTime;
 

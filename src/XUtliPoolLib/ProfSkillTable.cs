@@ -12,6 +12,9 @@ namespace XUtliPoolLib
 
 			public string ProIconAtlas;
 
+			// The sprite of the profession's head in lists.
+			public string ProfHeadIcon;
+
 			public string ProfHeadIcon2;
 		}
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using TALNEVEX;
@@ -10,9 +11,18 @@ using Xunit;
 
 namespace XMainClient.Tests
 {
-	public class GachaTests
+	public class GachaTests : IDisposable
 	{
 		private const uint QueryGacha = 21623u;
+
+		// A draw's cutscene hides every loaded dialog 0.05 s after it starts, and its blank length
+		// brings them back before that. The hide is let run and undone after each test, so that no
+		// later test has its dialogs hidden by it.
+		public void Dispose()
+		{
+			GameStart.Frames(1);
+			XSingleton<UIManager>.singleton.RestoreAllUIWithOutCall();
+		}
 
 		private static XGachaDocument Doc
 		{
