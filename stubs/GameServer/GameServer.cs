@@ -120,8 +120,18 @@ namespace GameServer
 				{
 					TcpClient tcp = this.listener.AcceptTcpClient();
 					// Taken here: a client closed before the reader thread starts would make the
-					// thread's own GetStream throw.
-					NetworkStream stream = tcp.GetStream();
+					// thread's own GetStream throw. A client already gone is let go, and the
+					// next one is waited for.
+					NetworkStream stream;
+					try
+					{
+						stream = tcp.GetStream();
+					}
+					catch (Exception ex) when (ex is InvalidOperationException || ex is ObjectDisposedException || ex is IOException || ex is SocketException)
+					{
+						tcp.Close();
+						continue;
+					}
 					this.client = stream;
 					Thread reader = new Thread(() => this.Read(stream));
 					reader.IsBackground = true;
@@ -183,9 +193,17 @@ namespace GameServer
 			writer.Write(kind);
 			writer.Write(seq);
 			writer.Write(data);
-			lock (this.sendLock)
+			try
 			{
-				stream.Write(ms.GetBuffer(), 0, (int)ms.Length);
+				lock (this.sendLock)
+				{
+					stream.Write(ms.GetBuffer(), 0, (int)ms.Length);
+				}
+			}
+			catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException || ex is InvalidOperationException || ex is SocketException)
+			{
+				// The client went away.
+				return false;
 			}
 			return true;
 		}
