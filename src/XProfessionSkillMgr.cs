@@ -9,6 +9,7 @@ namespace XMainClient
 	{
 		private ProfSkillTable _profSkillTable;
 
+		// Read from its file the first time it is asked for.
 		private ProfSkillTable ProfSkill
 		{
 			get
@@ -27,6 +28,13 @@ namespace XMainClient
 		public ProfSkillTable.RowData GetByProfID(int profID)
 		{
 			return this.ProfSkill.GetByProfID(profID);
+		}
+
+		// Empty for a profession the table has no row for.
+		public string GetProfHeadIcon(int profID)
+		{
+			ProfSkillTable.RowData row = this.GetByProfID(profID);
+			return row == null ? string.Empty : row.ProfHeadIcon;
 		}
 
 		public string GetProfHeadIcon2(int profID)

@@ -9,6 +9,8 @@ namespace XUtliPoolLib
 			public string Atlas;
 			public string SkillLocation;
 			public float UIAvatarScale;
+			// The animation the model plays as it goes.
+			public string Disappear;
 		}
 
 		public RowData GetByPresentID(uint key)
