@@ -79,6 +79,17 @@ namespace XMainClient
 			return true;
 		}
 
+		// Connects again to the server of the last connection; the documents then learn of it.
+		public bool Reconnect()
+		{
+			if (string.IsNullOrEmpty(this.Server) || !this.Connect(this.Server))
+			{
+				return false;
+			}
+			XSingleton<XGame>.singleton.OnReconnected(new XReconnectedEventArgs());
+			return true;
+		}
+
 		public void Close()
 		{
 			if (this._client != null)

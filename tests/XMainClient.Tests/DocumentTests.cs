@@ -58,6 +58,22 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
+		public void AReconnectReachesTheDocumentsWithItsArgs()
+		{
+			const uint RandomGuildBossReq = 250u;
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				// In a guild boss scene the random boss document asks for the boss's time left on
+				// entering and again on each reconnect.
+				XSingleton<XGame>.singleton.OnEnterScene(2401u, TALNEVEX.SceneType.SCENE_WORLDBOSS);
+				Assert.NotNull(server.WaitFor(RandomGuildBossReq, 5000));
+				Assert.True(XSingleton<XClientNetwork>.singleton.Reconnect());
+				Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == RandomGuildBossReq).Count == 2));
+				Assert.Equal(2401u, GameStart.Message<TALNEVEX.RandomGuildBossArg>(server.Received.FindLast(f => f.Type == RandomGuildBossReq).Data).sceneID);
+			}
+		}
+
+		[Fact]
 		public void BagCountsItemsById()
 		{
 			GameStart.Start();
