@@ -66,7 +66,7 @@ namespace XMainClient
 
 			// With a real buff, the cached own fish info is cleared before the buff state is
 			// refreshed; the dialog is not called on this path.
-			if (oRes.buff.bufftype != GuildFishProto.EBuffType.BuffNone)
+			if (oRes.buff.bufftype != TALNEVEX.GuildFishBuffType.GuildBuffNone)
 			{
 				XGuildFishingDocument doc = XDocuments.GetSpecificDocument<XGuildFishingDocument>(XGuildFishingDocument.uuID);
 				doc.SelfGuildFishInfo = null;

@@ -8,5 +8,14 @@ namespace XMainClient
 		public string Name;
 		public uint Level;
 		public RoleType Profession;
+
+		// A role's entity is known by its role id.
+		public ulong EntityID
+		{
+			get
+			{
+				return this.RoleID;
+			}
+		}
 	}
 }

@@ -30,5 +30,13 @@ namespace XMainClient
 		{
 			XSingleton<XEventMgr>.singleton.AddRegist(eventID, this, handler);
 		}
+
+		// The entity the component works for, where it has one.
+		protected XEntity _entity;
+
+		// Called once the component is on its host; a component that sets itself up then overrides it.
+		public virtual void Attached()
+		{
+		}
 	}
 }

@@ -28,5 +28,21 @@ namespace XMainClient
 				return this.GetXComponent(XBuffComponent.uuID) as XBuffComponent;
 			}
 		}
+
+		public XPresentComponent Present
+		{
+			get
+			{
+				return this.GetXComponent(XPresentComponent.uuID) as XPresentComponent;
+			}
+		}
+
+		public XEquipComponent Equipment
+		{
+			get
+			{
+				return this.GetXComponent(XEquipComponent.uuID) as XEquipComponent;
+			}
+		}
 	}
 }

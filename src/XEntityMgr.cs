@@ -19,6 +19,8 @@ namespace XMainClient
 			this._entities[this.Player.ID] = this.Player;
 			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XSkillComponent.uuID);
 			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XBuffComponent.uuID);
+			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XPresentComponent.uuID);
+			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XEquipComponent.uuID);
 			return this.Player;
 		}
 
@@ -57,6 +59,24 @@ namespace XMainClient
 			dummy.Outlook = outlook;
 			XSingleton<XComponentMgr>.singleton.CreateComponent(dummy, XEquipComponent.uuID);
 			return dummy;
+		}
+
+		private XEntityPresentation _entityInfo;
+
+		// Read from its file the first time it is asked for.
+		public XEntityPresentation EntityInfo
+		{
+			get
+			{
+				if (this._entityInfo == null)
+				{
+					this._entityInfo = new XEntityPresentation();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/XEntityPresentation", this._entityInfo, false);
+					loader.Execute(null);
+				}
+				return this._entityInfo;
+			}
 		}
 	}
 }

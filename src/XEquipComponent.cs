@@ -23,5 +23,13 @@ namespace XMainClient
 		{
 			this.RealTimeShadow = enable;
 		}
+
+		// The clip that the fishing rod in the entity's hand plays.
+		public string FishingRodAnimation { get; private set; }
+
+		public void PlayFishingRodAnimation(string clip)
+		{
+			this.FishingRodAnimation = clip;
+		}
 	}
 }

@@ -11,6 +11,7 @@ namespace XMainClient
 		XEvent_BuffChange,
 		XEvent_Move,
 		XEvent_OnRevived,
-		XEvent_RealDead
+		XEvent_RealDead,
+		XEvent_CameraMotion
 	}
 }

@@ -44,5 +44,14 @@ namespace XMainClient
 		{
 			this.gameObject.SetActive(active);
 		}
+
+		// The location the effect was made from.
+		public string FxName
+		{
+			get
+			{
+				return this.gameObject.name;
+			}
+		}
 	}
 }

@@ -28,5 +28,8 @@ namespace XMainClient
 				update();
 			}
 		}
+
+		// The UI library's tool that the pools are made with; the pools of this build need nothing of it.
+		public object m_uiTool;
 	}
 }

@@ -1,6 +1,6 @@
 namespace XMainClient
 {
-	internal class XPlayer : XEntity
+	internal class XPlayer : XRole
 	{
 	}
 }

@@ -13,5 +13,7 @@ namespace XMainClient
 			this.SceneID = sceneID;
 			this.SceneType = sceneType;
 		}
+
+		public XCamera GameCamera { get; private set; } = new XCamera();
 	}
 }

@@ -118,7 +118,7 @@ namespace XMainClient.UI
         {
             // The first entry of the GuildFishItem sequence supplies both the bait icon and the
             // item id counted below.
-            var seqList = XUtliPoolLib.XSingleton<XGlobalConfig>.singleton.GetSequenceList("GuildFishItem", false);
+            var seqList = XUtliPoolLib.XSingleton<XUtliPoolLib.XGlobalConfig>.singleton.GetSequenceList("GuildFishItem", false);
             string icon = XBagDocument.GetItemConf(seqList[0,0]).ItemIcon[0];
             m_StoshSp.SetSprite(icon);
             List<XItem> XItemList = null;

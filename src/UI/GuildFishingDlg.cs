@@ -550,7 +550,7 @@ namespace XMainClient.UI
 				XSingleton<XTimerMgr>.singleton.KillTimer(this.cdtimeToken);
 				return;
 			}
-			Buff buff = buffData.Buff;
+			TALNEVEX.GuildBuffData buff = buffData.Buff;
 			int remaintime = buff.remaintime;
 			buff.remaintime = remaintime - 1;
 			if (buffData.Buff.remaintime <= 0)

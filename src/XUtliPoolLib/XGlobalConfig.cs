@@ -31,5 +31,11 @@ namespace XUtliPoolLib
 		{
 			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
 		}
+
+		// Rows of three values: "a=b=c|d=e=f".
+		public SeqList<int> GetSequence3List(string key, bool isGlobal)
+		{
+			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
+		}
 	}
 }

@@ -250,7 +250,13 @@ namespace UnityEngine
 	{
 		private readonly List<Transform> children = new List<Transform>();
 
-		public Transform parent { get; private set; }
+		private Transform _parent;
+
+		public Transform parent
+		{
+			get { return this._parent; }
+			set { this.SetParent(value); }
+		}
 
 		public Vector3 localPosition { get; set; }
 
@@ -270,7 +276,7 @@ namespace UnityEngine
 			{
 				this.parent.children.Remove(this);
 			}
-			this.parent = newParent;
+			this._parent = newParent;
 			if (newParent != null)
 			{
 				newParent.children.Add(this);
@@ -299,6 +305,10 @@ namespace UnityEngine
 			}
 			return current;
 		}
+
+		public Vector3 localScale { get; set; } = Vector3.one;
+
+		public Quaternion localRotation { get; set; }
 	}
 
 	public class Behaviour : Component

@@ -1,0 +1,10 @@
+namespace XMainClient
+{
+	internal enum AudioChannel
+	{
+		Action,
+		UI,
+		OneShot,
+		Skill
+	}
+}

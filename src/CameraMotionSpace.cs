@@ -1,0 +1,7 @@
+namespace XMainClient
+{
+	internal enum CameraMotionSpace
+	{
+		Local
+	}
+}

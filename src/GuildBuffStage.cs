@@ -1,0 +1,10 @@
+namespace XMainClient
+{
+	internal enum GuildBuffStage
+	{
+		None,
+		ReadyForRoll,
+		Rolling,
+		CounitngEndTime
+	}
+}

@@ -1,0 +1,10 @@
+namespace TALNEVEX
+{
+	public enum GuildFishBuffType
+	{
+		GuildBuffNone,
+		GuildBuffReduceCD,
+		GuildBuffMultiple,
+		GuildBuffRedpacket
+	}
+}

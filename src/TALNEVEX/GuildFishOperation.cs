@@ -1,0 +1,8 @@
+namespace TALNEVEX
+{
+	public enum GuildFishOperation
+	{
+		Join,
+		Leave
+	}
+}

@@ -1,0 +1,9 @@
+namespace TALNEVEX
+{
+	public enum OutLookStateType
+	{
+		OutLook_Normal,
+		OutLook_Fish,
+		OutLook_DragonSoulSkill
+	}
+}

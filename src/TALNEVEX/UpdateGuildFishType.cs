@@ -1,0 +1,12 @@
+namespace TALNEVEX
+{
+	public enum UpdateGuildFishType
+	{
+		Add,
+		Remove,
+		LeaveFish,
+		Notify,
+		UpdateAll,
+		Modify
+	}
+}

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	/// <summary>
+	/// Plays the game's sounds. Sounds are art, which this build does not hold: what plays on each
+	/// channel is kept, and nothing is heard.
+	/// </summary>
+	internal class XAudioMgr : XSingleton<XAudioMgr>
+	{
+		private readonly Dictionary<AudioChannel, string> _uiSounds = new Dictionary<AudioChannel, string>();
+
+		// The UI sound playing on each channel.
+		public IReadOnlyDictionary<AudioChannel, string> UISounds
+		{
+			get
+			{
+				return this._uiSounds;
+			}
+		}
+
+		// No caller shows what the bool selects; nothing here depends on it.
+		public void PlayUISound(string location, bool flag, AudioChannel channel)
+		{
+			this._uiSounds[channel] = location;
+		}
+
+		public void StopUISound()
+		{
+			this._uiSounds.Clear();
+		}
+	}
+}

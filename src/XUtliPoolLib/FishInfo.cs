@@ -1,0 +1,10 @@
+namespace XUtliPoolLib
+{
+	// Loaded by the guild fishing document; no file of the first commit reads a field of its rows.
+	public class FishInfo : XTableReader<FishInfo.RowData>
+	{
+		public class RowData
+		{
+		}
+	}
+}

@@ -1,0 +1,27 @@
+namespace XUtliPoolLib
+{
+	public class XEntityPresentation : XTableReader<XEntityPresentation.RowData>
+	{
+		public class RowData
+		{
+			public uint PresentID;
+			public string FishingIdle;
+			public string FishingCast;
+			public string FishingWait;
+			public string FishingPull;
+			public string FishingWin;
+		}
+
+		public RowData GetByPresentID(uint key)
+		{
+			foreach (RowData row in this.Table)
+			{
+				if (row.PresentID == key)
+				{
+					return row;
+				}
+			}
+			return null;
+		}
+	}
+}
