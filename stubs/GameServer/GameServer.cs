@@ -119,8 +119,11 @@ namespace GameServer
 				while (true)
 				{
 					TcpClient tcp = this.listener.AcceptTcpClient();
-					this.client = tcp.GetStream();
-					Thread reader = new Thread(() => this.Read(tcp.GetStream()));
+					// Taken here: a client closed before the reader thread starts would make the
+					// thread's own GetStream throw.
+					NetworkStream stream = tcp.GetStream();
+					this.client = stream;
+					Thread reader = new Thread(() => this.Read(stream));
 					reader.IsBackground = true;
 					reader.Start();
 				}
