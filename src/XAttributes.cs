@@ -25,5 +25,14 @@ namespace XMainClient
 		{
 			this._attrs[attr] = value;
 		}
+
+		// A role's entity is known by its role id.
+		public ulong EntityID
+		{
+			get
+			{
+				return this.RoleID;
+			}
+		}
 	}
 }

@@ -47,5 +47,21 @@ namespace XMainClient
 				return this;
 			}
 		}
+
+		public XPresentComponent Present
+		{
+			get
+			{
+				return this.GetXComponent(XPresentComponent.uuID) as XPresentComponent;
+			}
+		}
+
+		public XEquipComponent Equipment
+		{
+			get
+			{
+				return this.GetXComponent(XEquipComponent.uuID) as XEquipComponent;
+			}
+		}
 	}
 }

@@ -19,6 +19,8 @@ namespace XMainClient
 			this._entities[this.Player.ID] = this.Player;
 			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XSkillComponent.uuID);
 			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XBuffComponent.uuID);
+			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XPresentComponent.uuID);
+			XSingleton<XComponentMgr>.singleton.CreateComponent(this.Player, XEquipComponent.uuID);
 			return this.Player;
 		}
 

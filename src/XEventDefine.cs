@@ -14,6 +14,7 @@ namespace XMainClient
 		XEvent_RealDead,
 		XEvent_BuffAdd,
 		XEvent_BuffRemove,
-		XEvent_AttributeChange
+		XEvent_AttributeChange,
+		XEvent_CameraMotion
 	}
 }

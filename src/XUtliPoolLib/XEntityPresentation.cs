@@ -8,6 +8,11 @@ namespace XUtliPoolLib
 			public string Avatar;
 			public string Atlas;
 			public string SkillLocation;
+			public string FishingIdle;
+			public string FishingCast;
+			public string FishingWait;
+			public string FishingPull;
+			public string FishingWin;
 		}
 
 		public RowData GetByPresentID(uint key)

@@ -119,8 +119,11 @@ namespace GameServer
 				while (true)
 				{
 					TcpClient tcp = this.listener.AcceptTcpClient();
-					this.client = tcp.GetStream();
-					Thread reader = new Thread(() => this.Read(tcp.GetStream()));
+					// Taken here: a client closed before the reader thread starts would make the
+					// thread's own GetStream throw.
+					NetworkStream stream = tcp.GetStream();
+					this.client = stream;
+					Thread reader = new Thread(() => this.Read(stream));
 					reader.IsBackground = true;
 					reader.Start();
 				}
@@ -133,9 +136,11 @@ namespace GameServer
 
 		private void Read(NetworkStream stream)
 		{
-			BinaryReader reader = new BinaryReader(stream);
 			try
 			{
+				// Made inside the try: a client closed before this thread starts leaves a stream
+				// that can no longer be read.
+				BinaryReader reader = new BinaryReader(stream);
 				while (true)
 				{
 					uint length = reader.ReadUInt32();

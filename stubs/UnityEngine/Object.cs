@@ -322,6 +322,8 @@ namespace UnityEngine
 				this.localPosition = new Vector3(value.x - up.x, value.y - up.y, value.z - up.z);
 			}
 		}
+
+		public Quaternion localRotation { get; set; }
 	}
 
 	public class Behaviour : Component

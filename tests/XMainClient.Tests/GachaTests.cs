@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using TALNEVEX;
@@ -10,9 +11,18 @@ using Xunit;
 
 namespace XMainClient.Tests
 {
-	public class GachaTests
+	public class GachaTests : IDisposable
 	{
 		private const uint QueryGacha = 21623u;
+
+		// A draw's cutscene hides every shown screen 0.05 s after the reply, and the ten results show
+		// one each 0.3 s: their timers are run out here and the hidden screens brought back, so that
+		// no later test finds its screens hidden.
+		public void Dispose()
+		{
+			GameStart.Frames(40);
+			XSingleton<UIManager>.singleton.RestoreAllUIWithOutCall();
+		}
 
 		private static XGachaDocument Doc
 		{
@@ -146,6 +156,8 @@ namespace XMainClient.Tests
 				ModalDlg modal = DlgBase<ModalDlg, ModalDlgBehaviour>.singleton;
 				Assert.True(modal.IsVisible());
 				Assert.Equal("Draw ten times for [icon=1] 1800?", modal.uiBehaviour.m_Text.GetText());
+				// Waits for the query sent on opening to reach the server: only it was sent.
+				Assert.Equal(GachaQueryType.GachaQueryInfo, Sent(server, 1).query_type);
 				Assert.Single(server.Received, f => f.Type == QueryGacha);
 
 				server.QueueReply(QueryGacha, GameStart.Bytes(Drawn(101u, 101u, 101u, 101u, 101u, 101u, 101u, 801u, 801u, 701u)));
