@@ -286,7 +286,7 @@ namespace XMainClient
                 icon.ID = items[i, 0];
                 icon.RegisterSpriteClickEventHandler(OnIconClicked);
                 IXUILabel label = costitem.transform.Find("Num").GetComponent("XUILabel") as IXUILabel;
-                uint cur = XBagDocument.BagDoc.GetItemCount((int)items[i, 0]);
+                ulong cur = XBagDocument.BagDoc.GetItemCount((int)items[i, 0]);
                 // The label is only written when stock is short; otherwise it keeps the text
                 // DrawItem gave it.
                 if (cur < items[i, 1])

@@ -10,7 +10,7 @@ namespace XMainClient
 	/// Holds references to the dialog's child nodes; the paths passed to Find must match the
 	/// prefab's hierarchy, or the lookups return null.
 	/// </summary>
-	public class MonsterPetBehaviour : DlgBehaviourBase
+	internal class MonsterPetBehaviour : DlgBehaviourBase
 	{
 		public void Awake()
 		{

@@ -1,3 +1,4 @@
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -6,5 +7,8 @@ namespace XMainClient
 	{
 		// The player's own attributes, filled at login.
 		public XAttributes XPlayerData = new XAttributes();
+
+		// The player's pets and the pet and family skill it carries.
+		public FollowerRoleData PlayerMonsterPet = new FollowerRoleData();
 	}
 }

@@ -8,5 +8,8 @@ namespace XMainClient
 		public string Name;
 		public uint Level;
 		public RoleType Profession;
+
+		// Current HP over max HP, 1 at full health.
+		public double HPPercent = 1.0;
 	}
 }

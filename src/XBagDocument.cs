@@ -149,5 +149,29 @@ namespace XMainClient
 				}
 			}
 		}
+
+		private static DropList m_DropTable;
+
+		// The items of the drop for the player's level; false when it gives none at that level.
+		public static bool TryGetDropConfLimitByLevel(uint dropID, ref List<DropList.RowData> list)
+		{
+			if (XBagDocument.m_DropTable == null)
+			{
+				XBagDocument.m_DropTable = new DropList();
+				XTableAsyncLoader loader = new XTableAsyncLoader();
+				loader.AddTask("Table/DropList", XBagDocument.m_DropTable, false);
+				loader.Execute(null);
+			}
+			uint level = XSingleton<XAttributeMgr>.singleton.XPlayerData.Level;
+			list.Clear();
+			foreach (DropList.RowData row in XBagDocument.m_DropTable.Table)
+			{
+				if (row.DropID == dropID && row.MinLevel <= level && level <= row.MaxLevel)
+				{
+					list.Add(row);
+				}
+			}
+			return list.Count > 0;
+		}
 	}
 }

@@ -23,5 +23,13 @@ namespace XMainClient
 		{
 			this.Visible = false;
 		}
+
+		// The stars shown on the plate, such as a pet's.
+		public uint Stars;
+
+		public void StarCount(uint count)
+		{
+			this.Stars = count;
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -57,6 +58,107 @@ namespace XMainClient
 			dummy.Outlook = outlook;
 			XSingleton<XComponentMgr>.singleton.CreateComponent(dummy, XEquipComponent.uuID);
 			return dummy;
+		}
+
+		private ProfessionTable _roleInfo;
+
+		// Read from its file the first time it is asked for.
+		public ProfessionTable RoleInfo
+		{
+			get
+			{
+				if (this._roleInfo == null)
+				{
+					this._roleInfo = new ProfessionTable();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/Profession", this._roleInfo, false);
+					loader.Execute(null);
+				}
+				return this._roleInfo;
+			}
+		}
+
+		private XEntityPresentation _entityInfo;
+
+		// Read from its file the first time it is asked for.
+		public XEntityPresentation EntityInfo
+		{
+			get
+			{
+				if (this._entityInfo == null)
+				{
+					this._entityInfo = new XEntityPresentation();
+					XTableAsyncLoader loader = new XTableAsyncLoader();
+					loader.AddTask("Table/XEntityPresentation", this._entityInfo, false);
+					loader.Execute(null);
+				}
+				return this._entityInfo;
+			}
+		}
+
+		// Entities that the client makes itself, such as pets, take ids of their own.
+		private ulong _clientEntityID = ulong.MaxValue;
+
+		// The pet that the player carries (PlayerMonsterPet), at its carried star, with the model
+		// of that star's row. Nothing is made when no pet is carried or its star has no row.
+		public XMonsterPet CreateClientMonsterForPlayer()
+		{
+			FollowerRoleData carried = XSingleton<XAttributeMgr>.singleton.PlayerMonsterPet;
+			if (this.Player == null || carried == null || carried.carry_monster == 0u)
+			{
+				return null;
+			}
+			FollowerMonster.RowData row = XMonsterPetDocument.Doc.GetMonsterDataByStar(carried.carry_monster, carried.carry_monster_star);
+			if (row == null)
+			{
+				return null;
+			}
+			XMonsterPet pet = new XMonsterPet();
+			pet.ID = this._clientEntityID--;
+			pet.Attributes = new XAttributes();
+			pet.Attributes.Name = row.name;
+			pet.StarNum = carried.carry_monster_star;
+			pet.MaterID = this.Player.ID;
+			XEntityPresentation.RowData present = this.EntityInfo.GetByPresentID(row.enemyid);
+			if (present != null)
+			{
+				pet.Ator = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("Prefabs/" + present.Prefab);
+			}
+			pet.Initilize(0);
+			this._entities[pet.ID] = pet;
+			this.Player.MonsterPet = pet;
+			pet.OnCreated();
+			return pet;
+		}
+
+		public void DestroyEntity(XEntity entity)
+		{
+			entity.Destroying = true;
+			entity.OnDestroy();
+			entity.Uninitilize();
+			this._entities.Remove(entity.ID);
+			foreach (XEntity other in this._entities.Values)
+			{
+				XRole role = other as XRole;
+				if (role != null && role.MonsterPet == entity)
+				{
+					role.MonsterPet = null;
+				}
+			}
+			if (entity.Ator != null)
+			{
+				UnityEngine.Object.Destroy(entity.Ator);
+			}
+			entity.Destroying = false;
+			entity.Deprecated = true;
+		}
+
+		public void PostUpdate(float fDeltaT)
+		{
+			foreach (XEntity entity in new List<XEntity>(this._entities.Values))
+			{
+				entity.PostUpdate(fDeltaT);
+			}
 		}
 	}
 }

@@ -23,6 +23,7 @@ namespace XMainClient
 				}
 			}
 			XSingleton<XAttributeMgr>.singleton.XPlayerData = new XAttributes();
+			XSingleton<XAttributeMgr>.singleton.PlayerMonsterPet = new TALNEVEX.FollowerRoleData();
 			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
 			this.Doc = new XDocuments();
 			string server = Environment.GetEnvironmentVariable(XClientNetwork.ServerSetting);
@@ -43,6 +44,7 @@ namespace XMainClient
 			XSingleton<XTimerMgr>.singleton.Update(fDeltaT);
 			XSingleton<XClientNetwork>.singleton.Update(fDeltaT);
 			this.Doc.PostUpdate(fDeltaT);
+			XSingleton<XEntityMgr>.singleton.PostUpdate(fDeltaT);
 			XSingleton<XGameUI>.singleton.Update();
 		}
 
@@ -68,6 +70,29 @@ namespace XMainClient
 			get
 			{
 				return XSingleton<XGlobalConfig>.singleton.GetInt("RoleCount");
+			}
+		}
+
+		// Whether the server drives the fights of the current scene.
+		public bool SyncMode
+		{
+			get
+			{
+				SceneList.RowData row = XSingleton<XSceneMgr>.singleton.GetSceneData(XSingleton<XScene>.singleton.SceneID);
+				return row != null && row.SyncMode;
+			}
+		}
+
+		public XStage CurrentStage
+		{
+			get
+			{
+				if (XSingleton<XScene>.singleton.SceneID == 0u)
+				{
+					return new XStage(EXStage.Null);
+				}
+				TALNEVEX.SceneType sceneType = XSingleton<XScene>.singleton.SceneType;
+				return new XStage((sceneType == TALNEVEX.SceneType.SCENE_HALL || sceneType == TALNEVEX.SceneType.SCENE_GUILD_HALL) ? EXStage.Hall : EXStage.World);
 			}
 		}
 	}

@@ -28,5 +28,8 @@ namespace XMainClient
 				update();
 			}
 		}
+
+		// The UI library's tool that the dialogs' pools are made with.
+		public readonly object m_uiTool = new object();
 	}
 }

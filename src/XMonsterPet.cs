@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using XFastEnumIntEqualityComparer = XUtliPoolLib.XFastEnumIntEqualityComparer;
 using System.Collections.Generic;
 using XUtliPoolLib;
 using TALNEVEX;

@@ -1,6 +1,13 @@
 namespace XMainClient
 {
-	internal class XPlayer : XEntity
+	internal class XPlayer : XRole
 	{
+		public XAttributes PlayerAttributes
+		{
+			get
+			{
+				return this.Attributes;
+			}
+		}
 	}
 }

@@ -13,5 +13,23 @@ namespace XMainClient
 			this.SceneID = sceneID;
 			this.SceneType = sceneType;
 		}
+
+		public bool IsPVPScene
+		{
+			get
+			{
+				SceneList.RowData row = XSingleton<XSceneMgr>.singleton.GetSceneData(this.SceneID);
+				return row != null && row.IsPVP;
+			}
+		}
+
+		public SceneMonsterPetType SceneMonsterPetType
+		{
+			get
+			{
+				SceneList.RowData row = XSingleton<XSceneMgr>.singleton.GetSceneData(this.SceneID);
+				return row == null ? SceneMonsterPetType.ClientModeNoSkill : (SceneMonsterPetType)row.MonsterPetType;
+			}
+		}
 	}
 }

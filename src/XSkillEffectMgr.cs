@@ -37,5 +37,17 @@ namespace XMainClient
 			// A skill not learned yet (level 0) shows as its first level.
 			return skillLevel == 0u ? first : null;
 		}
+
+		// A skill's id is the hash of its script name. This build reads one skill table, shared by
+		// every entity, so the entity's statistics id selects nothing else.
+		public uint GetSkillID(string skillName, uint statisticsID = 0u)
+		{
+			return XSingleton<XCommon>.singleton.XHash(skillName);
+		}
+
+		public SkillList.RowData GetSkillConfig(string skillName, uint skillLevel, uint statisticsID)
+		{
+			return this.GetSkillConfig(this.GetSkillID(skillName, statisticsID), skillLevel);
+		}
 	}
 }

@@ -9,5 +9,19 @@ namespace XMainClient
 			string text = XSingleton<XStringTable>.singleton.GetString(key);
 			return args.Length == 0 ? text : string.Format(text, args);
 		}
+
+		// A string whose arguments do not fit its format shows as it stands rather than failing.
+		public static string GetFormatStringSafe(string key, params object[] args)
+		{
+			string text = XSingleton<XStringTable>.singleton.GetString(key);
+			try
+			{
+				return string.Format(text, args);
+			}
+			catch (System.FormatException)
+			{
+				return text;
+			}
+		}
 	}
 }

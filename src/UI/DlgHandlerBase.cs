@@ -32,7 +32,7 @@ namespace XMainClient.UI
 			DlgHandlerBase.EnsureCreate<T>(ref handler, parent.transform, visible, parentDlg);
 		}
 
-		public static void EnsureCreate<T>(ref T handler, Transform parent, bool visible, object parentDlg) where T : DlgHandlerBase, new()
+		public static T EnsureCreate<T>(ref T handler, Transform parent, bool visible, object parentDlg) where T : DlgHandlerBase, new()
 		{
 			if (handler == null)
 			{
@@ -40,6 +40,7 @@ namespace XMainClient.UI
 				handler.Load(parent);
 			}
 			handler.SetVisible(visible);
+			return handler;
 		}
 
 		public static void EnsureUnload<T>(ref T handler) where T : DlgHandlerBase
@@ -119,6 +120,20 @@ namespace XMainClient.UI
 
 		public virtual void RefreshData()
 		{
+		}
+
+		// The pool of 3D avatars that the panel shows, from Alloc3DAvatarPool to Return3DAvatarPool.
+		protected int m_dummPool = -1;
+
+		protected void Alloc3DAvatarPool(string user, int count = 1)
+		{
+			this.m_dummPool = XSingleton<X3DAvatarMgr>.singleton.AllocDummyPool(user, count);
+		}
+
+		protected void Return3DAvatarPool()
+		{
+			XSingleton<X3DAvatarMgr>.singleton.ReturnDummyPool(this.m_dummPool);
+			this.m_dummPool = -1;
 		}
 	}
 }

@@ -212,5 +212,11 @@ namespace XMainClient.UI
 			this.ShowSystemTip(XStringDefineProxy.GetString("ITEM_NOT_ENOUGH", XBagDocument.GetItemName(itemID, 0u)), "fece00");
 			this.ShowItemAccess(itemID, null, false);
 		}
+
+		// Table text writes a line break as the two characters \n.
+		public string ReplaceReturn(string text)
+		{
+			return text.Replace("\\n", "\n");
+		}
 	}
 }

@@ -9,6 +9,9 @@ namespace XUtliPoolLib
 			public string ScriptName;
 			public string Icon;
 			public string Atlas;
+			public string CurrentLevelDescription;
+			public string NextLevelDescription;
+			public SeqListRef<float> TipsRatio;
 		}
 	}
 }

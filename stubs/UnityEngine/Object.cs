@@ -186,6 +186,13 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return this.gameObject.transform; } }
 
+		// A component is named as its GameObject.
+		public new string name
+		{
+			get { return this.gameObject.name; }
+			set { this.gameObject.name = value; }
+		}
+
 		public T GetComponent<T>() where T : class
 		{
 			return this.gameObject.GetComponent<T>();
@@ -250,7 +257,13 @@ namespace UnityEngine
 	{
 		private readonly List<Transform> children = new List<Transform>();
 
-		public Transform parent { get; private set; }
+		private Transform _parent;
+
+		public Transform parent
+		{
+			get { return this._parent; }
+			set { this.SetParent(value); }
+		}
 
 		public Vector3 localPosition { get; set; }
 
@@ -266,11 +279,11 @@ namespace UnityEngine
 
 		public void SetParent(Transform newParent)
 		{
-			if (this.parent != null)
+			if (this._parent != null)
 			{
-				this.parent.children.Remove(this);
+				this._parent.children.Remove(this);
 			}
-			this.parent = newParent;
+			this._parent = newParent;
 			if (newParent != null)
 			{
 				newParent.children.Add(this);
@@ -299,6 +312,8 @@ namespace UnityEngine
 			}
 			return current;
 		}
+
+		public Vector3 localScale { get; set; } = Vector3.one;
 	}
 
 	public class Behaviour : Component
@@ -315,6 +330,9 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float time { get; internal set; }
 		public static int frameCount { get; internal set; }
+
+		// No time passes here but the frames', so real time is their sum.
+		public static float realtimeSinceStartup { get; internal set; }
 	}
 
 	/// <summary>
@@ -328,6 +346,7 @@ namespace UnityEngine
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
 			Time.frameCount++;
+			Time.realtimeSinceStartup += deltaTime;
 			foreach (GameObject go in GameObject.live.ToArray())
 			{
 				if (!go.activeInHierarchy)

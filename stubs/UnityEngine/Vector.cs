@@ -31,6 +31,13 @@ namespace UnityEngine
 			this.z = z;
 		}
 
+		public Vector3(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = 0f;
+		}
+
 		public static Vector3 zero
 		{
 			get { return new Vector3(0f, 0f, 0f); }

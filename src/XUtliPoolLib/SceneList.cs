@@ -1,0 +1,18 @@
+namespace XUtliPoolLib
+{
+	/// <summary>
+	/// The scenes: whether the server drives their fights, whether they have a navigation map,
+	/// whether roles fight each other there, and how they run the carried pet.
+	/// </summary>
+	public class SceneList : XTableReader<SceneList.RowData>
+	{
+		public class RowData
+		{
+			public uint id;
+			public bool SyncMode;
+			public bool CanNavi;
+			public bool IsPVP;
+			public uint MonsterPetType;
+		}
+	}
+}
