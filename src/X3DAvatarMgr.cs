@@ -7,7 +7,8 @@ namespace XMainClient
 {
 	/// <summary>
 	/// The models that dialogs show in their snapshots: a dialog takes a pool while it is shown and
-	/// its dummies live in that pool until it gives the pool back.
+	/// its dummies live in that pool until it gives the pool back. Where and how large a model shows
+	/// in its snapshot is art, which is not drawn here.
 	/// </summary>
 	internal class X3DAvatarMgr : XSingleton<X3DAvatarMgr>
 	{
@@ -15,10 +16,11 @@ namespace XMainClient
 
 		private int _nextPool = 0;
 
-		public int AllocDummyPool(string user)
+		// count: the dummies the pool is made for.
+		public int AllocDummyPool(string user, int count = 1)
 		{
 			int pool = this._nextPool++;
-			this._pools[pool] = new List<XDummy>();
+			this._pools[pool] = new List<XDummy>(count);
 			return pool;
 		}
 
@@ -36,8 +38,8 @@ namespace XMainClient
 		}
 
 		// The dummy given is kept when it already shows that entity, and replaced otherwise. Models
-		// are art: the model is a blank placeholder under the snapshot.
-		public XDummy CreateCommonEntityDummy(int pool, uint presentID, IUIDummy snapshot, XDummy dummy)
+		// are art: the model is a blank placeholder under the snapshot, and its scale is not drawn.
+		public XDummy CreateCommonEntityDummy(int pool, uint presentID, IUIDummy snapshot, XDummy dummy, float scale = 1f)
 		{
 			if (dummy != null && !dummy.Deprecated && dummy.PresentID == presentID)
 			{

@@ -34,5 +34,8 @@ namespace XMainClient
 				return this.RoleID;
 			}
 		}
+
+		// Current HP over max HP, 1 at full health.
+		public double HPPercent = 1.0;
 	}
 }

@@ -19,17 +19,6 @@ namespace XMainClient
 			}
 		}
 
-		public XEquipComponent Equipment
-		{
-			get
-			{
-				return this.GetXComponent(XEquipComponent.uuID) as XEquipComponent;
-			}
-		}
-
-		// Set once the avatar manager has destroyed it.
-		public bool Deprecated;
-
 		public float Rotation;
 
 		public string[] Textures { get; private set; }

@@ -5,10 +5,13 @@ namespace XMainClient
 {
 	/// <summary>
 	/// The game's systems: which are open to the player and how each is opened, and their red points
-	/// (a system that has something for the player to do).
+	/// (a system that has something for the player to do): the one each system's document sets, and
+	/// the one its entries show.
 	/// </summary>
 	internal class XGameSysMgr : XSingleton<XGameSysMgr>
 	{
+		private readonly Dictionary<XSysDefine, bool> _sysRedPointState = new Dictionary<XSysDefine, bool>();
+
 		private readonly HashSet<XSysDefine> _redPoints = new HashSet<XSysDefine>();
 
 		private OpenSystemTable _openSystemTable;
@@ -53,6 +56,11 @@ namespace XMainClient
 			this.OpenSystem(sys, 0UL);
 		}
 
+		public void SetSysRedPointState(XSysDefine sys, bool state)
+		{
+			this._sysRedPointState[sys] = state;
+		}
+
 		public bool GetSysRedPointState(XSysDefine sys)
 		{
 			return this._redPoints.Contains(sys);
@@ -70,8 +78,9 @@ namespace XMainClient
 			}
 		}
 
-		// Takes the system's red point again from the document that keeps it. Nothing in this
-		// build draws red points later, so bImmediately changes nothing.
+		// Takes the system's red point again from the document that keeps it, or else the state its
+		// document set last; no system in this build has subsystems whose states would add to it.
+		// Nothing in this build draws red points later, so bImmediately changes nothing.
 		public void RecalculateRedPointState(XSysDefine sys, bool bImmediately = true)
 		{
 			switch (sys)
@@ -79,6 +88,13 @@ namespace XMainClient
 			case XSysDefine.XSys_AnniversaryTreasures:
 				this.SetSysRedState(sys, XDocuments.GetSpecificDocument<XAnniversaryTreasureDocument>(XAnniversaryTreasureDocument.uuID).RedPoint);
 				break;
+			default:
+			{
+				bool state;
+				this._sysRedPointState.TryGetValue(sys, out state);
+				this.SetSysRedState(sys, state);
+				break;
+			}
 			}
 		}
 	}

@@ -2,5 +2,12 @@ namespace XMainClient
 {
 	internal class XPlayer : XRole
 	{
+		public XAttributes PlayerAttributes
+		{
+			get
+			{
+				return this.Attributes;
+			}
+		}
 	}
 }

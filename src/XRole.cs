@@ -1,10 +1,12 @@
 namespace XMainClient
 {
 	/// <summary>
-	/// A player's role in the scene: the local player or another one.
+	/// A player's role in the scene: the local player or another one; its carried pet follows it.
 	/// </summary>
 	internal class XRole : XEntity
 	{
+		public XMonsterPet MonsterPet;
+
 		// The clip played in place of the animation of the role's state; null while that one plays.
 		public string SpecifiedAnimation { get; private set; }
 

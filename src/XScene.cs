@@ -15,5 +15,23 @@ namespace XMainClient
 		}
 
 		public XGameCamera GameCamera { get; } = new XGameCamera();
+
+		public bool IsPVPScene
+		{
+			get
+			{
+				SceneList.RowData row = XSingleton<XSceneMgr>.singleton.GetSceneData(this.SceneID);
+				return row != null && row.IsPVP;
+			}
+		}
+
+		public SceneMonsterPetType SceneMonsterPetType
+		{
+			get
+			{
+				SceneList.RowData row = XSingleton<XSceneMgr>.singleton.GetSceneData(this.SceneID);
+				return row == null ? SceneMonsterPetType.ClientModeNoSkill : (SceneMonsterPetType)row.MonsterPetType;
+			}
+		}
 	}
 }

@@ -121,5 +121,19 @@ namespace XMainClient.UI
 		public virtual void RefreshData()
 		{
 		}
+
+		// The pool of 3D avatars that the panel shows, from Alloc3DAvatarPool to Return3DAvatarPool.
+		protected int m_dummPool = -1;
+
+		protected void Alloc3DAvatarPool(string user, int count = 1)
+		{
+			this.m_dummPool = XSingleton<X3DAvatarMgr>.singleton.AllocDummyPool(user, count);
+		}
+
+		protected void Return3DAvatarPool()
+		{
+			XSingleton<X3DAvatarMgr>.singleton.ReturnDummyPool(this.m_dummPool);
+			this.m_dummPool = -1;
+		}
 	}
 }

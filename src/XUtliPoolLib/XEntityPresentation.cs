@@ -1,10 +1,15 @@
 namespace XUtliPoolLib
 {
+	/// <summary>
+	/// How an entity looks: its model's prefab, its avatar icon, where its skills are and the clips
+	/// it fishes with.
+	/// </summary>
 	public class XEntityPresentation : XTableReader<XEntityPresentation.RowData>
 	{
 		public class RowData
 		{
 			public uint PresentID;
+			public string Prefab;
 			public string Avatar;
 			public string Atlas;
 			public string SkillLocation;

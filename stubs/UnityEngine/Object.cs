@@ -186,6 +186,13 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return this.gameObject.transform; } }
 
+		// A component is named as its GameObject.
+		public new string name
+		{
+			get { return this.gameObject.name; }
+			set { this.gameObject.name = value; }
+		}
+
 		public T GetComponent<T>() where T : class
 		{
 			return this.gameObject.GetComponent<T>();
@@ -340,6 +347,9 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float time { get; internal set; }
 		public static int frameCount { get; internal set; }
+
+		// No time passes here but the frames', so real time is their sum.
+		public static float realtimeSinceStartup { get; internal set; }
 	}
 
 	/// <summary>
@@ -353,6 +363,7 @@ namespace UnityEngine
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
 			Time.frameCount++;
+			Time.realtimeSinceStartup += deltaTime;
 			foreach (GameObject go in GameObject.live.ToArray())
 			{
 				if (!go.activeInHierarchy)

@@ -183,6 +183,8 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+				// A scene whose fights the server drives (SceneList's SyncMode): the transform is asked of it.
+				XSingleton<XGame>.singleton.OnEnterScene(2u, SceneType.SCENE_WORLDBOSS);
 				doc.FightingMechaid = 1u;
 				BattleMain battle = DlgBase<BattleMain, BattleMainBehaviour>.singleton;
 				battle.SetVisible(true, true);
@@ -200,6 +202,7 @@ namespace XMainClient.Tests
 				Assert.Equal(XMechaFightingState.Finished, doc.MechaFightingState);
 				Assert.Equal(XMechaFightingState.Finished, battle.MechaFightState);
 				battle.SetVisible(false, true);
+				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
 			}
 		}
 
