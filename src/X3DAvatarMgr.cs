@@ -20,7 +20,8 @@ namespace XMainClient
 		// The models alive now, in every pool.
 		public List<XDummy> Dummies { get; private set; } = new List<XDummy>();
 
-		// No caller shows what happens past count; a pool holds the models made from it.
+		// count: the dummies the pool is made for; no caller shows what happens past it, and a pool
+		// holds the models made from it.
 		public int AllocDummyPool(string user, int count = 1)
 		{
 			int pool = this._nextPool++;

@@ -36,5 +36,17 @@ namespace XMainClient
 		}
 
 		public XOutlookData Outlook = new XOutlookData();
+
+		// A role's entity is known by its role id.
+		public ulong EntityID
+		{
+			get
+			{
+				return this.RoleID;
+			}
+		}
+
+		// Current HP over max HP, 1 at full health.
+		public double HPPercent = 1.0;
 	}
 }

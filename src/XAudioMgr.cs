@@ -4,16 +4,35 @@ using XUtliPoolLib;
 namespace XMainClient
 {
 	/// <summary>
-	/// Plays the game's sounds. Sounds are art: a blank placeholder, so what plays is only kept.
+	/// Plays the game's sounds. Sounds are art, which this build does not hold: what plays on each
+	/// channel is kept, and nothing is heard.
 	/// </summary>
 	internal class XAudioMgr : XSingleton<XAudioMgr>
 	{
+		private readonly Dictionary<AudioChannel, string> _uiSounds = new Dictionary<AudioChannel, string>();
+
 		public string LastUISound { get; private set; }
 
-		// No caller shows what the flag selects; nothing here depends on it.
-		public void PlayUISound(string location, bool flag = true)
+		// The UI sound playing on each channel.
+		public IReadOnlyDictionary<AudioChannel, string> UISounds
+		{
+			get
+			{
+				return this._uiSounds;
+			}
+		}
+
+		// No caller shows what the bool selects; nothing here depends on it. A call that names no
+		// channel plays on the UI channel.
+		public void PlayUISound(string location, bool flag = true, AudioChannel channel = AudioChannel.UI)
 		{
 			this.LastUISound = location;
+			this._uiSounds[channel] = location;
+		}
+
+		public void StopUISound()
+		{
+			this._uiSounds.Clear();
 		}
 
 		private readonly Dictionary<XEntity, Dictionary<AudioChannel, string>> _entitySounds = new Dictionary<XEntity, Dictionary<AudioChannel, string>>();

@@ -181,5 +181,11 @@ namespace XMainClient
 			}
 			return list.Count > 0;
 		}
+
+		// The items of the drop for the player's level; false when it gives none at that level.
+		public static bool TryGetDropConfLimitByLevel(uint dropID, ref List<DropList.RowData> list)
+		{
+			return XBagDocument.TryGetDropConfLimitByLevel(new uint[] { dropID }, ref list);
+		}
 	}
 }

@@ -22,18 +22,6 @@ namespace XMainClient
 			}
 		}
 
-		public XEquipComponent Equipment
-		{
-			get
-			{
-				return this.GetXComponent(XEquipComponent.uuID) as XEquipComponent;
-			}
-		}
-
-		// Set once the avatar manager has destroyed it; a deprecated dummy is no longer shown or
-		// turned.
-		public bool Deprecated;
-
 		// The UI widget the model is shown in, and whether it is shown there.
 		public IUIDummy Snapshot;
 

@@ -14,6 +14,9 @@ namespace XMainClient
 	{
 		private OpenSystemTable _openSystemTable;
 
+		// The red point each system's document set last.
+		private readonly Dictionary<XSysDefine, bool> _sysRedPointState = new Dictionary<XSysDefine, bool>();
+
 		private readonly HashSet<XSysDefine> _redPoints = new HashSet<XSysDefine>();
 
 		// Read from its file the first time it is asked for.
@@ -82,6 +85,16 @@ namespace XMainClient
 			XSingleton<XDebug>.singleton.AddWarningLog("no screen in this build for system ", system.ToString());
 		}
 
+		public void OpenGuildSystem(XSysDefine sys)
+		{
+			this.OpenSystem(sys, 0UL);
+		}
+
+		public void SetSysRedPointState(XSysDefine sys, bool state)
+		{
+			this._sysRedPointState[sys] = state;
+		}
+
 		public bool GetSysRedPointState(XSysDefine sys)
 		{
 			return this._redPoints.Contains(sys);
@@ -100,8 +113,9 @@ namespace XMainClient
 		}
 
 		// Takes the system's red point again from the document that keeps it: a system's red point
-		// shows while any of its parts has something to take, as its document counts them. Nothing
-		// in this build draws red points later, so bImmediately changes nothing.
+		// shows while any of its parts has something to take, as its document counts them; a system
+		// without such a document takes the state its document set last. Nothing in this build
+		// draws red points later, so bImmediately changes nothing.
 		public void RecalculateRedPointState(XSysDefine sys, bool bImmediately = true)
 		{
 			switch (sys)
@@ -116,6 +130,13 @@ namespace XMainClient
 			{
 				XBattlePassDocument doc = XBattlePassDocument.Doc;
 				this.SetSysRedState(sys, doc.BookRedPoint || doc.DailyTaskRedPoint || doc.WeekTaskRedPoint || doc.SeasonTaskRedPoint);
+				break;
+			}
+			default:
+			{
+				bool state;
+				this._sysRedPointState.TryGetValue(sys, out state);
+				this.SetSysRedState(sys, state);
 				break;
 			}
 			}

@@ -18,5 +18,23 @@ namespace XMainClient
 
 		// Set while the player watches a battle instead of playing in it.
 		public bool bSpectator;
+
+		public bool IsPVPScene
+		{
+			get
+			{
+				SceneList.RowData row = XSingleton<XSceneMgr>.singleton.GetSceneData(this.SceneID);
+				return row != null && row.IsPVP;
+			}
+		}
+
+		public SceneMonsterPetType SceneMonsterPetType
+		{
+			get
+			{
+				SceneList.RowData row = XSingleton<XSceneMgr>.singleton.GetSceneData(this.SceneID);
+				return row == null ? SceneMonsterPetType.ClientModeNoSkill : (SceneMonsterPetType)row.MonsterPetType;
+			}
+		}
 	}
 }

@@ -9,7 +9,7 @@ namespace XMainClient.UI
 	/// The main screen over the scene: a small button for each system that has something waiting
 	/// (named by the system under H5Buttons), the dragon spirit button that opens the list of
 	/// spirit skills, the bar that fills while a spirit skill prepares, and the task navigation
-	/// part, which nothing creates yet.
+	/// part, which nothing creates yet. A system button's ID is the system it opens.
 	/// </summary>
 	internal class XMainInterface : DlgBase<XMainInterface, XMainInterfaceBehaviour>
 	{
@@ -65,13 +65,13 @@ namespace XMainClient.UI
 
 		// The button of the system shows while its document has something for it; a loaded screen
 		// is brought up to date at once.
-		public void RefreshH5ButtonState(XSysDefine sys, bool redPoint)
+		public void RefreshH5ButtonState(XSysDefine sys, bool redPoint = true)
 		{
 			if (!this.IsLoaded())
 			{
 				return;
 			}
-			base.uiBehaviour.m_H5Buttons.Find(sys.ToString()).gameObject.SetActive(this.IsH5ButtonShown(sys));
+			base.uiBehaviour.GetH5Button(sys).SetVisible(this.IsH5ButtonShown(sys));
 		}
 
 		private bool IsH5ButtonShown(XSysDefine sys)
@@ -83,6 +83,8 @@ namespace XMainClient.UI
 				return randomBossDoc.InvitedCount > 0;
 			case XSysDefine.XSys_RandBoss_GuildBoss:
 				return !randomBossDoc.IsDeadGuildBoss;
+			case XSysDefine.XSys_GuildFish_Double:
+				return XDocuments.GetSpecificDocument<XGuildFishingDocument>(XGuildFishingDocument.uuID).MainInterfaceState;
 			}
 			return XSingleton<XGameSysMgr>.singleton.IsSystemOpened(sys);
 		}
@@ -124,6 +126,22 @@ namespace XMainClient.UI
 		{
 			this._dragonSoulSkillHandler.SetVisible(true);
 			return true;
+		}
+
+		// A system button's ID is the system it opens.
+		public bool OnSysIconClicked(IXUIButton btn)
+		{
+			XSingleton<XGameSysMgr>.singleton.OpenSystem((XSysDefine)((int)btn.ID), 0UL);
+			return true;
+		}
+
+		public void SetPromotionButtonVisible(bool visible)
+		{
+			if (!base.IsLoaded())
+			{
+				return;
+			}
+			base.uiBehaviour.m_PromotionBtn.SetVisible(visible);
 		}
 	}
 }
