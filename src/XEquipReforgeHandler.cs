@@ -228,7 +228,7 @@ namespace XMainClient
               str = string.Format("[{0}]{1}[-]", attr.Color, attr.AttrValue);  
             }
             
-            ((go.transform.Find("Value").GetComponent("XUILabel") as IXUILabel).SetText(str));
+            (go.transform.Find("Value").GetComponent("XUILabel") as IXUILabel).SetText(str);
             str = string.Format("{0}/{1}",attr.AttrValue, attr.MaxValue);
             (go.transform.Find("MaxValue").GetComponent("XUILabel") as IXUILabel).SetText(str);
 

@@ -9,5 +9,10 @@ namespace XMainClient
 			string text = XSingleton<XStringTable>.singleton.GetString(key);
 			return args.Length == 0 ? text : string.Format(text, args);
 		}
+
+		public static string GetString(XStringDefine key)
+		{
+			return XStringDefineProxy.GetString(key.ToString());
+		}
 	}
 }

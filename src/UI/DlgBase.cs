@@ -221,5 +221,11 @@ namespace XMainClient.UI.UICommon
 				this.m_dummPool = -1;
 			}
 		}
+
+		// No caller shows what the flag selects; nothing here depends on it.
+		public void UnLoad(bool flag)
+		{
+			this.UnLoad();
+		}
 	}
 }

@@ -237,5 +237,15 @@ namespace XMainClient.UI
 		{
 			return text == null ? null : text.Replace("\\n", "\n");
 		}
+
+		public void ShowModalDialog(string label, string firstBtn, string secondBtn, ButtonClickEventHandler handler, ButtonClickEventHandler handler2, bool flag, XTempTipDefine tempTip, int flag2)
+		{
+			DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.Show(label, firstBtn, secondBtn, handler, handler2, flag, tempTip, flag2);
+		}
+
+		public void CloseModalDlg()
+		{
+			DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.SetVisible(false, true);
+		}
 	}
 }

@@ -11,6 +11,7 @@ namespace XUtliPoolLib
 			public float BuffDuration;
 			// The states (XBuffType) the buff puts its carrier in.
 			public byte[] BuffState;
+			public string BuffName;
 		}
 	}
 }

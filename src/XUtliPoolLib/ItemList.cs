@@ -12,6 +12,9 @@ namespace XUtliPoolLib
 			public int ItemType;
 			// String table keys of the places where the item is got, shown by the item access dialog.
 			public string[] Access;
+			// The icon and atlas that a cost shows the item with, by profession as ItemIcon.
+			public string[] ItemIcon1;
+			public string[] ItemAtlas1;
 		}
 
 		public RowData GetByItemID(int key)

@@ -77,5 +77,13 @@ namespace XUtliPoolLib
 				return this.Count;
 			}
 		}
+
+		public T this[uint index, uint dim]
+		{
+			get
+			{
+				return this._list[(int)index, (int)dim];
+			}
+		}
 	}
 }

@@ -51,6 +51,11 @@ namespace XUtliPoolLib
 				}
 				return type == listType ? list : Activator.CreateInstance(type, list);
 			}
+			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(SeqRef<>))
+			{
+				Type arrayType = type.GetGenericArguments()[0].MakeArrayType();
+				return Activator.CreateInstance(type, ParseValue(arrayType, cell));
+			}
 			if (cell.Length == 0)
 			{
 				return Activator.CreateInstance(type);

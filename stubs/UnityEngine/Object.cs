@@ -338,6 +338,14 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float time { get; internal set; }
 		public static int frameCount { get; internal set; }
+
+		private static readonly System.DateTime startTime = System.Diagnostics.Process.GetCurrentProcess().StartTime;
+
+		// Real seconds since the program started, whatever the frames and their time.
+		public static float realtimeSinceStartup
+		{
+			get { return (float)(System.DateTime.Now - Time.startTime).TotalSeconds; }
+		}
 	}
 
 	/// <summary>

@@ -1,0 +1,9 @@
+namespace XMainClient
+{
+	// String table keys named in code.
+	internal enum XStringDefine
+	{
+		COMMON_OK,
+		COMMON_CANCEL
+	}
+}
