@@ -32,6 +32,15 @@ namespace XMainClient.UI
 			DlgHandlerBase.EnsureCreate<XEquipStuntHandler>(ref this._equipStuneHandler, base.uiBehaviour.transform, false, this);
 		}
 
+		protected override void OnUnload()
+		{
+			base.OnUnload();
+			DlgHandlerBase.EnsureUnload<XEquipListHandler>(ref this._equipHandler);
+			DlgHandlerBase.EnsureUnload<XEquipReforgeHandler>(ref this._equipReforgeHandler);
+			DlgHandlerBase.EnsureUnload<XEquipStuntHandler>(ref this._equipStuneHandler);
+			this.m_popHandler = null;
+		}
+
 		protected override void OnShow()
 		{
 			base.OnShow();

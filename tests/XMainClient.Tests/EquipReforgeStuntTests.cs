@@ -1,0 +1,470 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using TALNEVEX;
+using UILib;
+using UnityEngine;
+using XMainClient.UI;
+using XMainClient.UI.UICommon;
+using XUtliPoolLib;
+using Xunit;
+
+namespace XMainClient.Tests
+{
+	public class EquipReforgeStuntTests : IDisposable
+	{
+		private const uint ReforgeRpc = 32191u;
+
+		private const uint StuntRpc = 37547u;
+
+		private const ulong Helm = 50UL;
+
+		// A Knight Helm in the bag with the random attributes and stunts given (as the bag data would bring it).
+		private static XEquipItem Equip(ulong uid, int itemID, params XAuthenticTuple[] attrs)
+		{
+			XEquipItem equip = new XEquipItem();
+			equip.Init();
+			equip.uid = uid;
+			equip.itemID = itemID;
+			equip.itemCount = 1;
+			equip.authenticInfo.RandAttr.AddRange(attrs);
+			XBagDocument.BagDoc.AddItem(equip);
+			return equip;
+		}
+
+		private static XAuthenticTuple Attr(uint type, uint attrID, uint value, uint quality, string color)
+		{
+			return new XAuthenticTuple { Type = type, AttrId = attrID, AttrValue = value, Quality = quality, Color = color };
+		}
+
+		private static XEquipStuntTuple Stunt(uint buffID, uint level, uint type)
+		{
+			return new XEquipStuntTuple { BuffId = buffID, BuffLevel = level, Type = type };
+		}
+
+		private static AuthenticAttr Rolled(uint attrID, uint value, uint quality)
+		{
+			return new AuthenticAttr { type = 1u, num1 = attrID, num2 = value, quality = quality };
+		}
+
+		private static void AddItem(int itemID, int count)
+		{
+			XBagDocument.BagDoc.AddItem(new XItem { uid = (ulong)(1000 + itemID), itemID = itemID, itemCount = count });
+		}
+
+		// The item system dialog, loaded anew for this start's documents; the reforge panel's prefab
+		// holds two material slots.
+		private static ItemSystemDlg OpenItemSystem()
+		{
+			ItemSystemDlg dlg = ItemSystemDlg.singleton;
+			dlg.UnLoad();
+			dlg.Load();
+			Transform items = dlg._equipReforgeHandler.PanelObject.transform.Find("Bottom/Items");
+			List<GameObject> slots = (List<GameObject>)typeof(XEquipReforgeHandler).GetField("m_itemGoList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg._equipReforgeHandler);
+			slots.Add(items.Find("Slot0").gameObject);
+			slots.Add(items.Find("Slot1").gameObject);
+			Transform bag = dlg._equipStuneHandler.PanelObject.transform.Find("Bg/Parent/StuntListPanel/BagPanel/WrapContent");
+			bag.Find("Item0");
+			bag.Find("Item1");
+			bag.Find("Item2");
+			dlg.SetVisible(true, true);
+			return dlg;
+		}
+
+		private static string Label(Transform t, string path)
+		{
+			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
+		}
+
+		private static void Click(Transform t, string path)
+		{
+			t.Find(path).gameObject.SendMessage("OnClick");
+		}
+
+		// The shown copies of a pool's template.
+		private static List<Transform> Rows(Transform parent)
+		{
+			List<Transform> rows = new List<Transform>();
+			for (int i = 0; i < parent.childCount; i++)
+			{
+				Transform row = parent.GetChild(i);
+				if (row.gameObject.name.EndsWith("(Clone)") && row.gameObject.activeSelf)
+				{
+					rows.Add(row);
+				}
+			}
+			return rows;
+		}
+
+		private static List<string> Texts(Transform parent, string path)
+		{
+			return Rows(parent).ConvertAll(row => Label(row, path));
+		}
+
+		private static Transform Row(Transform parent, string path, string text)
+		{
+			return Rows(parent).Find(row => Label(row, path) == text);
+		}
+
+		private static T Sent<T>(GameServer.GameServer server, uint type, int index)
+		{
+			Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == type).Count > index));
+			return GameStart.Message<T>(server.Received.FindAll(f => f.Type == type)[index].Data);
+		}
+
+		private static XequipReforgeReplaceBehaviour ReplaceUI
+		{
+			get { return DlgBase<XEquipReforgeReplaceDlg, XequipReforgeReplaceBehaviour>.singleton.uiBehaviour; }
+		}
+
+		private static ModalDlgBehaviour Modal
+		{
+			get { return DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.uiBehaviour; }
+		}
+
+		[Fact]
+		public void ReforgePanelShowsTheRandomAttributesWithTheirRangesAndTheCost()
+		{
+			GameStart.Start();
+			Equip(Helm, 2101, Attr(1u, 1u, 60u, 2u, "0099ff"), Attr(4u, 7101u, 1u, 0u, "ffffff"), new XAuthenticTuple { Type = 2u, AttrId = 2u, AttrValue = 100u, Quality = 1u, Color = "00ff00", AddPercent = 10u, AddQuality = 1u });
+			AddItem(2100, 5000);
+			AddItem(2111, 1);
+			ItemSystemDlg dlg = OpenItemSystem();
+			XEquipReforgeDoc.Doc.SelectEquip(Helm);
+
+			Transform panel = dlg._equipReforgeHandler.PanelObject.transform;
+			Assert.True(dlg._equipReforgeHandler.IsVisible());
+			Assert.Equal("icon_knight_helm", (panel.Find("Top/SmeltItem/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+			Transform attrs = panel.Find("AttrParent");
+			// The buff entry (type 4) is not reforged and has no row.
+			Assert.Equal(new[] { "Attack", "Defense" }, Texts(attrs, "Name"));
+			Assert.Equal(new[] { "[0099ff]60[-]", "[00ff00]100[-] [00ff00]+10%[-]" }, Texts(attrs, "Value"));
+			// The ceiling is the value worth the row's top power 200: 200 / 2 for Attack, 200 / 1.5 for Defense.
+			Assert.Equal(new[] { "60/100", "100/133" }, Texts(attrs, "MaxValue"));
+			Assert.Equal(0.6f, Rows(attrs)[0].Find("Progress").GetComponent<IXUIProgress>().value);
+			Assert.Equal("3 of one attribute give up to +30%", Label(panel, "Top/Tips2"));
+			Assert.Equal("1000", Label(panel, "Bottom/NeedGoldLab"));
+			Assert.Equal("[ff0000]1[-]/2", Label(panel, "Bottom/Items/Slot0/Num"));
+			Assert.Equal("icon_reforge_stone", (panel.Find("Bottom/Items/Slot0/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+			Assert.Equal(string.Empty, (panel.Find("Bottom/Items/Slot1/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+		}
+
+		[Fact]
+		public void ReforgeSendsTheLocksTheReplyShowsTheNewRollAndReplaceKeepsIt()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XEquipItem helm = Equip(Helm, 2101, Attr(1u, 1u, 60u, 2u, "0099ff"), Attr(1u, 2u, 100u, 1u, "00ff00"));
+				helm.authenticInfo.PPT = 270u;
+				AddItem(2100, 5000);
+				AddItem(2111, 10);
+				ItemSystemDlg dlg = OpenItemSystem();
+				XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
+				doc.SelectEquip(Helm);
+				Transform panel = dlg._equipReforgeHandler.PanelObject.transform;
+
+				Click(Rows(panel.Find("AttrParent"))[1], "Lock/UnLock");
+				Assert.Equal("2000", Label(panel, "Bottom/NeedGoldLab"));
+				EquipReforgeRes roll = new EquipReforgeRes { authenticAttr = new ItemAuthentic() };
+				roll.authenticAttr.attrs.Add(Rolled(1u, 80u, 3u));
+				roll.authenticAttr.attrs.Add(Rolled(2u, 100u, 1u));
+				server.QueueReply(ReforgeRpc, GameStart.Bytes(roll));
+				Click(panel, "Bottom/ReforgeBtn");
+				EquipReforgeArg reforge = Sent<EquipReforgeArg>(server, ReforgeRpc, 0);
+				Assert.Equal(new object[] { 1u, Helm, 1u }, new object[] { reforge.opType, reforge.equipUid, reforge.luckIndex[0] });
+
+				Assert.True(GameStart.FramesUntil(() => ReplaceUI != null && Rows(ReplaceUI.m_attrRightTplPool._tpl.transform.parent).Count == 2));
+				Transform right = ReplaceUI.m_attrRightTplPool._tpl.transform.parent;
+				Assert.Equal(new[] { "[ff9900]80[-]", "[00ff00]100[-]" }, Texts(right, "Value"));
+				Assert.Equal(new[] { false, true }, Rows(right).ConvertAll(row => row.Find("Lock").gameObject.activeSelf));
+				// 80 Attack at 2 and 100 Defense at 1.5 a point.
+				Assert.Equal("Power 310", Label(ReplaceUI.m_rightPPT.transform, "Att"));
+				Assert.True(ReplaceUI.m_rightPPT.transform.Find("Up").gameObject.activeSelf);
+				Assert.True(ReplaceUI.m_replaceBtn.IsVisible());
+
+				// The server's item update brings the kept roll into the bag before its reply.
+				helm.authenticInfo.RandAttr[0] = Attr(1u, 1u, 80u, 3u, "ff9900");
+				helm.authenticInfo.PPT = 310u;
+				server.QueueReply(ReforgeRpc, GameStart.Bytes(new EquipReforgeRes()));
+				ReplaceUI.m_replaceBtn.gameObject.SendMessage("OnClick");
+				EquipReforgeArg replace = Sent<EquipReforgeArg>(server, ReforgeRpc, 1);
+				Assert.Equal(2u, replace.opType);
+				Assert.Empty(replace.luckIndex);
+				Assert.True(GameStart.FramesUntil(() => doc.ReforgeTempDataList.Count == 0 && !ReplaceUI.m_replaceBtn.IsVisible()));
+				Transform left = ReplaceUI.m_attrLeftTplPool._tpl.transform.parent;
+				Assert.Equal(new[] { "[ff9900]80[-]", "[00ff00]100[-]" }, Texts(left, "Value"));
+				Assert.Equal("Power 310", Label(ReplaceUI.m_leftPPT.transform, "Att"));
+				// The lock that took effect on the roll stays on.
+				Assert.True(doc.ReforgeDataList[1].IsLock);
+				Assert.False(ReplaceUI.m_rightPPT.activeSelf);
+			}
+		}
+
+		[Fact]
+		public void ReforgeWithTooFewMaterialsNamesTheMissingOneAndSendsNothing()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Equip(Helm, 2101, Attr(1u, 1u, 60u, 2u, "0099ff"));
+				AddItem(2100, 5000);
+				AddItem(2111, 1);
+				ItemSystemDlg dlg = OpenItemSystem();
+				XEquipReforgeDoc.Doc.SelectEquip(Helm);
+
+				Click(dlg._equipReforgeHandler.PanelObject.transform, "Bottom/ReforgeBtn");
+				Assert.Equal("Not enough Reforge Stone", GameStart.TipText);
+				Assert.True(DlgBase<ItemAccessDlg, ItemAccessDlgBehaviour>.singleton.IsVisible());
+				GameStart.Frames(5);
+				Assert.Empty(server.Received.FindAll(f => f.Type == ReforgeRpc));
+			}
+		}
+
+		[Fact]
+		public void ReforgeRepliesShowErrorsAndARollOfOneAttributeThriceGetsTheSameAttributeBonus()
+		{
+			GameStart.Start();
+			XEquipItem helm = Equip(Helm, 2101, Attr(1u, 1u, 60u, 2u, "0099ff"));
+			helm.changeAttr.Add(new XItemChangeAttr { AttrID = 2u, AttrValue = 100u });
+			XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
+			doc.SelectEquip(Helm);
+			EquipReforgeArg reforge = new EquipReforgeArg { opType = 1u };
+
+			Process_RpcC2G_EquipReforge.OnReply(reforge, new EquipReforgeRes { errorCode = ErrorCode.ERR_FAILED });
+			Assert.Equal("Operation failed", GameStart.TipText);
+			Process_RpcC2G_EquipReforge.OnReply(reforge, new EquipReforgeRes { errorCode = ErrorCode.ERR_INVALID_REQUEST });
+			Assert.Equal("The request was refused: XMainClient.XEquipReforgeDoc", GameStart.TipText);
+			Assert.Empty(doc.ReforgeTempDataList);
+
+			EquipReforgeRes roll = new EquipReforgeRes { authenticAttr = new ItemAuthentic() };
+			roll.authenticAttr.attrs.Add(Rolled(1u, 10u, 2u));
+			roll.authenticAttr.attrs.Add(Rolled(1u, 10u, 3u));
+			roll.authenticAttr.attrs.Add(Rolled(1u, 10u, 1u));
+			Process_RpcC2G_EquipReforge.OnReply(reforge, roll);
+			// Three of one attribute (the config's count) take the bonus of quality 0 from the config: 5%.
+			Assert.Equal(new[] { 5f, 5f, 5f }, doc.ReforgeTempDataList.ConvertAll(d => d.AddPercent));
+			Assert.Equal(new[] { "0099ff", "ff9900", "00ff00" }, doc.ReforgeTempDataList.ConvertAll(d => d.Color));
+			// 3 x 10.5 Attack at 2 a point, and three attributes add 10% of the base 100 Defense at 1.5 a point.
+			Assert.Equal(78UL, doc.TempPPT);
+			Assert.True(DlgBase<XEquipReforgeReplaceDlg, XequipReforgeReplaceBehaviour>.singleton.IsVisible());
+			// The dialog fills once its effect has played.
+			GameStart.Frames(10);
+		}
+
+		[Fact]
+		public void LocksPickTheCostRowUpToTheTablesMostAndOnlyTabledEquipmentIsReforged()
+		{
+			GameStart.Start();
+			Equip(Helm, 2101, Attr(1u, 1u, 60u, 2u, "0099ff"), Attr(1u, 2u, 100u, 1u, "00ff00"), Attr(1u, 3u, 500u, 1u, "00ff00"));
+			Equip(51UL, 2102);
+			ItemSystemDlg dlg = OpenItemSystem();
+			XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
+			doc.SelectEquip(Helm);
+			Transform panel = dlg._equipReforgeHandler.PanelObject.transform;
+			List<Transform> rows = Rows(panel.Find("AttrParent"));
+
+			Assert.Equal(2, doc.CanMaxLockNum);
+			Click(rows[0], "Lock/UnLock");
+			Click(rows[1], "Lock/UnLock");
+			Assert.Equal("2000", Label(panel, "Bottom/NeedGoldLab"));
+			Click(rows[2], "Lock/UnLock");
+			Assert.Equal("At most 2 attributes can be locked", GameStart.TipText);
+			Assert.False(doc.ReforgeDataList[2].IsLock);
+			Click(rows[0], "Lock/Lock");
+			Click(rows[1], "Lock/Lock");
+			Assert.Equal("1000", Label(panel, "Bottom/NeedGoldLab"));
+
+			doc.SelectEquip(51UL);
+			Assert.Equal("This equipment cannot be reforged", GameStart.TipText);
+			Assert.Equal(Helm, doc.SelectUid);
+		}
+
+		[Fact]
+		public void ReplaceDialogAsksBeforeLosingOrLoweringANewRollUnlessToldNotTo()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XEquipItem helm = Equip(Helm, 2101, Attr(1u, 1u, 60u, 2u, "0099ff"));
+				helm.authenticInfo.PPT = 1000u;
+				AddItem(2100, 5000);
+				AddItem(2111, 10);
+				OpenItemSystem();
+				XEquipReforgeDoc.Doc.SelectEquip(Helm);
+				EquipReforgeRes roll = new EquipReforgeRes { authenticAttr = new ItemAuthentic() };
+				roll.authenticAttr.attrs.Add(Rolled(1u, 50u, 1u));
+				Process_RpcC2G_EquipReforge.OnReply(new EquipReforgeArg { opType = 1u }, roll);
+				Assert.True(GameStart.FramesUntil(() => Rows(ReplaceUI.m_attrRightTplPool._tpl.transform.parent).Count == 1));
+
+				// The new roll (100) is worth less than the item's 1000.
+				ReplaceUI.m_replaceBtn.gameObject.SendMessage("OnClick");
+				Assert.Equal("The new attributes give less power.\nReplace them anyway?", Modal.m_Text.GetText());
+				Modal.m_OkButton.gameObject.SendMessage("OnClick");
+				Assert.Equal(2u, Sent<EquipReforgeArg>(server, ReforgeRpc, 0).opType);
+
+				Thread.Sleep(600);
+				ReplaceUI.m_reforgeBtn.gameObject.SendMessage("OnClick");
+				Assert.Equal("Reforge again? The new attributes not kept are lost.", Modal.m_Text.GetText());
+				Modal.transform.Find("Tip/TempTip").gameObject.SendMessage("OnClick");
+				Modal.m_CancelButton.gameObject.SendMessage("OnClick");
+				Assert.False(DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.IsVisible());
+				Thread.Sleep(600);
+				ReplaceUI.m_reforgeBtn.gameObject.SendMessage("OnClick");
+				Assert.Equal(1u, Sent<EquipReforgeArg>(server, ReforgeRpc, 1).opType);
+				Assert.False(DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.IsVisible());
+
+				ReplaceUI.m_closedBtn.gameObject.SendMessage("OnClick");
+				Assert.Equal("The new attributes are not kept.\nLeave anyway?", Modal.m_Text.GetText());
+				Modal.m_OkButton.gameObject.SendMessage("OnClick");
+				Assert.False(DlgBase<XEquipReforgeReplaceDlg, XequipReforgeReplaceBehaviour>.singleton.IsVisible());
+				Assert.Equal(2, server.Received.FindAll(f => f.Type == ReforgeRpc).Count);
+			}
+		}
+
+		[Fact]
+		public void StuntPanelListsTheEquipmentsStuntsWithTheActiveOneMarked()
+		{
+			GameStart.Start();
+			XEquipItem helm = Equip(Helm, 2101);
+			helm.stuntInfo.Tuples.Add(Stunt(7101u, 1u, 1u));
+			helm.stuntInfo.Tuples.Add(Stunt(7102u, 2u, 2u));
+			helm.stuntInfo.ActiveIndex = 1;
+			ItemSystemDlg dlg = OpenItemSystem();
+			XEquipStuntDoc.Doc.SelectEquip(Helm);
+
+			Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
+			Assert.True(dlg._equipStuneHandler.IsVisible());
+			Transform list = bg.Find("Enchant/StuntList");
+			Assert.Equal(new[] { "Flame I", "Frost II" }, Texts(list, "BeforeAttr"));
+			Assert.Equal(new[] { false, true }, Rows(list).ConvertAll(row => row.Find("Sprite").gameObject.activeSelf));
+			Assert.False(bg.Find("Enchant/NoBeforeAttr").gameObject.activeSelf);
+			Assert.True(bg.Find("SelectFrame/T").gameObject.activeSelf);
+		}
+
+		[Fact]
+		public void ApplyingAStoneSendsItTheResultMarksTheNewStuntAndActivatingAndPreviewShowTheChosenOne()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XEquipItem helm = Equip(Helm, 2101);
+				helm.stuntInfo.Tuples.Add(Stunt(7101u, 1u, 1u));
+				helm.stuntInfo.ActiveIndex = 0;
+				AddItem(2100, 1000);
+				AddItem(2121, 3);
+				ItemSystemDlg dlg = OpenItemSystem();
+				XEquipStuntDoc doc = XEquipStuntDoc.Doc;
+				doc.SelectEquip(Helm);
+				// What picking the stone in the stone list does.
+				doc.SelectItemId = 2121;
+				doc.RefreshStuntHandler();
+				Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
+				Assert.Equal("[00ff00]500[-]", Label(bg, "Cost"));
+				Assert.Equal("[00ff00]3[-]/1", Label(bg, "MaterialItem/Num"));
+
+				Click(bg, "Preview");
+				Assert.Equal("Flame I\nFlame II", Label(bg, "AttrPanel/Detail/AttrName"));
+
+				server.QueueReply(StuntRpc, GameStart.Bytes(new EquipStuntRes { stuntType = 2u }));
+				Click(bg, "BtnOK");
+				// The server's item update brings the new stunt into the bag before its reply.
+				helm.stuntInfo.Tuples.Add(Stunt(7102u, 1u, 2u));
+				EquipStuntArg apply = Sent<EquipStuntArg>(server, StuntRpc, 0);
+				Assert.Equal(new object[] { 1u, Helm, 2121u }, new object[] { apply.opType, apply.equipUid, apply.keyID });
+				Transform result = bg.Find("Parent/StuntResultPanel");
+				Assert.True(GameStart.FramesUntil(() => result.gameObject.activeSelf));
+				Assert.Equal(2u, doc.NewStuntType);
+				Assert.Equal(new[] { "Flame I", "Frost I" }, Texts(result.Find("Detail"), "AttrAfter"));
+				Assert.Equal(new[] { false, true }, Rows(result.Find("Detail")).ConvertAll(row => row.Find("New").gameObject.activeSelf));
+				Click(result, "Close");
+
+				Click(bg, "BtnActivation");
+				Transform active = bg.Find("Parent/StuntActivationPanel");
+				Assert.Equal(new[] { "Flame I", "Frost I" }, Texts(active.Find("BagPanel"), "Attr"));
+				server.QueueReply(StuntRpc, GameStart.Bytes(new EquipStuntRes()));
+				Click(Rows(active.Find("BagPanel"))[1], "InfoTpl");
+				helm.stuntInfo.ActiveIndex = 1;
+				EquipStuntArg activate = Sent<EquipStuntArg>(server, StuntRpc, 1);
+				Assert.Equal(new object[] { 2u, 2u }, new object[] { activate.opType, activate.keyID });
+				// The refill takes the pool's rows in another order, so they are found by their text.
+				Assert.True(GameStart.FramesUntil(() => Row(active.Find("BagPanel"), "Attr", "Frost I").Find("Sprite").gameObject.activeSelf));
+				Assert.False(Row(active.Find("BagPanel"), "Attr", "Flame I").Find("Sprite").gameObject.activeSelf);
+			}
+		}
+
+		[Fact]
+		public void StoneListShowsTheStonesThatFitAndAddAStuntHighestSortFirst()
+		{
+			GameStart.Start();
+			XEquipItem helm = Equip(Helm, 2101);
+			helm.stuntInfo.Tuples.Add(Stunt(7101u, 1u, 1u));
+			AddItem(2100, 1000);
+			AddItem(2121, 1);
+			AddItem(2122, 1);
+			AddItem(2123, 1);
+			AddItem(2111, 1);
+			ItemSystemDlg dlg = OpenItemSystem();
+			XEquipStuntDoc.Doc.SelectEquip(Helm);
+			Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
+
+			Click(bg, "SelectFrame/Select");
+			Transform wrap = bg.Find("Parent/StuntListPanel/BagPanel/WrapContent");
+			// The Gale stone fits only boots; the Frost stone (sort 20) comes before the Flame stone (10).
+			Assert.Equal("icon_frost_stone", (wrap.Find("Item0/ItemTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+			Assert.Equal("icon_flame_stone", (wrap.Find("Item1/ItemTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+			Assert.False(wrap.Find("Item2").gameObject.activeSelf);
+
+			Click(wrap, "Item0/Bg");
+			Assert.Equal(2122, XEquipStuntDoc.Doc.SelectItemId);
+			Assert.False(bg.Find("Parent/StuntListPanel").gameObject.activeSelf);
+			Assert.Equal("icon_frost_stone", (bg.Find("MaterialItem/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+			Assert.Equal("[ff0000]1[-]/2", Label(bg, "MaterialItem/Num"));
+		}
+
+		[Fact]
+		public void StuntChecksRunBeforeSendingAndRepliesShowTheirErrors()
+		{
+			GameStart.Start();
+			XEquipItem helm = Equip(Helm, 2101);
+			helm.stuntInfo.Tuples.Add(Stunt(7101u, 3u, 1u));
+			Equip(51UL, 2102);
+			AddItem(2121, 1);
+			AddItem(2122, 2);
+			ItemSystemDlg dlg = OpenItemSystem();
+			XEquipStuntDoc doc = XEquipStuntDoc.Doc;
+			doc.SelectEquip(Helm);
+			Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
+
+			// The helm's Flame III covers all the Flame stone gives, so only the Frost stone is listed.
+			Assert.Equal(new[] { 2122 }, doc.GetShowEquipStuntStoneList().ConvertAll(i => i.itemID));
+			Click(bg, "BtnOK");
+			Assert.Equal("Choose a stunt stone first", GameStart.TipText);
+			doc.SelectItemId = 2121;
+			doc.RefreshStuntHandler();
+			Click(bg, "BtnOK");
+			Assert.Equal("The equipment already has these stunts", GameStart.TipText);
+			doc.SelectItemId = 2122;
+			doc.RefreshStuntHandler();
+			Click(bg, "BtnOK");
+			Assert.Equal("Not enough Dragon Coin", GameStart.TipText);
+
+			EquipStuntArg apply = new EquipStuntArg { opType = 1u };
+			Process_RpcC2G_EquipStunt.OnReply(apply, new EquipStuntRes { errorCode = ErrorCode.ERR_FAILED, stuntType = 2u });
+			Assert.Equal("Operation failed", GameStart.TipText);
+			Assert.Equal(0u, doc.NewStuntType);
+			Process_RpcC2G_EquipStunt.OnReply(apply, new EquipStuntRes { errorCode = ErrorCode.ERR_EUQIPSAMEBUFF, stuntType = 2u });
+			Assert.Equal("The equipment already had this stunt", GameStart.TipText);
+			Assert.Equal(2u, doc.NewStuntType);
+
+			doc.SelectEquip(51UL);
+			Assert.Equal("This equipment cannot take a stunt", GameStart.TipText);
+			Assert.Equal(0UL, doc.SelectEquipUid);
+		}
+
+		// The dialogs are the game's singletons: none is left open for the next test.
+		public void Dispose()
+		{
+			ItemSystemDlg.singleton.UnLoad();
+			DlgBase<XEquipReforgeReplaceDlg, XequipReforgeReplaceBehaviour>.singleton.UnLoad();
+			DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.SetVisible(false, true);
+		}
+	}
+}
