@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using TALNEVEX;
@@ -10,7 +11,7 @@ using Xunit;
 
 namespace XMainClient.Tests
 {
-	public class GachaTests
+	public class GachaTests : IDisposable
 	{
 		private const uint QueryGacha = 21623u;
 
@@ -224,6 +225,15 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => Doc.QueryGachaDataByType(2u) != null));
 				Assert.Equal(701u, Doc.CachedGachaResult.Single().itemID);
 			}
+		}
+
+		// A draw's cutscene hides the UI after a short timer, and the placeholder cutscene brings
+		// it back before that: let the timer run out and bring the UI back, so that no dialog of a
+		// later test is hidden by it.
+		public void Dispose()
+		{
+			GameStart.Frames(1);
+			XSingleton<UIManager>.singleton.RestoreAllUIWithOutCall();
 		}
 	}
 }
