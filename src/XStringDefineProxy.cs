@@ -23,5 +23,10 @@ namespace XMainClient
 				return text;
 			}
 		}
+
+		public static string GetString(XStringDefine key)
+		{
+			return XStringDefineProxy.GetString(key.ToString());
+		}
 	}
 }
