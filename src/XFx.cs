@@ -51,5 +51,14 @@ namespace XUtliPoolLib
 		{
 			this.Play(parent != null && parent.IsLoaded ? parent.gameObject.transform : null, offset, scale, speed, follow, sticky);
 		}
+
+		// The location the effect was made from.
+		public string FxName
+		{
+			get
+			{
+				return this.gameObject.name;
+			}
+		}
 	}
 }

@@ -29,6 +29,7 @@ namespace XMainClient
 				}
 			}
 			XSingleton<XAttributeMgr>.singleton.XPlayerData = new XPlayerAttributes();
+			XSingleton<XAttributeMgr>.singleton.PlayerMonsterPet = new TALNEVEX.FollowerRoleData();
 			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
 			this.Doc = new XDocuments();
 			string server = Environment.GetEnvironmentVariable(XClientNetwork.ServerSetting);
@@ -50,6 +51,7 @@ namespace XMainClient
 			XSingleton<XTimerMgr>.singleton.Update(fDeltaT);
 			XSingleton<XClientNetwork>.singleton.Update(fDeltaT);
 			this.Doc.PostUpdate(fDeltaT);
+			XSingleton<XEntityMgr>.singleton.PostUpdate(fDeltaT);
 			XSingleton<XGameUI>.singleton.Update();
 		}
 
@@ -82,13 +84,13 @@ namespace XMainClient
 		// Null until the first scene is entered.
 		public XStage CurrentStage { get; private set; } = new XStage(EXStage.Null);
 
-		// In sync mode the server keeps the game's state and the client asks it; with no server
-		// connected the client keeps the state itself.
+		// Whether the server drives the fights of the current scene (its SceneList row).
 		public bool SyncMode
 		{
 			get
 			{
-				return XSingleton<XClientNetwork>.singleton.Connected;
+				SceneList.RowData row = XSingleton<XSceneMgr>.singleton.GetSceneData(XSingleton<XScene>.singleton.SceneID);
+				return row != null && row.SyncMode;
 			}
 		}
 	}

@@ -3,7 +3,7 @@ using XUtliPoolLib;
 namespace XMainClient
 {
 	/// <summary>
-	/// The scenes of the game (Table/SceneList).
+	/// The scenes of the game (Table/SceneList), by scene id.
 	/// </summary>
 	internal class XSceneMgr : XSingleton<XSceneMgr>
 	{
@@ -19,6 +19,12 @@ namespace XMainClient
 				loader.Execute(null);
 			}
 			return this._sceneList.GetBySceneID(sceneID);
+		}
+
+		public bool SceneCanNavi(uint sceneID)
+		{
+			SceneList.RowData row = this.GetSceneData(sceneID);
+			return row != null && row.CanNavi;
 		}
 	}
 }

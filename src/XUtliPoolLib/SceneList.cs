@@ -1,5 +1,9 @@
 namespace XUtliPoolLib
 {
+	/// <summary>
+	/// The scenes: whether the server drives their fights, whether they have a navigation map,
+	/// whether roles fight each other there, and how they run the carried pet.
+	/// </summary>
 	public class SceneList : XTableReader<SceneList.RowData>
 	{
 		public class RowData
@@ -7,6 +11,14 @@ namespace XUtliPoolLib
 			public uint SceneID;
 
 			public string Comment;
+
+			public bool SyncMode;
+
+			public bool CanNavi;
+
+			public bool IsPVP;
+
+			public uint MonsterPetType;
 		}
 
 		public RowData GetBySceneID(uint key)

@@ -146,9 +146,11 @@ namespace GameServer
 
 		private void Read(NetworkStream stream)
 		{
-			BinaryReader reader = new BinaryReader(stream);
 			try
 			{
+				// Made inside the try: a client closed before this thread starts leaves a stream
+				// that can no longer be read.
+				BinaryReader reader = new BinaryReader(stream);
 				while (true)
 				{
 					uint length = reader.ReadUInt32();

@@ -186,6 +186,13 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return this.gameObject.transform; } }
 
+		// A component is named as its GameObject.
+		public new string name
+		{
+			get { return this.gameObject.name; }
+			set { this.gameObject.name = value; }
+		}
+
 		public T GetComponent<T>() where T : class
 		{
 			return this.gameObject.GetComponent<T>();
@@ -341,6 +348,13 @@ namespace UnityEngine
 
 		// The rotation as angles in degrees about x, y and z.
 		public Vector3 localEulerAngles { get; set; }
+
+		// The same rotation as localEulerAngles.
+		public Quaternion localRotation
+		{
+			get { return Quaternion.Euler(this.localEulerAngles); }
+			set { this.localEulerAngles = value.eulerAngles; }
+		}
 	}
 
 	public class Behaviour : Component
