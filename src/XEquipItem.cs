@@ -13,5 +13,7 @@ namespace XMainClient
 			this.authenticInfo.Init();
 			this.stuntInfo.Init();
 		}
+
+		public XEquipPsychicInfo injuectPsychic;
 	}
 }

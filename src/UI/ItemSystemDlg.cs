@@ -30,6 +30,7 @@ namespace XMainClient.UI
 			DlgHandlerBase.EnsureCreate<XEquipListHandler>(ref this._equipHandler, base.uiBehaviour.transform.Find("EquipList"), false, this);
 			DlgHandlerBase.EnsureCreate<XEquipReforgeHandler>(ref this._equipReforgeHandler, base.uiBehaviour.transform, false, this);
 			DlgHandlerBase.EnsureCreate<XEquipStuntHandler>(ref this._equipStuneHandler, base.uiBehaviour.transform, false, this);
+			DlgHandlerBase.EnsureCreate<EquipInjectPsychicHandler>(ref this._equipInjectPsychicHandler, base.uiBehaviour.transform, false, this);
 		}
 
 		protected override void OnUnload()
@@ -38,6 +39,7 @@ namespace XMainClient.UI
 			DlgHandlerBase.EnsureUnload<XEquipListHandler>(ref this._equipHandler);
 			DlgHandlerBase.EnsureUnload<XEquipReforgeHandler>(ref this._equipReforgeHandler);
 			DlgHandlerBase.EnsureUnload<XEquipStuntHandler>(ref this._equipStuneHandler);
+			DlgHandlerBase.EnsureUnload<EquipInjectPsychicHandler>(ref this._equipInjectPsychicHandler);
 			this.m_popHandler = null;
 		}
 
@@ -63,5 +65,7 @@ namespace XMainClient.UI
 		{
 			this.m_popHandler = visible ? handler : null;
 		}
+
+		public EquipInjectPsychicHandler _equipInjectPsychicHandler;
 	}
 }

@@ -40,5 +40,13 @@ namespace XUtliPoolLib
 
 		// What separates the items of a list in a config value or a string.
 		public static readonly char[] ListSeparator = new char[] { '|' };
+
+		// Both the list and the pair separators: "3=a|6=b" splits into 3, a, 6, b.
+		public static readonly char[] AllSeparators = new char[] { '|', '=' };
+
+		public string[] GetAndSeparateValue(string key, char[] separators)
+		{
+			return this.GetValue(key).Split(separators, System.StringSplitOptions.RemoveEmptyEntries);
+		}
 	}
 }

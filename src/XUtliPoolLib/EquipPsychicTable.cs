@@ -1,0 +1,13 @@
+namespace XUtliPoolLib
+{
+	public class EquipPsychicTable : XTableReader<EquipPsychicTable.RowData>
+	{
+		public class RowData
+		{
+			public uint Quality;
+			public uint Level;
+			public uint[] EquipPos;
+			public uint[] Protect;
+		}
+	}
+}

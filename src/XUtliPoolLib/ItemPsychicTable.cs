@@ -1,0 +1,10 @@
+namespace XUtliPoolLib
+{
+	public class ItemPsychicTable : XTableReader<ItemPsychicTable.RowData>
+	{
+		public class RowData
+		{
+			public uint ItemID;
+		}
+	}
+}
