@@ -1,0 +1,150 @@
+using System;
+using TALNEVEX;
+using UILib;
+using UnityEngine;
+using XMainClient.UI;
+using XUtliPoolLib;
+using Xunit;
+
+namespace XMainClient.Tests
+{
+	public class EquipInheritSpriteTests : IDisposable
+	{
+		private const uint InjectRpc = 59920u;
+
+		private const uint ReturnRpc = 38853u;
+
+		private const uint DesealRpc = 51166u;
+
+		private const ulong Helm = 60UL;
+
+		private const ulong Boots = 61UL;
+
+		// A piece of equipment in the bag at the infusion level given (as the bag data would bring it).
+		private static XEquipItem Equip(ulong uid, int itemID, int psychicLevel)
+		{
+			XEquipItem equip = new XEquipItem();
+			equip.Init();
+			equip.uid = uid;
+			equip.itemID = itemID;
+			equip.itemCount = 1;
+			equip.injuectPsychic.CurLevel = psychicLevel;
+			XBagDocument.BagDoc.AddItem(equip);
+			return equip;
+		}
+
+		private static Transform OpenPsychicPanel(ulong uid)
+		{
+			ItemSystemDlg dlg = ItemSystemDlg.singleton;
+			dlg.UnLoad();
+			dlg.Load();
+			dlg.SetVisible(true, true);
+			EquipInjectPsychicDocument.Doc.SelectEquip(uid, 0UL, false);
+			Assert.True(dlg._equipInjectPsychicHandler.IsVisible());
+			return dlg._equipInjectPsychicHandler.PanelObject.transform;
+		}
+
+		private static string Label(Transform t, string path)
+		{
+			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
+		}
+
+		private static T Sent<T>(GameServer.GameServer server, uint type)
+		{
+			return GameStart.Message<T>(server.WaitFor(type, 5000).Data);
+		}
+
+		[Fact]
+		public void InjectSendsTheRequestAndThePanelShowsTheRaisedLevelThenReturnSendsItsRequest()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XEquipItem helm = Equip(Helm, 2103, 2);
+				Transform panel = OpenPsychicPanel(Helm);
+				Assert.Equal(new[] { "Knight Helm", "2", string.Empty }, new[] { Label(panel, "Top/Name"), Label(panel, "Top/Level"), Label(panel, "Result") });
+
+				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes()));
+				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 1u);
+				EquipInjectPsychicArg inject = Sent<EquipInjectPsychicArg>(server, InjectRpc);
+				Assert.Equal(new object[] { 1u, Helm, 0UL }, new object[] { inject.operatorType, inject.uid, inject.ticketUID });
+				// The server's item update raises the level before its reply.
+				helm.injuectPsychic.CurLevel = 4;
+				Assert.True(GameStart.FramesUntil(() => Label(panel, "Result") == "Psychic infusion raised 2 level(s)"));
+				Assert.Equal("4", Label(panel, "Top/Level"));
+
+				server.QueueReply(ReturnRpc, GameStart.Bytes(new ReturnPsychicStoneRes { errorCode = ErrorCode.ERR_EUQIPSAMEBUFF }));
+				EquipInjectPsychicDocument.Doc.ReqPsychicReturn(Helm);
+				Assert.Equal(Helm, Sent<ReturnPsychicStoneArg>(server, ReturnRpc).uid);
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
+			}
+		}
+
+		[Fact]
+		public void AFailedInfusionShowsTheFailureAndAnErrorShowsOnlyATip()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Equip(Helm, 2103, 1);
+				Transform panel = OpenPsychicPanel(Helm);
+				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_TICKETPYSCHICFAIL }));
+				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 2u);
+				Assert.True(GameStart.FramesUntil(() => Label(panel, "Result") == "Psychic infusion failed"));
+
+				GameStart.HideTip();
+				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_EUQIPSAMEBUFF }));
+				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 2u);
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
+				Assert.Equal("Psychic infusion failed", Label(panel, "Result"));
+			}
+		}
+
+		[Fact]
+		public void EquipmentThatCannotTakeInfusionIsNotSelected()
+		{
+			GameStart.Start();
+			Equip(Helm, 2103, 0);
+			Equip(Boots, 2104, 0);
+			EquipInjectPsychicDocument doc = EquipInjectPsychicDocument.Doc;
+			doc.SelectEquip(Helm, 0UL, false);
+			doc.SelectEquip(Boots, 0UL, false);
+			Assert.Equal("This equipment cannot take psychic infusion", GameStart.TipText);
+			Assert.Equal(Helm, doc.SelectUid);
+		}
+
+		[Fact]
+		public void PsychicTablesGiveTheLoopLevelTheRowAndTheEffect()
+		{
+			GameStart.Start();
+			XEquipItem helm = Equip(Helm, 2103, 2);
+			EquipInjectPsychicDocument doc = EquipInjectPsychicDocument.Doc;
+			// Quality 4 slot 1: the highest protected level; quality 2 slot 3: the first row with both protections.
+			Assert.Equal(new[] { 3, 4, -1 }, new[] { doc.GetLoopMaxLevel(4u, 1u), doc.GetLoopMaxLevel(2u, 3u), doc.GetLoopMaxLevel(4u, 2u) });
+			Assert.Equal(new uint[] { 1u, 0u }, doc.GetEquipPsyRow(helm).Protect);
+			Assert.Null(doc.GetEquipPsyRow(helm, 7));
+			Assert.NotNull(doc.GetItemPsyRow(2102u));
+			string path;
+			Assert.False(doc.GetEffectPath(2u, out path));
+			Assert.True(doc.GetEffectPath(5u, out path));
+			Assert.Equal("Effects/psychic_low", path);
+			doc.GetEffectPath(9u, out path);
+			Assert.Equal("Effects/psychic_high", path);
+		}
+
+		[Fact]
+		public void DesealSendsTheItemAndAnErrorReplyShowsItsTip()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				server.QueueReply(DesealRpc, GameStart.Bytes(new RelieveItemRes { errorcode = ErrorCode.ERR_EUQIPSAMEBUFF }));
+				XEquipAuthenDoc.Doc.ReqEquipDeseal(Helm);
+				Assert.Equal(Helm, Sent<RelieveItemArg>(server, DesealRpc).uid);
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
+			}
+		}
+
+		public void Dispose()
+		{
+			ItemSystemDlg.singleton.UnLoad();
+		}
+	}
+}
