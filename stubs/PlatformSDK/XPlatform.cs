@@ -23,5 +23,13 @@ namespace PlatformSDK
 			this.Payments.Add(new PaymentOrder { Price = price, ParamID = paramID, ParamType = paramType });
 			return this.AnswerPaid;
 		}
+
+		// The game data it was sent: each a kind and its value.
+		public List<KeyValuePair<string, string>> GameExData { get; } = new List<KeyValuePair<string, string>>();
+
+		public void SendGameExData(string type, string data)
+		{
+			this.GameExData.Add(new KeyValuePair<string, string>(type, data));
+		}
 	}
 }

@@ -1,0 +1,9 @@
+namespace XMainClient
+{
+	internal enum QuestionnaireType
+	{
+		Reqward,
+		CloseWindow,
+		LowScore
+	}
+}

@@ -1,0 +1,9 @@
+namespace TALNEVEX
+{
+	public enum QuestionnaireOption
+	{
+		ReqReward,
+		CloseWindow,
+		LowScore
+	}
+}

@@ -1,0 +1,10 @@
+namespace TALNEVEX
+{
+	public enum RecruitRequestType
+	{
+		ERRT_REQUEST_GETINFO,
+		ERRT_REQUEST_REWARD,
+		ERRT_REQUEST_INVITE,
+		ERRT_REQUEST_GET_FRIENDS_INFO
+	}
+}
