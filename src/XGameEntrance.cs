@@ -10,6 +10,8 @@ namespace XMainClient
 	{
 		private void Awake()
 		{
+			XUpdater.XUpdater.XGameRoot = base.gameObject;
+			base.gameObject.AddComponent<XImageDownLoadMgr>();
 			XSingleton<XGame>.singleton.Init();
 		}
 

@@ -77,7 +77,7 @@ namespace XMainClient
 			}
 		}
 
-		public virtual void Init()
+		public override void Init()
 		{
 			this.uid = 0UL;
 			this.itemID = 0;

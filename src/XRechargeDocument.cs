@@ -33,5 +33,12 @@ namespace XMainClient
 		{
 			return vip == 0u ? string.Empty : XStringDefineProxy.GetString("VIP_ICON", vip);
 		}
+
+		// Buys a limited gift through the platform's payment, as SDKRecharge does; the gift comes
+		// from the server once it is paid.
+		public void XIAPBuyLimitGift(string paramID, int price)
+		{
+			this.SDKRecharge(price, paramID, PayParamType.PAY_PARAM_LIST);
+		}
 	}
 }

@@ -5,5 +5,7 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class GetSpWeekLoginRewardArg
 	{
+		[ProtoMember(1)]
+		public uint taskid { get; set; }
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using XMainClient.DataCenter;
 using UILib;
 using XUtliPoolLib;
 using XMainClient.UI.UICommon;

@@ -271,5 +271,16 @@ namespace XMainClient.UI
 		{
 			DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.SetVisible(false, true);
 		}
+
+		public string TimeFormatSince1970(uint time, string format)
+		{
+			return this.TimeFormatSince1970(time, format, false);
+		}
+
+		// A notice with one button text; either button closes it.
+		public void ShowModalDialog(string label, string btnText)
+		{
+			DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.Show(label, btnText, string.Empty, null);
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using PlatformSDK;
+using UnityEngine;
 using XUtliPoolLib;
 
 namespace XUpdater
@@ -6,5 +7,8 @@ namespace XUpdater
 	internal class XUpdater : XSingleton<XUpdater>
 	{
 		public XPlatform XPlatform { get; } = new XPlatform();
+
+		// The object the engine started the game with; the start puts the image download manager on it.
+		public static GameObject XGameRoot;
 	}
 }

@@ -40,5 +40,11 @@ namespace XUtliPoolLib
 
 		// What separates the items of a list in a config value or a string.
 		public static readonly char[] ListSeparator = new char[] { '|' };
+
+		// Rows of four values each: "801=1=0=0|802=2=0=0".
+		public SeqList<int> GetSequence4List(string key, bool isGlobal)
+		{
+			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
+		}
 	}
 }

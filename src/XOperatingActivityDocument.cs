@@ -1,0 +1,116 @@
+using System.Collections.Generic;
+using TALNEVEX;
+using UnityEngine;
+using XMainClient.UI;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XOperatingActivityDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XOperatingActivityDocument");
+
+		public override uint ID
+		{
+			get { return XOperatingActivityDocument.uuID; }
+		}
+
+		public static XOperatingActivityDocument Doc
+		{
+			get { return XSingleton<XGame>.singleton.Doc.GetXComponent(XOperatingActivityDocument.uuID) as XOperatingActivityDocument; }
+		}
+
+		public class WeeklyLoginData
+		{
+			public uint TaskId;
+			public int State;
+			public string Title;
+			public string Pic;
+			public uint BeginDate;
+			public uint EndDate;
+			public List<ItemRecord> Items = new List<ItemRecord>();
+		}
+
+		// The week login panel that shows this document; set by whoever creates it.
+		public WeeklyLoginRewardHandler WeekLoginHandler;
+
+		private List<WeeklyLoginData> _weeklyLogin;
+
+		// The banner picture of each activity system, fetched from its address.
+		private readonly Dictionary<uint, Texture2D> _textures = new Dictionary<uint, Texture2D>();
+
+		public void RequestWeekLoginInfo()
+		{
+			XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_GetSpWeekLoginInfo());
+		}
+
+		public List<WeeklyLoginData> GetWeeklyLoginData()
+		{
+			return this._weeklyLogin;
+		}
+
+		public void SetWeekLoginData(List<WeekLoginTask> weeklogin)
+		{
+			this._weeklyLogin = new List<WeeklyLoginData>();
+			foreach (WeekLoginTask task in weeklogin)
+			{
+				WeeklyLoginData data = new WeeklyLoginData();
+				data.TaskId = task.taskid;
+				data.State = (int)task.state;
+				data.Title = task.title;
+				data.Pic = task.pic;
+				data.BeginDate = task.begindate;
+				data.EndDate = task.enddate;
+				data.Items.AddRange(task.items);
+				this._weeklyLogin.Add(data);
+			}
+			this.RefreshWeekLogin();
+		}
+
+		public void SetState(SpActivityWeekLoginState state)
+		{
+			if (this._weeklyLogin == null)
+			{
+				return;
+			}
+			foreach (WeeklyLoginData data in this._weeklyLogin)
+			{
+				if (data.TaskId == state.taskid)
+				{
+					data.State = (int)state.state;
+				}
+			}
+			this.RefreshWeekLogin();
+		}
+
+		public void SendReceiveReward(uint taskid)
+		{
+			RpcC2G_GetSpWeekLoginReward rpc = new RpcC2G_GetSpWeekLoginReward();
+			rpc.oArg.taskid = taskid;
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+		}
+
+		private void RefreshWeekLogin()
+		{
+			if (this.WeekLoginHandler != null && this.WeekLoginHandler.IsVisible())
+			{
+				this.WeekLoginHandler.Refresh();
+			}
+		}
+
+		public void AddTextureBysysid(string path, uint sysid)
+		{
+			IXImageDownLoadMgr imagemgr = XUpdater.XUpdater.XGameRoot.GetComponent("XImageDownLoadMgr") as IXImageDownLoadMgr;
+			imagemgr.XDownloadImage(path, delegate(Texture2D texture)
+			{
+				this._textures[sysid] = texture;
+			});
+		}
+
+		public Texture2D GetTextureBysysid(uint sysid)
+		{
+			Texture2D texture;
+			return this._textures.TryGetValue(sysid, out texture) ? texture : null;
+		}
+	}
+}
