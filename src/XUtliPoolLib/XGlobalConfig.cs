@@ -48,5 +48,11 @@ namespace XUtliPoolLib
 		{
 			return this.GetValue(key).Split(separators, System.StringSplitOptions.RemoveEmptyEntries);
 		}
+
+		// Rows of four values each: "801=1=0=0|802=2=0=0".
+		public SeqList<int> GetSequence4List(string key, bool isGlobal)
+		{
+			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
+		}
 	}
 }
