@@ -32,5 +32,33 @@ namespace XMainClient
 			this.RankInfo = oRes;
 			this.RankProfession = profession;
 		}
+
+		public NigArg AllPageRequest { get; private set; }
+
+		public NigRes AllPageInfo { get; private set; }
+
+		public uint NigNumByMonth { get; private set; }
+
+		public void NigReqAllPageInfo()
+		{
+			RpcC2M_NigReqAll rpc = new RpcC2M_NigReqAll();
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+		}
+
+		public void AllPageInfoResponse(NigArg oArg, NigRes oRes)
+		{
+			// A reply that never came leaves the last page info in place.
+			if (oRes == null)
+			{
+				return;
+			}
+			this.AllPageRequest = oArg;
+			this.AllPageInfo = oRes;
+		}
+
+		public void NigNumNtf(uint nignum)
+		{
+			this.NigNumByMonth = nignum;
+		}
 	}
 }
