@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class AtlasUpStarArg
+	{
+		[ProtoMember(1)]
+		public uint groupid { get; set; }
+	}
+}

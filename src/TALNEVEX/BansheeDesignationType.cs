@@ -1,0 +1,8 @@
+namespace TALNEVEX
+{
+	public enum BansheeDesignationType
+	{
+		BDT_COVER,
+		BDT_ABILITY
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class OpenSceneChestRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode result { get; set; }
+	}
+}

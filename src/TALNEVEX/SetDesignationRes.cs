@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class SetDesignationRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode result { get; set; }
+		[ProtoMember(2)]
+		public List<uint> dataList { get; set; } = new List<uint>();
+		[ProtoMember(3)]
+		public string name { get; set; } = "";
+	}
+}
