@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class ChangeGuildCardArg
+	{
+		[ProtoMember(1)]
+		public uint card { get; set; }
+	}
+}
