@@ -182,5 +182,26 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => doc.EndResult == 8u));
 			}
 		}
+
+		[Fact]
+		public void SkillKeepsTheListAndTipsAFailedStudy()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XGuildSkillDocument doc = XDocuments.GetSpecificDocument<XGuildSkillDocument>(XGuildSkillDocument.uuID);
+				RpcC2M_AskGuildSkillInfoNew ask = new RpcC2M_AskGuildSkillInfoNew();
+				Documents1Tests.Send<AskGuildSkillInfoArg>(server, ask, ask.GetRpcType(), new AskGuildSkillInfoReq());
+				Assert.True(GameStart.FramesUntil(() => doc.SkillList != null));
+
+				GameStart.HideTip();
+				StudyGuildSkillRes failed = new StudyGuildSkillRes();
+				failed.errorcode = ErrorCode.ERR_FAILED;
+				RpcC2M_StudyGuildSkillNew study = new RpcC2M_StudyGuildSkillNew();
+				Documents1Tests.Send<StudyGuildSkillArg>(server, study, study.GetRpcType(), failed);
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+				Assert.Equal("Operation failed", GameStart.TipText);
+				Assert.Null(doc.StudyResult);
+			}
+		}
 	}
 }
