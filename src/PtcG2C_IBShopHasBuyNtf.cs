@@ -3,7 +3,6 @@ using TALNEVEX;
 using System.IO;
 using ProtoBuf;
 
-using ProtoTable;
 
 namespace XMainClient
 {

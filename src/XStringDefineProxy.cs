@@ -28,5 +28,10 @@ namespace XMainClient
 		{
 			return XStringDefineProxy.GetString(key.ToString());
 		}
+
+		public static string GetString(TALNEVEX.ErrorCode code)
+		{
+			return XStringDefineProxy.GetString(code.ToString());
+		}
 	}
 }

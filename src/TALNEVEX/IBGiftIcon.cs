@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class IBGiftIcon
+	{
+		[ProtoMember(1)]
+		public bool status { get; set; }
+	}
+}
