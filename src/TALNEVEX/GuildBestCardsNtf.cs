@@ -11,5 +11,11 @@ namespace TALNEVEX
 
 		[ProtoMember(2)]
 		public string bestrole { get; set; }
+
+		[ProtoMember(3)]
+		public uint match_type { get; set; }
+
+		[ProtoMember(4)]
+		public uint type { get; set; }
 	}
 }

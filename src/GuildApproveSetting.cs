@@ -1,0 +1,9 @@
+namespace XMainClient
+{
+	internal class GuildApproveSetting
+	{
+		public bool autoApprove;
+
+		public uint PPT;
+	}
+}
