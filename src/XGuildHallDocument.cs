@@ -26,5 +26,16 @@ namespace XMainClient
 			}
 			XDocuments.GetSpecificDocument<XGuildDocument>(XGuildDocument.uuID).bInGuild = false;
 		}
+
+		public GuildBriefRes GuildBrief { get; private set; }
+
+		// The approval document shows a failed brief; the hall keeps only a good one.
+		public void OnGuildBrief(GuildBriefRes oRes)
+		{
+			if (oRes.result == ErrorCode.ERR_SUCCESS)
+			{
+				this.GuildBrief = oRes;
+			}
+		}
 	}
 }

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TALNEVEX;
+using XUtliPoolLib;
+using Xunit;
+
+namespace XMainClient.Tests
+{
+	public class Documents5Tests
+	{
+		private static T Doc<T>(uint id) where T : XDocComponent
+		{
+			return XDocuments.GetSpecificDocument<T>(id);
+		}
+
+		// Queues the reply, sends the request and waits until the document shows it.
+		private static void Call<TRes>(GameServer.GameServer server, Rpc rpc, TRes res, Func<bool> done)
+		{
+			server.QueueReply(rpc.GetRpcType(), GameStart.Bytes(res));
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+			Assert.True(GameStart.FramesUntil(done));
+		}
+
+		private static T Sent<T>(GameServer.GameServer server, uint type)
+		{
+			Assert.True(GameStart.FramesUntil(() => server.Received.Any(f => f.Type == type)));
+			return GameStart.Message<T>(server.Received.Last(f => f.Type == type).Data);
+		}
+
+		private static void Tip(string text)
+		{
+			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+			Assert.Contains(text, GameStart.TipText);
+			GameStart.HideTip();
+		}
+
+		[Fact]
+		public void ApproveListAndApprovalRepliesStayInTheApproveDocument()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XGuildApproveDocument doc = Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID);
+				RpcC2M_FetchGuildApp fetch = new RpcC2M_FetchGuildApp();
+				Call(server, fetch, new FetchGAPPRes(), () => doc.ApproveList != null);
+				Assert.NotNull(Sent<FetchGAPPArg>(server, fetch.GetRpcType()));
+
+				RpcC2M_GuildApprovalNew approve = new RpcC2M_GuildApprovalNew();
+				Call(server, approve, new GuildApprovalRes(), () => doc.LastApprovalRes != null);
+				Assert.Same(approve.oArg, doc.LastApprovalArg);
+			}
+		}
+
+		[Fact]
+		public void GuildBriefGoesToTheOwnGuildOrToTheViewedGuild()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				RpcC2M_AskGuildBriefInfo other = new RpcC2M_AskGuildBriefInfo();
+				other.oArg.guildid = 42UL;
+				XGuildViewDocument view = Doc<XGuildViewDocument>(XGuildViewDocument.uuID);
+				Call(server, other, new GuildBriefRes(), () => view.GuildBrief != null);
+				Assert.Equal(42UL, Sent<GuildBriefArg>(server, other.GetRpcType()).guildid);
+				Assert.Null(Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID).GuildBrief);
+
+				Call(server, new RpcC2M_AskGuildBriefInfo(), new GuildBriefRes(), () => Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID).GuildBrief != null);
+				Assert.NotNull(Doc<XGuildHallDocument>(XGuildHallDocument.uuID).GuildBrief);
+			}
+		}
+
+		[Fact]
+		public void GuildFailuresShowTheirTipAndLeaveTheDocuments()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XGuildApproveDocument doc = Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID);
+				GameStart.HideTip();
+				Call(server, new RpcC2M_FetchGuildApp(), new FetchGAPPRes { result = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				Tip("Operation failed");
+				Assert.Null(doc.ApproveList);
+
+				Call(server, new RpcC2M_GuildApprovalNew(), new GuildApprovalRes { result = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
+				GameStart.HideTip();
+				Assert.Null(doc.LastApprovalRes);
+
+				RpcC2M_AskGuildBriefInfo other = new RpcC2M_AskGuildBriefInfo();
+				other.oArg.guildid = 7UL;
+				Call(server, other, new GuildBriefRes { result = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				Tip("Operation failed");
+				Assert.Null(Doc<XGuildViewDocument>(XGuildViewDocument.uuID).GuildBrief);
+			}
+		}
+
+		[Fact]
+		public void SignInRepliesAndTheBoxStayInTheSignInDocument()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XGuildSignInDocument doc = Doc<XGuildSignInDocument>(XGuildSignInDocument.uuID);
+				RpcC2M_GuildCheckinNew checkin = new RpcC2M_GuildCheckinNew();
+				Call(server, checkin, new GuildCheckinRes(), () => doc.SignInRes != null);
+				Assert.NotNull(Sent<GuildCheckinArg>(server, checkin.GetRpcType()));
+				Assert.Same(checkin.oArg, doc.SignInArg);
+
+				Call(server, new RpcC2M_QueryGuildCheckinNew(), new QueryGuildCheckinRes(), () => doc.AllInfo != null);
+				Call(server, new RpcC2M_GetGuildCheckinRecordsNew(), new GetGuildCheckinRecordsRes(), () => doc.LogList != null);
+				Call(server, new RpcC2G_GetGuildCheckinBox(), new GetGuildCheckinBoxRes(), () => doc.FetchBoxRes != null);
+
+				Protocol.RegistProtocol(new PtcG2C_GuildCheckinBoxNtf());
+				server.Push(new PtcG2C_GuildCheckinBoxNtf().GetProtoType(), GameStart.Bytes(new GuildCheckinBoxNtf { processbar = 60u, boxmask = 3u }));
+				Assert.True(GameStart.FramesUntil(() => doc.Progress == 60u));
+				Assert.Equal(3u, doc.BoxMask);
+			}
+		}
+
+		[Fact]
+		public void SignInFailuresShowTheirTipAndLeaveTheDocument()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XGuildSignInDocument doc = Doc<XGuildSignInDocument>(XGuildSignInDocument.uuID);
+				GameStart.HideTip();
+				Call(server, new RpcC2M_GuildCheckinNew(), new GuildCheckinRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				Tip("Operation failed");
+				Assert.Null(doc.SignInRes);
+
+				Call(server, new RpcC2M_QueryGuildCheckinNew(), new QueryGuildCheckinRes { errorcode = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
+				GameStart.HideTip();
+				Assert.Null(doc.AllInfo);
+
+				Call(server, new RpcC2G_GetGuildCheckinBox(), new GetGuildCheckinBoxRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				Tip("Operation failed");
+				Assert.Null(doc.FetchBoxRes);
+			}
+		}
+
+		// The best-cards push names its document by match_type first, then by type.
+		[Fact]
+		public void BestCardsGoToTheJokerKingOrTheGuildJokerMatch()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Protocol.RegistProtocol(new PtcM2C_GuildBestCardsNtfMs());
+				uint type = new PtcM2C_GuildBestCardsNtfMs().GetProtoType();
+				XJokerKingDocument king = Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
+				XGuildJockerMatchDocument match = Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);
+
+				GuildBestCardsNtf kingCards = new GuildBestCardsNtf { bestrole = "King", match_type = 1u, type = 1u };
+				kingCards.bestcards.AddRange(new List<uint> { 1u, 2u });
+				server.Push(type, GameStart.Bytes(kingCards));
+				Assert.True(GameStart.FramesUntil(() => king.BestRole == "King"));
+				Assert.Equal(new List<uint> { 1u, 2u }, king.BestCards);
+				Assert.Null(match.BestRole);
+
+				GuildBestCardsNtf matchCards = new GuildBestCardsNtf { bestrole = "Match", type = 1u };
+				matchCards.bestcards.Add(9u);
+				server.Push(type, GameStart.Bytes(matchCards));
+				Assert.True(GameStart.FramesUntil(() => match.BestRole == "Match"));
+				Assert.Equal(new List<uint> { 9u }, match.BestCards);
+				Assert.Equal("King", king.BestRole);
+			}
+		}
+	}
+}
