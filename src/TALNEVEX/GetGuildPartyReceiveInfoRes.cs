@@ -1,0 +1,15 @@
+using ProtoBuf;
+using System.Collections.Generic;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class GetGuildPartyReceiveInfoRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode result { get; set; }
+
+		[ProtoMember(2)]
+		public List<uint> receives { get; } = new List<uint>();
+	}
+}
