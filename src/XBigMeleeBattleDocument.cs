@@ -1,0 +1,38 @@
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XBigMeleeBattleDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XBigMeleeBattleDocument");
+
+		public override uint ID
+		{
+			get
+			{
+				return XBigMeleeBattleDocument.uuID;
+			}
+		}
+
+		public TALNEVEX.BigMeleeRelive ReviveData;
+
+		public TALNEVEX.BMRoleSceneSync BattleData;
+
+		public TALNEVEX.BMFightTime BattleTime;
+
+		public void SetReviveTime(PtcG2C_BigMeleeReliveNtf data)
+		{
+			this.ReviveData = data.Data;
+		}
+
+		public void SetBattleData(PtcG2C_BMRoleSceneSyncNtf data)
+		{
+			this.BattleData = data.Data;
+		}
+
+		public void SetBattleTime(PtcG2C_BMFightTimeNtf data)
+		{
+			this.BattleTime = data.Data;
+		}
+	}
+}
