@@ -1,6 +1,5 @@
 using ProtoBuf;
 using TALNEVEX;
-using MessageID;
 
 namespace XMainClient
 {

@@ -1,10 +1,8 @@
 using System.IO;
 using ProtoBuf;
 using TALNEVEX;
-using MessageID;
 
 using XMainClient.UI;
-using MiscProperty;
 
 namespace XMainClient
 {

@@ -1,0 +1,34 @@
+using TALNEVEX;
+using XUtliPoolLib;
+
+namespace XMainClient
+{
+	internal class XEmblemDocument : XDocComponent
+	{
+		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XEmblemDocument");
+
+		public override uint ID
+		{
+			get
+			{
+				return XEmblemDocument.uuID;
+			}
+		}
+
+		public static XEmblemDocument Doc
+		{
+			get
+			{
+				return XSingleton<XGame>.singleton.Doc.GetXComponent(XEmblemDocument.uuID) as XEmblemDocument;
+			}
+		}
+
+		public BuyExtraSkillEmblemSlotRes SlottingReply { get; private set; }
+
+		// The handler checks nothing, so the raw reply, failures included, is kept as sent.
+		public void OnEmbleSlottingBack(BuyExtraSkillEmblemSlotRes oRes)
+		{
+			this.SlottingReply = oRes;
+		}
+	}
+}
