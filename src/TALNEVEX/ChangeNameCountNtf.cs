@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class ChangeNameCountNtf
+	{
+		[ProtoMember(1)]
+		public uint count { get; set; }
+	}
+}

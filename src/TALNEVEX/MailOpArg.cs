@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class MailOpArg
+	{
+		[ProtoMember(1)]
+		public uint optype { get; set; }
+	}
+}
