@@ -1,0 +1,48 @@
+using TALNEVEX;
+using XUtliPoolLib;
+using Xunit;
+
+namespace XMainClient.Tests
+{
+	public class Documents13Tests
+	{
+		[Fact]
+		public void PushedHallIconIsKeptByMainInterface()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Protocol.RegistProtocol(new PtcM2C_HallIconMNtf());
+				XMainInterfaceDocument doc = XDocuments.GetSpecificDocument<XMainInterfaceDocument>(XMainInterfaceDocument.uuID);
+				server.Push(51500u, GameStart.Bytes(new HallIconPara()));
+				Assert.True(GameStart.FramesUntil(() => doc.HallIcon != null));
+			}
+		}
+
+		[Fact]
+		public void PushedWatcherDataIsKeptBySpectateReward()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Protocol.RegistProtocol(new PtcG2C_BattleWatcherNtf());
+				XSpectateLevelRewardDocument doc = XDocuments.GetSpecificDocument<XSpectateLevelRewardDocument>(XSpectateLevelRewardDocument.uuID);
+				server.Push(54652u, GameStart.Bytes(new BattleWatcherNtf()));
+				Assert.True(GameStart.FramesUntil(() => doc.WatcherData != null));
+			}
+		}
+
+		[Fact]
+		public void EachStatisticsNoticeReplacesTheKeptOne()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Protocol.RegistProtocol(new PtcG2C_BattleStatisticsNtf());
+				XCombatStatisticsDocument doc = XDocuments.GetSpecificDocument<XCombatStatisticsDocument>(XCombatStatisticsDocument.uuID);
+				server.Push(65061u, GameStart.Bytes(new BattleStatisticsNtf()));
+				Assert.True(GameStart.FramesUntil(() => doc.Statistics != null));
+				BattleStatisticsNtf first = doc.Statistics;
+				server.Push(65061u, GameStart.Bytes(new BattleStatisticsNtf()));
+				Assert.True(GameStart.FramesUntil(() => doc.Statistics != first));
+			}
+		}
+	}
+}
