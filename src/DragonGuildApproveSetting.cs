@@ -1,0 +1,9 @@
+namespace XMainClient
+{
+	internal class DragonGuildApproveSetting
+	{
+		public bool autoApprove;
+
+		public uint PPT;
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class CreateOrJoinDragonGuildArg
+	{
+		[ProtoMember(1)]
+		public bool iscreate { get; set; }
+	}
+}
