@@ -39,6 +39,22 @@ namespace XMainClient
 			}
 		}
 
+		public XBattleDocument XBattleDoc
+		{
+			get
+			{
+				return this.GetXComponent(XBattleDocument.uuID) as XBattleDocument;
+			}
+		}
+
+		public XSpectateSceneDocument XSpectateSceneDoc
+		{
+			get
+			{
+				return this.GetXComponent(XSpectateSceneDocument.uuID) as XSpectateSceneDocument;
+			}
+		}
+
 		public static T GetSpecificDocument<T>(uint uuID) where T : XDocComponent
 		{
 			return (XDocuments._building ?? XSingleton<XGame>.singleton.Doc).GetXComponent(uuID) as T;

@@ -22,5 +22,13 @@ namespace XMainClient
 		{
 			this.MyRank = rank;
 		}
+
+		// The scene time last told by the server; negative values are kept too.
+		public int SceneTime { get; private set; }
+
+		public void ResSceneTime(int time)
+		{
+			this.SceneTime = time;
+		}
 	}
 }
