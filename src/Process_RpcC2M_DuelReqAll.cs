@@ -1,4 +1,3 @@
-using UnityEngine;
 using XUtliPoolLib;
 using XMainClient;
 using XMainClient.UI;

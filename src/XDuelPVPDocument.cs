@@ -24,5 +24,19 @@ namespace XMainClient
 			this.RankInfo = oRes;
 			this.RankProfession = profession;
 		}
+
+		// The duel main panel's data, as the last reply carried it.
+		public DuelRes MainPanelInfo { get; private set; }
+
+		public void ReqDuePvPMainPanelInfo()
+		{
+			RpcC2M_DuelReqAll rpc = new RpcC2M_DuelReqAll();
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+		}
+
+		public void ResDuePvPMainPanelInfo(DuelRes oRes)
+		{
+			this.MainPanelInfo = oRes;
+		}
 	}
 }

@@ -37,5 +37,19 @@ namespace XMainClient
 				this.GuildBrief = oRes;
 			}
 		}
+
+		public string Announcement { get; private set; }
+
+		public int Portrait { get; private set; }
+
+		public void OnAnnounceChanged(string announcement)
+		{
+			this.Announcement = announcement;
+		}
+
+		public void OnPortraitChanged(int portrait)
+		{
+			this.Portrait = portrait;
+		}
 	}
 }

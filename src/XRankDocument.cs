@@ -1,4 +1,5 @@
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -76,6 +77,31 @@ namespace XMainClient
 		public void OnGetUnitAppearance(GetUnitAppearanceRes oRes)
 		{
 			this.Appearance = oRes.UnitAppearance;
+		}
+
+		// The guild board: kept only from a good reply.
+		public FetchGuildListRes GuildListRes { get; private set; }
+
+		public void OnGetGuildList(FetchGuildListArg oArg, FetchGuildListRes oRes)
+		{
+			if (oRes.errorcode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.errorcode);
+				return;
+			}
+			this.GuildListRes = oRes;
+		}
+
+		public FetchDragonGuildRes DragonGuildListRes { get; private set; }
+
+		public void OnGetDragonGuildList(FetchDragonGuildListArg oArg, FetchDragonGuildRes oRes)
+		{
+			if (oRes.result != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.result);
+				return;
+			}
+			this.DragonGuildListRes = oRes;
 		}
 	}
 }

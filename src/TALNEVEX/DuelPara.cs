@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class DuelPara
+	{
+		[ProtoMember(1)]
+		public DuelReqType type { get; set; }
+	}
+}
