@@ -68,5 +68,43 @@ namespace XMainClient.Tests
 				Assert.Equal(0u, doc.Point);
 			}
 		}
+	
+
+		[Fact]
+		public void GuildCampInfoSuccessIsKeptWithTheFallbackDayCount()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GuildCampInfoRes res = new GuildCampInfoRes();
+				res.error = ErrorCode.SUCCESS;
+				res.curCampID = 4;
+				res.nextCampID = 5;
+				res.rankInfos.Add(new GuildCampRankInfo());
+				server.QueueReply(4221u, GameStart.Bytes(res));
+				XSingleton<XClientNetwork>.singleton.Send(new RpcC2M_GuildCampInfo());
+				XGuildSmallMonsterDocument doc = XDocuments.GetSpecificDocument<XGuildSmallMonsterDocument>(XGuildSmallMonsterDocument.uuID);
+				Assert.True(GameStart.FramesUntil(() => doc.CurCampID == 4));
+				Assert.Equal(5, doc.NextCampID);
+				Assert.Equal(2, doc.CurrDayCount);
+				Assert.Single(doc.RankInfos);
+			}
+		}
+
+		[Fact]
+		public void GuildCampInfoErrorShowsATipAndKeepsTheDocument()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GameStart.HideTip();
+				GuildCampInfoRes res = new GuildCampInfoRes();
+				res.error = ErrorCode.ERR_FAILED;
+				res.curCampID = 9;
+				server.QueueReply(4221u, GameStart.Bytes(res));
+				XSingleton<XClientNetwork>.singleton.Send(new RpcC2M_GuildCampInfo());
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+				Assert.Equal("Operation failed", GameStart.TipText);
+				Assert.Equal(0, XDocuments.GetSpecificDocument<XGuildSmallMonsterDocument>(XGuildSmallMonsterDocument.uuID).CurCampID);
+			}
+		}
 	}
 }
