@@ -112,5 +112,13 @@ namespace XMainClient
 			Texture2D texture;
 			return this._textures.TryGetValue(sysid, out texture) ? texture : null;
 		}
+
+		/// <summary>The last star dragon info reply, kept as received.</summary>
+		public StarDragonInfoRes StarDragonInfo;
+
+		public void ResStarDragonRoll(StarDragonInfoRes oRes)
+		{
+			this.StarDragonInfo = oRes;
+		}
 	}
 }

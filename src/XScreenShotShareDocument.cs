@@ -26,5 +26,13 @@ namespace XMainClient
 		{
 			return XBagDocument.GetItemConf((int)this.SpriteID) != null;
 		}
+
+		/// <summary>The last photograph effect reply, kept as received.</summary>
+		public TALNEVEX.PhotographEffect PhotographEffect;
+
+		public void OnGetPhotoGraphEffect(TALNEVEX.PhotographEffect oRes)
+		{
+			this.PhotographEffect = oRes;
+		}
 	}
 }
