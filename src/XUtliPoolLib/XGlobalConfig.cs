@@ -35,7 +35,7 @@ namespace XUtliPoolLib
 		// Rows of values, as many in each as in the first: "500=801=1|1000=801=2".
 		public SeqList<int> GetSequence3List(string key, bool isGlobal)
 		{
-			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
+			return this.GetSequenceList(key, isGlobal);
 		}
 
 		// What separates the items of a list in a config value or a string.
@@ -52,7 +52,7 @@ namespace XUtliPoolLib
 		// Rows of four values each: "801=1=0=0|802=2=0=0".
 		public SeqList<int> GetSequence4List(string key, bool isGlobal)
 		{
-			return (SeqList<int>)XTableReader.ParseValue(typeof(SeqList<int>), this.GetValue(key));
+			return this.GetSequenceList(key, isGlobal);
 		}
 	}
 }
