@@ -41,5 +41,25 @@ namespace XMainClient
 			this.LastBuyArg = oArg;
 			this.LastBuy = oRes;
 		}
+
+		public GetDragonGuildShopArg DragonGuildGoodsListArg { get; private set; }
+
+		public GetDragonGuildShopRes DragonGuildGoodsList { get; private set; }
+
+		public BuyDragonGuildShopItemArg LastDragonGuildBuyArg { get; private set; }
+
+		public BuyDragonGuildShopItemRes LastDragonGuildBuy { get; private set; }
+
+		public void OnGetGoodsList(GetDragonGuildShopArg oArg, GetDragonGuildShopRes oRes)
+		{
+			this.DragonGuildGoodsListArg = oArg;
+			this.DragonGuildGoodsList = oRes;
+		}
+
+		public void OnGetBuy(BuyDragonGuildShopItemArg oArg, BuyDragonGuildShopItemRes oRes)
+		{
+			this.LastDragonGuildBuyArg = oArg;
+			this.LastDragonGuildBuy = oRes;
+		}
 	}
 }

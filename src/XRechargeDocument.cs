@@ -1,4 +1,5 @@
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -39,6 +40,22 @@ namespace XMainClient
 		public void XIAPBuyLimitGift(string paramID, int price)
 		{
 			this.SDKRecharge(price, paramID, PayParamType.PAY_PARAM_LIST);
+		}
+
+		public PayFriendItemArg FriendGoodsOrderArg { get; private set; }
+
+		public PayFriendItemRes FriendGoodsOrder { get; private set; }
+
+		// The order for an item bought for a friend; only the server's answer to its payment gives it.
+		public void OnGetBuyGoodsOrder(PayFriendItemArg oArg, PayFriendItemRes oRes)
+		{
+			if (oRes.ret != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.ret, "fece00");
+				return;
+			}
+			this.FriendGoodsOrderArg = oArg;
+			this.FriendGoodsOrder = oRes;
 		}
 	}
 }

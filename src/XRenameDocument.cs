@@ -1,4 +1,5 @@
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -37,6 +38,27 @@ namespace XMainClient
 		public void NotifyGuildNewName(string name)
 		{
 			this.GuildName = name;
+		}
+
+		public ModifyDragonGuildNameArg LastDragonGuildRenameArg { get; private set; }
+
+		public ModifyDragonGuildNameRes LastDragonGuildRenameRes { get; private set; }
+
+		// The handler hands the reply over unchecked, so a missing or failed one is shown here.
+		public void ReceiveDragonGuildRenameVolume(ModifyDragonGuildNameArg oArg, ModifyDragonGuildNameRes oRes)
+		{
+			if (oRes == null)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(ErrorCode.ERR_FAILED);
+				return;
+			}
+			if (oRes.result != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.result);
+				return;
+			}
+			this.LastDragonGuildRenameArg = oArg;
+			this.LastDragonGuildRenameRes = oRes;
 		}
 	}
 }

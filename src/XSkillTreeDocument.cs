@@ -1,3 +1,4 @@
+using TALNEVEX;
 using UnityEngine;
 using XUtliPoolLib;
 
@@ -32,6 +33,16 @@ namespace XMainClient
 		public static string GetSkillAttrStr(int element)
 		{
 			return XStringDefineProxy.GetString("SkillAttr" + element);
+		}
+
+		public uint CurrentSkillPage { get; private set; }
+
+		public SkillRecord SkillRecord { get; private set; }
+
+		public void OnSwitchSkillPageSuccess(uint index, SkillRecord record)
+		{
+			this.CurrentSkillPage = index;
+			this.SkillRecord = record;
 		}
 	}
 }

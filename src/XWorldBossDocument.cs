@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -179,6 +180,37 @@ namespace XMainClient
 				this.RandWorldBossHandler.RefreshRankList();
 				this.RandWorldBossHandler.SetMyRankFrame();
 			}
+		}
+
+		// The time the server gave for leaving the scene, as it sent it.
+		public uint LeaveSceneTime { get; private set; }
+
+		public WorldBossGuildAddAttrArg EncourageTwoArg { get; private set; }
+
+		public WorldBossGuildAddAttrRes EncourageTwo { get; private set; }
+
+		public WorldBossGuildAddAttrSyncClient GuildAttrSync { get; private set; }
+
+		public void LeaveSceneCountDown(uint time)
+		{
+			this.LeaveSceneTime = time;
+		}
+
+		// The handler passes failed replies on too, so they are shown here.
+		public void OnGetEncourageTwo(WorldBossGuildAddAttrArg oArg, WorldBossGuildAddAttrRes oRes)
+		{
+			if (oRes.errorcode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.errorcode, "fece00");
+				return;
+			}
+			this.EncourageTwoArg = oArg;
+			this.EncourageTwo = oRes;
+		}
+
+		public void ReceiveGuildAttAttrSync(WorldBossGuildAddAttrSyncClient data)
+		{
+			this.GuildAttrSync = data;
 		}
 	}
 }

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class ChangeSkillSetArg
+	{
+		[ProtoMember(1)]
+		public uint index { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class CountDownNtf
+	{
+		[ProtoMember(1)]
+		public uint time { get; set; }
+	}
+}

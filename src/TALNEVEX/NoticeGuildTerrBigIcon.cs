@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class NoticeGuildTerrBigIcon
+	{
+		[ProtoMember(1)]
+		public bool isnow { get; set; }
+	}
+}
