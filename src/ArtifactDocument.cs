@@ -76,5 +76,13 @@ namespace XMainClient
 			}
 			return attrs;
 		}
+
+		// The saved pages of the artifacts, as the server sent them.
+		public List<TALNEVEX.CutPageInfo> Pages { get; private set; } = new List<TALNEVEX.CutPageInfo>();
+
+		public void SetPage(List<TALNEVEX.CutPageInfo> infos)
+		{
+			this.Pages = infos;
+		}
 	}
 }

@@ -37,5 +37,16 @@ namespace XMainClient
 			}
 			return list;
 		}
+
+		// The guild auction as the server last returned it, with what was asked.
+		public TALNEVEX.GuildAuctReqArg LastReqArg { get; private set; }
+
+		public TALNEVEX.GuildAuctReqRes LastReqRes { get; private set; }
+
+		public void OnServerReturn(TALNEVEX.GuildAuctReqArg oArg, TALNEVEX.GuildAuctReqRes oRes)
+		{
+			this.LastReqArg = oArg;
+			this.LastReqRes = oRes;
+		}
 	}
 }

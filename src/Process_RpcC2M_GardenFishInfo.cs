@@ -1,6 +1,5 @@
 using ProtoBuf;
 using TALNEVEX;
-using MessageID;
 using XUtliPoolLib;
 using XMainClient.UI;
 using UILib;
@@ -15,7 +14,7 @@ namespace XMainClient
     {
         public static void OnReply(TALNEVEX.GardenFishInfoArg oArg, TALNEVEX.GardenFishInfoRes oRes)
         {
-            XHomeFishingDocument doc = XDocuments.GetSpecificDocument<XHomeFishingDocument>(XHomeFishingDocument.uuID);
+            XGuildFishingDocument doc = XDocuments.GetSpecificDocument<XGuildFishingDocument>(XGuildFishingDocument.uuID);
             // A missing or failed reply also ends fishing through ErrorLeaveFishing before the tip
             // shows. The invalid-request branch below shows its notice but leaves fishing state
             // alone.

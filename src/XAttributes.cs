@@ -48,5 +48,13 @@ namespace XMainClient
 
 		// Current HP over max HP, 1 at full health.
 		public double HPPercent = 1.0;
+
+		// The side the entity fights on.
+		public uint FightGroup;
+
+		public void OnFightGroupChange(uint fightgroup)
+		{
+			this.FightGroup = fightgroup;
+		}
 	}
 }

@@ -30,5 +30,28 @@ namespace XMainClient
 				this.RankList = oRes;
 			}
 		}
+
+		public static XCompeteDocument Doc
+		{
+			get
+			{
+				return XSingleton<XGame>.singleton.Doc.GetXComponent(XCompeteDocument.uuID) as XCompeteDocument;
+			}
+		}
+
+		// The dragon competition: its info and the last reward fetched, each as its reply came.
+		public GetCompeteDragonInfoRes CompeteDragonInfo { get; private set; }
+
+		public GetCompeteDragonInfoRes FetchedReward { get; private set; }
+
+		public void OnGetCompeteDragonInfo(GetCompeteDragonInfoRes oRes)
+		{
+			this.CompeteDragonInfo = oRes;
+		}
+
+		public void OnFetchReward(GetCompeteDragonInfoRes oRes)
+		{
+			this.FetchedReward = oRes;
+		}
 	}
 }

@@ -28,5 +28,13 @@ namespace XMainClient
 		{
 			XSingleton<XDebug>.singleton.AddLog("This build has no dance request; no dance plays to stop.");
 		}
+
+		// The dances the player has, as the last reply carried them.
+		public TALNEVEX.GetDanceIdsRes DanceIDs { get; private set; }
+
+		public void OnGetDanceIDs(TALNEVEX.GetDanceIdsRes oRes)
+		{
+			this.DanceIDs = oRes;
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TALNEVEX;
 using XUtliPoolLib;
 
@@ -37,6 +38,14 @@ namespace XMainClient
 		public void ResDuePvPMainPanelInfo(DuelRes oRes)
 		{
 			this.MainPanelInfo = oRes;
+		}
+
+		// The roles of the duel being entered, as the server last sent them.
+		public List<UnitAppearance> PkRoleInfo { get; private set; } = new List<UnitAppearance>();
+
+		public void SetPkRoleInfo(List<UnitAppearance> roles)
+		{
+			this.PkRoleInfo = roles;
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TALNEVEX;
 using XUtliPoolLib;
 
@@ -29,6 +30,14 @@ namespace XMainClient
 		public void OnEmbleSlottingBack(BuyExtraSkillEmblemSlotRes oRes)
 		{
 			this.SlottingReply = oRes;
+		}
+
+		// The saved pages of the emblems, as the server sent them.
+		public List<CutPageInfo> Pages { get; private set; } = new List<CutPageInfo>();
+
+		public void SetPage(List<CutPageInfo> infos)
+		{
+			this.Pages = infos;
 		}
 	}
 }

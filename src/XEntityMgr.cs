@@ -162,5 +162,32 @@ namespace XMainClient
 				entity.PostUpdate(fDeltaT);
 			}
 		}
+
+		// The pet that a role carries, made by the client: the pet of that id at that star, with
+		// the model of its row. Nothing is made when the pet or its star has no row.
+		public XMonsterPet TryCreateClientMonsterPet(XRole role, uint monsterID, uint star)
+		{
+			FollowerMonster.RowData row = XMonsterPetDocument.Doc.GetMonsterDataByStar(monsterID, star);
+			if (role == null || row == null)
+			{
+				return null;
+			}
+			XMonsterPet pet = new XMonsterPet();
+			pet.ID = this._clientEntityID--;
+			pet.Attributes = new XAttributes();
+			pet.Attributes.Name = row.name;
+			pet.StarNum = star;
+			pet.MaterID = role.ID;
+			XEntityPresentation.RowData present = this.EntityInfo.GetByPresentID(row.enemyid);
+			if (present != null)
+			{
+				pet.Ator = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("Prefabs/" + present.Prefab);
+			}
+			pet.Initilize(0);
+			this._entities[pet.ID] = pet;
+			role.MonsterPet = pet;
+			pet.OnCreated();
+			return pet;
+		}
 	}
 }

@@ -1097,5 +1097,12 @@ namespace XMainClient
 			FISHING_SUC,
 			FISHING_SUCEND
 		}
+
+		// The fishing level and its experience, as the server sent them.
+		public void SetLevelExpInfo(uint level, uint exp)
+		{
+			this.FishingLevel = level;
+			this.CurrentExp = exp;
+		}
 	}
 }

@@ -120,5 +120,13 @@ namespace XMainClient
 		{
 			this.StarDragonInfo = oRes;
 		}
+
+		/// <summary>The lucky turntable, as the last reply carried it.</summary>
+		public GetLuckyActivityInfoRes LuckyTurntableData;
+
+		public void OnReceiveGetLuckyTurntableData(GetLuckyActivityInfoRes oRes)
+		{
+			this.LuckyTurntableData = oRes;
+		}
 	}
 }

@@ -32,5 +32,21 @@ namespace XMainClient
 		{
 			this.m_values[option] = value;
 		}
+
+		public static XOptionsDocument Doc
+		{
+			get
+			{
+				return XSingleton<XGame>.singleton.Doc.GetXComponent(XOptionsDocument.uuID) as XOptionsDocument;
+			}
+		}
+
+		// The timing of the two-level password, as the last reply carried it.
+		public TALNEVEX.GetPasswordProtectInfoRes TwoLevelPasswordTime { get; private set; }
+
+		public void SetTwoLevelPasswordTime(TALNEVEX.GetPasswordProtectInfoRes oRes)
+		{
+			this.TwoLevelPasswordTime = oRes;
+		}
 	}
 }

@@ -40,5 +40,14 @@ namespace XMainClient
 		{
 			this.SDKRecharge(price, paramID, PayParamType.PAY_PARAM_LIST);
 		}
+
+		// The extra diamonds of the pay list, as the last reply carried them; the reply is kept as
+		// it came, failures included, and buys nothing.
+		public GetPayListExDiamondRes PayListExDiamond { get; private set; }
+
+		public void OnGetPayListExDiamondInfo(GetPayListExDiamondArg oArg, GetPayListExDiamondRes oRes)
+		{
+			this.PayListExDiamond = oRes;
+		}
 	}
 }

@@ -38,5 +38,17 @@ namespace XMainClient
 			}
 			this.MainInterfaceNum = this.RequestRoleIDs.Count;
 		}
+
+		// The exchange requests of the guild party, replacing those held; each is known by the
+		// role that launched it.
+		public void OnRequestListGet(List<GuildCampPartyReqInfo> infos)
+		{
+			this.RequestRoleIDs.Clear();
+			for (int i = 0; i < infos.Count; i++)
+			{
+				this.RequestRoleIDs.Add(infos[i].lauch_role_id);
+			}
+			this.MainInterfaceNum = this.RequestRoleIDs.Count;
+		}
 	}
 }

@@ -48,5 +48,15 @@ namespace XMainClient
 			this.DragonSoulBuffFx = XSingleton<XFxMgr>.singleton.CreateFx(location, null, true);
 			this.DragonSoulBuffFx.Play(this.MoveObj, Vector3.zero, Vector3.one, 1f, true, false, "", 0f);
 		}
+
+		// Takes the carried pet out of the scene; the flag is not read by any caller in this build.
+		public void DestroyMonsterPet(bool flag)
+		{
+			if (this.MonsterPet != null)
+			{
+				XSingleton<XEntityMgr>.singleton.DestroyEntity(this.MonsterPet);
+				this.MonsterPet = null;
+			}
+		}
 	}
 }

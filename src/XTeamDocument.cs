@@ -92,5 +92,12 @@ namespace XMainClient
 			XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("TEAM_LEAVE_BEFORE_SINGLE_BATTLE"), "fece00");
 			return true;
 		}
+
+		// The team view that shows the friend degrees of the team is not in this build; that is
+		// told in the log.
+		public void RefreshMyTeamView()
+		{
+			XSingleton<XDebug>.singleton.AddLog("This build has no team view to refresh.");
+		}
 	}
 }

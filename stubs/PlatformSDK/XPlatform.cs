@@ -31,5 +31,13 @@ namespace PlatformSDK
 		{
 			this.GameExData.Add(new KeyValuePair<string, string>(type, data));
 		}
+
+		// The tracking events it was sent: each a name and its value.
+		public List<KeyValuePair<string, string>> AppsFlyerEvents { get; } = new List<KeyValuePair<string, string>>();
+
+		public void AppsFlyerEvent(string eventName, string eventValue)
+		{
+			this.AppsFlyerEvents.Add(new KeyValuePair<string, string>(eventName, eventValue));
+		}
 	}
 }

@@ -1,0 +1,7 @@
+namespace TALNEVEX
+{
+	public enum CompeteDragonOpArg
+	{
+		CompeteDragon_GetInfo
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class FMDArg
+	{
+		[ProtoMember(1)]
+		public string quitRoleName { get; set; }
+	}
+}

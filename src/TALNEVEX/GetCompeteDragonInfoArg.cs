@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class GetCompeteDragonInfoArg
+	{
+		[ProtoMember(1)]
+		public CompeteDragonOpArg opArg { get; set; }
+	}
+}
