@@ -140,13 +140,17 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void FightGroupPushChangesThePlayersGroup()
+		public void FightGroupPushChangesThePlayersGroupAndPetChangeNeedsASyncScene()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Protocol.RegistProtocol(new PtcG2C_FightGroupChangeNtf());
+				Protocol.RegistProtocol(new PtcG2C_FollowerMonsterChangeSyn());
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
+				// Outside a scene that the server drives, the pet change makes no pet.
+				server.Push(70501u, GameStart.Bytes(new FollowerMonsterChangeData { roleid = player.ID, carrymonster_enemyid = 1u, carrymonster_star = 1u }));
 				Push(server, 2142u, new FightGroupChangeNtf { uid = player.ID, fightgroup = 4u }, () => player.Attributes.FightGroup == 4u);
+				Assert.Null(player.MonsterPet);
 			}
 		}
 
