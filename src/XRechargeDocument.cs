@@ -57,5 +57,14 @@ namespace XMainClient
 			this.FriendGoodsOrderArg = oArg;
 			this.FriendGoodsOrder = oRes;
 		}
+
+		// The extra diamonds of the pay list, as the last reply carried them; the reply is kept as
+		// it came, failures included, and buys nothing.
+		public GetPayListExDiamondRes PayListExDiamond { get; private set; }
+
+		public void OnGetPayListExDiamondInfo(GetPayListExDiamondArg oArg, GetPayListExDiamondRes oRes)
+		{
+			this.PayListExDiamond = oRes;
+		}
 	}
 }
