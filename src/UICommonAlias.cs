@@ -3,3 +3,5 @@
 // UICommon is the namespace XMainClient.UI.UICommon, and XMainClient.UI is seen everywhere.
 global using UICommon = XMainClient.UI.UICommon;
 global using XMainClient.UI;
+// main.cs names the config as XGlobalConfig inside XMainClient without a using of XUtliPoolLib.
+global using XGlobalConfig = XUtliPoolLib.XGlobalConfig;

@@ -48,5 +48,8 @@ namespace XMainClient
 
 		// Current HP over max HP, 1 at full health.
 		public double HPPercent = 1.0;
+
+		// The side the entity fights on; entities of one group are allies.
+		public uint FightGroup;
 	}
 }

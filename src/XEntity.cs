@@ -135,5 +135,13 @@ namespace XMainClient
 		public virtual void OnDestroy()
 		{
 		}
+
+		public bool IsRole
+		{
+			get { return this is XRole; }
+		}
+
+		// Set when the entity dies, cleared when it revives.
+		public bool IsDead { get; set; }
 	}
 }

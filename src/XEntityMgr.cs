@@ -162,5 +162,19 @@ namespace XMainClient
 				entity.PostUpdate(fDeltaT);
 			}
 		}
+
+		// The entities on the same side as the given one (the same fight group), itself included.
+		public List<XEntity> GetAlly(XEntity entity)
+		{
+			List<XEntity> ally = new List<XEntity>();
+			foreach (XEntity e in this._entities.Values)
+			{
+				if (e.Attributes != null && entity.Attributes != null && e.Attributes.FightGroup == entity.Attributes.FightGroup)
+				{
+					ally.Add(e);
+				}
+			}
+			return ally;
+		}
 	}
 }

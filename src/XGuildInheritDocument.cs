@@ -84,5 +84,11 @@ namespace XMainClient
 			}
 			this.InheritList.Clear();
 		}
+
+		// A mentor passes on experience only to a lower level: the player must be below the mentor.
+		public static bool IsInherit(uint level)
+		{
+			return XSingleton<XAttributeMgr>.singleton.XPlayerData.Level < level;
+		}
 	}
 }

@@ -22,5 +22,19 @@ namespace XMainClient
 		{
 			return this.FacebookAppInstalled;
 		}
+
+		// The overlay that blocks the login screen while a request is pending.
+		public bool BlockUIVisible { get; private set; }
+
+		public void SetBlockUIVisable(bool visible)
+		{
+			this.BlockUIVisible = visible;
+		}
+
+		// Signs in again through the platform.
+		public void AutoAuthorization(bool auto)
+		{
+			XSingleton<XUpdater.XUpdater>.singleton.XPlatform.Login(auto);
+		}
 	}
 }

@@ -120,5 +120,13 @@ namespace XMainClient
 		{
 			this.StarDragonInfo = oRes;
 		}
+
+		/// <summary>The operating activities the server configures, in the order they came.</summary>
+		public List<OperaActInfo> OperatingActivities = new List<OperaActInfo>();
+
+		public void AddOperatingTable(OperaActInfo operaInfo)
+		{
+			this.OperatingActivities.Add(operaInfo);
+		}
 	}
 }

@@ -40,5 +40,29 @@ namespace XMainClient
 		{
 			this.SDKRecharge(price, paramID, PayParamType.PAY_PARAM_LIST);
 		}
+
+		public static XRechargeDocument singleton
+		{
+			get { return XDocuments.GetSpecificDocument<XRechargeDocument>(XRechargeDocument.uuID); }
+		}
+
+		// The order the server created last, with the parameters it was asked for.
+		public CreateOrderArg CreatedOrderArg;
+
+		public CreateOrderRes CreatedOrder;
+
+		public void OnXIAPCreateOrder(CreateOrderArg oArg, CreateOrderRes oRes)
+		{
+			this.CreatedOrderArg = oArg;
+			this.CreatedOrder = oRes;
+		}
+
+		// No order came back: nothing is kept and the player is told it failed.
+		public void OnXIAPCreateOrderTimeOut()
+		{
+			this.CreatedOrderArg = null;
+			this.CreatedOrder = null;
+			XSingleton<XMainClient.UI.UiUtility>.singleton.ShowErrorCode(ErrorCode.ERR_FAILED);
+		}
 	}
 }

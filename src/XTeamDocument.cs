@@ -92,5 +92,29 @@ namespace XMainClient
 			XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("TEAM_LEAVE_BEFORE_SINGLE_BATTLE"), "fece00");
 			return true;
 		}
+
+		public void ReqTeamOp(TeamOperate op, ulong param, TeamExtraInfo extraInfo, TeamMemberType memberType, string password)
+		{
+			RpcC2M_TeamRequestC2M rpc = new RpcC2M_TeamRequestC2M();
+			rpc.oArg.request = op;
+			rpc.oArg.param = param;
+			rpc.oArg.extrainfo = extraInfo;
+			rpc.oArg.membertype = memberType;
+			rpc.oArg.password = password;
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+		}
+
+		/// <summary>The last team operation the server carried out.</summary>
+		public TeamOPArg LastTeamOp;
+
+		public void OnGetTeamOp(TeamOPArg oArg, TeamOPRes oRes)
+		{
+			if (oRes.result != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.result);
+				return;
+			}
+			this.LastTeamOp = oArg;
+		}
 	}
 }

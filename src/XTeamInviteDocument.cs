@@ -37,5 +37,24 @@ namespace XMainClient
 				this.RandBossInviteView.LocalServerRefresh();
 			}
 		}
+
+		// The mirror help type of the player's team, as the last team reply gave it.
+		public XTeamInviteListDataNew.RoleMirrorHelpType MyMirrorType { get; set; }
+
+		/// <summary>The last invite history reply, with the request it answered.</summary>
+		public InvHistoryArg InvHistoryRequest;
+
+		public InvHistoryRes InvHistory;
+
+		public void OnInvHistoryReq(InvHistoryArg oArg, InvHistoryRes oRes)
+		{
+			if (oRes.ret != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<XMainClient.UI.UiUtility>.singleton.ShowErrorCode(oRes.ret);
+				return;
+			}
+			this.InvHistoryRequest = oArg;
+			this.InvHistory = oRes;
+		}
 	}
 }

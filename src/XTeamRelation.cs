@@ -28,5 +28,23 @@ namespace XMainClient
 				this._relations &= ~(int)relation;
 			}
 		}
+
+		// The inviter's role, guild and dragon guild, as a team invite names them.
+		public ulong RoleID;
+
+		public ulong GuildID;
+
+		public ulong DragonGuildID;
+
+		// The friend flag follows the friend list; the player's own guild ids are not known to this
+		// build, so the guild and partner flags stay as they were.
+		public void UpdateRelation(ulong roleid, ulong guildid, ulong dragonguildid)
+		{
+			this.RoleID = roleid;
+			this.GuildID = guildid;
+			this.DragonGuildID = dragonguildid;
+			XFriendsDocument friends = XDocuments.GetSpecificDocument<XFriendsDocument>(XFriendsDocument.uuID);
+			this.Append(Relation.TR_FRIEND, friends != null && friends.FriendIDs.Contains(roleid));
+		}
 	}
 }

@@ -234,5 +234,13 @@ namespace XMainClient
 			}
 			this.SceneOperation = oArg;
 		}
+
+		/// <summary>The last wedding car notice, kept as received.</summary>
+		public WeddingCarNotify WeddingCar;
+
+		public void OnGetWeddingCarNtf(PtcG2C_WeddingCarNtf roPtc)
+		{
+			this.WeddingCar = roPtc.Data;
+		}
 	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Events;
 using UILib;
 using XMainClient.UI.UICommon;
 

@@ -1,6 +1,5 @@
 using System.Text;
 using UnityEngine;
-using UnityEngine.Events;
 using TALNEVEX;
 using UILib;
 using XUtliPoolLib;

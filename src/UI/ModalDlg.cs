@@ -115,5 +115,24 @@ namespace XMainClient.UI
 				this.TempTipBox.SetVisible(false);
 			}
 		}
+
+		// One button (OK only) or both.
+		public void SetSingleButtonMode(bool single)
+		{
+			base.uiBehaviour.m_CancelButton.SetVisible(!single);
+		}
+
+		public void SetLabelsWithSymbols(string text, string okText, string cancelText)
+		{
+			base.uiBehaviour.m_Text.SetText(text);
+			base.uiBehaviour.m_OkLabel.SetText(okText);
+			base.uiBehaviour.m_CancelLabel.SetText(cancelText);
+		}
+
+		public void SetModalCallback(ButtonClickEventHandler okHandler, ButtonClickEventHandler cancelHandler)
+		{
+			this._okHandler = okHandler;
+			this._cancelHandler = cancelHandler;
+		}
 	}
 }

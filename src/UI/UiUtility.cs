@@ -282,5 +282,11 @@ namespace XMainClient.UI
 		{
 			DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.Show(label, btnText, string.Empty, null);
 		}
+
+		// How long ago, in words ("5m ago"), from the seconds since then.
+		public string TimeAgoFormatString(int time)
+		{
+			return XStringDefineProxy.GetString("TIME_AGO", this.TimeDuarationFormatString(time, 1));
+		}
 	}
 }

@@ -6,7 +6,7 @@ using XMainClient.UI.UICommon;
 
 namespace XMainClient.UI
 {
-    public class XEventHintViewBehaviour : DlgBehaviourBase
+    internal class XEventHintViewBehaviour : DlgBehaviourBase
     {
         public IXUILabel title;
         public Transform Bg;

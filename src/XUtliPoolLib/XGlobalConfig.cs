@@ -54,5 +54,11 @@ namespace XUtliPoolLib
 		{
 			return this.GetSequenceList(key, isGlobal);
 		}
+
+		// A value the server sends adds to those of the file, or replaces one of the same key.
+		public void AddKeyAndValue(string key, string value)
+		{
+			this._values[key] = value;
+		}
 	}
 }

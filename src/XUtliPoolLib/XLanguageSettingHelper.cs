@@ -33,5 +33,11 @@ namespace XUtliPoolLib
 			}
 			return Area.CN;
 		}
+
+		// The language follows the release area.
+		public Area CurrentLanguage
+		{
+			get { return this.m_CurrentArea; }
+		}
 	}
 }

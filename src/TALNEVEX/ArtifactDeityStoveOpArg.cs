@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class ArtifactDeityStoveOpArg
+	{
+		[ProtoMember(1)]
+		public ArtifactDeityStoveOpType type { get; set; }
+	}
+}

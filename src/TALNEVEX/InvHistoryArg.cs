@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class InvHistoryArg
+	{
+		[ProtoMember(1)]
+		public InvHReqType type { get; set; }
+	}
+}

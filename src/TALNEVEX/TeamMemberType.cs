@@ -1,0 +1,7 @@
+namespace TALNEVEX
+{
+	public enum TeamMemberType
+	{
+		TMT_NORMAL
+	}
+}
