@@ -119,5 +119,133 @@ namespace XMainClient.Tests
 			ShareDoc.OnRealSave();
 			Assert.Null(GameStart.TipText);
 		}
+
+		private static XEventHintDocument HintDoc
+		{
+			get { return XDocuments.GetSpecificDocument<XEventHintDocument>(XEventHintDocument.uuID); }
+		}
+
+		private static XInviteCodeEventDocument InviteDoc
+		{
+			get { return XDocuments.GetSpecificDocument<XInviteCodeEventDocument>(XInviteCodeEventDocument.uuID); }
+		}
+
+		private static GetAllNotfyInfoRes Inbox()
+		{
+			GetAllNotfyInfoRes res = new GetAllNotfyInfoRes { applyList = new FriendApplyList(), inheritList = new ReqGuildInheritInfoRes(), inviteList = new InvHistoryRes() };
+			res.applyList.applylist.Add(new Friend2Client { roleid = 11, name = "Ann" });
+			res.applyList.applylist.Add(new Friend2Client { roleid = 12, name = "Bob" });
+			res.inheritList.data.Add(new InheritData { roleId = 21, name = "Mentor", lvl = 40 });
+			return res;
+		}
+
+		[Fact]
+		public void EventHintViewListsTheRequestsAndAgreeingSendsAndShortensTheList()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				server.QueueReply(new RpcC2M_GetAllNotfyInfo().GetRpcType(), GameStart.Bytes(Inbox()));
+				DlgBase<XEventHintView, XEventHintViewBehaviour>.singleton.SetVisible(true, true);
+				Assert.True(GameStart.FramesUntil(() => HintDoc.InviteList.Count == 3));
+				Assert.Equal("Mentor", HintDoc.InviteList[2].invitorName);
+				Assert.False(DlgBase<XEventHintView, XEventHintViewBehaviour>.singleton.uiBehaviour.NoInvitation.gameObject.activeSelf);
+				HintDoc.ReqAgree(0);
+				DoAddFriendArg agree = GameStart.Message<DoAddFriendArg>(server.WaitFor(new RpcC2M_DoAddFriendNew().GetRpcType(), 5000).Data);
+				Assert.Equal(FriendOpType.Friend_AgreeApply, agree.op);
+				Assert.Equal(new ulong[] { 11 }, agree.roleid);
+				Assert.Equal(2, HintDoc.InviteList.Count);
+				DlgBase<XEventHintView, XEventHintViewBehaviour>.singleton.uiBehaviour.BtnDeny.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == new RpcC2M_DoAddFriendNew().GetRpcType()).Count == 2));
+				DoAddFriendArg refuse = GameStart.Message<DoAddFriendArg>(server.Received.FindLast(f => f.Type == new RpcC2M_DoAddFriendNew().GetRpcType()).Data);
+				Assert.Equal(FriendOpType.Friend_IgnoreApply, refuse.op);
+				Assert.Equal(new ulong[] { 12 }, refuse.roleid);
+				Assert.NotNull(server.WaitFor(new RpcC2M_DelGuildInherit().GetRpcType(), 5000));
+			}
+		}
+
+		[Fact]
+		public void MentoringOfferAboveThePlayersLevelIsSentAndOneBelowIsRefusedWithATip()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GameStart.HideTip();
+				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 50u;
+				HintDoc.OnGetInfo(Inbox());
+				HintDoc.ReqAgree(2);
+				Assert.Equal("Your level is too high to learn from this mentor", GameStart.TipText);
+				Assert.Equal(2, HintDoc.InviteList.Count);
+				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 30u;
+				HintDoc.OnGetInfo(Inbox());
+				HintDoc.ReqRefuse(2);
+				AceptGuildInheritArg arg = GameStart.Message<AceptGuildInheritArg>(server.WaitFor(new RpcC2M_AceptGuildInherit().GetRpcType(), 5000).Data);
+				Assert.Equal(21ul, arg.roleId);
+				Assert.True(arg.refuse);
+			}
+		}
+
+		[Fact]
+		public void AssemblyShowsTheInviteCodeAndChestsFromTheReply()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 40u;
+				RecruitRequestRes res = new RecruitRequestRes { recruitcode = "ABC123", backrolenum = 6, masstype = 2 };
+				res.chest.Add(5u);
+				server.QueueReply(new RpcC2G_RecruitRequest().GetRpcType(), GameStart.Bytes(res));
+				AssemblyDlg dlg = DlgBase<AssemblyDlg, AssemblyBehaviour>.singleton;
+				dlg.SetVisible(true, true);
+				RecruitRequestArg sent = GameStart.Message<RecruitRequestArg>(server.WaitFor(new RpcC2G_RecruitRequest().GetRpcType(), 5000).Data);
+				Assert.Equal((uint)RecruitRequestType.ERRT_REQUEST_GETINFO, sent.request);
+				Assert.True(GameStart.FramesUntil(() => dlg.uiBehaviour.LetterCode.GetText() == "ABC123"));
+				Assert.Equal("6", dlg.uiBehaviour.LetterPeopleNum.GetText());
+				Assert.Equal(0.6f, dlg.uiBehaviour.LetterSlider.Value, 3);
+				Assert.False(dlg.uiBehaviour.LetterCodeNO.gameObject.activeSelf);
+				Assert.Equal(2u, InviteDoc.MyType);
+				Assert.Equal(new uint[] { 5u }, InviteDoc.GetedReward);
+				dlg.SetVisible(false, true);
+			}
+		}
+
+		[Fact]
+		public void SendingACodeAndTakingARewardSendTheirRequestsAndTheRepliesDecide()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GameStart.HideTip();
+				uint type = new RpcC2G_RecruitRequest().GetRpcType();
+				server.QueueReply(type, GameStart.Bytes(new RecruitRequestRes()));
+				InviteDoc.SendInviteCode("XYZ");
+				RecruitRequestArg code = GameStart.Message<RecruitRequestArg>(server.WaitFor(type, 5000).Data);
+				Assert.Equal("XYZ", code.recruitcode);
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+				Assert.Equal("The invite code is accepted", GameStart.TipText);
+				XPlayerAttributes attributes = XSingleton<XEntityMgr>.singleton.Player.Attributes as XPlayerAttributes;
+				Assert.Contains((uint)XSysDefine.XSys_InviteCodeEvent, attributes.ReallyOpenedSystems);
+
+				GameStart.HideTip();
+				server.QueueReply(type, GameStart.Bytes(new RecruitRequestRes { errorcode = ErrorCode.ERR_FAILED, chest = { 10u } }));
+				InviteDoc.ReqReward(10u);
+				Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == type).Count == 2));
+				Assert.Equal(10u, GameStart.Message<RecruitRequestArg>(server.Received.FindLast(f => f.Type == type).Data).score);
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+				Assert.Equal("Operation failed", GameStart.TipText);
+				Assert.DoesNotContain(10u, InviteDoc.GetedReward);
+			}
+		}
+
+		[Fact]
+		public void FriendListReplyFillsTheFriendsDialog()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				RecruitRequestRes res = new RecruitRequestRes();
+				res.recruitlist.Add(new RecruitDataOne { roleid = 5, rolename = "Cid", level = 33, lastlogout = 300 });
+				server.QueueReply(new RpcC2G_RecruitRequest().GetRpcType(), GameStart.Bytes(res));
+				DlgBase<AssemblyFriendsDlg, AssemblyFriendsBehaviour>.singleton.SetVisible(true, true);
+				Assert.True(GameStart.FramesUntil(() => InviteDoc.friendList != null && InviteDoc.friendList.Count == 1));
+				Assert.Equal("Cid", InviteDoc.friendList[0].rolename);
+				DlgBase<AssemblyFriendsDlg, AssemblyFriendsBehaviour>.singleton.SetVisible(false, true);
+			}
+		}
 	}
 }
