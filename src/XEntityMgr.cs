@@ -189,5 +189,19 @@ namespace XMainClient
 			pet.OnCreated();
 			return pet;
 		}
+
+		// The entities on the same side as the given one (the same fight group), itself included.
+		public List<XEntity> GetAlly(XEntity entity)
+		{
+			List<XEntity> ally = new List<XEntity>();
+			foreach (XEntity e in this._entities.Values)
+			{
+				if (e.Attributes != null && entity.Attributes != null && e.Attributes.FightGroup == entity.Attributes.FightGroup)
+				{
+					ally.Add(e);
+				}
+			}
+			return ally;
+		}
 	}
 }

@@ -128,5 +128,13 @@ namespace XMainClient
 		{
 			this.LuckyTurntableData = oRes;
 		}
+
+		/// <summary>The operating activities the server configures, in the order they came.</summary>
+		public List<OperaActInfo> OperatingActivities = new List<OperaActInfo>();
+
+		public void AddOperatingTable(OperaActInfo operaInfo)
+		{
+			this.OperatingActivities.Add(operaInfo);
+		}
 	}
 }

@@ -99,5 +99,29 @@ namespace XMainClient
 		{
 			XSingleton<XDebug>.singleton.AddLog("This build has no team view to refresh.");
 		}
+
+		public void ReqTeamOp(TeamOperate op, ulong param, TeamExtraInfo extraInfo, TeamMemberType memberType, string password)
+		{
+			RpcC2M_TeamRequestC2M rpc = new RpcC2M_TeamRequestC2M();
+			rpc.oArg.request = op;
+			rpc.oArg.param = param;
+			rpc.oArg.extrainfo = extraInfo;
+			rpc.oArg.membertype = memberType;
+			rpc.oArg.password = password;
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+		}
+
+		/// <summary>The last team operation the server carried out.</summary>
+		public TeamOPArg LastTeamOp;
+
+		public void OnGetTeamOp(TeamOPArg oArg, TeamOPRes oRes)
+		{
+			if (oRes.result != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.result);
+				return;
+			}
+			this.LastTeamOp = oArg;
+		}
 	}
 }

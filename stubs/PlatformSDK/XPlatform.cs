@@ -39,5 +39,13 @@ namespace PlatformSDK
 		{
 			this.AppsFlyerEvents.Add(new KeyValuePair<string, string>(eventName, eventValue));
 		}
+
+		// The sign-ins it was asked for: true for an automatic one.
+		public List<bool> Logins { get; } = new List<bool>();
+
+		public void Login(bool auto)
+		{
+			this.Logins.Add(auto);
+		}
 	}
 }
