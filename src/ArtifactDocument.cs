@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -75,6 +76,17 @@ namespace XMainClient
 				attrs.Add(new XItemChangeAttr { AttrID = row.Attributes[i, 0], AttrValue = row.Attributes[i, 1] });
 			}
 			return attrs;
+		}
+
+		// The cut page the server last put in use, with the request that asked for it.
+		public UseCutPageArg CutPageUseArg { get; private set; }
+
+		public UseCutPageRes CutPageUseReply { get; private set; }
+
+		public void ResSetCutPageUse(UseCutPageArg oArg, UseCutPageRes oRes)
+		{
+			this.CutPageUseArg = oArg;
+			this.CutPageUseReply = oRes;
 		}
 	}
 }

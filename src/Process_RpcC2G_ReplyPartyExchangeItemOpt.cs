@@ -3,15 +3,8 @@ using ProtoBuf;
 using TALNEVEX;
 using XMainClient;
 using XMainClient.UI;
-using XMainClient.Network;
 using XUpdater;
-using MissionManager;
-using UiNavigation;
-using MusicManager;
-using MobaMissionManager;
-using XSDKLite;
 using XUtliPoolLib;
-using AssetBundles;
 namespace XMainClient
 {
     class Process_RpcC2G_ReplyPartyExchangeItemOpt

@@ -27,5 +27,12 @@ namespace XMainClient
 
 		// The server's time in seconds since 1970, as its last notice gave it.
 		public uint ServerTimeSince1970 { get; set; }
+
+		public uint ServerOpenDay { get; set; }
+
+		public int ServerOpenWeek { get; set; }
+
+		// Seconds between the start of the server's day and its opening, as the notice gives them.
+		public uint SeverOpenSecond { get; set; }
 	}
 }

@@ -30,5 +30,16 @@ namespace XMainClient
 		{
 			this.SlottingReply = oRes;
 		}
+
+		// The cut page the server last put in use, with the request that asked for it.
+		public UseCutPageArg CutPageUseArg { get; private set; }
+
+		public UseCutPageRes CutPageUseReply { get; private set; }
+
+		public void ResSetCutPageUse(UseCutPageArg oArg, UseCutPageRes oRes)
+		{
+			this.CutPageUseArg = oArg;
+			this.CutPageUseReply = oRes;
+		}
 	}
 }

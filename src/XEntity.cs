@@ -135,5 +135,16 @@ namespace XMainClient
 		public virtual void OnDestroy()
 		{
 		}
+
+		// The special state the server last gave the entity, and the effects it masks.
+		public uint SpecialState { get; private set; }
+
+		public uint SpecialStateEffectMask { get; private set; }
+
+		public void UpdateSpecialStateFromServer(uint state, uint effectMask)
+		{
+			this.SpecialState = state;
+			this.SpecialStateEffectMask = effectMask;
+		}
 	}
 }

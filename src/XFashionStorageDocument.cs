@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -39,6 +40,14 @@ namespace XMainClient
 			{
 				this.DisplayFashion.Remove(delItems[i]);
 			}
+		}
+
+		// The last display update the server pushed.
+		public UpdateDisplayItems LastDisplayUpdate { get; private set; }
+
+		public void UpdateDisplay(UpdateDisplayItems data)
+		{
+			this.LastDisplayUpdate = data;
 		}
 	}
 }

@@ -120,5 +120,36 @@ namespace XMainClient
 		{
 			this.StarDragonInfo = oRes;
 		}
+
+		/// <summary>The rewards the star dragon roll count has earned, with that count.</summary>
+		public List<ItemBrief> StarDragonCountRewards { get; private set; } = new List<ItemBrief>();
+
+		public int StarDragonRollCount { get; private set; }
+
+		public void ResnowReward(List<ItemBrief> items, int count)
+		{
+			this.StarDragonCountRewards = items;
+			this.StarDragonRollCount = count;
+		}
+
+		/// <summary>The last star dragon roll: its items, result, luck, total rolls and luck index.</summary>
+		public List<ItemBrief> StarDragonLotteryItems { get; private set; } = new List<ItemBrief>();
+
+		public int StarDragonLotteryResult { get; private set; }
+
+		public int StarDragonLuck { get; private set; }
+
+		public int StarDragonTotalCount { get; private set; }
+
+		public uint StarDragonLuckIndex { get; private set; }
+
+		public void ResnowLottery(List<ItemBrief> items, int result, int luck, int totalCount, uint luckIndex)
+		{
+			this.StarDragonLotteryItems = items;
+			this.StarDragonLotteryResult = result;
+			this.StarDragonLuck = luck;
+			this.StarDragonTotalCount = totalCount;
+			this.StarDragonLuckIndex = luckIndex;
+		}
 	}
 }

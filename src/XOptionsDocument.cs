@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -29,6 +30,33 @@ namespace XMainClient
 
 		// No caller shows what the bool selects; nothing here depends on it.
 		public void SetValue(XOptionsDefine option, int value, bool flag = false)
+		{
+			this.m_values[option] = value;
+		}
+
+		public static XOptionsDocument Doc
+		{
+			get
+			{
+				return XDocuments.GetSpecificDocument<XOptionsDocument>(XOptionsDocument.uuID);
+			}
+		}
+
+		// The second password was accepted in this session.
+		public bool IsVerifiedPassword { get; set; }
+
+		public bool IsSkipPassword { get; set; }
+
+		// The server's last answer to a second password change.
+		public SetPasswrodProtectStateRes TwoLevelPasswordData { get; private set; }
+
+		public void SetTwoLevelPasswordData(SetPasswrodProtectStateRes oRes)
+		{
+			this.TwoLevelPasswordData = oRes;
+		}
+
+		// Keeps the value the server accepted without sending it again.
+		public void OnlySetValue(XOptionsDefine option, int value)
 		{
 			this.m_values[option] = value;
 		}

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TALNEVEX;
 using XUtliPoolLib;
 
@@ -29,6 +30,27 @@ namespace XMainClient
 		public void ResSceneTime(int time)
 		{
 			this.SceneTime = time;
+		}
+
+		// The floors whose first-pass reward the player has claimed.
+		public List<int> FirstPassClaimedFloors { get; private set; } = new List<int>();
+
+		public RiftFirstPassOpType FirstPassOp { get; private set; }
+
+		public RiftFirstPassRewardRes FirstPassReply { get; private set; }
+
+		public void SetFirstPassClaim(int floor)
+		{
+			if (!this.FirstPassClaimedFloors.Contains(floor))
+			{
+				this.FirstPassClaimedFloors.Add(floor);
+			}
+		}
+
+		public void ResFisrtPassRwd(RiftFirstPassOpType opType, RiftFirstPassRewardRes oRes)
+		{
+			this.FirstPassOp = opType;
+			this.FirstPassReply = oRes;
 		}
 	}
 }

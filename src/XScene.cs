@@ -36,5 +36,8 @@ namespace XMainClient
 				return row == null ? SceneMonsterPetType.ClientModeNoSkill : (SceneMonsterPetType)row.MonsterPetType;
 			}
 		}
+
+		// The server says the scene is ready to play.
+		public bool SceneStarted { get; set; }
 	}
 }

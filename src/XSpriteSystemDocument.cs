@@ -1,3 +1,4 @@
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -33,6 +34,13 @@ namespace XMainClient
 		{
 			XSpriteSystemDocument.AsyncLoader.AddTask("Table/SpriteTable", XSpriteSystemDocument.m_SpriteTable, false);
 			XSpriteSystemDocument.AsyncLoader.Execute(callback);
+		}
+
+		public SpriteChanged LastSpriteChange { get; private set; }
+
+		public void OnSpriteChange(PtcG2C_SpriteChangedNtf roPtc)
+		{
+			this.LastSpriteChange = roPtc.Data;
 		}
 	}
 }

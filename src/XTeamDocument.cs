@@ -92,5 +92,21 @@ namespace XMainClient
 			XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("TEAM_LEAVE_BEFORE_SINGLE_BATTLE"), "fece00");
 			return true;
 		}
+
+		public TeamOPArg LastTeamOpArg;
+
+		public TeamOPRes LastTeamOpRes;
+
+		// A failed operation shows its error; a done one is kept with what was asked.
+		public void OnGetTeamOp(TeamOPArg oArg, TeamOPRes oRes)
+		{
+			if (oRes.result != ErrorCode.ERR_SUCCESS)
+			{
+				this.ProcessTeamOPErrorCode(oRes.result, 0UL);
+				return;
+			}
+			this.LastTeamOpArg = oArg;
+			this.LastTeamOpRes = oRes;
+		}
 	}
 }

@@ -37,5 +37,16 @@ namespace XMainClient
 				this.RandBossInviteView.LocalServerRefresh();
 			}
 		}
+
+		// The player's own mirror help setting, as the last team query gave it.
+		public XTeamInviteListDataNew.RoleMirrorHelpType MyMirrorType { get; set; }
+
+		// The invitations received, newest last.
+		public List<TeamInvite> InvitesComing { get; private set; } = new List<TeamInvite>();
+
+		public void OnInviteComing(TeamInvite invite)
+		{
+			this.InvitesComing.Add(invite);
+		}
 	}
 }

@@ -52,5 +52,35 @@ namespace XMainClient.UI
 			DlgHandlerBase.EnsureUnload<BattleSkillHandler>(ref this._skillHandler);
 			base.OnUnload();
 		}
+
+		private uint _noticeTimer;
+
+		// The battle's notice text shows for duration seconds, then hides; type and the last value
+		// are what the level script gave with it.
+		public void ShowNotice(string text, float duration, Level_Cmd_NoticeType type, float param)
+		{
+			IXUILabel notice = base.uiBehaviour.transform.Find("Notice").GetComponent<IXUILabel>();
+			notice.SetText(text);
+			notice.SetVisible(true);
+			XSingleton<XTimerMgr>.singleton.KillTimer(this._noticeTimer);
+			this._noticeTimer = XSingleton<XTimerMgr>.singleton.SetTimer(duration, delegate(object o)
+			{
+				this.StopNotice();
+			}, null);
+		}
+
+		public void StopNotice()
+		{
+			XSingleton<XTimerMgr>.singleton.KillTimer(this._noticeTimer);
+			this._noticeTimer = 0U;
+			base.uiBehaviour.transform.Find("Notice").GetComponent<IXUILabel>().SetVisible(false);
+		}
+
+		// How many watch the battle and how many liked it.
+		public void OnSpectateMessageChange(uint watchNum, uint commendNum)
+		{
+			base.uiBehaviour.transform.Find("Spectate/WatchNum").GetComponent<IXUILabel>().SetText(watchNum.ToString());
+			base.uiBehaviour.transform.Find("Spectate/CommendNum").GetComponent<IXUILabel>().SetText(commendNum.ToString());
+		}
 	}
 }

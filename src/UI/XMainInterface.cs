@@ -143,5 +143,15 @@ namespace XMainClient.UI
 			}
 			base.uiBehaviour.m_PromotionBtn.SetVisible(visible);
 		}
+
+		// The activity button's effect marks that the activities have something new.
+		public void SetActivityEffect(bool show)
+		{
+			if (!base.IsLoaded())
+			{
+				return;
+			}
+			base.uiBehaviour.transform.Find("ActivityEffect").GetComponent<IXUISprite>().SetVisible(show);
+		}
 	}
 }

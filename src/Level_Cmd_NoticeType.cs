@@ -1,0 +1,7 @@
+namespace XMainClient
+{
+	internal enum Level_Cmd_NoticeType
+	{
+		ShowNotice
+	}
+}

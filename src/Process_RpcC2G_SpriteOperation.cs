@@ -1,0 +1,17 @@
+using TALNEVEX;
+
+namespace XMainClient
+{
+	internal class Process_RpcC2G_SpriteOperation
+	{
+		public static void OnReply(SpriteOperationArg oArg, SpriteOperationRes oRes)
+		{
+			// This build has no handler for this reply.
+		}
+
+		public static void OnTimeout(SpriteOperationArg oArg)
+		{
+			// This build has no handler for this request's timeout.
+		}
+	}
+}

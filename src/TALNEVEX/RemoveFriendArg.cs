@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class RemoveFriendArg
+	{
+		[ProtoMember(1)]
+		public ulong friendroleid { get; set; }
+	}
+}

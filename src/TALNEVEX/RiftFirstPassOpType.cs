@@ -1,0 +1,7 @@
+namespace TALNEVEX
+{
+	public enum RiftFirstPassOpType
+	{
+		Rift_FirstPass_Op_GetReward = 1
+	}
+}

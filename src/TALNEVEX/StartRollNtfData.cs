@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class StartRollNtfData
+	{
+		[ProtoMember(1)]
+		public ItemBrief info { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class UseCutPageRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode errorCode { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace XMainClient.UI
+{
+	internal enum OptionsTab
+	{
+		PasswordTab
+	}
+}
