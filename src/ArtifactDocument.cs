@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -83,6 +84,17 @@ namespace XMainClient
 		public void SetPage(List<TALNEVEX.CutPageInfo> infos)
 		{
 			this.Pages = infos;
+		}
+
+		// The cut page the server last put in use, with the request that asked for it.
+		public UseCutPageArg CutPageUseArg { get; private set; }
+
+		public UseCutPageRes CutPageUseReply { get; private set; }
+
+		public void ResSetCutPageUse(UseCutPageArg oArg, UseCutPageRes oRes)
+		{
+			this.CutPageUseArg = oArg;
+			this.CutPageUseReply = oRes;
 		}
 	}
 }

@@ -143,5 +143,16 @@ namespace XMainClient
 
 		// Set when the entity dies, cleared when it revives.
 		public bool IsDead { get; set; }
+
+		// The special state the server last gave the entity, and the effects it masks.
+		public uint SpecialState { get; private set; }
+
+		public uint SpecialStateEffectMask { get; private set; }
+
+		public void UpdateSpecialStateFromServer(uint state, uint effectMask)
+		{
+			this.SpecialState = state;
+			this.SpecialStateEffectMask = effectMask;
+		}
 	}
 }

@@ -111,17 +111,20 @@ namespace XMainClient
 			XSingleton<XClientNetwork>.singleton.Send(rpc);
 		}
 
-		/// <summary>The last team operation the server carried out.</summary>
-		public TeamOPArg LastTeamOp;
+		public TeamOPArg LastTeamOpArg;
 
+		public TeamOPRes LastTeamOpRes;
+
+		// A failed operation shows its error; a done one is kept with what was asked.
 		public void OnGetTeamOp(TeamOPArg oArg, TeamOPRes oRes)
 		{
 			if (oRes.result != ErrorCode.ERR_SUCCESS)
 			{
-				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.result);
+				this.ProcessTeamOPErrorCode(oRes.result, 0UL);
 				return;
 			}
-			this.LastTeamOp = oArg;
+			this.LastTeamOpArg = oArg;
+			this.LastTeamOpRes = oRes;
 		}
 	}
 }

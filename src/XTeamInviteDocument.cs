@@ -56,5 +56,13 @@ namespace XMainClient
 			this.InvHistoryRequest = oArg;
 			this.InvHistory = oRes;
 		}
+
+		// The invitations received, newest last.
+		public List<TeamInvite> InvitesComing { get; private set; } = new List<TeamInvite>();
+
+		public void OnInviteComing(TeamInvite invite)
+		{
+			this.InvitesComing.Add(invite);
+		}
 	}
 }

@@ -1,9 +1,15 @@
+using UILib;
 using XMainClient.UI.UICommon;
 
-namespace XMainClient
+namespace XMainClient.UI
 {
-	// No widget of the friends screen is used by the members of this build.
 	internal class XFriendsBehaviour : DlgBehaviourBase
 	{
+		public IXUILabel m_ShareNotice;
+
+		private void Awake()
+		{
+			this.m_ShareNotice = (base.transform.Find("ShareNotice").GetComponent("XUILabel") as IXUILabel);
+		}
 	}
 }
