@@ -1,6 +1,5 @@
 using ProtoBuf;
 using TALNEVEX;
-using MessageID;
 using XUtliPoolLib;
 using XMainClient.UI;
 using UILib;

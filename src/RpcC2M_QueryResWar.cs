@@ -1,7 +1,6 @@
 using System.IO;
 using ProtoBuf;
 using TALNEVEX;
-using MessageID;
 
 namespace XMainClient
 {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -19,5 +20,8 @@ namespace XMainClient
 
 		// Whether the AI is engaged with a target.
 		public bool IsFighting { get; set; }
+
+		// The timers of the AI's delayed events, to kill with the AI.
+		public List<uint> TimerToken = new List<uint>();
 	}
 }

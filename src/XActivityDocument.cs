@@ -28,5 +28,7 @@ namespace XMainClient
 			this.DayCount = new Dictionary<TeamLevelType, int>(XDocuments.GetSpecificDocument<XExpeditionDocument>(XExpeditionDocument.uuID).currentDayCount);
 			this.DailyTaskInfo = XGuildDailyTaskDocument.Doc.DailyTaskInfo;
 		}
+
+		public XNewExpInfoData newExpInfoData = new XNewExpInfoData();
 	}
 }

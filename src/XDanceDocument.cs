@@ -28,5 +28,15 @@ namespace XMainClient
 		{
 			XSingleton<XDebug>.singleton.AddLog("This build has no dance request; no dance plays to stop.");
 		}
+
+		public TALNEVEX.JustDanceArg DanceArg { get; private set; }
+
+		public TALNEVEX.JustDanceRes DanceRes { get; private set; }
+
+		public void OnJustDance(TALNEVEX.JustDanceArg oArg, TALNEVEX.JustDanceRes oRes)
+		{
+			this.DanceArg = oArg;
+			this.DanceRes = oRes;
+		}
 	}
 }

@@ -135,5 +135,16 @@ namespace XMainClient
 		public virtual void OnDestroy()
 		{
 		}
+
+		// Whether the server counts the entity as in a fight.
+		public bool IsServerFighting { get; set; }
+
+		public XAIComponent AI
+		{
+			get
+			{
+				return this.GetXComponent(XAIComponent.uuID) as XAIComponent;
+			}
+		}
 	}
 }

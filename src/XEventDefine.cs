@@ -15,6 +15,7 @@ namespace XMainClient
 		XEvent_BuffAdd,
 		XEvent_BuffRemove,
 		XEvent_AttributeChange,
-		XEvent_CameraMotion
+		XEvent_CameraMotion,
+		XEvent_AIEvent
 	}
 }

@@ -45,5 +45,11 @@ namespace XMainClient
 			args.Recycle();
 			return handled;
 		}
+
+		// Fires the event after the delay; the token kills the timer before it fires.
+		public uint FireEvent(XEventArgs args, float delay)
+		{
+			return XSingleton<XTimerMgr>.singleton.SetTimer(delay, param => this.FireEvent(args), null);
+		}
 	}
 }

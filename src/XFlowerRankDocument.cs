@@ -31,5 +31,12 @@ namespace XMainClient
 		{
 			this.Appearance = oRes.UnitAppearance;
 		}
+
+		public NewGetFlowerRewardListRes AwardList { get; private set; }
+
+		public void OnGetAwardList(NewGetFlowerRewardListArg oArg, NewGetFlowerRewardListRes oRes)
+		{
+			this.AwardList = oRes;
+		}
 	}
 }

@@ -22,5 +22,13 @@ namespace XMainClient
 		{
 			return this.FacebookAppInstalled;
 		}
+
+		// How the game was launched, as the server tells it.
+		public uint LaunchTypeServerInfo { get; private set; }
+
+		public void SetLaunchTypeServerInfo(uint type)
+		{
+			this.LaunchTypeServerInfo = type;
+		}
 	}
 }

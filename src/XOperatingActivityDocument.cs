@@ -120,5 +120,13 @@ namespace XMainClient
 		{
 			this.StarDragonInfo = oRes;
 		}
+
+		// The lucky turntable's last draw, as the draw reply carried it.
+		public LotteryDrawRes LuckyTurntableResult { get; private set; }
+
+		public void OnReceiveUseLuckyTurntable(LotteryDrawRes oRes)
+		{
+			this.LuckyTurntableResult = oRes;
+		}
 	}
 }

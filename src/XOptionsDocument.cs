@@ -1,3 +1,4 @@
+using TALNEVEX;
 using System.Collections.Generic;
 using XUtliPoolLib;
 
@@ -31,6 +32,22 @@ namespace XMainClient
 		public void SetValue(XOptionsDefine option, int value, bool flag = false)
 		{
 			this.m_values[option] = value;
+		}
+
+		public static XOptionsDocument Doc
+		{
+			get
+			{
+				return XSingleton<XGame>.singleton.Doc.GetXComponent(XOptionsDocument.uuID) as XOptionsDocument;
+			}
+		}
+
+		// The second password's protection state, as the server last pushed it.
+		public StateInfo TwoLevelPasswordData { get; private set; }
+
+		public void SetTwoLevelPasswordData(PtcG2C_NoticePasswordProtectStateChange data)
+		{
+			this.TwoLevelPasswordData = data.Data;
 		}
 	}
 }

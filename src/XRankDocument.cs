@@ -103,5 +103,13 @@ namespace XMainClient
 			}
 			this.DragonGuildListRes = oRes;
 		}
+
+		// The pets' total attributes of the role last asked about from a rank list.
+		public QueryRolePetAttrRes PetTotalAttr { get; private set; }
+
+		public void OnPetTotalAttrGet(QueryRolePetAttrRes oRes)
+		{
+			this.PetTotalAttr = oRes;
+		}
 	}
 }

@@ -40,5 +40,13 @@ namespace XMainClient
 		{
 			this.SDKRecharge(price, paramID, PayParamType.PAY_PARAM_LIST);
 		}
+
+		// The server's answer to the last payment notice; its errcode says whether it was taken.
+		public PayNotifyRes PayNotifyResult { get; private set; }
+
+		public void OnPayNotify(PayNotifyArg oArg, PayNotifyRes oRes)
+		{
+			this.PayNotifyResult = oRes;
+		}
 	}
 }

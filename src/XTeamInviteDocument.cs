@@ -37,5 +37,16 @@ namespace XMainClient
 				this.RandBossInviteView.LocalServerRefresh();
 			}
 		}
+
+		// The invitation history last received, with the request that asked for it.
+		public InvHistoryArg InvHistoryArg { get; private set; }
+
+		public InvHistoryRes InvHistoryRes { get; private set; }
+
+		public void OnInvHistoryReq(InvHistoryArg oArg, InvHistoryRes oRes)
+		{
+			this.InvHistoryArg = oArg;
+			this.InvHistoryRes = oRes;
+		}
 	}
 }

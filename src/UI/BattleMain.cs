@@ -52,5 +52,14 @@ namespace XMainClient.UI
 			DlgHandlerBase.EnsureUnload<BattleSkillHandler>(ref this._skillHandler);
 			base.OnUnload();
 		}
+
+		// The player's kill score in this battle, shown from the moment it is set.
+		public uint KillScore { get; private set; }
+
+		public void UpdateKill(uint score)
+		{
+			this.KillScore = score;
+			base.uiBehaviour.transform.Find("KillScore").GetComponent<IXUILabel>().SetText(score.ToString());
+		}
 	}
 }

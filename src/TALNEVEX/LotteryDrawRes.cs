@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class LotteryDrawRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode errorcode { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class NotifyStartUpTypeToClient
+	{
+		[ProtoMember(1)]
+		public uint type { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class QueryMayhemRankRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode err { get; set; }
+	}
+}
