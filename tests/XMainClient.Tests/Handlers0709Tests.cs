@@ -19,6 +19,8 @@ namespace XMainClient.Tests
 		private const uint FlowerRewardList = 16271u;
 		private const uint PayNotify = 32125u;
 		private const uint QueryRolePetAttr = 65352u;
+		private const uint QueryResWar = 41509u;
+		private const uint RandomFriendWaitList = 65353u;
 
 		private static T Doc<T>(uint uuID) where T : XDocComponent
 		{
@@ -216,6 +218,57 @@ namespace XMainClient.Tests
 				battle.SetVisible(false, true);
 				server.Push(50119u, GameStart.Bytes(new KillEnemyScoreData { score = 9u }));
 				Assert.False(GameStart.FramesUntil(() => battle.KillScore == 9u));
+			}
+		}
+
+		[Fact]
+		public void ResourceWarReplyGoesToTheRewardViewOnlyForASetFlowAwardParam()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GuildMineRewardView view = DlgBase<GuildMineRewardView, GuildMineRewardBehaviour>.singleton;
+				XGuildMineMainDocument main = Doc<XGuildMineMainDocument>(XGuildMineMainDocument.uuID);
+				// An unset param is the general query, though its default is the flow award.
+				Call(server, new RpcC2M_QueryResWar(), QueryResWar, GameStart.Bytes(new QueryResWarRes()));
+				Assert.True(GameStart.FramesUntil(() => main.AllInfo != null));
+				Assert.False(view.IsVisible());
+
+				RpcC2M_QueryResWar rpc = new RpcC2M_QueryResWar();
+				rpc.oArg.param = QueryResWarEnum.RESWAR_FLOWAWARD;
+				rpc.oArg.paramSpecified = true;
+				Call(server, rpc, QueryResWar, GameStart.Bytes(new QueryResWarRes()));
+				Assert.True(GameStart.FramesUntil(() => view.IsVisible()));
+				Assert.NotNull(view.RewardInfo);
+				view.SetVisible(false, true);
+
+				GameStart.HideTip();
+				Call(server, new RpcC2M_QueryResWar(), QueryResWar, GameStart.Bytes(new QueryResWarRes { error = ErrorCode.ERR_ITEM_NOT_ENOUGH }));
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+				Assert.Equal("Not enough items", GameStart.TipText);
+			}
+		}
+
+		[Fact]
+		public void RandomFriendsGoToTheConsoleAndTheFriendsDocument()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				DemoUI console = DlgBase<DemoUI, DemoUIBehaviour>.singleton;
+				console.SetVisible(true, true);
+				XFriendsDocument friends = Doc<XFriendsDocument>(XFriendsDocument.uuID);
+				RandomFriendWaitListRes res = new RandomFriendWaitListRes();
+				res.roleid.Add(11ul);
+				res.name.Add("Ann");
+				Call(server, new RpcC2M_RandomFriendWaitListNew(), RandomFriendWaitList, GameStart.Bytes(res));
+				Assert.True(GameStart.FramesUntil(() => friends.RandomFriendNames != null && friends.RandomFriendNames.Count == 1));
+				Assert.Equal(11ul, friends.RandomFriendIDs[0]);
+				Assert.EndsWith("Ann:11", console.uiBehaviour.m_Text.GetText());
+				console.SetVisible(false, true);
+
+				GameStart.HideTip();
+				Call(server, new RpcC2M_RandomFriendWaitListNew(), RandomFriendWaitList, GameStart.Bytes(new RandomFriendWaitListRes { errorcode = ErrorCode.ERR_FAILED }));
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+				Assert.Equal("Operation failed", GameStart.TipText);
 			}
 		}
 	}
