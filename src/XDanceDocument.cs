@@ -36,5 +36,15 @@ namespace XMainClient
 		{
 			this.DanceIDs = oRes;
 		}
+
+		public TALNEVEX.JustDanceArg DanceArg { get; private set; }
+
+		public TALNEVEX.JustDanceRes DanceRes { get; private set; }
+
+		public void OnJustDance(TALNEVEX.JustDanceArg oArg, TALNEVEX.JustDanceRes oRes)
+		{
+			this.DanceArg = oArg;
+			this.DanceRes = oRes;
+		}
 	}
 }

@@ -154,5 +154,16 @@ namespace XMainClient
 			this.SpecialState = state;
 			this.SpecialStateEffectMask = effectMask;
 		}
+
+		// Whether the server counts the entity as in a fight.
+		public bool IsServerFighting { get; set; }
+
+		public XAIComponent AI
+		{
+			get
+			{
+				return this.GetXComponent(XAIComponent.uuID) as XAIComponent;
+			}
+		}
 	}
 }

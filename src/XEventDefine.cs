@@ -16,6 +16,7 @@ namespace XMainClient
 		XEvent_BuffRemove,
 		XEvent_AttributeChange,
 		XEvent_CameraMotion,
-		XEvent_InitCoolDownAllSkills
+		XEvent_InitCoolDownAllSkills,
+		XEvent_AIEvent
 	}
 }

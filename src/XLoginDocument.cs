@@ -36,5 +36,13 @@ namespace XMainClient
 		{
 			XSingleton<XUpdater.XUpdater>.singleton.XPlatform.Login(auto);
 		}
+
+		// How the game was launched, as the server tells it.
+		public uint LaunchTypeServerInfo { get; private set; }
+
+		public void SetLaunchTypeServerInfo(uint type)
+		{
+			this.LaunchTypeServerInfo = type;
+		}
 	}
 }

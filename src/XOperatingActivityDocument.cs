@@ -167,5 +167,13 @@ namespace XMainClient
 			this.StarDragonTotalCount = totalCount;
 			this.StarDragonLuckIndex = luckIndex;
 		}
+
+		// The lucky turntable's last draw, as the draw reply carried it.
+		public LotteryDrawRes LuckyTurntableResult { get; private set; }
+
+		public void OnReceiveUseLuckyTurntable(LotteryDrawRes oRes)
+		{
+			this.LuckyTurntableResult = oRes;
+		}
 	}
 }

@@ -68,5 +68,13 @@ namespace XMainClient
 		{
 			this.m_values[option] = value;
 		}
+
+		// The second password's protection state, as the server last pushed it.
+		public StateInfo TwoLevelPasswordState { get; private set; }
+
+		public void SetTwoLevelPasswordData(PtcG2C_NoticePasswordProtectStateChange data)
+		{
+			this.TwoLevelPasswordState = data.Data;
+		}
 	}
 }

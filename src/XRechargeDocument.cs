@@ -90,5 +90,13 @@ namespace XMainClient
 			this.CreatedOrder = null;
 			XSingleton<XMainClient.UI.UiUtility>.singleton.ShowErrorCode(ErrorCode.ERR_FAILED);
 		}
+
+		// The server's answer to the last payment notice; its errcode says whether it was taken.
+		public PayNotifyRes PayNotifyResult { get; private set; }
+
+		public void OnPayNotify(PayNotifyArg oArg, PayNotifyRes oRes)
+		{
+			this.PayNotifyResult = oRes;
+		}
 	}
 }

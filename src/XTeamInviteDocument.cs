@@ -41,28 +41,23 @@ namespace XMainClient
 		// The mirror help type of the player's team, as the last team reply gave it.
 		public XTeamInviteListDataNew.RoleMirrorHelpType MyMirrorType { get; set; }
 
-		/// <summary>The last invite history reply, with the request it answered.</summary>
-		public InvHistoryArg InvHistoryRequest;
-
-		public InvHistoryRes InvHistory;
-
-		public void OnInvHistoryReq(InvHistoryArg oArg, InvHistoryRes oRes)
-		{
-			if (oRes.ret != ErrorCode.ERR_SUCCESS)
-			{
-				XSingleton<XMainClient.UI.UiUtility>.singleton.ShowErrorCode(oRes.ret);
-				return;
-			}
-			this.InvHistoryRequest = oArg;
-			this.InvHistory = oRes;
-		}
-
 		// The invitations received, newest last.
 		public List<TeamInvite> InvitesComing { get; private set; } = new List<TeamInvite>();
 
 		public void OnInviteComing(TeamInvite invite)
 		{
 			this.InvitesComing.Add(invite);
+		}
+
+		// The invitation history last received, with the request that asked for it.
+		public InvHistoryArg InvHistoryArg { get; private set; }
+
+		public InvHistoryRes InvHistoryRes { get; private set; }
+
+		public void OnInvHistoryReq(InvHistoryArg oArg, InvHistoryRes oRes)
+		{
+			this.InvHistoryArg = oArg;
+			this.InvHistoryRes = oRes;
 		}
 	}
 }

@@ -82,5 +82,14 @@ namespace XMainClient.UI
 			base.uiBehaviour.transform.Find("Spectate/WatchNum").GetComponent<IXUILabel>().SetText(watchNum.ToString());
 			base.uiBehaviour.transform.Find("Spectate/CommendNum").GetComponent<IXUILabel>().SetText(commendNum.ToString());
 		}
+
+		// The player's kill score in this battle, shown from the moment it is set.
+		public uint KillScore { get; private set; }
+
+		public void UpdateKill(uint score)
+		{
+			this.KillScore = score;
+			base.uiBehaviour.transform.Find("KillScore").GetComponent<IXUILabel>().SetText(score.ToString());
+		}
 	}
 }
