@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -75,6 +76,15 @@ namespace XMainClient
 				attrs.Add(new XItemChangeAttr { AttrID = row.Attributes[i, 0], AttrValue = row.Attributes[i, 1] });
 			}
 			return attrs;
+		}
+
+
+		// The cut page the server last sent for artifacts.
+		public CutPageInfo Page { get; private set; }
+
+		public void SetPage(CutPageInfo info)
+		{
+			this.Page = info;
 		}
 	}
 }

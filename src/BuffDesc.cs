@@ -8,5 +8,10 @@ namespace XMainClient
 		public int BuffID;
 		public int BuffLevel;
 		public ulong CasterID;
+
+
+		public uint SkillID;
+
+		public float EffectTime;
 	}
 }

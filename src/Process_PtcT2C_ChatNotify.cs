@@ -4,7 +4,6 @@ using XUtliPoolLib;
 using XMainClient;
 using TALNEVEX;
 using XMainClient.UI;
-using UILib.AnimationHelper;
 namespace XMainClient
 {
 	class Process_PtcT2C_ChatNotify

@@ -44,5 +44,20 @@ namespace XMainClient
 			}
 			list.Add(info);
 		}
+
+		// An admin order clears every line the role wrote, in every channel.
+		public void ClearRoleMsg(ulong roleid)
+		{
+			foreach (List<ChatInfo> list in this.ChannelMsgs.Values)
+			{
+				list.RemoveAll((ChatInfo info) => info.roleid == roleid);
+			}
+		}
+
+		// Clearing a private chat list drops the friend's lines.
+		public void ClearFriendMsg(ulong roleid)
+		{
+			this.ClearRoleMsg(roleid);
+		}
 	}
 }

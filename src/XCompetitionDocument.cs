@@ -36,5 +36,9 @@ namespace XMainClient
 		{
 			this.SelfCallRank = rank;
 		}
+
+
+		// The level range whose call ranking the list shows.
+		public uint RangeLevel;
 	}
 }

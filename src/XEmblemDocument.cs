@@ -30,5 +30,14 @@ namespace XMainClient
 		{
 			this.SlottingReply = oRes;
 		}
+
+
+		// The cut page the server last sent for emblems.
+		public CutPageInfo Page { get; private set; }
+
+		public void SetPage(CutPageInfo info)
+		{
+			this.Page = info;
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using UnityEngine;
 namespace XMainClient
 {
 	internal class XEntity : XObject
@@ -134,6 +135,23 @@ namespace XMainClient
 
 		public virtual void OnDestroy()
 		{
+		}
+
+
+		public static bool ValideEntity(XEntity entity)
+		{
+			return entity != null && !entity.Deprecated && !entity.Destroying;
+		}
+
+		// The direction the entity faces, as the server last corrected it.
+		public Vector3 Forward { get; private set; }
+
+		// The server's position wins: the entity is put there at once, a transfer or not, since this
+		// build does not move entities smoothly. No caller shows what the third argument selects.
+		public void CorrectMe(Vector3 pos, Vector3 face, bool flag, bool transfer)
+		{
+			this.EngineObject.SetLocalPRS(pos, true, Quaternion.identity, false, Vector3.one, false);
+			this.Forward = face;
 		}
 	}
 }

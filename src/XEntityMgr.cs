@@ -162,5 +162,12 @@ namespace XMainClient
 				entity.PostUpdate(fDeltaT);
 			}
 		}
+
+
+		// This build keeps dead entities among the others until they are removed.
+		public XEntity GetEntityConsiderDeath(ulong id)
+		{
+			return this.GetEntity(id);
+		}
 	}
 }

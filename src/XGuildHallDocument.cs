@@ -51,5 +51,22 @@ namespace XMainClient
 		{
 			this.Portrait = portrait;
 		}
+
+		public GuildHistoryRes LogList { get; private set; }
+
+		public void OnGetLogList(GuildHistoryRes oRes)
+		{
+			if (oRes.result != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.result);
+				return;
+			}
+			this.LogList = oRes;
+		}
+
+		public void OnEditAnnounceSuccess(string announcement)
+		{
+			this.Announcement = announcement;
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TALNEVEX;
 using XMainClient.UI;
 using XUtliPoolLib;
@@ -27,6 +28,32 @@ namespace XMainClient
 				return;
 			}
 			this.KickedRoleID = oArg.roleID;
+		}
+
+		// Each member's position as the player last changed it, by role.
+		public Dictionary<ulong, int> ChangedPositions { get; } = new Dictionary<ulong, int>();
+
+		public void OnChangePosition(ChangeGuildPositionArg oArg, ChangeGuildPositionRes oRes)
+		{
+			if (oRes.result != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.result);
+				return;
+			}
+			this.ChangedPositions[oArg.roleid] = oArg.position;
+		}
+
+		// The fatigue operation last done, as it was asked.
+		public GuildFatigueArg LastFatigueOperation { get; private set; }
+
+		public void OnOperateFatigue(GuildFatigueArg oArg, GuildFatigueRes oRes)
+		{
+			if (oRes.result != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.result);
+				return;
+			}
+			this.LastFatigueOperation = oArg;
 		}
 	}
 }

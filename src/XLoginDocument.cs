@@ -22,5 +22,43 @@ namespace XMainClient
 		{
 			return this.FacebookAppInstalled;
 		}
+
+
+		// The login queue: the roles ahead of the player and the seconds left, as the server last
+		// sent them.
+		public uint QueueRoleCount { get; private set; }
+
+		public uint QueueTimeLeft { get; private set; }
+
+		public bool InServerQueue { get; private set; }
+
+		public bool EnteredSelectChar { get; private set; }
+
+		public void WaitForServerQueue(uint rolecount, uint timeleft)
+		{
+			this.InServerQueue = true;
+			this.QueueRoleCount = rolecount;
+			this.QueueTimeLeft = timeleft;
+		}
+
+		public void EnterToSelectChar()
+		{
+			this.InServerQueue = false;
+			this.EnteredSelectChar = true;
+		}
+
+		// The overlay that blocks the login screen's input while a request is out.
+		public bool BlockUIVisible { get; private set; }
+
+		public void SetBlockUIVisable(bool visible)
+		{
+			this.BlockUIVisible = visible;
+		}
+
+		// Signing in is the platform's: the request is handed to it, marked automatic or not.
+		public void AutoAuthorization(bool auto)
+		{
+			XSingleton<XUpdater.XUpdater>.singleton.XPlatform.Login(auto);
+		}
 	}
 }

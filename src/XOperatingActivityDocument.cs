@@ -120,5 +120,14 @@ namespace XMainClient
 		{
 			this.StarDragonInfo = oRes;
 		}
+
+
+		// The lucky turntable draws bought since the start; the reply carries nothing else.
+		public int LuckyTurntableBuys { get; private set; }
+
+		public void OnReceiveBuyLuckyTurntable()
+		{
+			this.LuckyTurntableBuys++;
+		}
 	}
 }

@@ -32,5 +32,19 @@ namespace XMainClient
 		{
 			this.m_values[option] = value;
 		}
+
+
+		public static XOptionsDocument Doc
+		{
+			get
+			{
+				return XDocuments.GetSpecificDocument<XOptionsDocument>(XOptionsDocument.uuID);
+			}
+		}
+
+		// The second password: verified this session, or skipped.
+		public bool IsVerifiedPassword { get; set; }
+
+		public bool IsSkipPassword { get; set; }
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TALNEVEX;
 using XUtliPoolLib;
 
@@ -39,6 +40,18 @@ namespace XMainClient
 		public void XIAPBuyLimitGift(string paramID, int price)
 		{
 			this.SDKRecharge(price, paramID, PayParamType.PAY_PARAM_LIST);
+		}
+
+
+		// The VIP level gifts bought.
+		public List<uint> BoughtVIPGifts { get; } = new List<uint>();
+
+		public void OnGetVIPGift(uint vipLevel)
+		{
+			if (!this.BoughtVIPGifts.Contains(vipLevel))
+			{
+				this.BoughtVIPGifts.Add(vipLevel);
+			}
 		}
 	}
 }

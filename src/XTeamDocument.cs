@@ -92,5 +92,8 @@ namespace XMainClient
 			XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("TEAM_LEAVE_BEFORE_SINGLE_BATTLE"), "fece00");
 			return true;
 		}
+
+
+		public XTeam MyTeam = new XTeam();
 	}
 }

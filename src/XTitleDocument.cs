@@ -1,3 +1,5 @@
+using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -40,6 +42,27 @@ namespace XMainClient
 				return row.Name;
 			}
 			return XStringDefineProxy.GetString("TITLE_NAME_FORMAT", row.Name, name);
+		}
+
+
+		// The title the player wears, as the server last changed it.
+		public uint CurrentTitleID { get; private set; }
+
+		public TitleLevelUpRes LastLevelUp { get; private set; }
+
+		public void OnGetTitleLevelUp(TitleLevelUpRes oRes)
+		{
+			if (oRes.result != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.result);
+				return;
+			}
+			this.LastLevelUp = oRes;
+		}
+
+		public void TitleLevelChange(uint titleID)
+		{
+			this.CurrentTitleID = titleID;
 		}
 	}
 }

@@ -22,5 +22,13 @@ namespace XMainClient
 		{
 			this.EnterRoomInfos.Add(data);
 		}
+
+		public List<AnswerAckNtf> AnswerList { get; } = new List<AnswerAckNtf>();
+
+		// An admin order clears the role's answers from the room.
+		public void IDIPClearRoleMsg(ulong roleid)
+		{
+			this.AnswerList.RemoveAll((AnswerAckNtf answer) => answer.roleid == roleid);
+		}
 	}
 }

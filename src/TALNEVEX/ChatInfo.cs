@@ -10,5 +10,8 @@ namespace TALNEVEX
 
 		[ProtoMember(2)]
 		public uint langType { get; set; }
+
+		[ProtoMember(3)]
+		public ulong roleid { get; set; }
 	}
 }

@@ -143,5 +143,8 @@ namespace XMainClient.UI
 			}
 			base.uiBehaviour.m_PromotionBtn.SetVisible(visible);
 		}
+
+
+		public BattleFieldWaitHandler _WaitHandler;
 	}
 }

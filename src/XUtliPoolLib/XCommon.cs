@@ -1,3 +1,4 @@
+using UnityEngine;
 using System.Text;
 
 namespace XUtliPoolLib
@@ -45,6 +46,14 @@ namespace XUtliPoolLib
 		public int RandomInt(int min, int max)
 		{
 			return this._random.Next(min, max);
+		}
+
+
+		// An angle in degrees turned to a direction on the ground, 0 facing forward (z).
+		public Vector3 FloatToAngle(float angle)
+		{
+			double radian = angle * System.Math.PI / 180.0;
+			return new Vector3((float)System.Math.Sin(radian), 0f, (float)System.Math.Cos(radian));
 		}
 	}
 }

@@ -33,5 +33,9 @@ namespace XUtliPoolLib
 			}
 			return Area.CN;
 		}
+
+
+		// The languages whose chat the player reads, by language type.
+		public System.Collections.Generic.List<uint> ChatLanguage { get; } = new System.Collections.Generic.List<uint>();
 	}
 }

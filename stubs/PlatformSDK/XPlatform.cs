@@ -31,5 +31,13 @@ namespace PlatformSDK
 		{
 			this.GameExData.Add(new KeyValuePair<string, string>(type, data));
 		}
+
+		// The sign-ins it was asked for, each automatic or not.
+		public List<bool> Logins { get; } = new List<bool>();
+
+		public void Login(bool auto)
+		{
+			this.Logins.Add(auto);
+		}
 	}
 }

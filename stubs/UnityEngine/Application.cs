@@ -11,6 +11,14 @@ namespace UnityEngine
 			Application.lastOpenedURL = url;
 		}
 
+		// Quitting is left to the program that runs the engine loop: here it is only marked.
+		public static bool quitRequested { get; private set; }
+
+		public static void Quit()
+		{
+			Application.quitRequested = true;
+		}
+
 		// The engine here runs on this machine, a desktop.
 		public static RuntimePlatform platform
 		{

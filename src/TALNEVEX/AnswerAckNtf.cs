@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class AnswerAckNtf
+	{
+		[ProtoMember(1)]
+		public ulong roleid { get; set; }
+	}
+}

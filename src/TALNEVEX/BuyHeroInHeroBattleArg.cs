@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class BuyHeroInHeroBattleArg
+	{
+		[ProtoMember(1)]
+		public uint heroid { get; set; }
+	}
+}

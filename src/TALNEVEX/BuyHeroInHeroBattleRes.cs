@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class BuyHeroInHeroBattleRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode errorcode { get; set; }
+	}
+}

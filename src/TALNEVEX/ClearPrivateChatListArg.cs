@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class ClearPrivateChatListArg
+	{
+		[ProtoMember(1)]
+		public ulong roleid { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class titleChangeData
+	{
+		[ProtoMember(1)]
+		public uint titleID { get; set; }
+	}
+}
