@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using TALNEVEX;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -95,6 +96,15 @@ namespace XMainClient
 		{
 			this.CutPageUseArg = oArg;
 			this.CutPageUseReply = oRes;
+		}
+
+
+		// The cut page the server last sent for artifacts.
+		public CutPageInfo Page { get; private set; }
+
+		public void SetPage(CutPageInfo info)
+		{
+			this.Page = info;
 		}
 	}
 }

@@ -50,5 +50,14 @@ namespace XMainClient
 			this.CutPageUseArg = oArg;
 			this.CutPageUseReply = oRes;
 		}
+
+
+		// The cut page the server last sent for emblems.
+		public CutPageInfo Page { get; private set; }
+
+		public void SetPage(CutPageInfo info)
+		{
+			this.Page = info;
+		}
 	}
 }

@@ -203,5 +203,12 @@ namespace XMainClient
 			}
 			return ally;
 		}
+
+
+		// This build keeps dead entities among the others until they are removed.
+		public XEntity GetEntityConsiderDeath(ulong id)
+		{
+			return this.GetEntity(id);
+		}
 	}
 }

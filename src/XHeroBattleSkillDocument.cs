@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -31,6 +32,17 @@ namespace XMainClient
 		{
 			this.SelectHeroID = heroID;
 			this.AlreadySelectHero = true;
+		}
+
+		// The heroes the player bought in this hero battle.
+		public List<uint> BoughtHeroes { get; } = new List<uint>();
+
+		public void OnBuyHeroSuccess(uint heroid)
+		{
+			if (!this.BoughtHeroes.Contains(heroid))
+			{
+				this.BoughtHeroes.Add(heroid);
+			}
 		}
 	}
 }

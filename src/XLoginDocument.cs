@@ -44,5 +44,29 @@ namespace XMainClient
 		{
 			this.LaunchTypeServerInfo = type;
 		}
+
+
+		// The login queue: the roles ahead of the player and the seconds left, as the server last
+		// sent them.
+		public uint QueueRoleCount { get; private set; }
+
+		public uint QueueTimeLeft { get; private set; }
+
+		public bool InServerQueue { get; private set; }
+
+		public bool EnteredSelectChar { get; private set; }
+
+		public void WaitForServerQueue(uint rolecount, uint timeleft)
+		{
+			this.InServerQueue = true;
+			this.QueueRoleCount = rolecount;
+			this.QueueTimeLeft = timeleft;
+		}
+
+		public void EnterToSelectChar()
+		{
+			this.InServerQueue = false;
+			this.EnteredSelectChar = true;
+		}
 	}
 }

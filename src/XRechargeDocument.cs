@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TALNEVEX;
 using XMainClient.UI;
 using XUtliPoolLib;
@@ -97,6 +98,18 @@ namespace XMainClient
 		public void OnPayNotify(PayNotifyArg oArg, PayNotifyRes oRes)
 		{
 			this.PayNotifyResult = oRes;
+		}
+
+
+		// The VIP level gifts bought.
+		public List<uint> BoughtVIPGifts { get; } = new List<uint>();
+
+		public void OnGetVIPGift(uint vipLevel)
+		{
+			if (!this.BoughtVIPGifts.Contains(vipLevel))
+			{
+				this.BoughtVIPGifts.Add(vipLevel);
+			}
 		}
 	}
 }

@@ -126,5 +126,8 @@ namespace XMainClient
 			this.LastTeamOpArg = oArg;
 			this.LastTeamOpRes = oRes;
 		}
+
+
+		public XTeam MyTeam = new XTeam();
 	}
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -12,6 +14,14 @@ namespace XMainClient
 		public void OnProcessTutorialWelfare(uint tutorialGift)
 		{
 			this.TutorialGift = tutorialGift;
+		}
+
+		// The recommended gifts bought, as they were asked for.
+		public List<BuyTutorialGiftArg> BoughtGifts { get; } = new List<BuyTutorialGiftArg>();
+
+		public void OnBuySuccess(BuyTutorialGiftArg oArg)
+		{
+			this.BoughtGifts.Add(oArg);
 		}
 	}
 }

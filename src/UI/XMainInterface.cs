@@ -153,5 +153,8 @@ namespace XMainClient.UI
 			}
 			base.uiBehaviour.transform.Find("ActivityEffect").GetComponent<IXUISprite>().SetVisible(show);
 		}
+
+
+		public BattleFieldWaitHandler _WaitHandler;
 	}
 }

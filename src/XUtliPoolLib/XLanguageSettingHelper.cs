@@ -39,5 +39,9 @@ namespace XUtliPoolLib
 		{
 			get { return this.m_CurrentArea; }
 		}
+
+
+		// The languages whose chat the player reads, by language type.
+		public System.Collections.Generic.List<uint> ChatLanguage { get; } = new System.Collections.Generic.List<uint>();
 	}
 }
