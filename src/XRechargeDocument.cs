@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -39,6 +42,116 @@ namespace XMainClient
 		public void XIAPBuyLimitGift(string paramID, int price)
 		{
 			this.SDKRecharge(price, paramID, PayParamType.PAY_PARAM_LIST);
+		}
+		public static XRechargeDocument singleton
+		{
+			get
+			{
+				return XSingleton<XGame>.singleton.Doc.GetXComponent(XRechargeDocument.uuID) as XRechargeDocument;
+			}
+		}
+
+		// The extra package's points and the point rewards already taken.
+		public class ExPackageInfo
+		{
+			public uint totalPoint;
+
+			public List<uint> receivedRewards = new List<uint>();
+
+			public bool HasReceivedPayReward(uint rewardID)
+			{
+				return this.receivedRewards.Contains(rewardID);
+			}
+		}
+
+		public ExPackageInfo mExPackageInfo = new ExPackageInfo();
+
+		public static XTableAsyncLoader AsyncLoader = new XTableAsyncLoader();
+
+		private static PayPointExchange m_PayPointExchange = new PayPointExchange();
+
+		public PayPointExchange PayPointExchange
+		{
+			get
+			{
+				return XRechargeDocument.m_PayPointExchange;
+			}
+		}
+
+		public static void Execute(OnLoadedCallback callback = null)
+		{
+			XRechargeDocument.AsyncLoader.AddTask("Table/PayPointExchange", XRechargeDocument.m_PayPointExchange);
+			XRechargeDocument.AsyncLoader.Execute(callback);
+		}
+
+		private Action m_ExPackageCallback;
+
+		public void ExPackageRegister(Action callback)
+		{
+			this.m_ExPackageCallback += callback;
+		}
+
+		public void ExPackageUnRegister(Action callback)
+		{
+			this.m_ExPackageCallback -= callback;
+		}
+
+		public void SendGetExPackageInfo()
+		{
+			XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_GetSeltenorConsumeInfo());
+		}
+
+		public void OnGetThridPayInfo(GetSeltenorConsumeInfoRes oRes)
+		{
+			if (oRes.error != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.error);
+				return;
+			}
+			this.mExPackageInfo.totalPoint = oRes.totalPoint;
+			this.mExPackageInfo.receivedRewards = new List<uint>(oRes.receivedRewards);
+			if (this.m_ExPackageCallback != null)
+			{
+				this.m_ExPackageCallback();
+			}
+		}
+
+		public void SendGetExPackageReward(uint rewardID)
+		{
+			RpcC2G_GetConsumePointReward rpc = new RpcC2G_GetConsumePointReward();
+			rpc.oArg.rewardID = rewardID;
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+		}
+
+		public void OnGetExPackageReward(GetConsumePointRewardArg oArg, GetConsumePointRewardRes oRes)
+		{
+			if (oRes.error != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.error);
+				return;
+			}
+			if (!this.mExPackageInfo.HasReceivedPayReward(oArg.rewardID))
+			{
+				this.mExPackageInfo.receivedRewards.Add(oArg.rewardID);
+			}
+			if (this.m_ExPackageCallback != null)
+			{
+				this.m_ExPackageCallback();
+			}
+		}
+
+		public void RequestExPackage()
+		{
+			XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_SeltenorBuy());
+		}
+
+		// The points that the package brings come through PtcG2C_ExPackagePointChangedNtf.
+		public void OnGetExPackageGood(SeltenorBuyArg oArg, SeltenorBuyRes oRes)
+		{
+			if (oRes.error != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.error);
+			}
 		}
 	}
 }

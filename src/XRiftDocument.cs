@@ -30,5 +30,25 @@ namespace XMainClient
 		{
 			this.SceneTime = time;
 		}
+		public RiftSceneInfoNtfData SceneInfo { get; private set; }
+
+		public GetMyRiftInfoRes RiftInfo { get; private set; }
+
+		public GetRiftGuildRankRes GuildRank { get; private set; }
+
+		public void OnRiftSceneInfo(RiftSceneInfoNtfData data)
+		{
+			this.SceneInfo = data;
+		}
+
+		public void ResRiftInfo(GetMyRiftInfoRes oRes)
+		{
+			this.RiftInfo = oRes;
+		}
+
+		public void ResGuildRank(GetRiftGuildRankRes oRes)
+		{
+			this.GuildRank = oRes;
+		}
 	}
 }

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class ChatNotify
+	{
+		[ProtoMember(1)]
+		public ChatInfo chatinfo { get; set; }
+	}
+}

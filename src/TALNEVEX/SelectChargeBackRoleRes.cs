@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class SelectChargeBackRoleRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode result { get; set; }
+	}
+}
