@@ -25,5 +25,20 @@ namespace XMainClient
 		{
 			this.BackFlowOpen = true;
 		}
+
+		// Set once the server has accepted the role chosen for the charge back.
+		public bool ChargeBackRoleSelected { get; private set; }
+
+		public WorldLevel WorldLevelInfo { get; private set; }
+
+		public void OnGetSelectRoleReply()
+		{
+			this.ChargeBackRoleSelected = true;
+		}
+
+		public void OnGetWorldLevelNotify(PtcG2C_WorldLevelNtf2Client roPtc)
+		{
+			this.WorldLevelInfo = roPtc.Data;
+		}
 	}
 }

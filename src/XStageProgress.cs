@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -18,6 +19,13 @@ namespace XMainClient
 		public void OnFetchChapterBoxSucc(uint chapterID, uint chestID)
 		{
 			this._fetchedChests.Add(new KeyValuePair<uint, uint>(chapterID, chestID));
+		}
+
+		public StageInfo Stages { get; private set; }
+
+		public void Init(StageInfo stages)
+		{
+			this.Stages = stages;
 		}
 	}
 }
