@@ -9,6 +9,7 @@ namespace XMainClient
 		XAttr_MaxHP_Total,
 		XAttr_MaxHP_Percent,
 		XAttr_CurrentMP_Basic,
-		XAttr_MaxMP_Total
+		XAttr_MaxMP_Total,
+		XAttr_POWER_POINT_Basic
 	}
 }

@@ -19,5 +19,11 @@ namespace XMainClient
 		{
 			return XSingleton<XAttributeMgr>.singleton.XPlayerData;
 		}
+
+		// The player's power point, kept in the attributes.
+		public static ulong GetCharacterPPT()
+		{
+			return (ulong)XCharacterDocument.GetCharacterAttr().GetAttr(XAttributeDefine.XAttr_POWER_POINT_Basic);
+		}
 	}
 }

@@ -36,5 +36,11 @@ namespace XMainClient
 				return row == null ? SceneMonsterPetType.ClientModeNoSkill : (SceneMonsterPetType)row.MonsterPetType;
 			}
 		}
+
+		// Asks the server to take the player out of this scene.
+		public void ReqLeaveScene()
+		{
+			XSingleton<XClientNetwork>.singleton.Send(new PtcC2G_LeaveSceneReq());
+		}
 	}
 }

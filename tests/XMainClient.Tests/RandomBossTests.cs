@@ -457,5 +457,29 @@ namespace XMainClient.Tests
 				Assert.Equal("This is the last page", GameStart.TipText);
 			}
 		}
+
+		[Fact]
+		public void BossResultScreensShowTheResultAndTheirCloseButtonAsksToLeave()
+		{
+			using (GameServer.GameServer server = RandomBossTests.Start())
+			{
+				XLevelRewardDocument doc = XDocuments.GetSpecificDocument<XLevelRewardDocument>(XLevelRewardDocument.uuID);
+				doc.GuildRandBossResult = new RandomBossSceneResult { killguild_name = "Lions", guild_rank = 2u, guild_role_rank = 7u };
+				doc.GuildRandBossResult.guild_reward.Add(new ItemBrief { itemID = 901u, itemCount = 3u });
+				doc.RareRandBossResult = new RandomBossSceneResult { killer_name = "Ann" };
+				doc.RareRandBossResult.participant_reward.Add(new ItemBrief { itemID = 901u, itemCount = 1u });
+				doc.RareRandBossResult.killer_reward.Add(new ItemBrief { itemID = 902u, itemCount = 2u, isbind = true });
+				GameObject parent = new GameObject("LevelReward");
+				LevelRewardGuildBossHandler guild = null;
+				DlgHandlerBase.EnsureCreate(ref guild, parent, null, true);
+				Transform g = guild.transform;
+				Assert.Equal(new object[] { "Lions", "N2", "No 7", 1 }, new object[] { RandomBossTests.Text(g, "Bg/Detail/Bg/Frist/KillerInfo"), g.Find("Bg/Detail/RankInfo/GuildInfo/RankImg").GetComponent<IXUISprite>().spriteName, RandomBossTests.Text(g, "Bg/Detail/RankInfo/playerInfo/RankT"), RandomBossTests.Copies(g.Find("Bg/Detail/Drop/Grid"), "Item(Clone)").Count });
+				LevelRewardRareBossHandler rare = null;
+				DlgHandlerBase.EnsureCreate(ref rare, parent, null, true);
+				Assert.Equal(new object[] { "Ann", 2 }, new object[] { RandomBossTests.Text(rare.transform, "Bg/Detail/BgRank/Name"), RandomBossTests.Copies(rare.transform.Find("Bg/Drop/Grid"), "Item(Clone)").Count });
+				RandomBossTests.Click(rare.transform, "Bg/Button/Back");
+				Assert.NotNull(server.WaitFor(70801u, 5000));
+			}
+		}
 	}
 }

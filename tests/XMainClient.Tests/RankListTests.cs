@@ -227,5 +227,23 @@ namespace XMainClient.Tests
 				Assert.Equal(new object[] { 12UL, 450UL, "Bob" }, new object[] { member.id, member.value, member.formatname });
 			}
 		}
+
+		[Fact]
+		public void PowerBoardShowsTheRowsAndAnUnrankedPlayerWithItsOwnPower()
+		{
+			GameStart.Start();
+			SetPlayer(7UL, "Me", 42u);
+			XSingleton<XAttributeMgr>.singleton.XPlayerData.SetAttr(XAttributeDefine.XAttr_POWER_POINT_Basic, 12345.6);
+			ClientQueryRankListRes res = new ClientQueryRankListRes { RankList = new RankList() };
+			res.RankList.RankData.Add(Row(11UL, "Ann", 0u, 900u));
+			XPPTRankList board = new XPPTRankList();
+			XRankDocument.ProcessRankListData(res.RankList, board);
+			XRankDocument.ProcessSelfRankData(res, board);
+			Assert.Equal(new object[] { "Ann", 900UL }, new object[] { board.rankList.Single().name, board.rankList.Single().value });
+			Assert.Equal(new object[] { "Me", 12345UL }, new object[] { board.GetLatestMyRankInfo().name, board.GetLatestMyRankInfo().value });
+			res.RoleRankData = Row(7UL, "Me", 4u, 500u);
+			XRankDocument.ProcessSelfRankData(res, board);
+			Assert.Equal(new object[] { 4u, 500UL }, new object[] { board.GetLatestMyRankInfo().rank, board.GetLatestMyRankInfo().value });
+		}
 	}
 }
