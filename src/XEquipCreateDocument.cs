@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -29,6 +30,26 @@ namespace XMainClient
 			{
 				return XSingleton<XGlobalConfig>.singleton.GetInt("EquipCreateCoinId");
 			}
+		}
+
+		// The main classes, 1 to RoleCount, that the class table has.
+		public List<ProfSkillTable.RowData> GetMainProfList()
+		{
+			List<ProfSkillTable.RowData> list = new List<ProfSkillTable.RowData>();
+			for (int i = 1; i <= XGame.RoleCount; i++)
+			{
+				ProfSkillTable.RowData row = this.GetMainProfByID(i);
+				if (row != null)
+				{
+					list.Add(row);
+				}
+			}
+			return list;
+		}
+
+		public ProfSkillTable.RowData GetMainProfByID(int profID)
+		{
+			return XSingleton<XProfessionSkillMgr>.singleton.GetByProfID(profID);
 		}
 	}
 }

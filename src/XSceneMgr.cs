@@ -1,3 +1,4 @@
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -25,6 +26,12 @@ namespace XMainClient
 		{
 			SceneList.RowData row = this.GetSceneData(sceneID);
 			return row != null && row.CanNavi;
+		}
+
+		// A scene's type is known for the scene the player is in, from entering it.
+		public SceneType GetSceneType(uint sceneID)
+		{
+			return sceneID == XSingleton<XScene>.singleton.SceneID ? XSingleton<XScene>.singleton.SceneType : default(SceneType);
 		}
 	}
 }

@@ -54,6 +54,69 @@ namespace XMainClient.Tests
 			return GameStart.Message<T>(server.WaitFor(type, 5000).Data);
 		}
 
+		private const uint InheritRpc = 16830u;
+
+		// The inherit page of a level 40 warrior in the hall, with a worn-out helm in the bag and a
+		// list row ready in the page.
+		private static Transform OpenInheritPage()
+		{
+			XAttributes me = XSingleton<XAttributeMgr>.singleton.XPlayerData;
+			me.Level = 40u;
+			me.Profession = (RoleType)1;
+			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			Equip(Helm, 2103, 0);
+			EquipCreateDlg dlg = EquipCreateDlg.singleton;
+			dlg.UnLoad();
+			dlg.Load();
+			Transform page = dlg.m_equipInheritHandler.PanelObject.transform;
+			GameObject row = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/GameSystem/InheritItem");
+			row.name = "Row0";
+			row.transform.SetParent(page.Find("ItemList/WrapContent"));
+			dlg.SetVisible(true, true);
+			return page;
+		}
+
+		private static System.Collections.Generic.List<Transform> Shown(Transform parent)
+		{
+			System.Collections.Generic.List<Transform> shown = new System.Collections.Generic.List<Transform>();
+			for (int i = 0; i < parent.childCount; i++)
+			{
+				if (parent.GetChild(i).gameObject.activeSelf)
+				{
+					shown.Add(parent.GetChild(i));
+				}
+			}
+			return shown;
+		}
+
+		private static string[] Suits(Transform page)
+		{
+			return Shown(Shown(page.Find("TypeList/Table"))[0].Find("ChildList")).ConvertAll(t => Label(t, "SelectLab")).ToArray();
+		}
+
+		[Fact]
+		public void InheritSendsTheChosenEquipmentAndTheClassFilterLimitsTheSuits()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Transform page = OpenInheritPage();
+				Transform row = page.Find("ItemList/WrapContent/Row0");
+				Assert.Equal(new[] { "Warrior", "Warrior Helm", "Helm", "Warlord Helm" }, new[] { Label(page, "Prof/V"), Suits(page)[0], Suits(page)[1], Label(row, "Name") });
+				server.QueueReply(InheritRpc, GameStart.Bytes(new ItemInheritRes { errorCode = ErrorCode.ERR_FAILED }));
+				row.Find("BtnInherit").gameObject.SendMessage("OnClick");
+				ItemInheritArg arg = Sent<ItemInheritArg>(server, InheritRpc);
+				Assert.Equal(new object[] { Helm, 2u }, new object[] { arg.itemUID, arg.inheritType });
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "Operation failed"));
+
+				Transform menu = page.Find("EquipSetProfFrame");
+				page.Find("Prof/Bg").gameObject.SendMessage("OnClick");
+				Assert.Equal(3, Shown(menu.Find("List")).Count);
+				Shown(menu.Find("List"))[1].gameObject.SendMessage("OnClick");
+				Assert.Equal(new object[] { 2, "Archer", "Guardian Helm" }, new object[] { XEquipInheritDoc.Doc.CurProf, Label(page, "Prof/V"), Label(row, "Name") });
+				Assert.Single(Suits(page));
+			}
+		}
+
 		[Fact]
 		public void InjectSendsTheRequestAndThePanelShowsTheRaisedLevelThenReturnSendsItsRequest()
 		{
@@ -145,6 +208,7 @@ namespace XMainClient.Tests
 		public void Dispose()
 		{
 			ItemSystemDlg.singleton.UnLoad();
+			EquipCreateDlg.singleton.UnLoad();
 		}
 	}
 }

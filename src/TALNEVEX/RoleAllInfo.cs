@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class RoleAllInfo
+	{
+		[ProtoMember(1)]
+		public RoleBrief Brief { get; set; }
+	}
+}

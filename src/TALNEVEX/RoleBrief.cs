@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class RoleBrief
+	{
+		[ProtoMember(1)]
+		public uint level { get; set; }
+	}
+}
