@@ -117,6 +117,33 @@ namespace XMainClient.Tests
 			}
 		}
 
+		// A suit's dot needs every cost item and the cost equipment worn; a class's own suits come
+		// before the suits of every class.
+		[Fact]
+		public void AnInheritDotNeedsTheCostsAndTheWornEquipment()
+		{
+			GameStart.Start();
+			XAttributes me = XSingleton<XAttributeMgr>.singleton.XPlayerData;
+			me.Level = 40u;
+			me.Profession = (RoleType)1;
+			XBagDocument.BagDoc.EquipBag[1] = Equip(Helm, 2103, 0);
+			XNormalItem stones = new XNormalItem();
+			stones.uid = 70UL;
+			stones.itemID = 2111;
+			stones.itemCount = 1;
+			XBagDocument.BagDoc.AddItem(stones);
+			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			EquipInheritData equip = XEquipInheritDoc.Doc.EquipInheritDataList[0];
+			Assert.Equal(new object[] { "Equipment", false }, new object[] { equip.TabName, equip.HadRedPoint });
+			stones.itemCount = 4;
+			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			Assert.Equal(new[] { true, false, true }, new[] { equip.HadRedPoint, equip.Get(1u)[0].HadRedPoint, equip.Get(1u)[1].HadRedPoint });
+			XBagDocument.BagDoc.EquipBag[1] = null;
+			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			Assert.False(equip.HadRedPoint);
+			Assert.Equal(new uint[] { 1u }, equip.Get(2u).ConvertAll(suit => suit.TabType).ToArray());
+		}
+
 		[Fact]
 		public void InjectSendsTheRequestAndThePanelShowsTheRaisedLevelThenReturnSendsItsRequest()
 		{
