@@ -282,5 +282,23 @@ namespace XMainClient.UI
 		{
 			DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.Show(label, btnText, string.Empty, null);
 		}
+
+		// The percents of its range that mark a sprite equipment attribute's colours, from the config.
+		public List<int> SpriteEquipMarkList
+		{
+			get
+			{
+				return XSingleton<XGlobalConfig>.singleton.GetIntList("SpriteEquipMarkList");
+			}
+		}
+
+		// The percents of its range, min|max, where a sprite equipment attribute is a treasure.
+		public List<int> SpriteEquipTreasureRang
+		{
+			get
+			{
+				return XSingleton<XGlobalConfig>.singleton.GetIntList("SpriteEquipTreasureRang");
+			}
+		}
 	}
 }

@@ -144,6 +144,34 @@ namespace XMainClient.Tests
 			Assert.Equal(new uint[] { 1u }, equip.Get(2u).ConvertAll(suit => suit.TabType).ToArray());
 		}
 
+		// A sprite equipment attribute is graded by where its value falls in the range its item's
+		// power weights give (attribute 1 is worth 2 power a point: 100|300 gives 50..150).
+		[Fact]
+		public void SpriteEquipAttributesAreColouredAndMarkedByTheirPlaceInTheRange()
+		{
+			GameStart.Start();
+			SpriteEquipSingleRanAttr high = new SpriteEquipSingleRanAttr(1u, 1u, 140u);
+			high.SetRange(3101u);
+			SpriteEquipSingleRanAttr low = new SpriteEquipSingleRanAttr(1u, 1u, 60u);
+			low.SetRange(3101u);
+			SpriteEquipSingleRanAttr unknown = new SpriteEquipSingleRanAttr(1u, 1u, 60u);
+			unknown.SetRange(9999u);
+			SpriteEquipSingleRanAttr ground = new SpriteEquipSingleRanAttr(4u, 1u, 60u);
+			ground.SetRange(3101u);
+			Assert.Equal(new object[] { 50u, 150u, "d04aff", true }, new object[] { high.Min, high.Max, high.ColorStr, high.IsTreasure });
+			Assert.Equal(new object[] { "ffffff", false }, new object[] { low.ColorStr, low.IsTreasure });
+			Assert.Equal(new object[] { 0u, 0u, false, 0u, false }, new object[] { unknown.Min, unknown.Max, unknown.IsTreasure, ground.Max, ground.IsTreasure });
+
+			XSpriteEquipItem item = XDataPool<XSpriteEquipItem>.GetData();
+			item.Init();
+			item.randomAttrInfo.RandAttr.Add(high);
+			item.changeAttr.Add(new XItemChangeAttr { AttrID = 1u, AttrValue = 10u });
+			Assert.Equal(new object[] { 20u, string.Empty, 280.0 }, new object[] { item.GetPPT(null), item.ToPPTString(null), item.randomAttrInfo.GetPPt(null) });
+			item.Recycle();
+			Assert.Same(item, XDataPool<XSpriteEquipItem>.GetData());
+			Assert.Empty(item.randomAttrInfo.RandAttr);
+		}
+
 		[Fact]
 		public void InjectSendsTheRequestAndThePanelShowsTheRaisedLevelThenReturnSendsItsRequest()
 		{

@@ -1,0 +1,24 @@
+namespace XUtliPoolLib
+{
+	public class SpriteEquipList : XTableReader<SpriteEquipList.RowData>
+	{
+		public class RowData
+		{
+			public uint ItemID;
+			// The power of the weakest and of the strongest random attribute, min|max.
+			public double[] AttributesWeight;
+		}
+
+		public RowData GetByItemID(uint key)
+		{
+			foreach (RowData row in this.Table)
+			{
+				if (row.ItemID == key)
+				{
+					return row;
+				}
+			}
+			return null;
+		}
+	}
+}
