@@ -39,5 +39,11 @@ namespace XMainClient
 
 		// The server says the scene is ready to play.
 		public bool SceneStarted { get; set; }
+
+		// Asks the server to take the player out of this scene.
+		public void ReqLeaveScene()
+		{
+			XSingleton<XClientNetwork>.singleton.Send(new PtcC2G_LeaveSceneReq());
+		}
 	}
 }

@@ -288,5 +288,23 @@ namespace XMainClient.UI
 		{
 			return XStringDefineProxy.GetString("TIME_AGO", this.TimeDuarationFormatString(time, 1));
 		}
+
+		// The percents of its range that mark a sprite equipment attribute's colours, from the config.
+		public List<int> SpriteEquipMarkList
+		{
+			get
+			{
+				return XSingleton<XGlobalConfig>.singleton.GetIntList("SpriteEquipMarkList");
+			}
+		}
+
+		// The percents of its range, min|max, where a sprite equipment attribute is a treasure.
+		public List<int> SpriteEquipTreasureRang
+		{
+			get
+			{
+				return XSingleton<XGlobalConfig>.singleton.GetIntList("SpriteEquipTreasureRang");
+			}
+		}
 	}
 }

@@ -54,6 +54,124 @@ namespace XMainClient.Tests
 			return GameStart.Message<T>(server.WaitFor(type, 5000).Data);
 		}
 
+		private const uint InheritRpc = 16830u;
+
+		// The inherit page of a level 40 warrior in the hall, with a worn-out helm in the bag and a
+		// list row ready in the page.
+		private static Transform OpenInheritPage()
+		{
+			XAttributes me = XSingleton<XAttributeMgr>.singleton.XPlayerData;
+			me.Level = 40u;
+			me.Profession = (RoleType)1;
+			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			Equip(Helm, 2103, 0);
+			EquipCreateDlg dlg = EquipCreateDlg.singleton;
+			dlg.UnLoad();
+			dlg.Load();
+			Transform page = dlg.m_equipInheritHandler.PanelObject.transform;
+			GameObject row = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/GameSystem/InheritItem");
+			row.name = "Row0";
+			row.transform.SetParent(page.Find("ItemList/WrapContent"));
+			dlg.SetVisible(true, true);
+			return page;
+		}
+
+		private static System.Collections.Generic.List<Transform> Shown(Transform parent)
+		{
+			System.Collections.Generic.List<Transform> shown = new System.Collections.Generic.List<Transform>();
+			for (int i = 0; i < parent.childCount; i++)
+			{
+				if (parent.GetChild(i).gameObject.activeSelf)
+				{
+					shown.Add(parent.GetChild(i));
+				}
+			}
+			return shown;
+		}
+
+		private static string[] Suits(Transform page)
+		{
+			return Shown(Shown(page.Find("TypeList/Table"))[0].Find("ChildList")).ConvertAll(t => Label(t, "SelectLab")).ToArray();
+		}
+
+		[Fact]
+		public void InheritSendsTheChosenEquipmentAndTheClassFilterLimitsTheSuits()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Transform page = OpenInheritPage();
+				Transform row = page.Find("ItemList/WrapContent/Row0");
+				Assert.Equal(new[] { "Warrior", "Warrior Helm", "Helm", "Warlord Helm" }, new[] { Label(page, "Prof/V"), Suits(page)[0], Suits(page)[1], Label(row, "Name") });
+				server.QueueReply(InheritRpc, GameStart.Bytes(new ItemInheritRes { errorCode = ErrorCode.ERR_FAILED }));
+				row.Find("BtnInherit").gameObject.SendMessage("OnClick");
+				ItemInheritArg arg = Sent<ItemInheritArg>(server, InheritRpc);
+				Assert.Equal(new object[] { Helm, 2u }, new object[] { arg.itemUID, arg.inheritType });
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "Operation failed"));
+
+				Transform menu = page.Find("EquipSetProfFrame");
+				page.Find("Prof/Bg").gameObject.SendMessage("OnClick");
+				Assert.Equal(3, Shown(menu.Find("List")).Count);
+				Shown(menu.Find("List"))[1].gameObject.SendMessage("OnClick");
+				Assert.Equal(new object[] { 2, "Archer", "Guardian Helm" }, new object[] { XEquipInheritDoc.Doc.CurProf, Label(page, "Prof/V"), Label(row, "Name") });
+				Assert.Single(Suits(page));
+			}
+		}
+
+		// A suit's dot needs every cost item and the cost equipment worn; a class's own suits come
+		// before the suits of every class.
+		[Fact]
+		public void AnInheritDotNeedsTheCostsAndTheWornEquipment()
+		{
+			GameStart.Start();
+			XAttributes me = XSingleton<XAttributeMgr>.singleton.XPlayerData;
+			me.Level = 40u;
+			me.Profession = (RoleType)1;
+			XBagDocument.BagDoc.EquipBag[1] = Equip(Helm, 2103, 0);
+			XNormalItem stones = new XNormalItem();
+			stones.uid = 70UL;
+			stones.itemID = 2111;
+			stones.itemCount = 1;
+			XBagDocument.BagDoc.AddItem(stones);
+			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			EquipInheritData equip = XEquipInheritDoc.Doc.EquipInheritDataList[0];
+			Assert.Equal(new object[] { "Equipment", false }, new object[] { equip.TabName, equip.HadRedPoint });
+			stones.itemCount = 4;
+			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			Assert.Equal(new[] { true, false, true }, new[] { equip.HadRedPoint, equip.Get(1u)[0].HadRedPoint, equip.Get(1u)[1].HadRedPoint });
+			XBagDocument.BagDoc.EquipBag[1] = null;
+			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			Assert.False(equip.HadRedPoint);
+			Assert.Equal(new uint[] { 1u }, equip.Get(2u).ConvertAll(suit => suit.TabType).ToArray());
+		}
+
+		// A sprite equipment attribute is graded by where its value falls in the range its item's
+		// power weights give (attribute 1 is worth 2 power a point: 100|300 gives 50..150).
+		[Fact]
+		public void SpriteEquipAttributesAreColouredAndMarkedByTheirPlaceInTheRange()
+		{
+			GameStart.Start();
+			SpriteEquipSingleRanAttr high = new SpriteEquipSingleRanAttr(1u, 1u, 140u);
+			high.SetRange(3101u);
+			SpriteEquipSingleRanAttr low = new SpriteEquipSingleRanAttr(1u, 1u, 60u);
+			low.SetRange(3101u);
+			SpriteEquipSingleRanAttr unknown = new SpriteEquipSingleRanAttr(1u, 1u, 60u);
+			unknown.SetRange(9999u);
+			SpriteEquipSingleRanAttr ground = new SpriteEquipSingleRanAttr(4u, 1u, 60u);
+			ground.SetRange(3101u);
+			Assert.Equal(new object[] { 50u, 150u, "d04aff", true }, new object[] { high.Min, high.Max, high.ColorStr, high.IsTreasure });
+			Assert.Equal(new object[] { "ffffff", false }, new object[] { low.ColorStr, low.IsTreasure });
+			Assert.Equal(new object[] { 0u, 0u, false, 0u, false }, new object[] { unknown.Min, unknown.Max, unknown.IsTreasure, ground.Max, ground.IsTreasure });
+
+			XSpriteEquipItem item = XDataPool<XSpriteEquipItem>.GetData();
+			item.Init();
+			item.randomAttrInfo.RandAttr.Add(high);
+			item.changeAttr.Add(new XItemChangeAttr { AttrID = 1u, AttrValue = 10u });
+			Assert.Equal(new object[] { 20u, string.Empty, 280.0 }, new object[] { item.GetPPT(null), item.ToPPTString(null), item.randomAttrInfo.GetPPt(null) });
+			item.Recycle();
+			Assert.Same(item, XDataPool<XSpriteEquipItem>.GetData());
+			Assert.Empty(item.randomAttrInfo.RandAttr);
+		}
+
 		[Fact]
 		public void InjectSendsTheRequestAndThePanelShowsTheRaisedLevelThenReturnSendsItsRequest()
 		{
@@ -145,6 +263,7 @@ namespace XMainClient.Tests
 		public void Dispose()
 		{
 			ItemSystemDlg.singleton.UnLoad();
+			EquipCreateDlg.singleton.UnLoad();
 		}
 	}
 }
