@@ -29,6 +29,8 @@ namespace XMainClient
 		public void OnGetRankList(ClientQueryRankListRes oRes)
 		{
 			this.RankList = oRes;
+			// The top rune view shows the first-clear rank too.
+			XDocuments.GetSpecificDocument<XDragonNestDocument>(XDragonNestDocument.uuID).OnGetRankList(oRes);
 		}
 
 
@@ -96,5 +98,8 @@ namespace XMainClient
 			XSingleton<UiUtility>.singleton.ShowErrorCode(error);
 			return true;
 		}
+
+		// The most first-clear team members whose models are shown.
+		public const int MaxAvata = 6;
 	}
 }

@@ -187,5 +187,33 @@ namespace XMainClient
 		{
 			return XBagDocument.TryGetDropConfLimitByLevel(new uint[] { dropID }, ref list);
 		}
+
+		// The items that the drops give, whatever the player's level; false when they give none.
+		public static bool TryGetDropConf(uint[] dropIDs, ref List<DropList.RowData> list)
+		{
+			if (m_DropListTable == null)
+			{
+				m_DropListTable = new DropList();
+				XTableAsyncLoader loader = new XTableAsyncLoader();
+				loader.AddTask("Table/DropList", m_DropListTable, false);
+				loader.Execute(null);
+			}
+			if (list == null)
+			{
+				list = new List<DropList.RowData>();
+			}
+			list.Clear();
+			for (int i = 0; i < dropIDs.Length; i++)
+			{
+				foreach (DropList.RowData row in m_DropListTable.Table)
+				{
+					if (row.DropID == dropIDs[i])
+					{
+						list.Add(row);
+					}
+				}
+			}
+			return list.Count > 0;
+		}
 	}
 }

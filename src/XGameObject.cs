@@ -56,5 +56,10 @@ namespace XMainClient
 			Vector3 angles = this.LocalEulerAngles;
 			this.LocalEulerAngles = new Vector3(angles.x + axis.x * degree, angles.y + axis.y * degree, angles.z + axis.z * degree);
 		}
+
+		public void SetLocalPRS(Vector3 position, bool setPosition, Quaternion rotation, bool setRotation, Vector3 scale)
+		{
+			this.SetLocalPRS(position, setPosition, rotation, setRotation, scale, true);
+		}
 	}
 }

@@ -141,5 +141,10 @@ namespace XMainClient
 			}
 			}
 		}
+
+		public int GetSystemOpenLevel(XSysDefine sys)
+		{
+			return this.GetSysOpenLevel((int)sys);
+		}
 	}
 }

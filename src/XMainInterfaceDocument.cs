@@ -1,4 +1,5 @@
 using TALNEVEX;
+using XMainClient.UI.UICommon;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -20,6 +21,14 @@ namespace XMainClient
 		public void OnHallIconNtfGet(HallIconPara data)
 		{
 			this.HallIcon = data;
+		}
+
+		// The item ids that the top bar shows for the dialog last refreshed on top.
+		public int[] TitanBarItems { get; private set; }
+
+		public void OnTopUIRefreshed<TDlgClass, TUIBehaviour>(DlgBase<TDlgClass, TUIBehaviour> dlg) where TDlgClass : new() where TUIBehaviour : DlgBehaviourBase, new()
+		{
+			this.TitanBarItems = dlg.GetTitanBarItems();
 		}
 	}
 }

@@ -33,5 +33,10 @@ namespace XMainClient
 		{
 			return sceneID == XSingleton<XScene>.singleton.SceneID ? XSingleton<XScene>.singleton.SceneType : default(SceneType);
 		}
+
+		public SceneList.RowData GetSceneData(int sceneID)
+		{
+			return this.GetSceneData((uint)sceneID);
+		}
 	}
 }

@@ -129,5 +129,11 @@ namespace XMainClient
 
 
 		public XTeam MyTeam = new XTeam();
+
+		// Asks the server to match a team for the expedition.
+		public void SetAndMatch(int expID)
+		{
+			this.ReqTeamOp(TeamOperate.TEAM_START_MATCH, (ulong)expID, null, default(TeamMemberType), null);
+		}
 	}
 }

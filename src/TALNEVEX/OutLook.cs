@@ -7,5 +7,8 @@ namespace TALNEVEX
 	{
 		[ProtoMember(1)]
 		public OutLookDisplayFashion display_fashion { get; set; }
+
+		[ProtoMember(2)]
+		public OutLookGuild guild { get; set; }
 	}
 }

@@ -140,5 +140,8 @@ namespace TALNEVEX
 
 		[ProtoMember(30)]
 		public uint regionsmallid { get; set; }
+
+		[ProtoMember(31)]
+		public List<string> RoleNames { get; } = new List<string>();
 	}
 }

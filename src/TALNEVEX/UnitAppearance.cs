@@ -20,5 +20,11 @@ namespace TALNEVEX
 
 		[ProtoMember(5)]
 		public PetSingle pet { get; set; }
+
+		[ProtoMember(6)]
+		public ulong uID { get; set; }
+
+		[ProtoMember(7)]
+		public OutLook outlook { get; set; }
 	}
 }

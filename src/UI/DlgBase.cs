@@ -235,5 +235,11 @@ namespace XMainClient.UI.UICommon
 		{
 			this.UnLoad();
 		}
+
+		// The item ids whose counts the top bar shows while this dialog is on top; none by default.
+		public virtual int[] GetTitanBarItems()
+		{
+			return null;
+		}
 	}
 }

@@ -306,5 +306,11 @@ namespace XMainClient.UI
 				return XSingleton<XGlobalConfig>.singleton.GetIntList("SpriteEquipTreasureRang");
 			}
 		}
+
+		// The item's tooltip, placed by the engine at the object clicked.
+		public void ShowDetailTooltip(int itemID, GameObject go)
+		{
+			this.ShowTooltipDialog(itemID, null, 0u);
+		}
 	}
 }

@@ -19,6 +19,9 @@ namespace XUtliPoolLib
 			public bool IsPVP;
 
 			public uint MonsterPetType;
+
+			// The drops of the scene's first clear.
+			public int[] FirstDownDrop;
 		}
 
 		public RowData GetBySceneID(uint key)

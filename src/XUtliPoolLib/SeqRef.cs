@@ -19,5 +19,14 @@ namespace XUtliPoolLib
 				return this._values[index];
 			}
 		}
+
+		// An empty cell holds no buffer.
+		public T[] bufferRef
+		{
+			get
+			{
+				return this._values == null || this._values.Length == 0 ? null : this._values;
+			}
+		}
 	}
 }

@@ -18,6 +18,11 @@ namespace UnityEngine
 			}
 			return value > max ? max : value;
 		}
+
+		public static int FloorToInt(float f)
+		{
+			return (int)System.Math.Floor(f);
+		}
 	}
 
 	public static class LayerMask

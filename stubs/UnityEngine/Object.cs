@@ -364,6 +364,33 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
+		private readonly List<System.Collections.IEnumerator> coroutines = new List<System.Collections.IEnumerator>();
+
+		// Runs the routine to its first yield now, then one step a frame after Update, as the
+		// engine does for a routine that yields null.
+		public Coroutine StartCoroutine(System.Collections.IEnumerator routine)
+		{
+			if (routine.MoveNext())
+			{
+				this.coroutines.Add(routine);
+			}
+			return new Coroutine();
+		}
+
+		internal void StepCoroutines()
+		{
+			foreach (System.Collections.IEnumerator routine in this.coroutines.ToArray())
+			{
+				if (!routine.MoveNext())
+				{
+					this.coroutines.Remove(routine);
+				}
+			}
+		}
+	}
+
+	public class Coroutine
+	{
 	}
 
 	public static class Time
@@ -411,6 +438,11 @@ namespace UnityEngine
 						c.Message("Start");
 					}
 					c.Message("Update");
+					MonoBehaviour mb = c as MonoBehaviour;
+					if (mb != null)
+					{
+						mb.StepCoroutines();
+					}
 				}
 			}
 		}

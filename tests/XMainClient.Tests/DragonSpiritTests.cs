@@ -398,5 +398,113 @@ namespace XMainClient.Tests
 				Sent<GetDragonSoulArg>(server, GetSoul, 1);
 			}
 		}
+
+		private const uint TopRune = 17747u;
+
+		private static byte[] Nests(ErrorCode error, params TopDragonNestInfo[] infos)
+		{
+			TopDragonNestDonateRes res = new TopDragonNestDonateRes { error = error };
+			res.infos.AddRange(infos);
+			return GameStart.Bytes(res);
+		}
+
+		// The top rune view at level 45, nest 1 passed: nest 2 (open after nest 1) is the last
+		// unlocked tab and is selected; nest 3 (level 60) is locked.
+		private static XDragonNestTopRuneBehaviour OpenTopRune(GameServer.GameServer server)
+		{
+			Hall(45u);
+			server.QueueReply(TopRune, Nests(ErrorCode.ERR_SUCCESS, new TopDragonNestInfo { type = 1u, ispass = true }, new TopDragonNestInfo { type = 2u, strength = 50u, donatecount = 10, maxweak = 3u }));
+			XDragonNestTopRuneView view = DlgBase<XDragonNestTopRuneView, XDragonNestTopRuneBehaviour>.singleton;
+			XDocuments.GetSpecificDocument<XDragonNestDocument>(XDragonNestDocument.uuID).CurrTopRuneDNType = 0;
+			view.UnLoad();
+			view.SetVisible(true, true);
+			Assert.True(GameStart.FramesUntil(() => view.uiBehaviour.m_NestName.GetText().Length > 0));
+			return view.uiBehaviour;
+		}
+
+		[Fact]
+		public void TopRuneViewShowsItsNestsAndItsEnterButtonMatchesATeam()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XDragonNestTopRuneBehaviour ui = OpenTopRune(server);
+				TopDragonNestDonateArg arg = Sent<TopDragonNestDonateArg>(server, TopRune, 1)[0];
+				Assert.Equal(new uint[] { 1u, 1u }, new uint[] { arg.type, arg.op });
+				List<Transform> tabs = Rows(ui.m_TabTplPool);
+				Assert.Equal(3, tabs.Count);
+				Assert.Equal(new[] { false, false, true }, tabs.ConvertAll(t => t.Find("BgNormal/Lock").gameObject.activeSelf));
+				Assert.True(tabs[1].Find("BgSelected").gameObject.activeSelf);
+				Assert.Equal("Red Dragon Nest II", ui.m_NestName.GetText());
+				// Table power 200000 at strength 50.
+				Assert.Equal("[ff0000]100000[-]", ui.m_SugPPT.GetText());
+				Assert.Equal("Water", ui.m_SugAttr.GetText());
+				Assert.Equal("Weakened 3: donated 10/200", ui.m_weakLb.GetText());
+				Assert.Equal("x5", ui.m_DonateCostLb.GetText());
+				// The first-clear rank is asked for on showing and on selecting the tab.
+				Assert.Equal((uint)RankeType.FirstPassRank, Sent<ClientQueryRankListArg>(server, 39913u, 2)[1].RankType);
+
+				Click((Component)ui.m_EnterBtn);
+				TeamOPArg team = Sent<TeamOPArg>(server, 30954u, 1)[0];
+				Assert.Equal(TeamOperate.TEAM_START_MATCH, team.request);
+				Assert.Equal(61002UL, team.param);
+			}
+		}
+
+		[Fact]
+		public void TopRuneDonationFirstClearTeamAndRankComeBackFromTheirReplies()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XDragonNestTopRuneBehaviour ui = OpenTopRune(server);
+				server.QueueReply(TopRune, Nests(ErrorCode.ERR_SUCCESS, new TopDragonNestInfo { type = 2u, donatecount = 25, maxweak = 4u }));
+				ui.m_DonateBtn.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => ui.m_weakLb.GetText() == "Weakened 4: donated 25/200"));
+				Assert.Equal(2u, Sent<TopDragonNestDonateArg>(server, TopRune, 2)[1].op);
+				// Without a strength the table power is shown unscaled.
+				Assert.Equal("[ff0000]200000[-]", ui.m_SugPPT.GetText());
+
+				TopDragonNestDonateRes team = new TopDragonNestDonateRes();
+				team.heroinfos.Add(new UnitAppearance { uID = 7UL, unitName = "Aria", unitType = 11u });
+				server.QueueReply(TopRune, GameStart.Bytes(team));
+				ui.FirstPassBtn.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => !ui.emptyLb.IsVisible()));
+				Assert.Equal(3u, Sent<TopDragonNestDonateArg>(server, TopRune, 3)[2].op);
+				Assert.True(ui.m_fourPos.activeSelf && !ui.m_sixPos.activeSelf);
+				Assert.Equal("Aria", Label(ui.m_fourList[0].transform.GetChild(0), "Name/Lab"));
+
+				ClientQueryRankListRes rank = new ClientQueryRankListRes { RankType = (uint)RankeType.FirstPassRank, RankList = new RankList() };
+				RankData row = new RankData { Rank = 4u };
+				row.RoleNames.Add("Aria");
+				rank.RankList.RankData.Add(row);
+				server.QueueReply(39913u, GameStart.Bytes(rank));
+				ui.m_RankBtn.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => ui.PassRankObj.activeSelf && Rows(ui.m_itemRankPool).Count == 1));
+				Assert.Equal("No.5", Label(Rows(ui.m_itemRankPool)[0], "Rank"));
+			}
+		}
+
+		[Fact]
+		public void TopRuneLocksAndErrorsShowTheirTips()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				XDragonNestTopRuneBehaviour ui = OpenTopRune(server);
+				// A level limit tells the expedition's level, not the limit's own.
+				Rows(ui.m_TabTplPool)[2].gameObject.SendMessage("OnClick");
+				Assert.Equal("Unlocks at level 50: Red Dragon Nest III", GameStart.TipText);
+
+				server.QueueReply(TopRune, Nests(ErrorCode.ERR_FAILED, new TopDragonNestInfo { type = 2u, donatecount = 99 }));
+				ui.m_DonateBtn.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "Operation failed"));
+				Assert.Equal(10, XDocuments.GetSpecificDocument<XDragonNestDocument>(XDragonNestDocument.uuID).GetInfoByType(2).donatecount);
+
+				// Below the nest's level the enter button matches nothing.
+				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 35u;
+				Click((Component)ui.m_EnterBtn);
+				Assert.Equal("Locked", GameStart.TipText);
+				GameStart.Frames(3);
+				Assert.Empty(server.Received.FindAll(f => f.Type == 30954u));
+			}
+		}
 	}
 }
