@@ -48,5 +48,16 @@ namespace XMainClient
 			this.LastReqArg = oArg;
 			this.LastReqRes = oRes;
 		}
+
+		// Asks the server again for the guild auction last asked for, so its view shows it anew.
+		public void QueryRefreshUI()
+		{
+			RpcC2M_GuildAuctReqAll rpc = new RpcC2M_GuildAuctReqAll();
+			if (this.LastReqArg != null)
+			{
+				rpc.oArg = this.LastReqArg;
+			}
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+		}
 	}
 }

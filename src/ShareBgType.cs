@@ -4,6 +4,8 @@ namespace XMainClient
 	internal enum ShareBgType
 	{
 		None,
-		LuckyGacha
+		LuckyGacha,
+		BG_PANDORA,
+		BG_SPRITE
 	}
 }

@@ -38,5 +38,8 @@ namespace XMainClient
 		{
 			this.AwardList = oRes;
 		}
+
+		// Set while the flower rank activity has an award for the player to take.
+		public bool CanGetActivityAward { get; set; }
 	}
 }

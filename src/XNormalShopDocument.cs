@@ -61,5 +61,21 @@ namespace XMainClient
 			this.LastDragonGuildBuyArg = oArg;
 			this.LastDragonGuildBuy = oRes;
 		}
+
+		public static XTableAsyncLoader AsyncLoader = new XTableAsyncLoader();
+
+		private static ShopTypeTable m_ShopTypeTable = new ShopTypeTable();
+
+		public static void Execute(OnLoadedCallback callback = null)
+		{
+			XNormalShopDocument.AsyncLoader.AddTask("Table/ShopTypeTable", XNormalShopDocument.m_ShopTypeTable, false);
+			XNormalShopDocument.AsyncLoader.Execute(callback);
+		}
+
+		// A system is a shop when the shop table has a row for it.
+		public bool IsShop(XSysDefine system)
+		{
+			return XNormalShopDocument.m_ShopTypeTable.GetBySystemId(system) != null;
+		}
 	}
 }

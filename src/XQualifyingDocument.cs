@@ -69,5 +69,8 @@ namespace XMainClient
 		{
 			this.ChallengeRecordInfo = info;
 		}
+
+		// The qualifying red point, set by the server's hint notices.
+		public bool RedPoint { get; set; }
 	}
 }

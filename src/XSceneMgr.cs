@@ -33,5 +33,18 @@ namespace XMainClient
 		{
 			return sceneID == XSingleton<XScene>.singleton.SceneID ? XSingleton<XScene>.singleton.SceneType : default(SceneType);
 		}
+
+		// Whether the scene the player is in is one where roles fight each other.
+		public bool IsPVPScene()
+		{
+			return XSingleton<XScene>.singleton.IsPVPScene;
+		}
+
+		// Whether the scene the player is in is a battle against the game's monsters.
+		public bool IsPVEScene()
+		{
+			SceneList.RowData row = this.GetSceneData(XSingleton<XScene>.singleton.SceneID);
+			return row != null && row.IsPVE;
+		}
 	}
 }

@@ -34,5 +34,14 @@ namespace XMainClient
 		{
 			this.PhotographEffect = oRes;
 		}
+
+		// The kind of share the server prompted last; 0 while none is pending.
+		public static TALNEVEX.CommentType ShareIndex;
+
+		// Opens the share screen for the prompted share.
+		public static void DoShowShare()
+		{
+			XMainClient.UI.UICommon.DlgBase<DungeonShareView, DungeonShareBehavior>.singleton.SetVisible(true, true);
+		}
 	}
 }

@@ -42,5 +42,11 @@ namespace XMainClient
 		{
 			this.LastSpriteChange = roPtc.Data;
 		}
+
+		// Asks the server for the egg purchase's cooldown: the buy request with nothing to buy.
+		public void QueryBuyEggCD()
+		{
+			XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_BuySpriteEgg());
+		}
 	}
 }

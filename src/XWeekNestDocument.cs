@@ -38,5 +38,8 @@ namespace XMainClient
 				this.RankList = oRes;
 			}
 		}
+
+		// The week nest's red dot, as the server's hint notices set it.
+		public bool HadRedDot { get; set; }
 	}
 }

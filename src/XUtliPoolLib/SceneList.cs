@@ -19,6 +19,8 @@ namespace XUtliPoolLib
 			public bool IsPVP;
 
 			public uint MonsterPetType;
+
+			public bool IsPVE;
 		}
 
 		public RowData GetBySceneID(uint key)
