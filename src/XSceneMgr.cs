@@ -38,5 +38,18 @@ namespace XMainClient
 		{
 			return this.GetSceneData((uint)sceneID);
 		}
+
+		// Whether the scene the player is in is one where roles fight each other.
+		public bool IsPVPScene()
+		{
+			return XSingleton<XScene>.singleton.IsPVPScene;
+		}
+
+		// Whether the scene the player is in is a battle against the game's monsters.
+		public bool IsPVEScene()
+		{
+			SceneList.RowData row = this.GetSceneData(XSingleton<XScene>.singleton.SceneID);
+			return row != null && row.IsPVE;
+		}
 	}
 }

@@ -22,6 +22,8 @@ namespace XUtliPoolLib
 
 			// The drops of the scene's first clear.
 			public int[] FirstDownDrop;
+
+			public bool IsPVE;
 		}
 
 		public RowData GetBySceneID(uint key)
