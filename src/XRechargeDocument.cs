@@ -25,10 +25,25 @@ namespace XMainClient
 		// paid, never from this answer.
 		public void SDKRecharge(int price, string paramID, PayParamType type)
 		{
+			this.PayParameter = new PayParameterInfo
+			{
+				paramID = paramID,
+				price = price,
+				type = type
+			};
 			if (!XSingleton<XUpdater.XUpdater>.singleton.XPlatform.Pay(price, paramID, type.ToString()))
 			{
 				XSingleton<XDebug>.singleton.AddWarningLog("payment not made: ", paramID);
+				return;
 			}
+			// The platform says it is paid: the server verifies it before anything is given.
+			this.PendingPayVerify = new PayVerifyArg
+			{
+				paramID = paramID,
+				price = price,
+				type = type
+			};
+			XRechargeDocument.XIAPResendPayInfoToServer();
 		}
 
 		// The icon put after a name for its VIP level; a role without VIP gets none.
@@ -214,6 +229,41 @@ namespace XMainClient
 			{
 				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.error);
 			}
+		}
+
+		// The parameters of the payment asked for last.
+		public PayParameterInfo PayParameter { get; private set; }
+
+		// A payment the platform made that the server has not answered yet.
+		public PayVerifyArg PendingPayVerify { get; private set; }
+
+		public static void OnXIAPPayVerify()
+		{
+			XRechargeDocument.singleton.PendingPayVerify = null;
+		}
+
+		public static void XIAPResendPayInfoToServer()
+		{
+			PayVerifyArg pending = XRechargeDocument.singleton.PendingPayVerify;
+			if (pending == null)
+			{
+				return;
+			}
+			RpcC2M_PayVerify rpc = new RpcC2M_PayVerify();
+			rpc.oArg = pending;
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+		}
+
+		// The server found the payment parameters it holds invalid: they are sent to it again.
+		public void PayParameterNtf()
+		{
+			if (this.PayParameter == null)
+			{
+				return;
+			}
+			PtcC2M_PayParameterInfoNtf ptc = new PtcC2M_PayParameterInfoNtf();
+			ptc.Data = this.PayParameter;
+			XSingleton<XClientNetwork>.singleton.Send(ptc);
 		}
 	}
 }

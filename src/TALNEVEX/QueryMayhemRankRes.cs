@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -7,5 +8,8 @@ namespace TALNEVEX
 	{
 		[ProtoMember(1)]
 		public ErrorCode err { get; set; }
+
+		[ProtoMember(2)]
+		public List<MayhemRankInfo> ranklist { get; } = new List<MayhemRankInfo>();
 	}
 }

@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class GetLuckToyDataArg
+	{
+	}
+}
