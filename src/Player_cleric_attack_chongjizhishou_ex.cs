@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using XMainClient;
 using XMainClient.UI;
-using XMainClient.LogicModel;
 
 
 namespace XMainClient

@@ -183,5 +183,33 @@ namespace XMainClient
 			this.EngineObject.SetLocalPRS(pos, true, Quaternion.identity, false, Vector3.one, false);
 			this.Forward = face;
 		}
+
+		private XSkillMgr _skillMgr;
+
+		public XSkillMgr SkillMgr
+		{
+			get
+			{
+				if (this._skillMgr == null)
+				{
+					this._skillMgr = new XSkillMgr();
+				}
+				return this._skillMgr;
+			}
+		}
+
+		private XEntityRotation _rotate;
+
+		public XEntityRotation Rotate
+		{
+			get
+			{
+				if (this._rotate == null)
+				{
+					this._rotate = new XEntityRotation(this);
+				}
+				return this._rotate;
+			}
+		}
 	}
 }

@@ -14,5 +14,14 @@ namespace XMainClient
 		}
 
 		public Camera UnityCamera { get; private set; }
+
+		// The transform of the engine camera, whose facing is the view's.
+		public Transform CameraTrans
+		{
+			get
+			{
+				return this.UnityCamera == null ? null : this.UnityCamera.transform;
+			}
+		}
 	}
 }

@@ -56,5 +56,14 @@ namespace XMainClient
 			Vector3 angles = this.LocalEulerAngles;
 			this.LocalEulerAngles = new Vector3(angles.x + axis.x * degree, angles.y + axis.y * degree, angles.z + axis.z * degree);
 		}
+
+		// The object's place in the scene; objects of the game sit at the scene's root.
+		public Vector3 Position
+		{
+			get
+			{
+				return this.LocalPosition;
+			}
+		}
 	}
 }

@@ -30,5 +30,8 @@ namespace XMainClient
 		{
 			this.ActiveStateSkills.Remove(stateSkillID);
 		}
+
+		// The entities that the entity's skills summoned; null until one is.
+		public List<XEntity> SkillMobs;
 	}
 }

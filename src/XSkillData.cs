@@ -6,5 +6,8 @@ namespace XMainClient
 	internal class XSkillData
 	{
 		public float CoolDown;
+
+		// The hit results the skill fires, in script order.
+		public System.Collections.Generic.List<XResultData> Result = new System.Collections.Generic.List<XResultData>();
 	}
 }

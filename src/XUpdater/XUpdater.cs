@@ -10,5 +10,14 @@ namespace XUpdater
 
 		// The object the engine started the game with; the start puts the image download manager on it.
 		public static GameObject XGameRoot;
+
+		// Whether the game runs in the engine's editor.
+		public bool EditorMode
+		{
+			get
+			{
+				return Application.isEditor;
+			}
+		}
 	}
 }

@@ -55,5 +55,40 @@ namespace XUtliPoolLib
 			double radian = angle * System.Math.PI / 180.0;
 			return new Vector3((float)System.Math.Sin(radian), 0f, (float)System.Math.Cos(radian));
 		}
+
+		// Whether turning from the first direction to the second is clockwise on the screen (y up).
+		public bool Clockwise(Vector2 from, Vector2 to)
+		{
+			return from.x * to.y - from.y * to.x < 0f;
+		}
+
+		// The direction turned clockwise by degree (anticlockwise when negative), made one long if asked.
+		public Vector2 HorizontalRotateVetor2(Vector2 v, float degree, bool normalized)
+		{
+			double radian = degree * System.Math.PI / 180.0;
+			double cos = System.Math.Cos(radian);
+			double sin = System.Math.Sin(radian);
+			Vector2 turned = new Vector2((float)(v.x * cos + v.y * sin), (float)(-v.x * sin + v.y * cos));
+			if (normalized && turned.magnitude > 0f)
+			{
+				float length = turned.magnitude;
+				turned = new Vector2(turned.x / length, turned.y / length);
+			}
+			return turned;
+		}
+
+		// The direction turned about the up axis by degree, clockwise seen from above, made one long if asked.
+		public Vector3 HorizontalRotateVetor3(Vector3 v, float degree, bool normalized)
+		{
+			double radian = degree * System.Math.PI / 180.0;
+			double cos = System.Math.Cos(radian);
+			double sin = System.Math.Sin(radian);
+			Vector3 turned = new Vector3((float)(v.x * cos + v.z * sin), v.y, (float)(-v.x * sin + v.z * cos));
+			if (normalized)
+			{
+				turned.Normalize();
+			}
+			return turned;
+		}
 	}
 }

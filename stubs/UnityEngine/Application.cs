@@ -24,5 +24,11 @@ namespace UnityEngine
 		{
 			get { return RuntimePlatform.LinuxPlayer; }
 		}
+
+		// The game runs in a built player, not in the engine's editor.
+		public static bool isEditor
+		{
+			get { return false; }
+		}
 	}
 }

@@ -349,6 +349,20 @@ namespace UnityEngine
 		// The rotation as angles in degrees about x, y and z.
 		public Vector3 localEulerAngles { get; set; }
 
+		// The direction the object faces (its z axis) in the world: its rotation turned by its parents'.
+		public Vector3 forward
+		{
+			get
+			{
+				Vector3 direction = Vector3.forward;
+				for (Transform t = this; t != null; t = t._parent)
+				{
+					direction = t.localRotation * direction;
+				}
+				return direction;
+			}
+		}
+
 		// The same rotation as localEulerAngles.
 		public Quaternion localRotation
 		{

@@ -16,6 +16,48 @@ namespace UnityEngine
 		{
 			get { return new Vector2(0f, 0f); }
 		}
+
+		public static Vector2 up
+		{
+			get { return new Vector2(0f, 1f); }
+		}
+
+		public float sqrMagnitude
+		{
+			get { return this.x * this.x + this.y * this.y; }
+		}
+
+		public float magnitude
+		{
+			get { return (float)System.Math.Sqrt(this.sqrMagnitude); }
+		}
+
+		public static Vector2 operator -(Vector2 a, Vector2 b)
+		{
+			return new Vector2(a.x - b.x, a.y - b.y);
+		}
+
+		// The unsigned angle in degrees between the two directions, 0 to 180.
+		public static float Angle(Vector2 from, Vector2 to)
+		{
+			double length = System.Math.Sqrt((double)from.sqrMagnitude * to.sqrMagnitude);
+			if (length < 1e-15)
+			{
+				return 0f;
+			}
+			double cos = System.Math.Max(-1.0, System.Math.Min(1.0, (from.x * to.x + from.y * to.y) / length));
+			return (float)(System.Math.Acos(cos) * 180.0 / System.Math.PI);
+		}
+
+		public static implicit operator Vector2(Vector3 v)
+		{
+			return new Vector2(v.x, v.y);
+		}
+
+		public static implicit operator Vector3(Vector2 v)
+		{
+			return new Vector3(v.x, v.y, 0f);
+		}
 	}
 
 	public struct Vector3
@@ -56,6 +98,32 @@ namespace UnityEngine
 		public static Vector3 right
 		{
 			get { return new Vector3(1f, 0f, 0f); }
+		}
+
+		public static Vector3 forward
+		{
+			get { return new Vector3(0f, 0f, 1f); }
+		}
+
+		public float magnitude
+		{
+			get { return (float)System.Math.Sqrt(this.x * this.x + this.y * this.y + this.z * this.z); }
+		}
+
+		// Makes the vector one long; a vector too short to have a direction becomes zero.
+		public void Normalize()
+		{
+			float length = this.magnitude;
+			if (length > 1e-5f)
+			{
+				this.x /= length;
+				this.y /= length;
+				this.z /= length;
+			}
+			else
+			{
+				this = Vector3.zero;
+			}
 		}
 
 		public static Vector3 operator +(Vector3 a, Vector3 b)
@@ -135,6 +203,19 @@ namespace UnityEngine
 			{
 				this = Quaternion.Euler(value);
 			}
+		}
+
+		// The vector turned by the rotation.
+		public static Vector3 operator *(Quaternion q, Vector3 v)
+		{
+			float x2 = q.x * 2f, y2 = q.y * 2f, z2 = q.z * 2f;
+			float xx = q.x * x2, yy = q.y * y2, zz = q.z * z2;
+			float xy = q.x * y2, xz = q.x * z2, yz = q.y * z2;
+			float wx = q.w * x2, wy = q.w * y2, wz = q.w * z2;
+			return new Vector3(
+				(1f - (yy + zz)) * v.x + (xy - wz) * v.y + (xz + wy) * v.z,
+				(xy + wz) * v.x + (1f - (xx + zz)) * v.y + (yz - wx) * v.z,
+				(xz - wy) * v.x + (yz + wx) * v.y + (1f - (xx + yy)) * v.z);
 		}
 
 		private static float Degrees(double radians)
