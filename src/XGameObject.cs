@@ -61,5 +61,14 @@ namespace XMainClient
 		{
 			this.SetLocalPRS(position, setPosition, rotation, setRotation, scale, true);
 		}
+
+		// The object's place in the scene; objects of the game sit at the scene's root.
+		public Vector3 Position
+		{
+			get
+			{
+				return this.LocalPosition;
+			}
+		}
 	}
 }
