@@ -11,6 +11,7 @@ namespace XMainClient
 		ARTIFACT = 7,
 		ANCIENT = 8,
 		LOTTERY_BOX = 9,
-		EquipStuntStone = 10
+		EquipStuntStone = 10,
+		SPRITEEQUIP = 19
 	}
 }

@@ -31,5 +31,18 @@ namespace XMainClient
 		{
 			return XSpriteEquipDocument.m_SpriteEquipTable.GetByItemID(itemId);
 		}
+
+		public static XSpriteEquipDocument Doc
+		{
+			get
+			{
+				return XSingleton<XGame>.singleton.Doc.GetXComponent(XSpriteEquipDocument.uuID) as XSpriteEquipDocument;
+			}
+		}
+
+		public delegate void SpriteEquipOnOrOffCallback();
+
+		// Called when the equipment of the sprites changes, while a view of it is shown.
+		public XSpriteEquipDocument.SpriteEquipOnOrOffCallback m_SpriteOnOffCallBack;
 	}
 }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -41,6 +43,66 @@ namespace XMainClient
 		public void OnSpriteChange(PtcG2C_SpriteChangedNtf roPtc)
 		{
 			this.LastSpriteChange = roPtc.Data;
+			this.UpdateSprites(roPtc.Data);
+		}
+
+		public static XSpriteSystemDocument Doc
+		{
+			get
+			{
+				return XSingleton<XGame>.singleton.Doc.GetXComponent(XSpriteSystemDocument.uuID) as XSpriteSystemDocument;
+			}
+		}
+
+		public List<FightSpriteInfo> SpriteList = new List<FightSpriteInfo>();
+
+		public int CurrentSelectSpriteIndex;
+
+		// The sprites in battle, by uid.
+		public List<ulong> FightingList = new List<ulong>();
+
+		public FightSpriteInfo ObtainCurrentSelectSprite()
+		{
+			if (this.CurrentSelectSpriteIndex < 0 || this.CurrentSelectSpriteIndex >= this.SpriteList.Count)
+			{
+				return null;
+			}
+			return this.SpriteList[this.CurrentSelectSpriteIndex];
+		}
+
+		public int GetIndexByUid(ulong uid)
+		{
+			return this.SpriteList.FindIndex(sprite => sprite.Uid == uid);
+		}
+
+		public bool isSpriteFight(ulong uid)
+		{
+			return this.FightingList.Contains(uid);
+		}
+
+		// The sprites sent are taken in (a known uid is updated in place, a new one added), then the
+		// views that show them are redrawn.
+		private void UpdateSprites(SpriteChanged data)
+		{
+			for (int i = 0; i < data.sprites.Count; i++)
+			{
+				int index = this.GetIndexByUid(data.sprites[i].uid);
+				FightSpriteInfo sprite = index < 0 ? new FightSpriteInfo() : this.SpriteList[index];
+				sprite.SetData(data.sprites[i]);
+				if (index < 0)
+				{
+					this.SpriteList.Add(sprite);
+				}
+			}
+			if (data.fightSprites.Count > 0)
+			{
+				this.FightingList = new List<ulong>(data.fightSprites);
+			}
+			XSpriteEquipDocument.SpriteEquipOnOrOffCallback callback = XSpriteEquipDocument.Doc.m_SpriteOnOffCallBack;
+			if (callback != null)
+			{
+				callback();
+			}
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -5,5 +6,10 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class SpriteChanged
 	{
+		[ProtoMember(1)]
+		public List<SpriteInfo> sprites { get; } = new List<SpriteInfo>();
+
+		[ProtoMember(2)]
+		public List<ulong> fightSprites { get; } = new List<ulong>();
 	}
 }

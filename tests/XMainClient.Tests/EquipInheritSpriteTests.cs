@@ -260,6 +260,45 @@ namespace XMainClient.Tests
 			}
 		}
 
+		private const uint SpriteChangedNtf = 197u;
+
+		// A sprite as the server sends it, wearing the equipment given as (uid, item, slot).
+		private static SpriteInfo Sprite(ulong uid, uint breakNum, params ulong[] equips)
+		{
+			SpriteInfo sprite = new SpriteInfo { uid = uid, SpriteID = 3001u, BreakNum = breakNum, EvolutionLevel = 7u, PowerPoint = 1200u };
+			for (int i = 0; i + 2 < equips.Length; i += 3)
+			{
+				sprite.Equips.Add(new SpriteEquipBrief { uid = equips[i], itemID = (uint)equips[i + 1], pos = (uint)equips[i + 2] });
+			}
+			return sprite;
+		}
+
+		private static void PushSprites(GameServer.GameServer server, params SpriteInfo[] sprites)
+		{
+			SpriteChanged changed = new SpriteChanged();
+			changed.sprites.AddRange(sprites);
+			int before = XSpriteSystemDocument.Doc.SpriteList.Count;
+			Assert.True(server.Push(SpriteChangedNtf, GameStart.Bytes(changed)));
+			Assert.True(GameStart.FramesUntil(() => XSpriteSystemDocument.Doc.LastSpriteChange != null && XSpriteSystemDocument.Doc.LastSpriteChange.sprites.Count == sprites.Length && XSpriteSystemDocument.Doc.LastSpriteChange.sprites[0].uid == sprites[0].uid && XSpriteSystemDocument.Doc.SpriteList.Count >= before));
+		}
+
+		[Fact]
+		public void TheSpriteEquipPanelDrawsWhatThePushedSpriteWearsAndAnEmptySlotGivesATip()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Protocol.RegistProtocol(new PtcG2C_SpriteChangedNtf());
+				XSpriteEquipHandler panel = null;
+				DlgHandlerBase.EnsureCreate(ref panel, new GameObject("SpriteSystemDlg"), null, true);
+				PushSprites(server, Sprite(9UL, 0u, 90UL, 3101UL, 1UL));
+				Transform cell = panel.PanelObject.transform.Find("equip3101");
+				Assert.Equal("icon_sprite_claw", (cell.Find("Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
+				Assert.Equal(90UL, XSpriteSystemDocument.Doc.ObtainCurrentSelectSprite().SpriteEquipBag[1].uid);
+				panel.PanelObject.transform.Find("Part0/Bg").gameObject.SendMessage("OnClick");
+				Assert.Equal("This slot is empty: sprite equipment drops in the sprite dungeons", GameStart.TipText);
+			}
+		}
+
 		public void Dispose()
 		{
 			ItemSystemDlg.singleton.UnLoad();
