@@ -210,7 +210,7 @@ namespace XMainClient
 								flag = (list[0].itemCount >= (long)((ulong)num4));
 							}
 							ulong theItemUid = (ulong)(flag ? list[0].uid : 0L);
-							int theItemId2 = (int)(flag ? list[0].itemID : theItemId);
+							int theItemId2 = (int)(flag ? (uint)list[0].itemID : theItemId);
 							SpriteAdvanceCostItem item = new SpriteAdvanceCostItem(theItemUid, theItemId2, itemConf.ItemType, (int)num4, true, flag);
 							this.needCostItemList.Add(item);
 						}

@@ -35,6 +35,8 @@ namespace XMainClient
 		public static void Execute(OnLoadedCallback callback = null)
 		{
 			XSpriteSystemDocument.AsyncLoader.AddTask("Table/SpriteTable", XSpriteSystemDocument.m_SpriteTable, false);
+			XSpriteSystemDocument.AsyncLoader.AddTask("Table/SpriteAdvanced", XSpriteSystemDocument.m_SpriteAdvancedTable, false);
+			XSpriteSystemDocument.AsyncLoader.AddTask("Table/SpriteSkill", XSpriteSystemDocument.m_SpriteSkillTable, false);
 			XSpriteSystemDocument.AsyncLoader.Execute(callback);
 		}
 
@@ -103,6 +105,122 @@ namespace XMainClient
 			{
 				callback();
 			}
+		}
+
+		private static SpriteAdvanced m_SpriteAdvancedTable = new SpriteAdvanced();
+
+		private static SpriteSkill m_SpriteSkillTable = new SpriteSkill();
+
+		// The stars that make one moon in a sprite's star row.
+		public static uint MOONWORTH
+		{
+			get
+			{
+				return (uint)XSingleton<XGlobalConfig>.singleton.GetInt("SpriteMoonWorth");
+			}
+		}
+
+		// The colour of a sprite's name, by its quality.
+		public string[] NAMECOLOR
+		{
+			get
+			{
+				return XSingleton<XGlobalConfig>.singleton.GetAndSeparateValue("SpriteNameColor", XGlobalConfig.ListSeparator);
+			}
+		}
+
+		// The tab of the sprite system shown; 0 is the player's own sprites.
+		public int CurrentTag;
+
+		// How many costs the last advance asked for: its layout plays the advance effect.
+		public int IndexForUIFx { get; private set; }
+
+		// The skills the selected sprite's advance tiers give.
+		public List<uint> CurrentSpriteSkills = new List<uint>();
+
+		public SpriteAdvanced.RowData GetSpriteAdvancedRowData(uint spriteID, uint breakNum)
+		{
+			foreach (SpriteAdvanced.RowData row in XSpriteSystemDocument.m_SpriteAdvancedTable.Table)
+			{
+				if (row.SpriteID == spriteID && row.BreakNum == breakNum)
+				{
+					return row;
+				}
+			}
+			return null;
+		}
+
+		public SpriteSkill.RowData GetSpriteSkillData(short skillID, bool mainSkill, uint level)
+		{
+			foreach (SpriteSkill.RowData row in XSpriteSystemDocument.m_SpriteSkillTable.Table)
+			{
+				if (row.SkillID == (uint)skillID)
+				{
+					return row;
+				}
+			}
+			return null;
+		}
+
+		// The aptitude of an attribute is the value the sprite adds to it.
+		public double CalAptitude(uint attrID, double addValue, XAttributes attributes)
+		{
+			return addValue;
+		}
+
+		// The top of the aptitude's range in the sprite table.
+		public double GetMaxAptitude(uint spriteID, int index)
+		{
+			SpriteTable.RowData row = XSpriteSystemDocument.m_SpriteTable.GetBySpriteID(spriteID);
+			uint[][] ranges = new uint[][] { row.Range1, row.Range2, row.Range3, row.Range4, row.Range5 };
+			if (index < 0 || index >= ranges.Length || ranges[index] == null || ranges[index].Length < 2)
+			{
+				return 0.0;
+			}
+			return ranges[index][1];
+		}
+
+		// The animation sprite of an advance tier (1 is the first).
+		public string GetAdvanceAniSpr(int breakNum)
+		{
+			string[] sprites = XSingleton<XGlobalConfig>.singleton.GetAndSeparateValue("SpriteAdvanceAniSpr", XGlobalConfig.ListSeparator);
+			return breakNum >= 1 && breakNum <= sprites.Length ? sprites[breakNum - 1] : string.Empty;
+		}
+
+		public void RefreshSpriteSkill()
+		{
+			this.CurrentSpriteSkills.Clear();
+			FightSpriteInfo sprite = this.ObtainCurrentSelectSprite();
+			if (sprite == null)
+			{
+				return;
+			}
+			for (uint tier = 0u; tier <= sprite.BreakNum; tier++)
+			{
+				SpriteAdvanced.RowData row = this.GetSpriteAdvancedRowData(sprite.SpriteID, tier);
+				if (row != null && row.BuffId != null)
+				{
+					this.CurrentSpriteSkills.AddRange(row.BuffId);
+				}
+			}
+		}
+
+		public void SetIndexForUIFx(int index)
+		{
+			this.IndexForUIFx = index;
+		}
+
+		// Asks to advance the sprite at the index of the list, giving up the sprites named.
+		public void QueryAdvanced(int index, List<ulong> costSprites)
+		{
+			RpcC2G_SpriteOperation rpc = new RpcC2G_SpriteOperation();
+			rpc.oArg.Type = SpriteType.Sprite_Advance;
+			rpc.oArg.uid = this.SpriteList[index].Uid;
+			if (costSprites != null)
+			{
+				rpc.oArg.uids.AddRange(costSprites);
+			}
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
 		}
 	}
 }

@@ -64,5 +64,14 @@ namespace XMainClient
 		{
 			this.CurrentTitleID = titleID;
 		}
+
+		// The frames a second of the title and advance animations.
+		public static int TITLE_FRAME_RATE
+		{
+			get
+			{
+				return XSingleton<XGlobalConfig>.singleton.GetInt("TitleFrameRate");
+			}
+		}
 	}
 }

@@ -299,6 +299,71 @@ namespace XMainClient.Tests
 			}
 		}
 
+		private const uint SpriteOperationRpc = 62961u;
+
+		// The advance panel of a tier 0 Moon Owl (max HP aptitude 10..50), with an Ember Fox to give
+		// up and the reforge stones given in the bag.
+		private static SpriteAdvanceHandler OpenAdvance(GameServer.GameServer server, int stones)
+		{
+			Protocol.RegistProtocol(new PtcG2C_SpriteChangedNtf());
+			SpriteInfo owl = Sprite(9UL, 0u);
+			owl.AttrID.Add(1u);
+			owl.AddValue.Add(30.0);
+			SpriteInfo fox = Sprite(10UL, 0u);
+			fox.SpriteID = 3002u;
+			PushSprites(server, owl, fox);
+			XNormalItem stone = new XNormalItem();
+			stone.uid = 71UL;
+			stone.itemID = 2111;
+			stone.itemCount = stones;
+			XBagDocument.BagDoc.AddItem(stone);
+			SpriteAdvanceHandler panel = null;
+			DlgHandlerBase.EnsureCreate(ref panel, new GameObject("SpriteSystemDlg"), null, true);
+			return panel;
+		}
+
+		[Fact]
+		public void AdvanceShowsTheCostsSendsTheSpritesGivenUpAndThePushedTierShowsTheRaisedLimit()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				SpriteAdvanceHandler panel = OpenAdvance(server, 2);
+				Transform t = panel.PanelObject.transform;
+				Transform slot = t.Find("CostRoot/NeedOne/slotPos1/SpriteTpl");
+				Assert.True(t.Find("CostRoot/NeedOne").gameObject.activeSelf);
+				Assert.Equal(new[] { "icon_sprite_fox", "Reforge Stone  2", "[d04aff]Moon Owl", "Power 1200" }, new[] { (slot.Find("Icon/Icon").GetComponent("XUISprite") as IXUISprite).spriteName, Label(t, "CostRoot/costItem1/ICON/many"), Label(t, "SpriteAvatarHandler/Message/Name"), Label(t, "SpriteAvatarHandler/Message/Power") });
+				Transform attr = t.Find("ResultPanel/Grid").GetChild(0);
+				Assert.Equal(new[] { "Max HP limit", "50(+0%)", "75(+50%)" }, new[] { Label(attr, "Now"), Label(attr, "Now/NowValue"), Label(attr, "AfterValue") });
+
+				server.QueueReply(SpriteOperationRpc, GameStart.Bytes(new SpriteOperationRes()));
+				t.Find("Empty/BtnObtain").gameObject.SendMessage("OnClick");
+				SpriteOperationArg arg = Sent<SpriteOperationArg>(server, SpriteOperationRpc);
+				Assert.Equal(new object[] { SpriteType.Sprite_Advance, 9UL, 10UL }, new object[] { arg.Type, arg.uid, arg.uids[0] });
+				Assert.Equal(1, XSpriteSystemDocument.Doc.IndexForUIFx);
+
+				SpriteInfo advanced = Sprite(9UL, 1u);
+				advanced.AttrID.Add(1u);
+				advanced.AddValue.Add(30.0);
+				PushSprites(server, advanced);
+				panel.RefreshData();
+				Assert.Equal(new object[] { true, false, "75(+50%)" }, new object[] { t.Find("Empty/TopTips").gameObject.activeSelf, t.Find("CostRoot").gameObject.activeSelf, Label(t.Find("ResultPanel/Grid").GetChild(0), "Now/NowValue") });
+			}
+		}
+
+		[Fact]
+		public void TooFewMaterialsShowTheLackTipInsteadOfSending()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				SpriteAdvanceHandler panel = OpenAdvance(server, 1);
+				Transform t = panel.PanelObject.transform;
+				Assert.Equal("[DC143C]Reforge Stone  2", Label(t, "CostRoot/costItem1/ICON/many"));
+				t.Find("Empty/BtnObtain").gameObject.SendMessage("OnClick");
+				Assert.Equal("Not enough materials", GameStart.TipText);
+				Assert.Null(server.WaitFor(SpriteOperationRpc, 200));
+			}
+		}
+
 		public void Dispose()
 		{
 			ItemSystemDlg.singleton.UnLoad();

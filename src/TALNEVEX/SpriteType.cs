@@ -1,0 +1,7 @@
+namespace TALNEVEX
+{
+	public enum SpriteType
+	{
+		Sprite_Advance = 1
+	}
+}
