@@ -14,5 +14,8 @@ namespace XMainClient
 
 		// The state the role shows itself in.
 		public XOutlookState state = new XOutlookState();
+
+		// The fashions the role shows, as its outlook last carried them.
+		public System.Collections.Generic.List<uint> DisplayFashions = new System.Collections.Generic.List<uint>();
 	}
 }

@@ -31,6 +31,12 @@ namespace XMainClient.UI
 		{
 			base.Init();
 			DlgHandlerBase.EnsureCreate<BattleSkillHandler>(ref this._skillHandler, base.uiBehaviour.m_SkillPanel, true, this);
+			DlgHandlerBase.EnsureCreate<XTeamMonitorHandler>(ref this.TeamMonitor, base.uiBehaviour.m_TeamMonitorPanel, true, this);
+			// The moba part is only on the screen of a moba battle.
+			if (XSingleton<XScene>.singleton.SceneType == TALNEVEX.SceneType.SCENE_MOBA)
+			{
+				DlgHandlerBase.EnsureCreate<MobaBattleHandler>(ref this.m_MobaBattleHandler, base.uiBehaviour.m_MobaPanel, true, this);
+			}
 		}
 
 		public XMechaFightingState MechaFightState { get; private set; }
@@ -50,6 +56,8 @@ namespace XMainClient.UI
 		protected override void OnUnload()
 		{
 			DlgHandlerBase.EnsureUnload<BattleSkillHandler>(ref this._skillHandler);
+			DlgHandlerBase.EnsureUnload<XTeamMonitorHandler>(ref this.TeamMonitor);
+			DlgHandlerBase.EnsureUnload<MobaBattleHandler>(ref this.m_MobaBattleHandler);
 			base.OnUnload();
 		}
 
@@ -91,5 +99,9 @@ namespace XMainClient.UI
 			this.KillScore = score;
 			base.uiBehaviour.transform.Find("KillScore").GetComponent<IXUILabel>().SetText(score.ToString());
 		}
+
+		public XTeamMonitorHandler TeamMonitor;
+
+		public MobaBattleHandler m_MobaBattleHandler;
 	}
 }

@@ -7,9 +7,15 @@ namespace XMainClient.UI
 	{
 		public Transform m_SkillPanel;
 
+		public Transform m_TeamMonitorPanel;
+
+		public Transform m_MobaPanel;
+
 		private void Awake()
 		{
 			this.m_SkillPanel = base.transform.Find("SkillPanel");
+			this.m_TeamMonitorPanel = base.transform.Find("TeamMonitor");
+			this.m_MobaPanel = base.transform.Find("Moba");
 		}
 	}
 }

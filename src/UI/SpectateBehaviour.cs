@@ -1,0 +1,8 @@
+using XMainClient.UI.UICommon;
+
+namespace XMainClient.UI
+{
+	internal class SpectateBehaviour : DlgBehaviourBase
+	{
+	}
+}
