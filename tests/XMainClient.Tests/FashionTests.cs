@@ -289,6 +289,7 @@ namespace XMainClient.Tests
 				ModalDlg modal = DlgBase<ModalDlg, ModalDlgBehaviour>.singleton;
 				Assert.Equal("Changing the area costs [icon=1]100. Change it?", modal.uiBehaviour.m_Text.GetText());
 				Assert.Equal(1, Count(server, RegionSet));
+				modal.SetVisible(false, true);
 			}
 		}
 

@@ -86,6 +86,8 @@ namespace XMainClient.Tests
 				Assert.Equal(4u, Battle.TeamMonitor.RoleStates[12UL]);
 				Assert.Equal(1u, spectate.m_TeamMonitor_Left.RoleStates[11UL]);
 				Assert.Equal(4u, spectate.m_TeamMonitor_Right.RoleStates[12UL]);
+				Battle.SetVisible(false, true);
+				SpectateScene.SetVisible(false, true);
 			}
 		}
 
@@ -107,6 +109,7 @@ namespace XMainClient.Tests
 				Assert.False(spectate.m_TeamMonitor_Right.RoleStates.ContainsKey(21UL));
 				Assert.True(Battle.TeamMonitor == null || !Battle.TeamMonitor.RoleStates.ContainsKey(21UL));
 				spectate.m_TeamMonitor_Right.SetVisible(true);
+				SpectateScene.SetVisible(false, true);
 			}
 		}
 
@@ -208,6 +211,7 @@ namespace XMainClient.Tests
 				finally
 				{
 					DlgHandlerBase.EnsureUnload<BattleFieldWaitHandler>(ref main._WaitHandler);
+					main.SetVisible(false, true);
 				}
 			}
 		}
