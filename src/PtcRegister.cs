@@ -451,6 +451,19 @@ namespace XMainClient
             Protocol.RegistProtocol(new PtcG2C_FollowerMonsterTalkNtf());
             Protocol.RegistProtocol(new PtcG2C_FollowerSkillSyn());
             Protocol.RegistProtocol(new PtcG2C_FollowerMonsterChangeSyn());
+            // Notifications whose handlers are in the build but that no line above named.
+            Protocol.RegistProtocol(new PtcG2C_ChangeNameNickIdNtf());
+            Protocol.RegistProtocol(new PtcG2C_DragonSoulSkillNtf());
+            Protocol.RegistProtocol(new PtcG2C_EquipReforgeMoreAttackAttr());
+            Protocol.RegistProtocol(new PtcG2C_GachaClickNtf());
+            Protocol.RegistProtocol(new PtcG2C_GardenBanquetNtf());
+            Protocol.RegistProtocol(new PtcM2C_RandomBossChangeLeaderNtf());
+            Protocol.RegistProtocol(new PtcM2C_RandomBossSceneChangeNtf());
+            Protocol.RegistProtocol(new PtcM2C_RandomBossSceneEndNtf());
+            Protocol.RegistProtocol(new PtcM2C_RandomBossTeamChangeNtf());
+            Protocol.RegistProtocol(new PtcM2C_RandomBossTeamInvite());
+            Protocol.RegistProtocol(new PtcM2C_RandomGuildBossNtf());
+            Protocol.RegistProtocol(new PtcM2C_ReveiveCraneUseLuaNtf());
             // The last registration. A new notification type appended here becomes known only
             // after every line above it has run without throwing.
             Protocol.RegistProtocol(new PtcG2C_RecruitMailNtf());

@@ -32,6 +32,7 @@ namespace XMainClient
 			XSingleton<XAttributeMgr>.singleton.PlayerMonsterPet = new TALNEVEX.FollowerRoleData();
 			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
 			this.Doc = new XDocuments();
+			PtcRegister.RegistProtocol();
 			string server = Environment.GetEnvironmentVariable(XClientNetwork.ServerSetting);
 			if (string.IsNullOrEmpty(server))
 			{

@@ -134,8 +134,6 @@ namespace XMainClient.Tests
 				server.QueueReply(WeekLoginReward, GameStart.Bytes(new GetSpWeekLoginRewardRes()));
 				Cards(week)[0].Find("Btn_lingqu/Btn").gameObject.SendMessage("OnClick");
 				Assert.Equal(7u, GameStart.Message<GetSpWeekLoginRewardArg>(server.WaitFor(WeekLoginReward, 5000).Data).taskid);
-				// PtcRegister is not in the build yet: the notification the claim brings is registered here.
-				Protocol.RegistProtocol(new PtcG2C_SpActivityWeekLoginStateNtf());
 				server.Push(7205u, GameStart.Bytes(new SpActivityWeekLoginState { taskid = 7u, state = (uint)WeekLoginType.WEEKLOGIN_ALREADYGET }));
 				Assert.True(GameStart.FramesUntil(() => Text(Cards(week)[0], "status/status_name") == "Claimed"));
 				Assert.False(Cards(week)[0].Find("Btn_lingqu").gameObject.activeSelf);

@@ -207,7 +207,6 @@ namespace XMainClient.Tests
 			{
 				XAnniversaryTreasureView view = Open(server);
 				Assert.True(GameStart.FramesUntil(() => view.m_labellist.Count == 4));
-				Protocol.RegistProtocol(new PtcM2C_TreasuresInfoNtf());
 				TreasuresInfoNtf ntf = new TreasuresInfoNtf { count = 1200u, resttime = 3601u };
 				ntf.reward.Add(Line(1u, 5u, 2u, 3u));
 				server.Push(new PtcM2C_TreasuresInfoNtf().GetProtoType(), GameStart.Bytes(ntf));

@@ -58,7 +58,6 @@ namespace XMainClient.Tests
 				Assert.NotNull(server.WaitFor(new RpcC2M_FetchDGApps().GetRpcType(), 5000));
 				Call(server, new RpcC2M_DragonGuildApproval(), new DragonGuildApprovalRes { result = ErrorCode.ERR_SUCCESS }, () => doc.LastApprovalRes != null);
 
-				Protocol.RegistProtocol(new PtcM2C_DragonGuildSettingChanged());
 				Push(server, new PtcM2C_DragonGuildSettingChanged(), new DragonGuildSettingChanged { needApproval = 0u, recuitPPT = 12345u }, () => doc.ApproveSetting.PPT == 12345u);
 				Assert.True(doc.ApproveSetting.autoApprove);
 				Push(server, new PtcM2C_DragonGuildSettingChanged(), new DragonGuildSettingChanged { needApproval = 1u, recuitPPT = 777u }, () => doc.ApproveSetting.PPT == 777u);
@@ -79,7 +78,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XDragonGuildDocument doc = XDragonGuildDocument.Doc;
-				Protocol.RegistProtocol(new PtcM2C_LoginDragonGuildInfo());
 				Push(server, new PtcM2C_LoginDragonGuildInfo(), new MyDragonGuild(), () => doc.MyDragonGuild != null);
 
 				Call(server, new RpcC2M_AskDragonGuildMembers(), new DragonGuildMemberRes(), () => doc.MemberList != null);
@@ -104,7 +102,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XDragonGuildDocument doc = XDragonGuildDocument.Doc;
-				Protocol.RegistProtocol(new PtcM2C_LoginDragonGuildInfo());
 				Push(server, new PtcM2C_LoginDragonGuildInfo(), new MyDragonGuild(), () => doc.MyDragonGuild != null);
 				ulong self = XSingleton<XEntityMgr>.singleton.Player.Attributes.EntityID;
 				uint type = new RpcC2M_LeaveFromDragonGuild().GetRpcType();
@@ -215,7 +212,6 @@ namespace XMainClient.Tests
 				Tip(XStringDefineProxy.GetString("ERR_INVALID_REQUEST", typeof(Process_RpcC2M_ModifyMsGuildName).FullName));
 
 				XRenameDocument rename = Doc<XRenameDocument>(XRenameDocument.uuID);
-				Protocol.RegistProtocol(new PtcM2C_ModifyGuildNameNtf());
 				Push(server, new PtcM2C_ModifyGuildNameNtf(), new ModifyArg { name = "Ravens" }, () => rename.GuildName == "Ravens");
 			}
 		}
@@ -273,12 +269,9 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XGuildTerritoryDocument doc = Doc<XGuildTerritoryDocument>(XGuildTerritoryDocument.uuID);
-				Protocol.RegistProtocol(new PtcM2C_NoticeGuildTerrEnd());
 				Push(server, new PtcM2C_NoticeGuildTerrEnd(), new NoticeGuildTerrEnd(), () => doc.bHavaShowMessageIcon);
-				Protocol.RegistProtocol(new PtcM2C_NoticeGuildTerrBattleWin());
 				Push(server, new PtcM2C_NoticeGuildTerrBattleWin(), new NoticeGuildTerrBattleWin { id = 5u, guildid = 900ul }, () => doc.CityGuilds.ContainsKey(5u));
 				Assert.Equal(900ul, doc.CityGuilds[5u]);
-				Protocol.RegistProtocol(new PtcM2C_NoticeGuildTerrBigIcon());
 				Push(server, new PtcM2C_NoticeGuildTerrBigIcon(), new NoticeGuildTerrBigIcon { isnow = true }, () => doc.TerritoryStyle == XGuildTerritoryDocument.GuildTerritoryStyle.TERRITORY_WAR);
 				Push(server, new PtcM2C_NoticeGuildTerrBigIcon(), new NoticeGuildTerrBigIcon { isnow = false }, () => doc.TerritoryStyle == XGuildTerritoryDocument.GuildTerritoryStyle.DAILY_WAR);
 				Call(server, new RpcC2M_ReqGuildTerrIntellInfo(), new ReqGuildTerrIntellInfoRes(), () => doc.IntellInfo != null);
@@ -291,9 +284,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XWorldBossDocument doc = Doc<XWorldBossDocument>(XWorldBossDocument.uuID);
-				Protocol.RegistProtocol(new PtcG2C_CountDownNtf());
 				Push(server, new PtcG2C_CountDownNtf(), new CountDownNtf { time = 30u }, () => doc.LeaveSceneTime == 30u);
-				Protocol.RegistProtocol(new PtcG2C_WorldBossGuildAddAttrSyncClientNtf());
 				Push(server, new PtcG2C_WorldBossGuildAddAttrSyncClientNtf(), new WorldBossGuildAddAttrSyncClient(), () => doc.GuildAttrSync != null);
 
 				GameStart.HideTip();
@@ -311,7 +302,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XJokerKingDocument joker = Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
-				Protocol.RegistProtocol(new PtcM2C_PokerTournamentEndReFund());
 				Push(server, new PtcM2C_PokerTournamentEndReFund(), new PokerTournamentEndReFundMsg(), () => joker.IsGameOver);
 
 				Call(server, new RpcC2G_GetPayReward(), new GetPayRewardRes { errorcode = ErrorCode.ERR_SUCCESS }, () => XWelfareDocument.Doc.LittleGiftBox != null);
@@ -321,7 +311,6 @@ namespace XMainClient.Tests
 
 				GiftClaimDlg gifts = DlgBase<GiftClaimDlg, GiftClaimBehaviour>.singleton;
 				AllGiftIBItem all = new AllGiftIBItem { gift = new List<GiftIBItem> { new GiftIBItem(), new GiftIBItem() } };
-				Protocol.RegistProtocol(new PtcG2C_AllGiftIBItemNtf());
 				Push(server, new PtcG2C_AllGiftIBItemNtf(), all, () => gifts.Gifts != null);
 				Assert.Equal(2, gifts.Gifts.Count);
 				Assert.True(gifts.IsVisible());

@@ -91,7 +91,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				Protocol.RegistProtocol(new PtcG2C_DragonChangeHelperNtf());
 				server.Push(new PtcG2C_DragonChangeHelperNtf().GetProtoType(), GameStart.Bytes(new DragonChangeHelper { haveTicket = ErrorCode.ERR_FAILED }));
 				Assert.True(GameStart.FramesUntil(() => Process_PtcG2C_DragonChangeHelperNtf.needShowChangeHelper));
 				Process_PtcG2C_DragonChangeHelperNtf.OnTimeShowTip();
@@ -121,7 +120,6 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => XRechargeDocument.singleton.CreatedOrder != null));
 				Assert.Same(order.oArg, XRechargeDocument.singleton.CreatedOrderArg);
 
-				Protocol.RegistProtocol(new PtcM2C_StartBattleFailedM2CNtf());
 				server.Push(new PtcM2C_StartBattleFailedM2CNtf().GetProtoType(), GameStart.Bytes(new StartBattleFailedRes { reason = ErrorCode.ERR_FAILED, proUserID = 7 }));
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);

@@ -83,12 +83,10 @@ namespace XMainClient.Tests
 				XGuildArenaBattleDocument doc = Doc<XGuildArenaBattleDocument>(XGuildArenaBattleDocument.uuID);
 				BundleProcessTests.Reply(server, new RpcC2G_GmfReadyReq(), new GmfReadyRes(), () => doc.Ready != null);
 				BundleProcessTests.Reply(server, new RpcC2G_InspireReq(), new InspireRes(), () => doc.Inspire != null);
-				Protocol.RegistProtocol(new PtcG2C_GmfKickNty());
 				BundleProcessTests.Push(server, new PtcG2C_GmfKickNty(), new GmfKickRes(), () => doc.Kick != null);
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2G_ReqGuildBossTimeLeft(), new getguildbosstimeleftRes { errorcode = ErrorCode.ERR_FAILED }, XStringDefineProxy.GetString("ERR_FAILED"));
 				BundleProcessTests.Reply(server, new RpcC2G_ReqGuildBossTimeLeft(), new getguildbosstimeleftRes { timeleft = 42u }, () => Doc<XGuildDragonDocument>(XGuildDragonDocument.uuID).TimeLeft == 42u);
 				BundleProcessTests.Reply(server, new RpcC2M_ReqGuildRankInfo(), new ReqGuildRankInfoRes(), () => Doc<XGuildRankDocument>(XGuildRankDocument.uuID).GuildRankInfo != null);
-				Protocol.RegistProtocol(new PtcM2C_NoticeGuildLadderStart());
 				BundleProcessTests.Push(server, new PtcM2C_NoticeGuildLadderStart(), new NoticeGuildLadderStart { isstart = true }, () => Doc<XGuildQualifierDocument>(XGuildQualifierDocument.uuID).bHasAvailableLadderIcon);
 			}
 		}
@@ -98,7 +96,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_GuildCardRankNtf());
 				XGuildJokerDocument joker = Doc<XGuildJokerDocument>(XGuildJokerDocument.uuID);
 				XGuildJockerMatchDocument match = Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);
 				XJokerKingDocument king = Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
@@ -126,7 +123,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_GuildCardMatchNtf());
 				XGuildJockerMatchDocument match = Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);
 				XJokerKingDocument king = Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
 				GameStart.HideTip();
@@ -147,7 +143,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XSkyArenaBattleDocument doc = Doc<XSkyArenaBattleDocument>(XSkyArenaBattleDocument.uuID);
-				Protocol.RegistProtocol(new PtcG2C_SkyCityBattleDataNtf());
 				BundleProcessTests.Push(server, new PtcG2C_SkyCityBattleDataNtf(), new SkyCityAllInfo(), () => doc.BattleInfo != null);
 				BundleProcessTests.Reply(server, new RpcC2G_SkyCityAllInfoReq(), new SkyCityRes(), () => doc.AllInfo != null);
 				Assert.NotNull(doc.AllInfoArg);
@@ -160,25 +155,20 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XVoiceQADocument doc = Doc<XVoiceQADocument>(XVoiceQADocument.uuID);
-				Protocol.RegistProtocol(new PtcM2C_PushQuestionNtf());
 				BundleProcessTests.Push(server, new PtcM2C_PushQuestionNtf(), new PushQuestionNtf { serialNum = 4u, qid = 1002u, randompos = 3u }, () => doc.QuestionID == 1002u);
 				Assert.Equal(4, doc.SerialNum);
 				Assert.Equal(3u, doc.RandomPos);
 				QAIDNameList names = new QAIDNameList();
 				names.idname.Add(new QAIDName { id = 77ul, name = "Ann" });
-				Protocol.RegistProtocol(new PtcM2C_QAIDNameNtf());
 				BundleProcessTests.Push(server, new PtcM2C_QAIDNameNtf(), names, () => doc.NameIndex.ContainsKey(77ul));
 				Assert.Equal("Ann", doc.NameIndex[77ul]);
-				Protocol.RegistProtocol(new PtcM2C_AnswerAckNtf());
 				BundleProcessTests.Push(server, new PtcM2C_AnswerAckNtf(), new AnswerAckNtf(), () => doc.Answers.Count == 1);
 				QARoomRankNtf rank = new QARoomRankNtf { myscore = 30u };
 				rank.dataList.Add(new RankData { RoleName = "Bo", Rank = 1u });
-				Protocol.RegistProtocol(new PtcM2C_QARoomRankNtf());
 				BundleProcessTests.Push(server, new PtcM2C_QARoomRankNtf(), rank, () => doc.MyScore == 30u);
 				Assert.Equal("Bo", doc.RankList[0].RoleName);
 				QAOverNtf over = new QAOverNtf { total = 10u, correct = 7u };
 				over.dataList.Add(new ItemBrief { itemID = 5u, itemCount = 2u });
-				Protocol.RegistProtocol(new PtcM2C_QAOverNtf());
 				BundleProcessTests.Push(server, new PtcM2C_QAOverNtf(), over, () => doc.Total == 10u);
 				Assert.Equal(7u, doc.Correct);
 				Assert.Equal(5u, doc.Results[0].itemID);
@@ -215,7 +205,6 @@ namespace XMainClient.Tests
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2G_SelectChargeBackRole(), new SelectChargeBackRoleRes { result = ErrorCode.ERR_INVALID_REQUEST }, XStringDefineProxy.GetString("ERR_INVALID_REQUEST", typeof(Process_RpcC2G_SelectChargeBackRole).FullName));
 				Assert.False(doc.ChargeBackRoleSelected);
 				BundleProcessTests.Reply(server, new RpcC2G_SelectChargeBackRole(), new SelectChargeBackRoleRes(), () => doc.ChargeBackRoleSelected);
-				Protocol.RegistProtocol(new PtcG2C_WorldLevelNtf2Client());
 				BundleProcessTests.Push(server, new PtcG2C_WorldLevelNtf2Client(), new WorldLevel(), () => doc.WorldLevelInfo != null);
 			}
 		}
@@ -226,7 +215,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XAbyssPartyDocument abyss = Doc<XAbyssPartyDocument>(XAbyssPartyDocument.uuID);
-				Protocol.RegistProtocol(new PtcG2C_UpdateStageInfoNtf());
 				UpdateStageInfoNtf ntf = new UpdateStageInfoNtf { Stages = new StageInfo { absparty = new AbsPartyInfo { aby = 5 } } };
 				BundleProcessTests.Push(server, new PtcG2C_UpdateStageInfoNtf(), ntf, () => abyss.AbyssIndex == 5);
 				StageInfo first = XSingleton<XStageProgress>.singleton.Stages;
@@ -273,7 +261,6 @@ namespace XMainClient.Tests
 				PlatInvitedInfoNtfData ntf = new PlatInvitedInfoNtfData();
 				ntf.listinfo.Add(new PlatFriendBaseInfo { openid = "o2" });
 				ntf.listinfo.Add(new PlatFriendBaseInfo { openid = "o3" });
-				Protocol.RegistProtocol(new PtcM2C_PlatInviteListInfoNtf());
 				BundleProcessTests.Push(server, new PtcM2C_PlatInviteListInfoNtf(), ntf, () => doc.FriendInfos.Count == 2);
 			}
 		}
@@ -284,7 +271,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XRiftDocument doc = Doc<XRiftDocument>(XRiftDocument.uuID);
-				Protocol.RegistProtocol(new PtcG2C_RiftSceneInfoNtf());
 				BundleProcessTests.Push(server, new PtcG2C_RiftSceneInfoNtf(), new RiftSceneInfoNtfData(), () => doc.SceneInfo != null);
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2G_GetMyRiftInfo(), new GetMyRiftInfoRes { error = ErrorCode.ERR_FAILED }, XStringDefineProxy.GetString("ERR_FAILED"));
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2M_GetRiftGuildRank(), new GetRiftGuildRankRes { error = ErrorCode.ERR_INVALID_REQUEST }, XStringDefineProxy.GetString("ERR_INVALID_REQUEST", typeof(Process_RpcC2M_GetRiftGuildRank).FullName));
@@ -386,7 +372,6 @@ namespace XMainClient.Tests
 
 				GetSeltenorConsumeInfoRes more = new GetSeltenorConsumeInfoRes { totalPoint = 1600u };
 				server.QueueReply(info, GameStart.Bytes(more));
-				Protocol.RegistProtocol(new PtcG2C_ExPackagePointChangedNtf());
 				BundleProcessTests.Push(server, new PtcG2C_ExPackagePointChangedNtf(), new EventNotify(), () => total.GetText() == "1600");
 			}
 		}

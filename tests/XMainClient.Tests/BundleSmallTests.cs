@@ -68,7 +68,6 @@ namespace XMainClient.Tests
 				Assert.Equal(1234u, doc.MatchTime);
 
 				GameStart.HideTip();
-				Protocol.RegistProtocol(new PtcM2C_PkTimeoutM2CNtf());
 				server.Push(4963u, GameStart.Bytes(new PkTimeoutNtf()));
 				Assert.True(GameStart.FramesUntil(() => !doc.IsMatching));
 				Assert.Equal(0u, doc.MatchTime);
@@ -103,7 +102,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XLoginDocument login = XSingleton<XLoginDocument>.singleton;
-				Protocol.RegistProtocol(new PtcN2C_CheckQueuingNtf());
 				server.Push(25553u, GameStart.Bytes(new CheckQueuingNtf { errorcode = ErrorCode.ERR_ACCOUNT_QUEUING, rolecount = 42u, timeleft = 90u }));
 				Assert.True(GameStart.FramesUntil(() => login.QueueRoleCount == 42u));
 				Assert.Equal(90u, login.QueueTimeLeft);
@@ -121,12 +119,10 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XChatDocument doc = Doc<XChatDocument>(XChatDocument.uuID);
-				Protocol.RegistProtocol(new PtcT2C_ChatNotify());
 				server.Push(4256u, GameStart.Bytes(new ChatNotify { chatinfo = new ChatInfo { channel = 2u, roleid = 501UL } }));
 				server.Push(4256u, GameStart.Bytes(new ChatNotify { chatinfo = new ChatInfo { channel = 2u, roleid = 502UL } }));
 				Assert.True(GameStart.FramesUntil(() => doc.ChannelMsgs.ContainsKey(2u) && doc.ChannelMsgs[2u].Exists((ChatInfo c) => c.roleid == 502UL)));
 
-				Protocol.RegistProtocol(new PtcM2C_IdipClearChatNtf());
 				server.Push(47934u, GameStart.Bytes(new IdipClearChatInfo { roleid = 501UL }));
 				Assert.True(GameStart.FramesUntil(() => !doc.ChannelMsgs[2u].Exists((ChatInfo c) => c.roleid == 501UL)));
 				Assert.Contains(doc.ChannelMsgs[2u], (ChatInfo c) => c.roleid == 502UL);
@@ -146,7 +142,6 @@ namespace XMainClient.Tests
 					language.CurrentArea = XLanguageSettingHelper.Area.Korea;
 					language.ChatLanguage.Clear();
 					language.ChatLanguage.Add(1u);
-					Protocol.RegistProtocol(new PtcT2C_ChatNotify());
 					server.Push(4256u, GameStart.Bytes(new ChatNotify { chatinfo = new ChatInfo { channel = 10u, langType = 2u, roleid = 601UL } }));
 					server.Push(4256u, GameStart.Bytes(new ChatNotify { chatinfo = new ChatInfo { channel = 10u, langType = 1u, roleid = 602UL } }));
 					Assert.True(GameStart.FramesUntil(() => doc.ChannelMsgs.ContainsKey(10u) && doc.ChannelMsgs[10u].Exists((ChatInfo c) => c.roleid == 602UL)));
@@ -167,7 +162,6 @@ namespace XMainClient.Tests
 			{
 				XCompetitionRangeListView view = DlgBase<XCompetitionRangeListView, XCompetitionRangeListBehaviour>.singleton;
 				view.SetVisible(true, true);
-				Protocol.RegistProtocol(new PtcG2C_CdCall());
 				server.Push(34744u, GameStart.Bytes(new CallData { number = 88u, rank = 3u }));
 				XCompetitionDocument doc = Doc<XCompetitionDocument>(XCompetitionDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.SelfCallRank == 3u));
@@ -189,7 +183,6 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);
 
-				Protocol.RegistProtocol(new PtcG2C_FirstPassRewardNtf());
 				server.Push(19007u, GameStart.Bytes(new FirstPassRewardNtfData { hasCommendReward = false, hasFirstPassReward = true }));
 				Assert.True(GameStart.FramesUntil(() => FirstPassDocument.Doc.HasFirstPassReward));
 				Assert.False(FirstPassDocument.Doc.HasCommendReward);
@@ -272,7 +265,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_BattleFieldReadyInfoNtf());
 				server.Push(40392u, GameStart.Bytes(new BattleFieldReadyInfo { time = 75u, end = true, round = 2u }));
 				XSkyArenaEntranceDocument doc = Doc<XSkyArenaEntranceDocument>(XSkyArenaEntranceDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.Time == 75u));
@@ -285,7 +277,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
-				Protocol.RegistProtocol(new PtcG2C_CorrectPosition());
 				server.Push(53665u, GameStart.Bytes(new Position { uid = player.ID, pos_x = 1234, pos_y = 50, pos_z = -200, face = 900 }));
 				Assert.True(GameStart.FramesUntil(() => player.EngineObject.LocalPosition.x > 12f));
 				Assert.Equal(12.34f, player.EngineObject.LocalPosition.x, 3);

@@ -11,7 +11,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_HallIconMNtf());
 				XMainInterfaceDocument doc = XDocuments.GetSpecificDocument<XMainInterfaceDocument>(XMainInterfaceDocument.uuID);
 				server.Push(51500u, GameStart.Bytes(new HallIconPara()));
 				Assert.True(GameStart.FramesUntil(() => doc.HallIcon != null));
@@ -23,7 +22,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_BattleWatcherNtf());
 				XSpectateLevelRewardDocument doc = XDocuments.GetSpecificDocument<XSpectateLevelRewardDocument>(XSpectateLevelRewardDocument.uuID);
 				server.Push(54652u, GameStart.Bytes(new BattleWatcherNtf()));
 				Assert.True(GameStart.FramesUntil(() => doc.WatcherData != null));
@@ -35,7 +33,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_BattleStatisticsNtf());
 				XCombatStatisticsDocument doc = XDocuments.GetSpecificDocument<XCombatStatisticsDocument>(XCombatStatisticsDocument.uuID);
 				server.Push(65061u, GameStart.Bytes(new BattleStatisticsNtf()));
 				Assert.True(GameStart.FramesUntil(() => doc.Statistics != null));

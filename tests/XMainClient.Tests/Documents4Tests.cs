@@ -28,7 +28,7 @@ namespace XMainClient.Tests
 			return GameStart.Message<T>(server.Received.Last(f => f.Type == type).Data);
 		}
 
-		// Notifications are not registered yet, so the message is read from its bytes and processed.
+		// The message is read from its bytes and processed, as the network does with a notification.
 		private static void Push<T>(Protocol ptc, T data)
 		{
 			ptc.DeSerialize(new MemoryStream(GameStart.Bytes(data)));

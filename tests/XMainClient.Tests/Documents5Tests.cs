@@ -106,7 +106,6 @@ namespace XMainClient.Tests
 				Call(server, new RpcC2M_GetGuildCheckinRecordsNew(), new GetGuildCheckinRecordsRes(), () => doc.LogList != null);
 				Call(server, new RpcC2G_GetGuildCheckinBox(), new GetGuildCheckinBoxRes(), () => doc.FetchBoxRes != null);
 
-				Protocol.RegistProtocol(new PtcG2C_GuildCheckinBoxNtf());
 				server.Push(new PtcG2C_GuildCheckinBoxNtf().GetProtoType(), GameStart.Bytes(new GuildCheckinBoxNtf { processbar = 60u, boxmask = 3u }));
 				Assert.True(GameStart.FramesUntil(() => doc.Progress == 60u));
 				Assert.Equal(3u, doc.BoxMask);
@@ -140,7 +139,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_GuildBestCardsNtfMs());
 				uint type = new PtcM2C_GuildBestCardsNtfMs().GetProtoType();
 				XJokerKingDocument king = Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
 				XGuildJockerMatchDocument match = Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);

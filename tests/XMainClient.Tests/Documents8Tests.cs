@@ -76,8 +76,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				// PtcRegister is not in the build, so the test registers the notice itself.
-				Protocol.RegistProtocol(new PtcG2C_BMReadyTimeNtf());
 				BMReadyTime data = new BMReadyTime();
 				data.time = 45u;
 				Assert.True(server.Push(BMReadyTime, GameStart.Bytes(data)));
@@ -91,7 +89,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_BigMeleeReliveNtf());
 				Assert.True(server.Push(BigMeleeRelive, GameStart.Bytes(new BigMeleeRelive())));
 				XBigMeleeBattleDocument doc = Doc<XBigMeleeBattleDocument>(XBigMeleeBattleDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.ReviveData != null));

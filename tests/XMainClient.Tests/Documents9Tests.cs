@@ -82,8 +82,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_AbsPartyNtf());
-				Protocol.RegistProtocol(new PtcG2C_GardenBanquetNotice());
 				AbsPartyInfo info = new AbsPartyInfo();
 				info.aby = 4;
 				server.Push(35041u, GameStart.Bytes(info));

@@ -385,8 +385,6 @@ namespace XMainClient.Tests
 				Assert.Null(GameStart.TipText);
 				player.IsVisible = true;
 
-				// No file of the build registers it, nor does PtcRegister list it.
-				Protocol.RegistProtocol(new PtcG2C_DragonSoulSkillNtf());
 				server.Push(ntf.GetProtoType(), GameStart.Bytes(ntf.Data));
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("The Azure Drake roars for you!", GameStart.TipText);

@@ -287,7 +287,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_SpriteChangedNtf());
 				XSpriteEquipHandler panel = null;
 				DlgHandlerBase.EnsureCreate(ref panel, new GameObject("SpriteSystemDlg"), null, true);
 				PushSprites(server, Sprite(9UL, 0u, 90UL, 3101UL, 1UL));
@@ -305,7 +304,6 @@ namespace XMainClient.Tests
 		// up and the reforge stones given in the bag.
 		private static SpriteAdvanceHandler OpenAdvance(GameServer.GameServer server, int stones)
 		{
-			Protocol.RegistProtocol(new PtcG2C_SpriteChangedNtf());
 			SpriteInfo owl = Sprite(9UL, 0u);
 			owl.AttrID.Add(1u);
 			owl.AddValue.Add(30.0);

@@ -80,13 +80,11 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// PtcRegister is not in the build yet: the test registers the one notification it pushes.
 		[Fact]
 		public void QuestionnairePushShowsItOnlyInTheJapaneseArea()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_PushQuestionnaireNtf());
 				uint push = new PtcG2C_PushQuestionnaireNtf().GetProtoType();
 				XLanguageSettingHelper area = XSingleton<XLanguageSettingHelper>.singleton;
 				XQuestionnaireDocument.Doc.SetOnShow(false);

@@ -167,7 +167,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = Start(30u))
 			{
-				Protocol.RegistProtocol(new PtcG2C_DisplayAddItem());
 				DisplayAddItemArg added = new DisplayAddItemArg();
 				added.add_item_id.AddRange(new uint[] { 501u, 502u });
 				server.Push(new PtcG2C_DisplayAddItem().GetProtoType(), GameStart.Bytes(added));

@@ -148,8 +148,6 @@ namespace XMainClient.Tests
 				GameMallGachaHandler h = Open(30);
 				GameStart.Frames(31);
 				GameStart.HideTip();
-				// No file of the build registers it; this is the registration PtcRegister makes.
-				Protocol.RegistProtocol(new PtcG2C_GachaClickNtf());
 				server.Push(new PtcG2C_GachaClickNtf().GetProtoType(), GameStart.Bytes(new click_notify_info()));
 
 				Click(h, "Button/ten");

@@ -38,8 +38,6 @@ namespace XMainClient.Tests
 			// The dialog of an earlier start still holds that start's documents.
 			Dlg.UnLoad();
 			GameServer.GameServer server = GameStart.StartOnline();
-			// No file of the first commit registers this notification; this is the registration PtcRegister makes.
-			Protocol.RegistProtocol(new PtcM2C_UpdateGuildFishInfo());
 			// The login guild notice is not in the build; the guild is set as it would set it.
 			XGuildDocument guild = XDocuments.GetSpecificDocument<XGuildDocument>(XGuildDocument.uuID);
 			guild.bInGuild = true;

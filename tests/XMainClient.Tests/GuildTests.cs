@@ -68,8 +68,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XGuildArenaBattleDocument doc = Doc<XGuildArenaBattleDocument>(XGuildArenaBattleDocument.uuID);
-				// No request of this document is in the build; this is the registration PtcRegister makes.
-				Protocol.RegistProtocol(new PtcG2C_GmfOneBattleEndNtf());
 				GmfOneBattleEnd end = new GmfOneBattleEnd();
 				server.Push(new PtcG2C_GmfOneBattleEndNtf().GetProtoType(), GameStart.Bytes(end));
 				Assert.True(GameStart.FramesUntil(() => doc.BattleEnd != null));

@@ -33,7 +33,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_DuelEnterRoleInfoNtf());
 				XDuelPVPDocument doc = Doc<XDuelPVPDocument>(XDuelPVPDocument.uuID);
 				DuelEnterRoleInfo data = new DuelEnterRoleInfo();
 				data.roles.Add(new UnitAppearance { unitName = "Duelist" });
@@ -41,7 +40,6 @@ namespace XMainClient.Tests
 				Assert.Equal("Duelist", doc.PkRoleInfo[0].unitName);
 				server.Push(46895u, GameStart.Bytes(new DuelEnterRoleInfo()));
 				// A later notification marks that the one before it was handled.
-				Protocol.RegistProtocol(new PtcM2C_FriendDegreeUpNtfNew());
 				Push(server, 36126u, new FriendDegreeUpNtf { roleid = 9UL }, () => Doc<XFriendsDocument>(XFriendsDocument.uuID).DayDegree.ContainsKey(9UL));
 				Assert.Equal("Duelist", doc.PkRoleInfo[0].unitName);
 			}
@@ -52,7 +50,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_FriendDegreeUpNtfNew());
 				XFriendsDocument doc = Doc<XFriendsDocument>(XFriendsDocument.uuID);
 				Push(server, 36126u, new FriendDegreeUpNtf { roleid = 77UL, daydegree = 5u, alldegree = 40u }, () => doc.AllDegree.ContainsKey(77UL));
 				Assert.Equal(5u, doc.DayDegree[77UL]);
@@ -80,7 +77,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_FashoinChangedNtf());
 				Push(server, 12350u, new FashionChangedData(), () => Doc<XFashionDocument>(XFashionDocument.uuID).FashionChanged != null);
 			}
 		}
@@ -91,8 +87,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				Protocol.RegistProtocol(new PtcM2C_FastMBConfirmM2CNtf());
-				Protocol.RegistProtocol(new PtcM2C_fastMBDismissM2CNtf());
 				XTeamBattleQuickConfirmView view = XTeamBattleQuickConfirmView.singleton;
 				Push(server, 58099u, new FMBArg(), () => view.IsVisible());
 				Push(server, 38301u, new FMDArg { quitRoleName = "Kira" }, () => GameStart.TipText != null);
@@ -144,8 +138,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_FightGroupChangeNtf());
-				Protocol.RegistProtocol(new PtcG2C_FollowerMonsterChangeSyn());
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
 				// Outside a scene that the server drives, the pet change makes no pet.
 				server.Push(70501u, GameStart.Bytes(new FollowerMonsterChangeData { roleid = player.ID, carrymonster_enemyid = 1u, carrymonster_star = 1u }));
@@ -159,7 +151,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_FirstPassNtf());
 				List<KeyValuePair<string, string>> events = XSingleton<XUpdater.XUpdater>.singleton.XPlatform.AppsFlyerEvents;
 				events.Clear();
 				XLanguageSettingHelper.Area area = XSingleton<XLanguageSettingHelper>.singleton.CurrentArea;
@@ -171,7 +162,6 @@ namespace XMainClient.Tests
 					XSingleton<XLanguageSettingHelper>.singleton.CurrentArea = XLanguageSettingHelper.Area.CN;
 					server.Push(18990u, GameStart.Bytes(new FirstPassNtfData { sceneID = 1103u }));
 					// A later notification marks that the one before it was handled.
-					Protocol.RegistProtocol(new PtcM2C_FriendDegreeUpNtfNew());
 					Push(server, 36126u, new FriendDegreeUpNtf { roleid = 8UL }, () => Doc<XFriendsDocument>(XFriendsDocument.uuID).DayDegree.ContainsKey(8UL));
 					Assert.Single(events);
 				}
@@ -308,7 +298,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_GiftIBSucessNtf());
 				PresentDlg.singleton.SetVisible(true, true);
 				Push(server, 29707u, new GiftIBBackInfo { openid = "op-1", name = "Mira" }, () => PresentDlg.singleton.PresentName == "Mira");
 				Assert.Equal("op-1", PresentDlg.singleton.PresentOpenID);

@@ -150,10 +150,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_LeagueBattleBaseDataNtf());
-				Protocol.RegistProtocol(new PtcG2C_LeagueBattleLoadInfoNtf());
-				Protocol.RegistProtocol(new PtcG2C_LeagueBattleOneResultNft());
-				Protocol.RegistProtocol(new PtcG2C_LeagueBattleResultNtf());
 				XTeamLeagueBattleDocument doc = Doc<XTeamLeagueBattleDocument>(XTeamLeagueBattleDocument.uuID);
 				server.Push(70603u, GameStart.Bytes(new LeagueBattleBaseDataNtf()));
 				server.Push(70604u, GameStart.Bytes(new LeagueBattleLoadInfoNtf()));
@@ -171,13 +167,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_LevelScriptStateNtf());
-				Protocol.RegistProtocol(new PtcG2C_MobaHintNtf());
-				Protocol.RegistProtocol(new PtcG2C_NewExpInfoNtf());
-				Protocol.RegistProtocol(new PtcG2C_NoticePasswordProtectStateChange());
-				Protocol.RegistProtocol(new PtcG2C_NotifyStartUpTypeToClient());
-				Protocol.RegistProtocol(new PtcG2C_NotifyClientEnterFight());
-				Protocol.RegistProtocol(new PtcM2C_InviteRefuseM2CNtf());
 
 				LevelScriptStateData doors = new LevelScriptStateData();
 				doors.doorStates.Add(new LevelDoorState { name = "wall_a", isOn = true });
@@ -208,7 +197,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_KillEnemyScoreNtf());
 				BattleMain battle = DlgBase<BattleMain, BattleMainBehaviour>.singleton;
 				battle.SetVisible(true, true);
 				server.Push(50119u, GameStart.Bytes(new KillEnemyScoreData { score = 7u }));

@@ -127,7 +127,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_ResWarEnemyTimeNtf());
 				GuildMineMainView main = DlgBase<GuildMineMainView, GuildMineMainBehaviour>.singleton;
 				GuildMinePVPBeginView begin = DlgBase<GuildMinePVPBeginView, GuildMinePVPBeginBehaviour>.singleton;
 				main.SetVisible(true, true);
@@ -176,8 +175,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_SceneStateNtf());
-				Protocol.RegistProtocol(new PtcG2C_SpecialStateNtf());
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
 				server.Push(4376u, GameStart.Bytes(new SceneStateNtf { state = new SceneState { isready = true }, rolespecialstate = 3u }));
 				Assert.True(GameStart.FramesUntil(() => player.SpecialState == 3u));
@@ -196,7 +193,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_ServerOpenDayNtf());
 				XMainInterface main = DlgBase<XMainInterface, XMainInterfaceBehaviour>.singleton;
 				main.SetVisible(true, true);
 				server.Push(23820u, GameStart.Bytes(new ServerOpenDay { openday = 12u, week = 2u, daybeginsecdiff = 3600u, nowTime = 1700000000u }));
@@ -280,7 +276,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_StarDragonCountRewardNtf());
 				XOperatingActivityDocument doc = XOperatingActivityDocument.Doc;
 				StarDragonCountReward reward = new StarDragonCountReward { count = 10u };
 				reward.item_list.Add(new ItemBrief { itemID = 101u, itemCount = 2u });
@@ -307,7 +302,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_TeamInviteM2CNotify());
 				XTeamInviteDocument invites = Doc<XTeamInviteDocument>(XTeamInviteDocument.uuID);
 				RpcC2M_TeamRequestC2M rpc = new RpcC2M_TeamRequestC2M();
 				rpc.oArg.request = TeamOperate.TEAM_MIRROR_TYPE;
@@ -339,7 +333,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_TeamRequestPlatFreind2Client());
 				XFriendsView view = XFriendsView.singleton;
 				view.SetVisible(true, true);
 				int before = view.ShareNotices.Count;
@@ -357,8 +350,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_TeleportNotice());
-				Protocol.RegistProtocol(new PtcG2C_WatchBattleInfoNtf());
 				BattleMain battle = BattleMain.singleton;
 				SpectateSceneView spectate = DlgBase<SpectateSceneView, SpectateSceneBehaviour>.singleton;
 				battle.SetVisible(true, true);
@@ -383,7 +374,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_WorldChannelLeftTimesNtf());
 				XChatView chat = DlgBase<XChatView, XChatBehaviour>.singleton;
 				chat.SetVisible(true, true);
 				server.Push(37503u, GameStart.Bytes(new WorldChannelLeftTimesNtf { leftTimes = 4u }));
@@ -397,10 +387,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_StartRollNtf());
-				Protocol.RegistProtocol(new PtcG2C_RemoteNestClientNotify());
-				Protocol.RegistProtocol(new PtcG2C_SpriteChangedNtf());
-				Protocol.RegistProtocol(new PtcG2C_UpdateDisplayItems());
 				server.Push(41146u, GameStart.Bytes(new StartRollNtfData { info = new ItemBrief { itemID = 55u, itemCount = 1u } }));
 				server.Push(48628u, GameStart.Bytes(new RemoteNestClentData()));
 				server.Push(197u, GameStart.Bytes(new SpriteChanged()));

@@ -276,7 +276,6 @@ namespace XMainClient.Tests
 					Assert.NotNull(pet.GetXComponent(uuID));
 				}
 
-				Protocol.RegistProtocol(new PtcG2C_FollowerMonsterTalkNtf());
 				FollowerMonsterTalk talk = new FollowerMonsterTalk();
 				talk.talk.Add(new FollowerTalkData { talkid = (uint)MonsterTalkType.Hall_Type, talk_index = 1u });
 				server.Push(new PtcG2C_FollowerMonsterTalkNtf().GetProtoType(), GameStart.Bytes(talk));
@@ -312,7 +311,6 @@ namespace XMainClient.Tests
 
 		private static void PushTalk(GameServer.GameServer server, params MonsterTalkType[] types)
 		{
-			Protocol.RegistProtocol(new PtcG2C_FollowerMonsterTalkNtf());
 			FollowerMonsterTalk talk = new FollowerMonsterTalk();
 			foreach (MonsterTalkType type in types)
 			{
@@ -357,7 +355,6 @@ namespace XMainClient.Tests
 				Assert.Equal(0u, arg.carry_skill_combo_id);
 				Assert.True(GameStart.FramesUntil(() => XSingleton<XAttributeMgr>.singleton.PlayerMonsterPet.carry_combo_skill == 0u));
 
-				Protocol.RegistProtocol(new PtcG2C_FollowerSkillSyn());
 				uint skillSyn = new PtcG2C_FollowerSkillSyn().GetProtoType();
 				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
 				server.Push(skillSyn, GameStart.Bytes(new FollowerSkillPara { leftcd = 20f, wiatpercent = 50u }));

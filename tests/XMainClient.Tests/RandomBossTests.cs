@@ -249,7 +249,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = RandomBossTests.Start())
 			{
 				const uint sent = 1700000000u;
-				Protocol.RegistProtocol(new PtcM2C_RandomBossTeamInvite());
 				server.Push(new PtcM2C_RandomBossTeamInvite().GetProtoType(), GameStart.Bytes(new RandomBossInviteData()));
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.InvitedCount == 1));
 
@@ -295,7 +294,6 @@ namespace XMainClient.Tests
 				RandomBossTests.Click(rare, "BossInfo/Btn/Bg");
 				Assert.Equal(2302u, GameStart.Message<EnterSceneReq>(RandomBossTests.Frame(server, n, EnterScene).Data).sceneID);
 
-				Protocol.RegistProtocol(new PtcM2C_LoginGuildInfo());
 				server.Push(new PtcM2C_LoginGuildInfo().GetProtoType(), GameStart.Bytes(new MyGuild()));
 				Assert.True(GameStart.FramesUntil(() => XDocuments.GetSpecificDocument<XGuildDocument>(XGuildDocument.uuID).bInGuild));
 				RandomBossTests.View.ShowRandomBoss(RandomBossType.RandomWorldBoss1);
@@ -417,7 +415,6 @@ namespace XMainClient.Tests
 				RandomBossTests.Click(main, "TabList/Panel/Table/Levelthree");
 				Assert.Equal("Join a guild to fight guild bosses", GameStart.TipText);
 				Assert.False(RandomBossTests.Shown(main, "RandomGuildBossFrame"));
-				Protocol.RegistProtocol(new PtcM2C_LoginGuildInfo());
 				server.Push(new PtcM2C_LoginGuildInfo().GetProtoType(), GameStart.Bytes(new MyGuild()));
 				Assert.True(GameStart.FramesUntil(() => XDocuments.GetSpecificDocument<XGuildDocument>(XGuildDocument.uuID).bInGuild));
 				RandomBossTests.Click(main, "TabList/Panel/Table/Levelthree");

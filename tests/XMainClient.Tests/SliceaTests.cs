@@ -11,7 +11,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_GardenBanquetNtf());
 				XHomeCookAndPartyDocument doc = XHomeCookAndPartyDocument.Doc;
 				server.Push(47131u, GameStart.Bytes(new GardenBanquetNtf { banquet_id = 7u }));
 				Assert.True(GameStart.FramesUntil(() => doc.FeastBanquetID == 7u));

@@ -44,7 +44,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_WarningRandomNtf());
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
 				XSkillCore core = Wave2CombatTests.Core(501u);
 				player.SkillMgr.AttachSkill(core);
@@ -62,7 +61,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_WarningRandomNtf());
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
 				XSkillCore core = Wave2CombatTests.Core(502u);
 				player.SkillMgr.AttachSkill(core);

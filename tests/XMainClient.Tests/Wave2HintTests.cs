@@ -35,7 +35,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_HintNotify());
 				XQualifyingDocument qualifying = Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
 				XFlowerRankDocument flower = Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID);
 				XGameMallDocument mall = Doc<XGameMallDocument>(XGameMallDocument.uuID);
@@ -61,7 +60,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_HintNotify());
 				XQualifyingDocument qualifying = Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
 				XFlowerRankDocument flower = Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID);
 				XGameMallDocument mall = Doc<XGameMallDocument>(XGameMallDocument.uuID);
@@ -80,7 +78,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_HintNotify());
 				XChatView chat = DlgBase<XChatView, XChatBehaviour>.singleton;
 				chat.SetVisible(true, true);
 				chat.uiBehaviour.m_MailRedPoint.SetVisible(false);
@@ -99,7 +96,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_HintNotifyMS());
 				XWeekNestDocument.Doc.HadRedDot = false;
 				HomeMainDocument.Doc.HomeMainRedDot = false;
 				XMentorshipDocument.Doc.HasRedPointOnTasks = false;
@@ -152,7 +148,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcM2C_MSErrorNotify());
 				uint type = new PtcM2C_MSErrorNotify().GetProtoType();
 				GameStart.HideTip();
 				server.Push(type, GameStart.Bytes(new ErrorInfo { errorno = (uint)ErrorCode.ERR_VERSION_FAILED, istip = true }));
@@ -179,7 +174,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_PushPraiseNtf());
 				uint type = new PtcG2C_PushPraiseNtf().GetProtoType();
 				DungeonShareView share = DlgBase<DungeonShareView, DungeonShareBehavior>.singleton;
 				XScreenShotShareDocument doc = Doc<XScreenShotShareDocument>(XScreenShotShareDocument.uuID);

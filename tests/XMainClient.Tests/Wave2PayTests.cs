@@ -32,7 +32,6 @@ namespace XMainClient.Tests
 				uint parameters = new PtcC2M_PayParameterInfoNtf().GetProtoType();
 				XRechargeDocument.singleton.SDKRecharge(30, "gift_30", PayParamType.PAY_PARAM_LIST);
 				Assert.Null(XRechargeDocument.singleton.PendingPayVerify);
-				Protocol.RegistProtocol(new PtcM2C_PayParameterInfoInvalidNtf());
 				server.Push(new PtcM2C_PayParameterInfoInvalidNtf().GetProtoType(), new byte[0]);
 				Assert.True(GameStart.FramesUntil(() => Frames(server, parameters).Count == 1));
 				PayParameterInfo sent = GameStart.Message<PayParameterInfo>(Frames(server, parameters)[0].Data);

@@ -48,7 +48,6 @@ namespace XMainClient.Tests
 		// marker fashion, the notice before it has been handled too.
 		private static void PushAndHandle(GameServer.GameServer server, uint type, byte[] data, uint marker)
 		{
-			Protocol.RegistProtocol(new PtcG2C_OutLookChangeNtf());
 			XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
 			server.Push(type, data);
 			server.Push(OutLookChange, GameStart.Bytes(Outlook(player.ID, marker)));
@@ -60,7 +59,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_OutLookChangeNtf());
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
 				server.Push(OutLookChange, GameStart.Bytes(Outlook(player.ID + 1000UL, 7u)));
 				server.Push(OutLookChange, GameStart.Bytes(Outlook(player.ID, 101u, 102u)));
@@ -76,7 +74,6 @@ namespace XMainClient.Tests
 			{
 				Battle.SetVisible(true, true);
 				SpectateScene.SetVisible(true, true);
-				Protocol.RegistProtocol(new PtcG2C_QueryRoleStateAck());
 				QueryRoleStateAck ack = new QueryRoleStateAck();
 				ack.roleids.AddRange(new ulong[] { 11UL, 12UL });
 				ack.state.AddRange(new uint[] { 1u, 4u });
@@ -100,7 +97,6 @@ namespace XMainClient.Tests
 				SpectateScene.SetVisible(true, true);
 				XSpectateTeamMonitorHandler spectate = SpectateScene.SpectateTeamMonitor;
 				spectate.m_TeamMonitor_Right.SetVisible(false);
-				Protocol.RegistProtocol(new PtcG2C_QueryRoleStateAck());
 				QueryRoleStateAck ack = new QueryRoleStateAck();
 				ack.roleids.Add(21UL);
 				ack.state.Add(5u);
@@ -122,7 +118,6 @@ namespace XMainClient.Tests
 				XSingleton<XScene>.singleton.bSpectator = true;
 				try
 				{
-					Protocol.RegistProtocol(new PtcG2C_NotifyRoleEmpty2Watcher());
 					server.Push(NotifyRoleEmpty, new byte[0]);
 					Assert.True(GameStart.FramesUntil(() => Modal.IsVisible()));
 					Assert.Equal(XStringDefineProxy.GetString("SPECTATE_BACK_TO_MAIN_CITY"), Modal.uiBehaviour.m_Text.GetText());
@@ -143,7 +138,6 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Modal.SetVisible(false, true);
-				Protocol.RegistProtocol(new PtcG2C_NotifyRoleEmpty2Watcher());
 				PushAndHandle(server, NotifyRoleEmpty, new byte[0], 9002u);
 				Assert.False(Modal.IsVisible());
 				XSingleton<XScene>.singleton.bSpectator = true;
@@ -166,7 +160,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_MobaAddExpNtf());
 				Battle.UnLoad();
 				XSingleton<XScene>.singleton.SetScene(0u, SceneType.SCENE_HALL);
 				Battle.SetVisible(true, true);
@@ -196,7 +189,6 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Protocol.RegistProtocol(new PtcG2C_HorseFailTipsNtf());
 				XMainInterface main = XMainInterface.singleton;
 				main._WaitHandler = null;
 				PushAndHandle(server, HorseFailTips, new byte[0], 9005u);
