@@ -7,5 +7,10 @@ namespace XMainClient
 		{
 			return XStringDefineProxy.GetString("AttrName_" + attrID);
 		}
+
+		public static string GetAttrValueStr(int attrID, int attrValue)
+		{
+			return "+" + attrValue;
+		}
 	}
 }

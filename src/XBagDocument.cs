@@ -215,5 +215,13 @@ namespace XMainClient
 			}
 			return list.Count > 0;
 		}
+
+		// How far each bag has been expanded, as the server gave it.
+		public List<TALNEVEX.BagExpandData> BagExpand = new List<TALNEVEX.BagExpandData>();
+
+		public TALNEVEX.BagExpandData GetBagExpandData(TALNEVEX.BagType type)
+		{
+			return this.BagExpand.Find(data => data.Type == type);
+		}
 	}
 }

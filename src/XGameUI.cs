@@ -29,8 +29,7 @@ namespace XMainClient
 			}
 		}
 
-		// The engine's UI tool that pools copy their templates with; the engine stand-in copies
-		// them itself, so nothing sets it.
-		public object m_uiTool;
+		// The engine's UI tool that pools copy their templates with.
+		public UILib.IXUITool m_uiTool = new UILib.XUITool();
 	}
 }

@@ -20,7 +20,8 @@ namespace XMainClient
 			{ ItemType.FASHION, new XFashionDescription() },
 			{ ItemType.FASHION_HAIR, new XFashionHairDescription() },
 			{ ItemType.ARTIFACT, new XartifactDescription() },
-			{ ItemType.ANCIENT, new XAncientDescription() }
+			{ ItemType.ANCIENT, new XAncientDescription() },
+			{ ItemType.SPRITEEQUIP, new XSpriteEquipDescription() }
 		};
 
 		private static readonly IXItemDescription _normalDescription = new XNormalDescription();

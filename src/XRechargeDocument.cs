@@ -158,6 +158,7 @@ namespace XMainClient
 		public static void Execute(OnLoadedCallback callback = null)
 		{
 			XRechargeDocument.AsyncLoader.AddTask("Table/PayPointExchange", XRechargeDocument.m_PayPointExchange);
+			XRechargeDocument.AsyncLoader.AddTask("Table/VIPTable", XRechargeDocument.m_VIPTable);
 			XRechargeDocument.AsyncLoader.Execute(callback);
 		}
 
@@ -265,5 +266,18 @@ namespace XMainClient
 			ptc.Data = this.PayParameter;
 			XSingleton<XClientNetwork>.singleton.Send(ptc);
 		}
+
+		private static VIPTable m_VIPTable = new VIPTable();
+
+		public VIPTable VIPReader
+		{
+			get
+			{
+				return XRechargeDocument.m_VIPTable;
+			}
+		}
+
+		// The player's VIP level as the server last gave it; no message of this build carries it yet.
+		public uint VipLevel;
 	}
 }

@@ -105,6 +105,10 @@ namespace XMainClient
 			{
 				callback();
 			}
+			if (this.m_bagHandler != null && this.m_bagHandler.IsVisible())
+			{
+				this.m_bagHandler.RefreshSpriteBag();
+			}
 		}
 
 		private static SpriteAdvanced m_SpriteAdvancedTable = new SpriteAdvanced();
@@ -228,5 +232,11 @@ namespace XMainClient
 		{
 			XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_BuySpriteEgg());
 		}
+
+		// The sprite equipment bag shown, which sets itself here when made.
+		public XSpriteEquipBagHandler m_bagHandler;
+
+		// The sprite equipment marked new.
+		public XNewItemTipsMgr AvailableItems = new XNewItemTipsMgr();
 	}
 }

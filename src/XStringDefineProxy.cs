@@ -33,5 +33,10 @@ namespace XMainClient
 		{
 			return XStringDefineProxy.GetString(code.ToString());
 		}
+
+		public static string GetString(XAttributeDefine key)
+		{
+			return XAttributeCommon.GetAttrStr((int)key);
+		}
 	}
 }

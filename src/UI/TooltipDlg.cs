@@ -24,12 +24,16 @@ namespace XMainClient.UI
 		{
 			this.bShowButtons = bShowButtons;
 			this.profession = profession;
+			this.m_MainUID = mainItem.uid;
+			this.m_CompareUID = compareItem == null ? 0UL : compareItem.uid;
 			base.SetVisible(true, true);
+			base.uiBehaviour.m_AttrFramePool.ReturnAll(false);
 			this.SetupToolTip(base.uiBehaviour.m_MainToolTip, mainItem, compareItem, true);
 			base.uiBehaviour.m_CompareToolTip.SetActive(compareItem != null);
 			if (compareItem != null)
 			{
 				this.SetupToolTip(base.uiBehaviour.m_CompareToolTip, compareItem, mainItem, false);
+				this._PlaceCompareWindow();
 			}
 		}
 
@@ -41,6 +45,7 @@ namespace XMainClient.UI
 				return false;
 			}
 			base.SetVisible(false, true);
+			base.uiBehaviour.m_AttrFramePool.ReturnAll(false);
 			XSingleton<TooltipParam>.singleton.BodyBag = null;
 			return true;
 		}
@@ -50,6 +55,7 @@ namespace XMainClient.UI
 			this.totalFrameHeight = 0;
 			this.SetupTopFrame(goToolTip, item.itemConf, bMain, item, otherItem);
 			this.SetupOtherFrame(goToolTip, item, otherItem, bMain);
+			this.SetupToolTipButtons(goToolTip, item, bMain);
 		}
 
 		protected virtual void SetupTopFrame(GameObject goToolTip, ItemList.RowData data, bool bMain, XItem instanceData = null, XItem compareData = null)
@@ -149,6 +155,102 @@ namespace XMainClient.UI
 				}
 			}
 			return (frame.GetComponent("XUISprite") as IXUISprite).spriteHeight;
+		}
+
+		// The uids of the items shown, that a button of the row acts on.
+		protected ulong m_MainUID;
+
+		protected ulong m_CompareUID;
+
+		// The buttons a tooltip may show, by row; a row's column is the button Buttons/Button<column>.
+		protected TooltipButtonOperateBase[,] m_OperateList = new TooltipButtonOperateBase[2, 4];
+
+		// The gap between the main tooltip and the compared one beside it.
+		protected virtual int compareWindowDistance
+		{
+			get
+			{
+				return 0;
+			}
+		}
+
+		// The compared tooltip stands left of the main one, its width and the gap away.
+		private void _PlaceCompareWindow()
+		{
+			Transform main = base.uiBehaviour.m_MainToolTip.transform;
+			int width = (main.GetComponent("XUISprite") as IXUISprite).spriteWidth;
+			base.uiBehaviour.m_CompareToolTip.transform.localPosition = main.localPosition - new Vector3((float)(width + this.compareWindowDistance), 0f, 0f);
+		}
+
+		// The button row starts hidden; a tooltip shows one row of it for the main item.
+		protected virtual void SetupToolTipButtons(GameObject goToolTip, XItem item, bool bMain)
+		{
+			Transform buttons = goToolTip.transform.Find("Buttons");
+			if (buttons == null)
+			{
+				return;
+			}
+			for (int i = 0; i < this.m_OperateList.GetLength(1); i++)
+			{
+				(buttons.Find("Button" + i).GetComponent("XUIButton") as IXUIButton).SetVisible(false);
+			}
+		}
+
+		// Shows each button of the row that is visible for the item, with its text and red point;
+		// a click acts on the items shown.
+		protected void _SetupButtonVisiability(GameObject goToolTip, int row, XItem item)
+		{
+			Transform buttons = goToolTip.transform.Find("Buttons");
+			for (int i = 0; i < this.m_OperateList.GetLength(1); i++)
+			{
+				TooltipButtonOperateBase operate = this.m_OperateList[row, i];
+				IXUIButton button = buttons.Find("Button" + i).GetComponent("XUIButton") as IXUIButton;
+				bool visible = operate != null && operate.IsButtonVisible(item);
+				button.SetVisible(visible);
+				if (!visible)
+				{
+					continue;
+				}
+				operate.Tooltip = this;
+				(button.gameObject.transform.Find("Text").GetComponent("XUILabel") as IXUILabel).SetText(operate.GetButtonText());
+				button.gameObject.transform.Find("RedPoint").gameObject.SetActive(operate.HasRedPoint(item));
+				button.RegisterClickEventHandler(delegate(IXUIButton b)
+				{
+					operate.OnButtonClick(this.m_MainUID, this.m_CompareUID);
+					return true;
+				});
+			}
+		}
+
+		// The level the item asks for, in the top frame's line given.
+		protected void _SetupLevel(GameObject goToolTip, ItemList.RowData data, int index)
+		{
+			this._SetTopFrameLabel(goToolTip, index, XStringDefineProxy.GetString("ToolTipText_Level"), data.ReqLevel.ToString());
+		}
+
+		// The class the item is for (every class when it names none), in the top frame's line given.
+		protected void _SetupProf(GameObject goToolTip, ItemList.RowData data, bool bMain, XItem instanceData, int index)
+		{
+			ProfSkillTable.RowData prof = data.Profession == 0 ? null : XEquipCreateDocument.Doc.GetMainProfByID(data.Profession);
+			this._SetTopFrameLabel(goToolTip, index, XStringDefineProxy.GetString("ToolTipText_Prof"), prof == null ? XStringDefineProxy.GetString("ToolTipText_AllProf") : prof.ProfName);
+		}
+
+		// Line TopFrame/Label<index>: its title, and its value in its child Value.
+		protected void _SetTopFrameLabel(GameObject goToolTip, int index, string title, string value)
+		{
+			Transform line = goToolTip.transform.Find("TopFrame/Label" + index);
+			line.gameObject.SetActive(true);
+			(line.GetComponent("XUILabel") as IXUILabel).SetText(title);
+			(line.Find("Value").GetComponent("XUILabel") as IXUILabel).SetText(value);
+		}
+
+		// Places a frame below those set up so far (at the template's place when one is given, else
+		// where it stands) and counts its height.
+		protected void AppendFrame(GameObject frame, int height, Vector3? tplPos)
+		{
+			Vector3 pos = tplPos ?? frame.transform.localPosition;
+			frame.transform.localPosition = new Vector3(pos.x, pos.y - (float)this.totalFrameHeight, pos.z);
+			this.totalFrameHeight += height;
 		}
 	}
 }

@@ -312,5 +312,17 @@ namespace XMainClient.UI
 		{
 			this.ShowTooltipDialog(itemID, null, 0u);
 		}
+
+		// A slot's name is the string table's row SpriteEquipPart_<slot>.
+		public string GetSpriteEquipPartName(SpriteEquipPosition position)
+		{
+			return XStringDefineProxy.GetString("SpriteEquipPart_" + (int)position);
+		}
+
+		// The colour as rrggbb.
+		public string GetColorStr(Color color)
+		{
+			return string.Format("{0:x2}{1:x2}{2:x2}", (int)Math.Round(color.r * 255f), (int)Math.Round(color.g * 255f), (int)Math.Round(color.b * 255f));
+		}
 	}
 }

@@ -15,6 +15,9 @@ namespace XUtliPoolLib
 			// The icon and atlas that a cost shows the item with, by profession as ItemIcon.
 			public string[] ItemIcon1;
 			public string[] ItemAtlas1;
+			// The level the item asks for, and the class it is for (0: every class).
+			public int ReqLevel;
+			public int Profession;
 		}
 
 		public RowData GetByItemID(int key)

@@ -7,6 +7,8 @@ namespace XUtliPoolLib
 			public uint ItemID;
 			// The power of the weakest and of the strongest random attribute, min|max.
 			public double[] AttributesWeight;
+			// The slot it is worn in (SpriteEquipPosition).
+			public int EquipPos;
 		}
 
 		public RowData GetByItemID(uint key)

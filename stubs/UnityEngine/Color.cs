@@ -16,6 +16,11 @@ namespace UnityEngine
 			this.a = a;
 		}
 
+		public Color(float r, float g, float b)
+			: this(r, g, b, 1f)
+		{
+		}
+
 		public static Color white
 		{
 			get { return new Color(1f, 1f, 1f, 1f); }

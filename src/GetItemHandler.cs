@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+namespace XMainClient
+{
+	internal delegate List<XItem> GetItemHandler();
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace XMainClient
+{
+	internal delegate void ItemUpdateHandler(Transform t, int index);
+}

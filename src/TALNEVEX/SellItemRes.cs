@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace TALNEVEX
+{
+	[ProtoContract]
+	public class SellItemRes
+	{
+		[ProtoMember(1)]
+		public ErrorCode errorcode { get; set; }
+	}
+}

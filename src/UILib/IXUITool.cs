@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace UILib
+{
+	public interface IXUITool
+	{
+		void MarkParentAsChanged(GameObject go);
+	}
+}

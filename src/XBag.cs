@@ -1,0 +1,11 @@
+namespace XMainClient
+{
+	internal class XBag
+	{
+		public enum XItemSort
+		{
+			// The items in the order that their getter gives them.
+			XItemSortDefault
+		}
+	}
+}
