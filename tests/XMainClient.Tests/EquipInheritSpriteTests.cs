@@ -364,10 +364,129 @@ namespace XMainClient.Tests
 			}
 		}
 
+		private const ulong Charm = 95UL;
+
+		// A sprite charm in the bag with one random attack attribute of 90 (its range is 40..100).
+		private static XSpriteEquipItem BagCharm()
+		{
+			XSpriteEquipItem charm = XDataPool<XSpriteEquipItem>.GetData();
+			charm.Init();
+			charm.uid = Charm;
+			charm.itemID = 3102;
+			charm.itemCount = 1;
+			SpriteEquipSingleRanAttr attr = new SpriteEquipSingleRanAttr(1u, 1u, 90u);
+			attr.SetRange(3102u);
+			charm.randomAttrInfo.RandAttr.Add(attr);
+			XBagDocument.BagDoc.AddItem(charm);
+			return charm;
+		}
+
+		private static Transform ActiveChild(Transform parent, string prefix)
+		{
+			return Shown(parent).Find(t => t.name.StartsWith(prefix));
+		}
+
+		[Fact]
+		public void TheSpriteEquipTooltipShowsAttributesAndSuitAndItsButtonsSendTheirRequests()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Protocol.RegistProtocol(new PtcG2C_SpriteChangedNtf());
+				PushSprites(server, Sprite(9UL, 0u, 90UL, 3101UL, 1UL));
+				XSpriteEquipItem charm = BagCharm();
+				XSingleton<UiUtility>.singleton.ShowTooltipDialog(charm, null, null, true, 0u, false);
+				SpriteEquipToolTipDlg dlg = SpriteEquipToolTipDlg.singleton;
+				Transform tip = dlg.uiBehaviour.m_MainToolTip.transform;
+				Transform attrs = ActiveChild(tip.Find("ScrollPanel"), "AttrFrameTpl");
+				// The worn claw and this charm make two of the three pieces.
+				Transform suit = tip.Find("ScrollPanel/SuitFrame");
+				Assert.Equal(new[] { "Slot", "Charm", "Random attributes", "[38c2ff]Attack[-]", "(2/3)", "[fece00]2 pieces[-]", "[ffffff]Attack+50[-]", "[808080]3 pieces[-]" }, new[] { Label(tip, "TopFrame/Label2"), Label(tip, "TopFrame/Label2/Value"), Label(attrs, "Title"), Label(attrs, "Attr0/Text"), Label(suit, "Title"), Label(suit, "Attr0/Text"), Label(suit, "Attr0/Value"), Label(suit, "Attr1/Text") });
+				Assert.Contains("90 [40 - 100]", Label(attrs, "Attr0/Value"));
+				Assert.Equal(new[] { "Equip", "Sell" }, new[] { Label(tip, "Buttons/Button0/Text"), Label(tip, "Buttons/Button1/Text") });
+
+				tip.Find("Buttons/Button0").gameObject.SendMessage("OnClick");
+				SpriteOperationArg wear = Sent<SpriteOperationArg>(server, SpriteOperationRpc);
+				Assert.Equal(new object[] { SpriteType.Sprite_WearEquip, 9UL, Charm }, new object[] { wear.Type, wear.uid, wear.uids[0] });
+				Assert.False(dlg.IsVisible());
+
+				XSingleton<UiUtility>.singleton.ShowTooltipDialog(charm, null, null, true, 0u, false);
+				server.QueueReply(71701u, GameStart.Bytes(new SellItemRes { errorcode = ErrorCode.ERR_FAILED }));
+				tip.Find("Buttons/Button1").gameObject.SendMessage("OnClick");
+				SellItemArg sell = Sent<SellItemArg>(server, 71701u);
+				Assert.Equal(new object[] { Charm, 1u }, new object[] { sell.uid, sell.count });
+				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "Operation failed"));
+
+				// What the selected sprite wears gets the take-off row instead.
+				XSingleton<UiUtility>.singleton.ShowTooltipDialog(XSpriteSystemDocument.Doc.ObtainCurrentSelectSprite().SpriteEquipBag[1], null, null, true, 0u, false);
+				Assert.Equal("Take off", Label(tip, "Buttons/Button0/Text"));
+				Assert.False((tip.Find("Buttons/Button1").GetComponent("XUIButton") as IXUIButton).IsVisible());
+				tip.Find("Buttons/Button0").gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == SpriteOperationRpc).Count == 2));
+				SpriteOperationArg off = GameStart.Message<SpriteOperationArg>(server.Received.FindLast(f => f.Type == SpriteOperationRpc).Data);
+				Assert.Equal(new object[] { SpriteType.Sprite_TakeOffEquip, 90UL }, new object[] { off.Type, off.uids[0] });
+			}
+		}
+
+		// The sprite equipment bag with three cells.
+		private static XSpriteEquipBagHandler OpenSpriteBag()
+		{
+			GameObject parent = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/GameSystem/SpriteSystem/SpriteBag");
+			Transform wrap = parent.transform.Find("Items/ScrollView/WrapContent");
+			for (int i = 0; i < 3; i++)
+			{
+				XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/Common/ItemIconListTpl").transform.SetParent(wrap);
+			}
+			XSpriteEquipBagHandler bag = null;
+			DlgHandlerBase.EnsureCreate(ref bag, parent, null, true);
+			return bag;
+		}
+
+		[Fact]
+		public void TheSpriteEquipBagListsTheEquipmentMarksTheStrongerAndCountsAgainstTheVipLimit()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				Protocol.RegistProtocol(new PtcG2C_SpriteChangedNtf());
+				XDocuments.GetSpecificDocument<XRechargeDocument>(XRechargeDocument.uuID).VipLevel = 1u;
+				XBagDocument.BagDoc.BagExpand.Add(new BagExpandData { Type = BagType.EquipBag, ExpandNum = 5u });
+				BagCharm();
+				XSpriteEquipBagHandler bag = OpenSpriteBag();
+				Transform t = bag.PanelObject.transform;
+				Assert.Equal("1[-]/35", Label(t, "BagNum"));
+				Transform cell = t.Find("Items/ScrollView/WrapContent/equip3102");
+				Assert.NotNull(t.Find("Items/ScrollView/WrapContent/empty1"));
+				// No sprite is there to wear it, so it is not marked stronger until one is pushed.
+				Assert.Null(ActiveChild(cell.Find("Icon"), "ItemMorePowerfulTip2"));
+				PushSprites(server, Sprite(9UL, 0u, 90UL, 3101UL, 1UL));
+				Assert.NotNull(ActiveChild(cell.Find("Icon"), "ItemMorePowerfulTip2"));
+
+				// Clicked, it opens beside nothing: the sprite wears nothing in the charm's slot.
+				cell.Find("Icon").gameObject.SendMessage("OnClick");
+				Assert.False(SpriteEquipToolTipDlg.singleton.uiBehaviour.m_CompareToolTip.activeSelf);
+			}
+		}
+
+		[Fact]
+		public void TheBagCountTurnsRedAtTheLimitAndStaysWithoutAVipRow()
+		{
+			GameStart.Start();
+			XRechargeDocument recharge = XDocuments.GetSpecificDocument<XRechargeDocument>(XRechargeDocument.uuID);
+			recharge.VipLevel = 2u;
+			BagCharm();
+			XSpriteEquipItem second = BagCharm();
+			second.uid = 96UL;
+			XSpriteEquipBagHandler bag = OpenSpriteBag();
+			Assert.Equal("[ff4366]2[-]/2", Label(bag.PanelObject.transform, "BagNum"));
+			recharge.VipLevel = 7u;
+			bag.RefreshSpriteBag();
+			Assert.Equal("[ff4366]2[-]/2", Label(bag.PanelObject.transform, "BagNum"));
+		}
+
 		public void Dispose()
 		{
 			ItemSystemDlg.singleton.UnLoad();
 			EquipCreateDlg.singleton.UnLoad();
+			SpriteEquipToolTipDlg.singleton.UnLoad();
 		}
 	}
 }
