@@ -30,30 +30,9 @@ namespace XMainClient
 			XSingleton<XClientNetwork>.singleton.Send(rpc);
 		}
 
-		// The reply's rows in its order; the player's own row is the one with the player's role, or
-		// an empty one off the board.
 		public void SetRankData(TALNEVEX.QueryMayhemRankArg oArg, TALNEVEX.QueryMayhemRankRes oRes)
 		{
-			this.RankList.rankList.Clear();
-			this.RankList.myRankInfo = null;
-			ulong roleID = XSingleton<XAttributeMgr>.singleton.XPlayerData.RoleID;
-			for (int i = 0; i < oRes.ranklist.Count; i++)
-			{
-				XBigMeleeRankInfo info = new XBigMeleeRankInfo();
-				info.ProcessData(oRes.ranklist[i]);
-				this.RankList.rankList.Add(info);
-				if (info.id == roleID)
-				{
-					this.RankList.myRankInfo = info;
-				}
-			}
-			if (this.RankList.myRankInfo == null)
-			{
-				XBigMeleeRankInfo mine = new XBigMeleeRankInfo();
-				mine.InitMyData();
-				mine.rank = XRankDocument.INVALID_RANK;
-				this.RankList.myRankInfo = mine;
-			}
+			this.RankList.SetRankData(oRes);
 		}
 	}
 }

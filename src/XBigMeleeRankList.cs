@@ -1,3 +1,5 @@
+using XUtliPoolLib;
+
 namespace XMainClient
 {
 	/// <summary>
@@ -13,6 +15,32 @@ namespace XMainClient
 		public override XBaseRankInfo CreateNewInfo()
 		{
 			return new XBigMeleeRankInfo();
+		}
+
+		// The reply's rows in its order; the player's own row is the one with the player's role, or
+		// an empty one off the board.
+		public void SetRankData(TALNEVEX.QueryMayhemRankRes oRes)
+		{
+			this.rankList.Clear();
+			this.myRankInfo = null;
+			ulong roleID = XSingleton<XAttributeMgr>.singleton.XPlayerData.RoleID;
+			for (int i = 0; i < oRes.ranklist.Count; i++)
+			{
+				XBigMeleeRankInfo info = new XBigMeleeRankInfo();
+				info.ProcessData(oRes.ranklist[i]);
+				this.rankList.Add(info);
+				if (info.id == roleID)
+				{
+					this.myRankInfo = info;
+				}
+			}
+			if (this.myRankInfo == null)
+			{
+				XBigMeleeRankInfo mine = new XBigMeleeRankInfo();
+				mine.InitMyData();
+				mine.rank = XRankDocument.INVALID_RANK;
+				this.myRankInfo = mine;
+			}
 		}
 	}
 }
