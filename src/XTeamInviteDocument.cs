@@ -29,9 +29,22 @@ namespace XMainClient
 		// The reply of the last invite list query.
 		public TeamInviteListRes InviteListRes { get; private set; }
 
+		// Each tab's list is rebuilt from the reply's rows; a role is marked a friend or a guild mate
+		// when the reply's friend or guild list holds it (no list of the reply names partners).
 		public void OnGetInviteList(TeamInviteListRes oRes)
 		{
 			this.InviteListRes = oRes;
+			List<TeamInvRoleInfoNew>[] rows = new List<TeamInvRoleInfoNew>[] { oRes.recommend, oRes.friend, oRes.guild };
+			for (int tab = 0; tab < rows.Length; tab++)
+			{
+				this.InviteLists[tab].Clear();
+				foreach (TeamInvRoleInfoNew row in rows[tab])
+				{
+					XTeamInviteListDataNew data = new XTeamInviteListDataNew();
+					data.SetData(row, oRes.friend.Exists(r => r.roleid == row.roleid), oRes.guild.Exists(r => r.roleid == row.roleid), false);
+					this.InviteLists[tab].Add(data);
+				}
+			}
 			if (this.RandBossInviteView != null && this.RandBossInviteView.IsVisible())
 			{
 				this.RandBossInviteView.LocalServerRefresh();

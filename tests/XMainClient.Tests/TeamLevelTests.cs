@@ -15,22 +15,32 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void InviteRowIsFilledFromItsReplyRow()
+		public void InviteListReplyFillsEachTabFromItsRows()
 		{
-			GameStart.Start();
-			XTeamInviteListDataNew data = FromRow(new TeamInvRoleInfoNew
+			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				roleid = 77UL, serverid = 3u, rolename = "Aria", roleprofession = 2, rolelevel = 45u, roleppt = 12000,
-				roleguildname = "Dawn", mirrorhelpcount = 4u, mirrortype = TeamRoleMirrorHelpType.TRMHT_REFUSE_STRANGER,
-				state = TeamInvRoleState.TIRS_IN_OTHER_TEAM
-			});
-			data.bSent = true;
-			Assert.Equal(new object[] { 77UL, 3u, "Aria", 2u, 45u, 12000u, "Dawn", 4u }, new object[] { data.uid, data.severId, data.name, data.profession, data.level, data.ppt, data.guildname, data.mirrorHelpCount });
-			Assert.Equal(MirrorType.TRMHT_REFUSE_STRANGER, data.mirrorType);
-			Assert.Equal(InviteState.IS_OTHER_TEAM, data.state);
-			Assert.True(data.isOnline);
-			data.SetData(new TeamInvRoleInfoNew { state = TeamInvRoleState.TIRS_LOGOUT }, false, false, false);
-			Assert.False(data.bSent);
+				TeamInvRoleInfoNew aria = new TeamInvRoleInfoNew
+				{
+					roleid = 77UL, serverid = 3u, rolename = "Aria", roleprofession = 2, rolelevel = 45u, roleppt = 12000,
+					roleguildname = "Dawn", mirrorhelpcount = 4u, mirrortype = TeamRoleMirrorHelpType.TRMHT_REFUSE_STRANGER,
+					state = TeamInvRoleState.TIRS_IN_OTHER_TEAM
+				};
+				TeamInviteListRes res = new TeamInviteListRes();
+				res.recommend.Add(aria);
+				res.recommend.Add(new TeamInvRoleInfoNew { roleid = 78UL, rolename = "Bo", state = TeamInvRoleState.TIRS_LOGOUT });
+				res.friend.Add(aria);
+				server.QueueReply(new RpcC2M_TeamInviteListReqNew().GetRpcType(), GameStart.Bytes(res));
+				XDocuments.GetSpecificDocument<XRandomBossDocument>(XRandomBossDocument.uuID).ReqInviteList();
+				XTeamInviteDocument doc = XDocuments.GetSpecificDocument<XTeamInviteDocument>(XTeamInviteDocument.uuID);
+				Assert.True(GameStart.FramesUntil(() => doc.InviteListRes != null));
+				Assert.Equal(new[] { 2, 1, 0 }, new[] { doc.InviteLists[0].Count, doc.InviteLists[1].Count, doc.InviteLists[2].Count });
+				XTeamInviteListDataNew data = doc.InviteLists[1][0];
+				Assert.Equal(new object[] { 77UL, 3u, "Aria", 2u, 45u, 12000u, "Dawn", 4u }, new object[] { data.uid, data.severId, data.name, data.profession, data.level, data.ppt, data.guildname, data.mirrorHelpCount });
+				Assert.Equal(MirrorType.TRMHT_REFUSE_STRANGER, data.mirrorType);
+				Assert.Equal(InviteState.IS_OTHER_TEAM, data.state);
+				Assert.True(data.isOnline);
+				Assert.False(doc.InviteLists[0][1].isOnline);
+			}
 		}
 
 		[Fact]
