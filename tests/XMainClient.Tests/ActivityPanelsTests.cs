@@ -70,11 +70,6 @@ namespace XMainClient.Tests
 			return cards;
 		}
 
-		private static string Text(Transform t, string path)
-		{
-			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
-		}
-
 		private static SuperriskSurpriseBoxHandler OpenBox(int chestId)
 		{
 			SuperriskSurpriseBoxHandler box = null;
@@ -99,18 +94,18 @@ namespace XMainClient.Tests
 				WeeklyLoginRewardHandler week = OpenWeekLogin(server, Task(1u, WeekLoginType.WEEKLOGIN_CANGET, 101u, 904u), Task(2u, WeekLoginType.WEEKLOGIN_ALREADYGET, 2101u));
 				List<Transform> cards = Cards(week);
 				Assert.Equal(2, cards.Count);
-				Assert.Equal("First day", Text(cards[0], "title"));
+				Assert.Equal("First day", GameStart.Label(cards[0], "title"));
 				Assert.True(cards[0].Find("Btn_lingqu").gameObject.activeSelf);
-				Assert.Equal("Claimed", Text(cards[1], "status/status_name"));
+				Assert.Equal("Claimed", GameStart.Label(cards[1], "status/status_name"));
 				Assert.False(cards[1].Find("Btn_lingqu").gameObject.activeSelf);
 
 				SuperriskSurpriseBoxHandler box = OpenBox(1);
 				Transform panel = box.PanelObject.transform;
-				Assert.Equal("Dragon Chest", Text(panel, "Label"));
-				Assert.Equal("30", Text(panel, "PayNow"));
-				Assert.Equal("60", Text(panel, "PayOld"));
-				Assert.Equal("10", Text(panel, "BtPayRefresh/Pay"));
-				Assert.Equal("Refreshes left: 3/3", Text(panel, "RefreshNum"));
+				Assert.Equal("Dragon Chest", GameStart.Label(panel, "Label"));
+				Assert.Equal("30", GameStart.Label(panel, "PayNow"));
+				Assert.Equal("60", GameStart.Label(panel, "PayOld"));
+				Assert.Equal("10", GameStart.Label(panel, "BtPayRefresh/Pay"));
+				Assert.Equal("Refreshes left: 3/3", GameStart.Label(panel, "RefreshNum"));
 			}
 		}
 
@@ -126,7 +121,7 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == AYiXia).Count > before));
 				Assert.Equal(2u, GameStart.Message<AYiXiaRequestArg>(server.Received.FindLast(f => f.Type == AYiXia).Data).request);
 				Assert.True(GameStart.FramesUntil(() => dlg.uiBehaviour.m_Result.gameObject.activeSelf));
-				Assert.Equal("Dragon Pearl", Text(dlg.uiBehaviour.m_Result, "ResultTpl/ItemTpl/Name"));
+				Assert.Equal("Dragon Pearl", GameStart.Label(dlg.uiBehaviour.m_Result, "ResultTpl/ItemTpl/Name"));
 				Assert.Equal("Super claim", dlg.uiBehaviour.m_RightgetbtnLabel.GetText());
 				dlg.SetVisible(false, true);
 
@@ -135,7 +130,7 @@ namespace XMainClient.Tests
 				Cards(week)[0].Find("Btn_lingqu/Btn").gameObject.SendMessage("OnClick");
 				Assert.Equal(7u, GameStart.Message<GetSpWeekLoginRewardArg>(server.WaitFor(WeekLoginReward, 5000).Data).taskid);
 				server.Push(7205u, GameStart.Bytes(new SpActivityWeekLoginState { taskid = 7u, state = (uint)WeekLoginType.WEEKLOGIN_ALREADYGET }));
-				Assert.True(GameStart.FramesUntil(() => Text(Cards(week)[0], "status/status_name") == "Claimed"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(Cards(week)[0], "status/status_name") == "Claimed"));
 				Assert.False(Cards(week)[0].Find("Btn_lingqu").gameObject.activeSelf);
 
 				SuperriskSurpriseBoxHandler box = OpenBox(1);
@@ -185,7 +180,7 @@ namespace XMainClient.Tests
 				int before = server.Received.FindAll(f => f.Type == WeekLoginReward).Count;
 				cards[0].Find("Btn_lingqu/Btn").gameObject.SendMessage("OnClick");
 				Assert.Equal(before, server.Received.FindAll(f => f.Type == WeekLoginReward).Count);
-				Assert.Equal("Expired", Text(cards[1], "status/status_name"));
+				Assert.Equal("Expired", GameStart.Label(cards[1], "status/status_name"));
 				Assert.False(cards[1].Find("Btn_lingqu").gameObject.activeSelf);
 			}
 		}
@@ -198,7 +193,7 @@ namespace XMainClient.Tests
 			Transform panel = box.PanelObject.transform;
 			Assert.False(panel.Find("PayOld").gameObject.activeSelf);
 			box.SetDataAndRefresh(99, false);
-			Assert.Equal("Pearl Chest", Text(panel, "Label"));
+			Assert.Equal("Pearl Chest", GameStart.Label(panel, "Label"));
 		}
 	}
 }

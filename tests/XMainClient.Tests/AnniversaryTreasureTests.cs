@@ -65,16 +65,6 @@ namespace XMainClient.Tests
 			return rows;
 		}
 
-		private static string Text(Transform t, string path)
-		{
-			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
-		}
-
-		private static string Sprite(Transform t, string path)
-		{
-			return (t.Find(path).GetComponent("XUISprite") as IXUISprite).spriteName;
-		}
-
 		private static Transform Slot(XAnniversaryTreasureView view, int id)
 		{
 			return view.m_labellist[view.m_labelid.IndexOf(id)].gameObject.transform.parent;
@@ -111,12 +101,12 @@ namespace XMainClient.Tests
 				Assert.NotNull(server.WaitFor(Info, 5000));
 				Assert.Equal(1u, GameStart.Message<GetTreasuresRecordArg>(server.WaitFor(Record, 5000).Data).op);
 				Assert.True(GameStart.FramesUntil(() => view.m_labellist.Count == 4 && recordRows[1].gameObject.activeSelf));
-				Assert.Equal("0/5", Text(Slot(view, 1), "Times"));
-				Assert.Equal("icon_box", Sprite(Slot(view, 3), "Icon"));
+				Assert.Equal("0/5", GameStart.Label(Slot(view, 1), "Times"));
+				Assert.Equal("icon_box", GameStart.Sprite(Slot(view, 3), "Icon"));
 				Assert.Equal("600", ui.m_NowNumLabel.GetText());
 				Assert.Equal(0.3f, ui.m_NumProgress.value, 3);
-				Assert.Equal("Bob found a grand prize", Text(recordRows[0], "Name"));
-				Assert.Equal("Ann found", Text(recordRows[1], "Name"));
+				Assert.Equal("Bob found a grand prize", GameStart.Label(recordRows[0], "Name"));
+				Assert.Equal("Ann found", GameStart.Label(recordRows[1], "Name"));
 				Assert.False(recordRows[2].gameObject.activeSelf);
 
 				ClientQueryRankListRes ranks = new ClientQueryRankListRes { RankType = (uint)RankeType.TreasureTodayRank, RankList = new RankList(), RoleRankData = Row("Me", 1u, 20u) };
@@ -127,13 +117,13 @@ namespace XMainClient.Tests
 				Assert.Equal((uint)RankeType.TreasureTodayRank, GameStart.Message<ClientQueryRankListArg>(server.WaitFor(Rank, 5000).Data).RankType);
 				Assert.True(GameStart.FramesUntil(() => rankRows[1].gameObject.activeSelf));
 				Assert.False(recordRows[0].gameObject.activeSelf);
-				Assert.Equal("Cid", Text(rankRows[0], "Name"));
-				Assert.Equal("N1", Sprite(rankRows[0], "Rank"));
-				Assert.Equal("icon_relic", Sprite(rankRows[0], "Items/ItemTpl/Icon"));
-				Assert.Equal("icon_box", Sprite(rankRows[1], "Items/ItemTpl/Icon"));
-				Assert.Equal("Me", Text(ui.m_MyRankPanel, "Name"));
-				Assert.Equal("20", Text(ui.m_MyRankPanel, "Times"));
-				Assert.Equal("N2", Sprite(ui.m_MyRankPanel, "Rank"));
+				Assert.Equal("Cid", GameStart.Label(rankRows[0], "Name"));
+				Assert.Equal("N1", GameStart.Sprite(rankRows[0], "Rank"));
+				Assert.Equal("icon_relic", GameStart.Sprite(rankRows[0], "Items/ItemTpl/Icon"));
+				Assert.Equal("icon_box", GameStart.Sprite(rankRows[1], "Items/ItemTpl/Icon"));
+				Assert.Equal("Me", GameStart.Label(ui.m_MyRankPanel, "Name"));
+				Assert.Equal("20", GameStart.Label(ui.m_MyRankPanel, "Times"));
+				Assert.Equal("N2", GameStart.Sprite(ui.m_MyRankPanel, "Rank"));
 			}
 		}
 
@@ -159,8 +149,8 @@ namespace XMainClient.Tests
 				pay.SetVisible(true, true);
 				List<Transform> entries = Shown(pay.uiBehaviour.m_RechargeItemList.gameObject.transform, "TplDiamond(Clone)");
 				Assert.Equal(2, entries.Count);
-				Assert.Equal("$0.99", Text(entries[0], "Price"));
-				Assert.Equal("x5", Text(entries[1], "Num"));
+				Assert.Equal("$0.99", GameStart.Label(entries[0], "Price"));
+				Assert.Equal("x5", GameStart.Label(entries[1], "Num"));
 				entries[1].gameObject.SendMessage("OnClick");
 				List<PaymentOrder> payments = XSingleton<XUpdater.XUpdater>.singleton.XPlatform.Payments;
 				Assert.Equal(30, payments[payments.Count - 1].Price);
@@ -184,16 +174,16 @@ namespace XMainClient.Tests
 				Assert.Equal(2u, GameStart.Message<TreasureHuntOperArg>(server.WaitFor(Hunt, 5000).Data).op);
 				Assert.True(GameStart.FramesUntil(() => view.m_rewardhandler.IsVisible()));
 				Transform frame = view.m_rewardhandler.transform.Find("Bg/ResultFrame");
-				Assert.Equal("Open five more", Text(frame, "OkButton/Label"));
+				Assert.Equal("Open five more", GameStart.Label(frame, "OkButton/Label"));
 				Assert.True(frame.Find("Name1").gameObject.activeSelf);
 				Assert.False(chest.IsVisible());
 
 				Assert.True(GameStart.FramesUntil(() => chest.IsVisible()));
 				List<Transform> results = Shown(frame, "ResultTpl(Clone)");
 				Assert.Equal(2, results.Count);
-				Assert.Equal("icon_potion", Sprite(results[0], "ItemTpl/Icon"));
-				Assert.Equal("2", Text(results[0], "ItemTpl/Num"));
-				Assert.Equal("icon_box", Sprite(results[1], "ItemTpl/Icon"));
+				Assert.Equal("icon_potion", GameStart.Sprite(results[0], "ItemTpl/Icon"));
+				Assert.Equal("2", GameStart.Label(results[0], "ItemTpl/Num"));
+				Assert.Equal("icon_box", GameStart.Sprite(results[1], "ItemTpl/Icon"));
 				Assert.Equal(1.3f, results[1].localScale.x);
 				Assert.Equal("1", chest.uiBehaviour.m_Num.GetText());
 				Assert.False(Doc.isChest);
@@ -210,8 +200,8 @@ namespace XMainClient.Tests
 				TreasuresInfoNtf ntf = new TreasuresInfoNtf { count = 1200u, resttime = 3601u };
 				ntf.reward.Add(Line(1u, 5u, 2u, 3u));
 				server.Push(new PtcM2C_TreasuresInfoNtf().GetProtoType(), GameStart.Bytes(ntf));
-				Assert.True(GameStart.FramesUntil(() => Text(Slot(view, 2), "Times") == "7/10"));
-				Assert.Equal("0/5", Text(Slot(view, 1), "Times"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(Slot(view, 2), "Times") == "7/10"));
+				Assert.Equal("0/5", GameStart.Label(Slot(view, 1), "Times"));
 				Assert.False(Slot(view, 1).Find("Fx").gameObject.activeSelf);
 				Assert.Equal("1200", view.uiBehaviour.m_NowNumLabel.GetText());
 				Assert.StartsWith("01:00:0", view.uiBehaviour.m_ResetTimeLabel.GetText());
@@ -220,7 +210,7 @@ namespace XMainClient.Tests
 				refresh.reward.Add(Line(2u, 0u));
 				server.Push(new PtcM2C_TreasuresInfoNtf().GetProtoType(), GameStart.Bytes(refresh));
 				Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == Info).Count == 2));
-				Assert.Equal("7/10", Text(Slot(view, 2), "Times"));
+				Assert.Equal("7/10", GameStart.Label(Slot(view, 2), "Times"));
 				Assert.Equal(3601u, Doc.LeftTime);
 			}
 		}
@@ -251,7 +241,7 @@ namespace XMainClient.Tests
 				server.QueueReply(Hunt, GameStart.Bytes(new TreasureHuntOperRes { id = { 4u }, isprize = { true } }));
 				Doc.TreasureHuntOper(1u);
 				Assert.True(GameStart.FramesUntil(() => view.m_rewardhandler.IsVisible()));
-				Assert.Equal("OK", Text(view.m_rewardhandler.transform, "Bg/ResultFrame/OkButton/Label"));
+				Assert.Equal("OK", GameStart.Label(view.m_rewardhandler.transform, "Bg/ResultFrame/OkButton/Label"));
 				Assert.True(Doc.ShowRewardItem);
 
 				server.QueueReply(Hunt, GameStart.Bytes(new TreasureHuntOperRes()));

@@ -72,27 +72,6 @@ namespace XMainClient.Tests
 			server.QueueReply(type, GameStart.Bytes(res));
 		}
 
-		private static T Sent<T>(GameServer.GameServer server, uint type)
-		{
-			Assert.True(GameStart.FramesUntil(() => server.Received.Any(f => f.Type == type)));
-			return GameStart.Message<T>(server.Received.Last(f => f.Type == type).Data);
-		}
-
-		private static string Text(Transform t, string path)
-		{
-			return t.Find(path).GetComponent<IXUILabel>().GetText();
-		}
-
-		private static bool Shown(Transform t, string path)
-		{
-			return t.Find(path).gameObject.activeInHierarchy;
-		}
-
-		private static void Click(Transform t, string path)
-		{
-			t.Find(path).gameObject.SendMessage("OnClick");
-		}
-
 		private static void ClickTab(BattlePassEnum tab)
 		{
 			Transform tabs = Dlg.uiBehaviour.m_tabParent;
@@ -124,17 +103,17 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = Online())
 			{
 				Transform book = OpenBook(server, 1u);
-				Assert.NotNull(Sent<BattlePassInfoArg>(server, Info));
-				Assert.Equal(new[] { "3", "30/100" }, new[] { Text(book, "Right/Top/lv_num"), Text(book, "Right/Top/jifen") });
+				Assert.NotNull(GameStart.Sent<BattlePassInfoArg>(server, Info));
+				Assert.Equal(new[] { "3", "30/100" }, new[] { GameStart.Text(book, "Right/Top/lv_num"), GameStart.Text(book, "Right/Top/jifen") });
 				Assert.Equal(0.3f, book.Find("Right/Top/ProgressBar").GetComponent<IXUIProgress>().value, 3);
-				Assert.True(Shown(book, "Right/middle/leftbook/book2/lock"));
+				Assert.True(GameStart.Shown(book, "Right/middle/leftbook/book2/lock"));
 				// Row 0 is level 1: its free reward taken, its gold reward locked on the free pass.
 				Transform row = book.Find("Right/middle/ScrollView/Grid/ItemTpl");
-				Assert.Equal("Lv.1", Text(row, "titleBg/rank_select"));
-				Assert.Equal(new[] { true, false, false, true }, new[] { Shown(row, "top/ylq"), Shown(row, "top/lock"), Shown(row, "bottom/ylq"), Shown(row, "bottom/lock") });
+				Assert.Equal("Lv.1", GameStart.Text(row, "titleBg/rank_select"));
+				Assert.Equal(new[] { true, false, false, true }, new[] { GameStart.Shown(row, "top/ylq"), GameStart.Shown(row, "top/lock"), GameStart.Shown(row, "bottom/ylq"), GameStart.Shown(row, "bottom/lock") });
 				// The showcase turns to the season's second outfit, worn by the player's model.
-				Click(book, "Left/R");
-				Assert.Equal("Dawn Outfit", Text(book, "Left/title/name"));
+				GameStart.Click(book, "Left/R");
+				Assert.Equal("Dawn Outfit", GameStart.Text(book, "Left/title/name"));
 				Assert.Equal("RoleDummy", book.Find("Left/display/avatar").GetChild(0).gameObject.name);
 
 				Transform tasks = Doc.TaskHandler.transform.Find("Right/ScrollView/WrapContent");
@@ -142,22 +121,22 @@ namespace XMainClient.Tests
 				tasks.Find("Row1");
 				Reply(server, Task, TaskRes(1u, 2u, 1u, 2u, 0u, 1u));
 				ClickTab(BattlePassEnum.Task);
-				Assert.Equal(1u, Sent<BattlePassTaskArg>(server, Task).type);
-				Assert.True(GameStart.FramesUntil(() => Text(tasks, "Row1/Title") != ""));
+				Assert.Equal(1u, GameStart.Sent<BattlePassTaskArg>(server, Task).type);
+				Assert.True(GameStart.FramesUntil(() => GameStart.Text(tasks, "Row1/Title") != ""));
 				Assert.False(Doc.BookHandler.IsVisible());
-				Assert.Equal(new[] { "Log in today", "Win battles", "1/3" }, new[] { Text(tasks, "Row0/Title"), Text(tasks, "Row1/Title"), Text(tasks, "Row1/num") });
-				Assert.True(Shown(tasks, "Row0/Fetched"));
-				Assert.Equal("Go", Text(tasks, "Row1/LinkTo"));
+				Assert.Equal(new[] { "Log in today", "Win battles", "1/3" }, new[] { GameStart.Text(tasks, "Row0/Title"), GameStart.Text(tasks, "Row1/Title"), GameStart.Text(tasks, "Row1/num") });
+				Assert.True(GameStart.Shown(tasks, "Row0/Fetched"));
+				Assert.Equal("Go", GameStart.Text(tasks, "Row1/LinkTo"));
 
 				Transform season = Doc.CompetitionHandler.transform.Find("Right/TaskList/WrapContent");
 				season.Find("Row0");
 				Reply(server, Task, TaskRes(11u, 1u, 10u, 12u, 0u, 0u));
 				ClickTab(BattlePassEnum.Competition);
-				Assert.True(GameStart.FramesUntil(() => Text(season, "Row0/Title") != ""));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Text(season, "Row0/Title") != ""));
 				Assert.False(Doc.TaskHandler.IsVisible());
 				// Only the tasks of week 1 are listed, the first week being checked.
-				Assert.Equal(new[] { "Reach level 10", "10/10" }, new[] { Text(season, "Row0/Title"), Text(season, "Row0/num") });
-				Assert.True(Shown(season, "Row0/btn"));
+				Assert.Equal(new[] { "Reach level 10", "10/10" }, new[] { GameStart.Text(season, "Row0/Title"), GameStart.Text(season, "Row0/num") });
+				Assert.True(GameStart.Shown(season, "Row0/btn"));
 			}
 		}
 
@@ -167,26 +146,26 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = Online())
 			{
 				Transform row = OpenBook(server).Find("Right/middle/ScrollView/Grid/ItemTpl");
-				Assert.False(Shown(row, "top/ylq"));
+				Assert.False(GameStart.Shown(row, "top/ylq"));
 				Reply(server, TakeReward, new BattlePassTakeRewardRes { error_code = ErrorCode.ERR_SUCCESS });
 				Reply(server, Info, InfoRes(3u, 30u, BattlePassType.kBattlePass_Free, 1u));
-				Click(row, "top/Icon");
-				Assert.Equal(1u, Sent<BattlePassTakeRewardArg>(server, TakeReward).reward_id);
-				Assert.True(GameStart.FramesUntil(() => Shown(row, "top/ylq")));
+				GameStart.Click(row, "top/Icon");
+				Assert.Equal(1u, GameStart.Sent<BattlePassTakeRewardArg>(server, TakeReward).reward_id);
+				Assert.True(GameStart.FramesUntil(() => GameStart.Shown(row, "top/ylq")));
 				Assert.False(Doc.TargetBookList.First(b => b.Id == 1u).canget);
 
 				Transform tasks = Doc.TaskHandler.transform.Find("Right/ScrollView/WrapContent");
 				tasks.Find("Row0");
 				Reply(server, Task, TaskRes(2u, 1u, 3u));
 				ClickTab(BattlePassEnum.Task);
-				Assert.True(GameStart.FramesUntil(() => Text(tasks, "Row0/Title") == "Win battles"));
-				Assert.True(Shown(tasks, "Row0/btn"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Text(tasks, "Row0/Title") == "Win battles"));
+				Assert.True(GameStart.Shown(tasks, "Row0/btn"));
 				Reply(server, TakeTaskReward, new BattlePassTakeTaskRewardRes { error_code = ErrorCode.ERR_SUCCESS });
 				Reply(server, Task, TaskRes(2u, 2u, 3u));
-				Click(tasks, "Row0/btn");
-				Assert.Equal(2u, Sent<BattlePassTakeTaskRewardArg>(server, TakeTaskReward).task_id);
-				Assert.True(GameStart.FramesUntil(() => Shown(tasks, "Row0/Fetched")));
-				Assert.False(Shown(tasks, "Row0/btn"));
+				GameStart.Click(tasks, "Row0/btn");
+				Assert.Equal(2u, GameStart.Sent<BattlePassTakeTaskRewardArg>(server, TakeTaskReward).task_id);
+				Assert.True(GameStart.FramesUntil(() => GameStart.Shown(tasks, "Row0/Fetched")));
+				Assert.False(GameStart.Shown(tasks, "Row0/btn"));
 			}
 		}
 
@@ -213,7 +192,7 @@ namespace XMainClient.Tests
 
 				Reply(server, BuyPass, new BattlePassBuyPassRes { error_code = ErrorCode.ERR_FAILED });
 				modal.m_OkButton.gameObject.SendMessage("OnClick");
-				Assert.Equal(2u, Sent<BattlePassBuyPassArg>(server, BuyPass).pass_cfg_id);
+				Assert.Equal(2u, GameStart.Sent<BattlePassBuyPassArg>(server, BuyPass).pass_cfg_id);
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "Operation failed"));
 				Assert.True(view.IsVisible());
 				Assert.Equal(BattlePassType.kBattlePass_Free, Doc.Type);
@@ -225,7 +204,7 @@ namespace XMainClient.Tests
 				modal.m_OkButton.gameObject.SendMessage("OnClick");
 				Assert.True(GameStart.FramesUntil(() => Doc.Type == BattlePassType.kBattlePass_Gold));
 				Assert.False(view.IsVisible());
-				Assert.False(Shown(Doc.BookHandler.transform, "Right/middle/leftbook/book2/lock"));
+				Assert.False(GameStart.Shown(Doc.BookHandler.transform, "Right/middle/leftbook/book2/lock"));
 			}
 		}
 
@@ -237,10 +216,10 @@ namespace XMainClient.Tests
 				Transform book = OpenBook(server);
 				BattlePassLevelUpView view = DlgBase<BattlePassLevelUpView, BattlePassLevelUpBehaviour>.singleton;
 				// Without tokens the counter reaches no level, and buying then sends nothing.
-				Click(book, "Right/Top/AddBtn");
+				GameStart.Click(book, "Right/Top/AddBtn");
 				BattlePassLevelUpBehaviour ui = view.uiBehaviour;
 				Transform counter = ui.m_ProcedurePrice.gameObject.transform.parent.Find("NumberOperate");
-				Assert.Equal("0", Text(counter, "Count"));
+				Assert.Equal("0", GameStart.Text(counter, "Count"));
 				ui.m_BuyButton.gameObject.SendMessage("OnClick");
 				ui.m_CloseButton.gameObject.SendMessage("OnClick");
 				Assert.False(view.IsVisible());
@@ -248,23 +227,23 @@ namespace XMainClient.Tests
 				XItem tokens = XBagDocument.MakeXItem(901, false);
 				tokens.itemCount = 25;
 				XBagDocument.BagDoc.AddItem(tokens);
-				Click(book, "Right/Top/AddBtn");
+				GameStart.Click(book, "Right/Top/AddBtn");
 				Assert.True(view.IsVisible());
 				Assert.Equal(new[] { "10", "10" }, new[] { ui.m_UnitPrice.GetText(), ui.m_TotalPrice.GetText() });
 				// 25 tokens at 10 a level buy 2 levels, and 2 are left to level 5: the counter stops at 2.
-				Click(counter, "Add");
-				Click(counter, "Add");
-				Assert.Equal(new[] { "2", "20" }, new[] { Text(counter, "Count"), ui.m_TotalPrice.GetText() });
+				GameStart.Click(counter, "Add");
+				GameStart.Click(counter, "Add");
+				Assert.Equal(new[] { "2", "20" }, new[] { GameStart.Text(counter, "Count"), ui.m_TotalPrice.GetText() });
 
 				Reply(server, BuyLevel, new BattlePassBuyLevelRes { error_code = ErrorCode.ERR_SUCCESS });
 				Reply(server, Info, InfoRes(5u, 0u, BattlePassType.kBattlePass_Free));
 				ui.m_BuyButton.gameObject.SendMessage("OnClick");
 				// The request carries the level to reach, 3 + 2.
-				Assert.Equal(5u, Sent<BattlePassBuyLevelArg>(server, BuyLevel).level);
+				Assert.Equal(5u, GameStart.Sent<BattlePassBuyLevelArg>(server, BuyLevel).level);
 				Assert.Single(server.Received, f => f.Type == BuyLevel);
-				Assert.True(GameStart.FramesUntil(() => Text(book, "Right/Top/lv_num") == "5"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Text(book, "Right/Top/lv_num") == "5"));
 				Assert.False(view.IsVisible());
-				Click(book, "Right/Top/AddBtn");
+				GameStart.Click(book, "Right/Top/AddBtn");
 				Assert.Equal("The pass is at its highest level", GameStart.TipText);
 				Assert.False(view.IsVisible());
 			}
@@ -389,14 +368,14 @@ namespace XMainClient.Tests
 				tasks.Find("Row1");
 				Reply(server, Task, TaskRes(1u, 0u, 0u, 2u, 0u, 1u));
 				ClickTab(BattlePassEnum.Task);
-				Assert.True(GameStart.FramesUntil(() => Text(tasks, "Row1/Title") != ""));
-				Assert.Equal("Not done yet", Text(tasks, "Row0/LinkTo"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Text(tasks, "Row1/Title") != ""));
+				Assert.Equal("Not done yet", GameStart.Text(tasks, "Row0/LinkTo"));
 				// Task 2 links to system 6, which opens at level 30.
 				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 12u;
-				Click(tasks, "Row1/LinkTo");
+				GameStart.Click(tasks, "Row1/LinkTo");
 				Assert.Equal("Opens at level 30", GameStart.TipText);
 				GameStart.HideTip();
-				Click(tasks, "Row0/LinkTo");
+				GameStart.Click(tasks, "Row0/LinkTo");
 				Assert.Null(GameStart.TipText);
 			}
 		}

@@ -8,11 +8,6 @@ namespace XMainClient.Tests
 {
 	public class BundleMainTests
 	{
-		private static ModalDlg Modal
-		{
-			get { return DlgBase<ModalDlg, ModalDlgBehaviour>.singleton; }
-		}
-
 		[Fact]
 		public void DeityStoveReplyGoesToTheDocumentOfTheOperationSent()
 		{
@@ -94,14 +89,14 @@ namespace XMainClient.Tests
 				server.Push(new PtcG2C_DragonChangeHelperNtf().GetProtoType(), GameStart.Bytes(new DragonChangeHelper { haveTicket = ErrorCode.ERR_FAILED }));
 				Assert.True(GameStart.FramesUntil(() => Process_PtcG2C_DragonChangeHelperNtf.needShowChangeHelper));
 				Process_PtcG2C_DragonChangeHelperNtf.OnTimeShowTip();
-				Assert.True(Modal.IsVisible());
-				Assert.Equal("Stay in the team as a helper?", Modal.uiBehaviour.m_Text.GetText());
+				Assert.True(GameStart.Modal.IsVisible());
+				Assert.Equal("Stay in the team as a helper?", GameStart.Modal.uiBehaviour.m_Text.GetText());
 				// Without a ticket staying is refused and the question stays.
-				Modal.uiBehaviour.m_OkButton.gameObject.SendMessage("OnClick");
+				GameStart.Modal.uiBehaviour.m_OkButton.gameObject.SendMessage("OnClick");
 				Assert.Equal("You have no helper ticket", GameStart.TipText);
-				Assert.True(Modal.IsVisible());
-				Modal.uiBehaviour.m_CancelButton.gameObject.SendMessage("OnClick");
-				Assert.False(Modal.IsVisible());
+				Assert.True(GameStart.Modal.IsVisible());
+				GameStart.Modal.uiBehaviour.m_CancelButton.gameObject.SendMessage("OnClick");
+				Assert.False(GameStart.Modal.IsVisible());
 				Assert.Equal(1u, GameStart.Message<EnterSceneReq>(server.WaitFor(new PtcC2G_EnterSceneReq().GetProtoType(), 5000).Data).sceneID);
 				GameServer.ReceivedFrame team = server.WaitFor(new RpcC2M_TeamRequestC2M().GetRpcType(), 5000);
 				Assert.Equal(TeamOperate.TEAM_LEAVE, GameStart.Message<TeamOPArg>(team.Data).request);

@@ -12,29 +12,10 @@ namespace XMainClient.Tests
 {
 	public class BundleProcessTests
 	{
-		private static T Doc<T>(uint uuID) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(uuID);
-		}
-
-		// Sends the request with the reply queued and runs frames until the condition holds.
-		private static void Reply<TRes>(GameServer.GameServer server, Rpc rpc, TRes res, Func<bool> done)
-		{
-			server.QueueReply(rpc.GetRpcType(), GameStart.Bytes(res));
-			XSingleton<XClientNetwork>.singleton.Send(rpc);
-			Assert.True(GameStart.FramesUntil(done));
-		}
-
-		private static void Push<T>(GameServer.GameServer server, Protocol ptc, T data, Func<bool> done)
-		{
-			Assert.True(server.Push(ptc.GetProtoType(), GameStart.Bytes(data)));
-			Assert.True(GameStart.FramesUntil(done));
-		}
-
 		private static void ReplyShowsTip<TRes>(GameServer.GameServer server, Rpc rpc, TRes res, string tip)
 		{
 			GameStart.HideTip();
-			BundleProcessTests.Reply(server, rpc, res, () => GameStart.TipText != null);
+			GameStart.Call(server, rpc, res, () => GameStart.TipText != null);
 			Assert.Equal(tip, GameStart.TipText);
 		}
 
@@ -80,14 +61,14 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildArenaBattleDocument doc = Doc<XGuildArenaBattleDocument>(XGuildArenaBattleDocument.uuID);
-				BundleProcessTests.Reply(server, new RpcC2G_GmfReadyReq(), new GmfReadyRes(), () => doc.Ready != null);
-				BundleProcessTests.Reply(server, new RpcC2G_InspireReq(), new InspireRes(), () => doc.Inspire != null);
-				BundleProcessTests.Push(server, new PtcG2C_GmfKickNty(), new GmfKickRes(), () => doc.Kick != null);
+				XGuildArenaBattleDocument doc = GameStart.Doc<XGuildArenaBattleDocument>(XGuildArenaBattleDocument.uuID);
+				GameStart.Call(server, new RpcC2G_GmfReadyReq(), new GmfReadyRes(), () => doc.Ready != null);
+				GameStart.Call(server, new RpcC2G_InspireReq(), new InspireRes(), () => doc.Inspire != null);
+				GameStart.Push(server, new PtcG2C_GmfKickNty(), new GmfKickRes(), () => doc.Kick != null);
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2G_ReqGuildBossTimeLeft(), new getguildbosstimeleftRes { errorcode = ErrorCode.ERR_FAILED }, XStringDefineProxy.GetString("ERR_FAILED"));
-				BundleProcessTests.Reply(server, new RpcC2G_ReqGuildBossTimeLeft(), new getguildbosstimeleftRes { timeleft = 42u }, () => Doc<XGuildDragonDocument>(XGuildDragonDocument.uuID).TimeLeft == 42u);
-				BundleProcessTests.Reply(server, new RpcC2M_ReqGuildRankInfo(), new ReqGuildRankInfoRes(), () => Doc<XGuildRankDocument>(XGuildRankDocument.uuID).GuildRankInfo != null);
-				BundleProcessTests.Push(server, new PtcM2C_NoticeGuildLadderStart(), new NoticeGuildLadderStart { isstart = true }, () => Doc<XGuildQualifierDocument>(XGuildQualifierDocument.uuID).bHasAvailableLadderIcon);
+				GameStart.Call(server, new RpcC2G_ReqGuildBossTimeLeft(), new getguildbosstimeleftRes { timeleft = 42u }, () => GameStart.Doc<XGuildDragonDocument>(XGuildDragonDocument.uuID).TimeLeft == 42u);
+				GameStart.Call(server, new RpcC2M_ReqGuildRankInfo(), new ReqGuildRankInfoRes(), () => GameStart.Doc<XGuildRankDocument>(XGuildRankDocument.uuID).GuildRankInfo != null);
+				GameStart.Push(server, new PtcM2C_NoticeGuildLadderStart(), new NoticeGuildLadderStart { isstart = true }, () => GameStart.Doc<XGuildQualifierDocument>(XGuildQualifierDocument.uuID).bHasAvailableLadderIcon);
 			}
 		}
 
@@ -96,9 +77,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildJokerDocument joker = Doc<XGuildJokerDocument>(XGuildJokerDocument.uuID);
-				XGuildJockerMatchDocument match = Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);
-				XJokerKingDocument king = Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
+				XGuildJokerDocument joker = GameStart.Doc<XGuildJokerDocument>(XGuildJokerDocument.uuID);
+				XGuildJockerMatchDocument match = GameStart.Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);
+				XJokerKingDocument king = GameStart.Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
 				Func<uint, string, GuildCardRankNtf> rank = (type, name) =>
 				{
 					GuildCardRankNtf ntf = new GuildCardRankNtf { type = type };
@@ -106,11 +87,11 @@ namespace XMainClient.Tests
 					ntf.point.Add(type + 10u);
 					return ntf;
 				};
-				BundleProcessTests.Push(server, new PtcM2C_GuildCardRankNtf(), rank(0u, "a"), () => joker.RankNames.Contains("a"));
-				BundleProcessTests.Push(server, new PtcM2C_GuildCardRankNtf(), rank(1u, "b"), () => joker.RankNames.Contains("b"));
-				BundleProcessTests.Push(server, new PtcM2C_GuildCardRankNtf(), rank(2u, "c"), () => match.RankNames.Contains("c"));
-				BundleProcessTests.Push(server, new PtcM2C_GuildCardRankNtf(), rank(4u, "e"), () => true);
-				BundleProcessTests.Push(server, new PtcM2C_GuildCardRankNtf(), rank(3u, "d"), () => king.RankNames.Contains("d"));
+				GameStart.Push(server, new PtcM2C_GuildCardRankNtf(), rank(0u, "a"), () => joker.RankNames.Contains("a"));
+				GameStart.Push(server, new PtcM2C_GuildCardRankNtf(), rank(1u, "b"), () => joker.RankNames.Contains("b"));
+				GameStart.Push(server, new PtcM2C_GuildCardRankNtf(), rank(2u, "c"), () => match.RankNames.Contains("c"));
+				GameStart.Push(server, new PtcM2C_GuildCardRankNtf(), rank(4u, "e"), () => true);
+				GameStart.Push(server, new PtcM2C_GuildCardRankNtf(), rank(3u, "d"), () => king.RankNames.Contains("d"));
 				Assert.Equal(13u, king.RankPoints[0]);
 				Assert.DoesNotContain("e", joker.RankNames);
 				Assert.DoesNotContain("e", match.RankNames);
@@ -123,15 +104,15 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildJockerMatchDocument match = Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);
-				XJokerKingDocument king = Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
+				XGuildJockerMatchDocument match = GameStart.Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);
+				XJokerKingDocument king = GameStart.Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
 				GameStart.HideTip();
-				BundleProcessTests.Push(server, new PtcM2C_GuildCardMatchNtf(), new GuildCardMatchNtf { errorcode = ErrorCode.ERR_FAILED, match_type = 1u, round = 9u }, () => GameStart.TipText != null);
+				GameStart.Push(server, new PtcM2C_GuildCardMatchNtf(), new GuildCardMatchNtf { errorcode = ErrorCode.ERR_FAILED, match_type = 1u, round = 9u }, () => GameStart.TipText != null);
 				Assert.Equal(XStringDefineProxy.GetString("ERR_FAILED"), GameStart.TipText);
 				Assert.Null(king.MatchInfo);
-				BundleProcessTests.Push(server, new PtcM2C_GuildCardMatchNtf(), new GuildCardMatchNtf { match_type = 1u, round = 2u }, () => king.MatchInfo != null);
+				GameStart.Push(server, new PtcM2C_GuildCardMatchNtf(), new GuildCardMatchNtf { match_type = 1u, round = 2u }, () => king.MatchInfo != null);
 				Assert.Equal(2u, king.MatchInfo.round);
-				BundleProcessTests.Push(server, new PtcM2C_GuildCardMatchNtf(), new GuildCardMatchNtf { match_type = 0u, round = 3u }, () => match.MatchInfo != null);
+				GameStart.Push(server, new PtcM2C_GuildCardMatchNtf(), new GuildCardMatchNtf { match_type = 0u, round = 3u }, () => match.MatchInfo != null);
 				Assert.Equal(3u, match.MatchInfo.round);
 				Assert.Equal(2u, king.MatchInfo.round);
 			}
@@ -142,9 +123,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XSkyArenaBattleDocument doc = Doc<XSkyArenaBattleDocument>(XSkyArenaBattleDocument.uuID);
-				BundleProcessTests.Push(server, new PtcG2C_SkyCityBattleDataNtf(), new SkyCityAllInfo(), () => doc.BattleInfo != null);
-				BundleProcessTests.Reply(server, new RpcC2G_SkyCityAllInfoReq(), new SkyCityRes(), () => doc.AllInfo != null);
+				XSkyArenaBattleDocument doc = GameStart.Doc<XSkyArenaBattleDocument>(XSkyArenaBattleDocument.uuID);
+				GameStart.Push(server, new PtcG2C_SkyCityBattleDataNtf(), new SkyCityAllInfo(), () => doc.BattleInfo != null);
+				GameStart.Call(server, new RpcC2G_SkyCityAllInfoReq(), new SkyCityRes(), () => doc.AllInfo != null);
 				Assert.NotNull(doc.AllInfoArg);
 			}
 		}
@@ -154,25 +135,25 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XVoiceQADocument doc = Doc<XVoiceQADocument>(XVoiceQADocument.uuID);
-				BundleProcessTests.Push(server, new PtcM2C_PushQuestionNtf(), new PushQuestionNtf { serialNum = 4u, qid = 1002u, randompos = 3u }, () => doc.QuestionID == 1002u);
+				XVoiceQADocument doc = GameStart.Doc<XVoiceQADocument>(XVoiceQADocument.uuID);
+				GameStart.Push(server, new PtcM2C_PushQuestionNtf(), new PushQuestionNtf { serialNum = 4u, qid = 1002u, randompos = 3u }, () => doc.QuestionID == 1002u);
 				Assert.Equal(4, doc.SerialNum);
 				Assert.Equal(3u, doc.RandomPos);
 				QAIDNameList names = new QAIDNameList();
 				names.idname.Add(new QAIDName { id = 77ul, name = "Ann" });
-				BundleProcessTests.Push(server, new PtcM2C_QAIDNameNtf(), names, () => doc.NameIndex.ContainsKey(77ul));
+				GameStart.Push(server, new PtcM2C_QAIDNameNtf(), names, () => doc.NameIndex.ContainsKey(77ul));
 				Assert.Equal("Ann", doc.NameIndex[77ul]);
-				BundleProcessTests.Push(server, new PtcM2C_AnswerAckNtf(), new AnswerAckNtf(), () => doc.Answers.Count == 1);
+				GameStart.Push(server, new PtcM2C_AnswerAckNtf(), new AnswerAckNtf(), () => doc.Answers.Count == 1);
 				QARoomRankNtf rank = new QARoomRankNtf { myscore = 30u };
 				rank.dataList.Add(new RankData { RoleName = "Bo", Rank = 1u });
-				BundleProcessTests.Push(server, new PtcM2C_QARoomRankNtf(), rank, () => doc.MyScore == 30u);
+				GameStart.Push(server, new PtcM2C_QARoomRankNtf(), rank, () => doc.MyScore == 30u);
 				Assert.Equal("Bo", doc.RankList[0].RoleName);
 				QAOverNtf over = new QAOverNtf { total = 10u, correct = 7u };
 				over.dataList.Add(new ItemBrief { itemID = 5u, itemCount = 2u });
-				BundleProcessTests.Push(server, new PtcM2C_QAOverNtf(), over, () => doc.Total == 10u);
+				GameStart.Push(server, new PtcM2C_QAOverNtf(), over, () => doc.Total == 10u);
 				Assert.Equal(7u, doc.Correct);
 				Assert.Equal(5u, doc.Results[0].itemID);
-				BundleProcessTests.Reply(server, new RpcC2M_GetQADataReq(), new GetQADataRes(), () => doc.QAInfo != null);
+				GameStart.Call(server, new RpcC2M_GetQADataReq(), new GetQADataRes(), () => doc.QAInfo != null);
 			}
 		}
 
@@ -181,14 +162,14 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XVoiceQADocument doc = Doc<XVoiceQADocument>(XVoiceQADocument.uuID);
+				XVoiceQADocument doc = GameStart.Doc<XVoiceQADocument>(XVoiceQADocument.uuID);
 				XVoiceQAView view = DlgBase<XVoiceQAView, XVoiceQABehaviour>.singleton;
 				view.SetVisible(true, true);
 				doc.IsVoiceQAIng = true;
 				doc.MainInterFaceBtnState = true;
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2M_GetQADataReq(), new GetQADataRes { result = ErrorCode.ERR_INVALID_REQUEST }, XStringDefineProxy.GetString("ERR_INVALID_REQUEST", typeof(Process_RpcC2M_GetQADataReq).FullName));
 				Assert.True(view.IsVisible());
-				BundleProcessTests.Reply(server, new RpcC2M_GetQADataReq(), new GetQADataRes { result = ErrorCode.ERR_FAILED }, () => !view.IsVisible());
+				GameStart.Call(server, new RpcC2M_GetQADataReq(), new GetQADataRes { result = ErrorCode.ERR_FAILED }, () => !view.IsVisible());
 				Assert.False(doc.IsVoiceQAIng);
 				Assert.False(doc.MainInterFaceBtnState);
 				Assert.Null(doc.QAInfo);
@@ -204,8 +185,8 @@ namespace XMainClient.Tests
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2G_SelectChargeBackRole(), new SelectChargeBackRoleRes { result = ErrorCode.ERR_FAILED }, XStringDefineProxy.GetString("ERR_FAILED"));
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2G_SelectChargeBackRole(), new SelectChargeBackRoleRes { result = ErrorCode.ERR_INVALID_REQUEST }, XStringDefineProxy.GetString("ERR_INVALID_REQUEST", typeof(Process_RpcC2G_SelectChargeBackRole).FullName));
 				Assert.False(doc.ChargeBackRoleSelected);
-				BundleProcessTests.Reply(server, new RpcC2G_SelectChargeBackRole(), new SelectChargeBackRoleRes(), () => doc.ChargeBackRoleSelected);
-				BundleProcessTests.Push(server, new PtcG2C_WorldLevelNtf2Client(), new WorldLevel(), () => doc.WorldLevelInfo != null);
+				GameStart.Call(server, new RpcC2G_SelectChargeBackRole(), new SelectChargeBackRoleRes(), () => doc.ChargeBackRoleSelected);
+				GameStart.Push(server, new PtcG2C_WorldLevelNtf2Client(), new WorldLevel(), () => doc.WorldLevelInfo != null);
 			}
 		}
 
@@ -214,11 +195,11 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XAbyssPartyDocument abyss = Doc<XAbyssPartyDocument>(XAbyssPartyDocument.uuID);
+				XAbyssPartyDocument abyss = GameStart.Doc<XAbyssPartyDocument>(XAbyssPartyDocument.uuID);
 				UpdateStageInfoNtf ntf = new UpdateStageInfoNtf { Stages = new StageInfo { absparty = new AbsPartyInfo { aby = 5 } } };
-				BundleProcessTests.Push(server, new PtcG2C_UpdateStageInfoNtf(), ntf, () => abyss.AbyssIndex == 5);
+				GameStart.Push(server, new PtcG2C_UpdateStageInfoNtf(), ntf, () => abyss.AbyssIndex == 5);
 				StageInfo first = XSingleton<XStageProgress>.singleton.Stages;
-				BundleProcessTests.Push(server, new PtcG2C_UpdateStageInfoNtf(), new UpdateStageInfoNtf { Stages = new StageInfo() }, () => XSingleton<XStageProgress>.singleton.Stages != first);
+				GameStart.Push(server, new PtcG2C_UpdateStageInfoNtf(), new UpdateStageInfoNtf { Stages = new StageInfo() }, () => XSingleton<XStageProgress>.singleton.Stages != first);
 				Assert.Equal(5, abyss.AbyssIndex);
 			}
 		}
@@ -228,17 +209,17 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XKakaoFriendsInviteDocument doc = Doc<XKakaoFriendsInviteDocument>(XKakaoFriendsInviteDocument.uuID);
+				XKakaoFriendsInviteDocument doc = GameStart.Doc<XKakaoFriendsInviteDocument>(XKakaoFriendsInviteDocument.uuID);
 				RpcC2M_PlatFriendInviteOrRewardReq failed = new RpcC2M_PlatFriendInviteOrRewardReq();
 				failed.oArg.type = 1;
 				BundleProcessTests.ReplyShowsTip(server, failed, new platfriendinviteorrewardRes { error = ErrorCode.ERR_FAILED }, XStringDefineProxy.GetString("ERR_FAILED"));
 				Assert.Null(doc.RewardInfo);
 				RpcC2M_PlatFriendInviteOrRewardReq reward = new RpcC2M_PlatFriendInviteOrRewardReq();
 				reward.oArg.type = 1;
-				BundleProcessTests.Reply(server, reward, new platfriendinviteorrewardRes(), () => doc.RewardInfo != null);
+				GameStart.Call(server, reward, new platfriendinviteorrewardRes(), () => doc.RewardInfo != null);
 				RpcC2M_PlatFriendInviteOrRewardReq invite = new RpcC2M_PlatFriendInviteOrRewardReq();
 				invite.oArg.uuid = "u-9";
-				BundleProcessTests.Reply(server, invite, new platfriendinviteorrewardRes(), () => doc.InvitedFriends.Contains("u-9"));
+				GameStart.Call(server, invite, new platfriendinviteorrewardRes(), () => doc.InvitedFriends.Contains("u-9"));
 
 				PlatInvitedListRes list = new PlatInvitedListRes();
 				list.listinfo.Add(new PlatFriendBaseInfo { openid = "o1", nickname = "Kim" });
@@ -246,12 +227,12 @@ namespace XMainClient.Tests
 				server.QueueReply(new RpcC2M_ReqPlatInvitedList().GetRpcType(), GameStart.Bytes(list));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2M_ReqPlatInvitedList());
 				// The replies come in order, so the CN list was handled once the later one is.
-				BundleProcessTests.Reply(server, new RpcC2G_GetMyRiftInfo(), new GetMyRiftInfoRes(), () => Doc<XRiftDocument>(XRiftDocument.uuID).RiftInfo != null);
+				GameStart.Call(server, new RpcC2G_GetMyRiftInfo(), new GetMyRiftInfoRes(), () => GameStart.Doc<XRiftDocument>(XRiftDocument.uuID).RiftInfo != null);
 				Assert.Empty(doc.FriendInfos);
 				XSingleton<XLanguageSettingHelper>.singleton.CurrentArea = XLanguageSettingHelper.Area.Korea;
 				try
 				{
-					BundleProcessTests.Reply(server, new RpcC2M_ReqPlatInvitedList(), list, () => doc.FriendInfos.Count == 1);
+					GameStart.Call(server, new RpcC2M_ReqPlatInvitedList(), list, () => doc.FriendInfos.Count == 1);
 				}
 				finally
 				{
@@ -261,7 +242,7 @@ namespace XMainClient.Tests
 				PlatInvitedInfoNtfData ntf = new PlatInvitedInfoNtfData();
 				ntf.listinfo.Add(new PlatFriendBaseInfo { openid = "o2" });
 				ntf.listinfo.Add(new PlatFriendBaseInfo { openid = "o3" });
-				BundleProcessTests.Push(server, new PtcM2C_PlatInviteListInfoNtf(), ntf, () => doc.FriendInfos.Count == 2);
+				GameStart.Push(server, new PtcM2C_PlatInviteListInfoNtf(), ntf, () => doc.FriendInfos.Count == 2);
 			}
 		}
 
@@ -270,14 +251,14 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XRiftDocument doc = Doc<XRiftDocument>(XRiftDocument.uuID);
-				BundleProcessTests.Push(server, new PtcG2C_RiftSceneInfoNtf(), new RiftSceneInfoNtfData(), () => doc.SceneInfo != null);
+				XRiftDocument doc = GameStart.Doc<XRiftDocument>(XRiftDocument.uuID);
+				GameStart.Push(server, new PtcG2C_RiftSceneInfoNtf(), new RiftSceneInfoNtfData(), () => doc.SceneInfo != null);
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2G_GetMyRiftInfo(), new GetMyRiftInfoRes { error = ErrorCode.ERR_FAILED }, XStringDefineProxy.GetString("ERR_FAILED"));
 				BundleProcessTests.ReplyShowsTip(server, new RpcC2M_GetRiftGuildRank(), new GetRiftGuildRankRes { error = ErrorCode.ERR_INVALID_REQUEST }, XStringDefineProxy.GetString("ERR_INVALID_REQUEST", typeof(Process_RpcC2M_GetRiftGuildRank).FullName));
 				Assert.Null(doc.RiftInfo);
 				Assert.Null(doc.GuildRank);
-				BundleProcessTests.Reply(server, new RpcC2G_GetMyRiftInfo(), new GetMyRiftInfoRes(), () => doc.RiftInfo != null);
-				BundleProcessTests.Reply(server, new RpcC2M_GetRiftGuildRank(), new GetRiftGuildRankRes(), () => doc.GuildRank != null);
+				GameStart.Call(server, new RpcC2G_GetMyRiftInfo(), new GetMyRiftInfoRes(), () => doc.RiftInfo != null);
+				GameStart.Call(server, new RpcC2M_GetRiftGuildRank(), new GetRiftGuildRankRes(), () => doc.GuildRank != null);
 			}
 		}
 
@@ -331,9 +312,9 @@ namespace XMainClient.Tests
 				IXUILabel label1 = handler.PanelObject.transform.Find("Main/panel/item1/Btn/T").GetComponent("XUILabel") as IXUILabel;
 				GetCbtRewardInfoRes failed = CbtInfo(1u);
 				failed.result = ErrorCode.ERR_FAILED;
-				BundleProcessTests.Reply(server, new RpcC2M_GetCbtRewardInfo(), failed, () => Doc<CbtRewardExchangeDocument>(CbtRewardExchangeDocument.uuID).RewardInfo != null);
+				GameStart.Call(server, new RpcC2M_GetCbtRewardInfo(), failed, () => GameStart.Doc<CbtRewardExchangeDocument>(CbtRewardExchangeDocument.uuID).RewardInfo != null);
 				Assert.Equal("", label1.GetText());
-				BundleProcessTests.Reply(server, new RpcC2M_GetCbtRewardInfo(), CbtInfo(9u), () => label1.GetText() == "수령 불가");
+				GameStart.Call(server, new RpcC2M_GetCbtRewardInfo(), CbtInfo(9u), () => label1.GetText() == "수령 불가");
 			}
 		}
 
@@ -372,7 +353,7 @@ namespace XMainClient.Tests
 
 				GetSeltenorConsumeInfoRes more = new GetSeltenorConsumeInfoRes { totalPoint = 1600u };
 				server.QueueReply(info, GameStart.Bytes(more));
-				BundleProcessTests.Push(server, new PtcG2C_ExPackagePointChangedNtf(), new EventNotify(), () => total.GetText() == "1600");
+				GameStart.Push(server, new PtcG2C_ExPackagePointChangedNtf(), new EventNotify(), () => total.GetText() == "1600");
 			}
 		}
 

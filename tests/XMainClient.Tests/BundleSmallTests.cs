@@ -10,11 +10,6 @@ namespace XMainClient.Tests
 {
 	public class BundleSmallTests
 	{
-		private static T Doc<T>(uint uuID) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(uuID);
-		}
-
 		[Fact]
 		public void BoughtHeroReachesTheServerAndTheHeroBattleDocument()
 		{
@@ -26,7 +21,7 @@ namespace XMainClient.Tests
 				XSingleton<XClientNetwork>.singleton.Send(rpc);
 				GameServer.ReceivedFrame frame = server.WaitFor(7735u, 5000);
 				Assert.Equal(17u, GameStart.Message<BuyHeroInHeroBattleArg>(frame.Data).heroid);
-				XHeroBattleSkillDocument doc = Doc<XHeroBattleSkillDocument>(XHeroBattleSkillDocument.uuID);
+				XHeroBattleSkillDocument doc = GameStart.Doc<XHeroBattleSkillDocument>(XHeroBattleSkillDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.BoughtHeroes.Contains(17u)));
 			}
 		}
@@ -36,7 +31,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XRechargeDocument doc = Doc<XRechargeDocument>(XRechargeDocument.uuID);
+				XRechargeDocument doc = GameStart.Doc<XRechargeDocument>(XRechargeDocument.uuID);
 				GameStart.HideTip();
 				server.QueueReply(52536u, GameStart.Bytes(new BuyVipLevelGiftRes { errcode = ErrorCode.ERR_FAILED }));
 				RpcC2G_BuyVipLevelGift failed = new RpcC2G_BuyVipLevelGift();
@@ -59,7 +54,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XQualifyingDocument doc = Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
+				XQualifyingDocument doc = GameStart.Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
 				server.QueueReply(41221u, GameStart.Bytes(new PkReqRes { errorcode = ErrorCode.ERR_SUCCESS, time = 1234u }));
 				RpcC2M_PkReqC2M rpc = new RpcC2M_PkReqC2M();
 				rpc.oArg.type = PkReqType.PKREQ_ADDPK;
@@ -80,7 +75,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XQualifyingDocument doc = Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
+				XQualifyingDocument doc = GameStart.Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
 				server.QueueReply(41221u, GameStart.Bytes(new PkReqRes { errorcode = ErrorCode.ERR_SUCCESS }));
 				RpcC2M_PkReqC2M fetch = new RpcC2M_PkReqC2M();
 				fetch.oArg.type = PkReqType.PKREQ_FETCHPOINTREWARD;
@@ -118,7 +113,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XChatDocument doc = Doc<XChatDocument>(XChatDocument.uuID);
+				XChatDocument doc = GameStart.Doc<XChatDocument>(XChatDocument.uuID);
 				server.Push(4256u, GameStart.Bytes(new ChatNotify { chatinfo = new ChatInfo { channel = 2u, roleid = 501UL } }));
 				server.Push(4256u, GameStart.Bytes(new ChatNotify { chatinfo = new ChatInfo { channel = 2u, roleid = 502UL } }));
 				Assert.True(GameStart.FramesUntil(() => doc.ChannelMsgs.ContainsKey(2u) && doc.ChannelMsgs[2u].Exists((ChatInfo c) => c.roleid == 502UL)));
@@ -136,7 +131,7 @@ namespace XMainClient.Tests
 			{
 				XLanguageSettingHelper language = XSingleton<XLanguageSettingHelper>.singleton;
 				XLanguageSettingHelper.Area area = language.CurrentArea;
-				XChatDocument doc = Doc<XChatDocument>(XChatDocument.uuID);
+				XChatDocument doc = GameStart.Doc<XChatDocument>(XChatDocument.uuID);
 				try
 				{
 					language.CurrentArea = XLanguageSettingHelper.Area.Korea;
@@ -163,7 +158,7 @@ namespace XMainClient.Tests
 				XCompetitionRangeListView view = DlgBase<XCompetitionRangeListView, XCompetitionRangeListBehaviour>.singleton;
 				view.SetVisible(true, true);
 				server.Push(34744u, GameStart.Bytes(new CallData { number = 88u, rank = 3u }));
-				XCompetitionDocument doc = Doc<XCompetitionDocument>(XCompetitionDocument.uuID);
+				XCompetitionDocument doc = GameStart.Doc<XCompetitionDocument>(XCompetitionDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.SelfCallRank == 3u));
 				Assert.Equal(88u, doc.SelfCallNumber);
 				Assert.Equal("88", view.uiBehaviour.m_SelfCallNumber.GetText());
@@ -218,7 +213,7 @@ namespace XMainClient.Tests
 				rpc.oArg.annoucement = "Fish on Sundays";
 				XSingleton<XClientNetwork>.singleton.Send(rpc);
 				Assert.Equal("Fish on Sundays", GameStart.Message<ChangeGuildSettingArg>(server.WaitFor(55897u, 5000).Data).annoucement);
-				XGuildHallDocument doc = Doc<XGuildHallDocument>(XGuildHallDocument.uuID);
+				XGuildHallDocument doc = GameStart.Doc<XGuildHallDocument>(XGuildHallDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.Announcement == "Fish on Sundays"));
 			}
 		}
@@ -266,7 +261,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				server.Push(40392u, GameStart.Bytes(new BattleFieldReadyInfo { time = 75u, end = true, round = 2u }));
-				XSkyArenaEntranceDocument doc = Doc<XSkyArenaEntranceDocument>(XSkyArenaEntranceDocument.uuID);
+				XSkyArenaEntranceDocument doc = GameStart.Doc<XSkyArenaEntranceDocument>(XSkyArenaEntranceDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.Time == 75u));
 			}
 		}

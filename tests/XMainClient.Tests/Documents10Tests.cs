@@ -9,39 +9,12 @@ namespace XMainClient.Tests
 {
 	public class Documents10Tests
 	{
-		private static T Doc<T>(uint id) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(id);
-		}
-
-		// Queues the reply, sends the request and waits until the document shows it.
-		private static void Call<TRes>(GameServer.GameServer server, Rpc rpc, TRes res, Func<bool> done)
-		{
-			server.QueueReply(rpc.GetRpcType(), GameStart.Bytes(res));
-			XSingleton<XClientNetwork>.singleton.Send(rpc);
-			Assert.True(GameStart.FramesUntil(done));
-		}
-
-		private static void Tip(string text)
-		{
-			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
-			Assert.Contains(text, GameStart.TipText);
-			GameStart.HideTip();
-		}
-
-		// Runs a notification through its protocol class as the network would after decoding it.
-		private static void Notify<T>(Protocol ptc, T data)
-		{
-			ptc.DeSerialize(new MemoryStream(GameStart.Bytes(data)));
-			ptc.Process();
-		}
-
 		[Fact]
 		public void GuildCollectQueriesAndKeepsTheReceiveCounts()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildCollectDocument doc = Doc<XGuildCollectDocument>(XGuildCollectDocument.uuID);
+				XGuildCollectDocument doc = GameStart.Doc<XGuildCollectDocument>(XGuildCollectDocument.uuID);
 				GetGuildPartyReceiveInfoRes res = new GetGuildPartyReceiveInfoRes();
 				res.receives.Add(2u);
 				res.receives.Add(5u);
@@ -59,16 +32,16 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				XGuildCollectDocument doc = Doc<XGuildCollectDocument>(XGuildCollectDocument.uuID);
+				XGuildCollectDocument doc = GameStart.Doc<XGuildCollectDocument>(XGuildCollectDocument.uuID);
 				GetGuildPartyReceiveInfoRes res = new GetGuildPartyReceiveInfoRes();
 				res.result = ErrorCode.ERR_FAILED;
 				server.QueueReply(58154u, GameStart.Bytes(res));
 				doc.QueryGetRewardCount();
-				Tip("Operation failed");
+				GameStart.Tip("Operation failed");
 				res.result = ErrorCode.ERR_INVALID_REQUEST;
 				server.QueueReply(58154u, GameStart.Bytes(res));
 				doc.QueryGetRewardCount();
-				Tip("RpcC2G_GetGuildPartyReceiveInfo");
+				GameStart.Tip("RpcC2G_GetGuildPartyReceiveInfo");
 				Assert.Null(doc.UseCounts);
 			}
 		}
@@ -78,13 +51,13 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XDragonPartnerDocument doc = Doc<XDragonPartnerDocument>(XDragonPartnerDocument.uuID);
+				XDragonPartnerDocument doc = GameStart.Doc<XDragonPartnerDocument>(XDragonPartnerDocument.uuID);
 				RpcC2G_DragonGroupRoleList list = new RpcC2G_DragonGroupRoleList();
-				Call(server, list, new DragonGroupRoleListS2C(), () => doc.RoleList != null);
+				GameStart.Call(server, list, new DragonGroupRoleListS2C(), () => doc.RoleList != null);
 				Assert.NotNull(server.WaitFor(29660u, 5000));
 				Assert.Same(list.oArg, doc.RoleListArg);
 				RpcC2G_DragonGroupRecord record = new RpcC2G_DragonGroupRecord();
-				Call(server, record, new DragonGroupRecordS2C(), () => doc.Record != null);
+				GameStart.Call(server, record, new DragonGroupRecordS2C(), () => doc.Record != null);
 				Assert.Same(record.oArg, doc.RecordArg);
 			}
 		}
@@ -95,16 +68,16 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				XDragonPartnerDocument doc = Doc<XDragonPartnerDocument>(XDragonPartnerDocument.uuID);
+				XDragonPartnerDocument doc = GameStart.Doc<XDragonPartnerDocument>(XDragonPartnerDocument.uuID);
 				DragonGroupRoleListS2C res = new DragonGroupRoleListS2C();
 				res.errorcode = ErrorCode.ERR_FAILED;
 				server.QueueReply(29660u, GameStart.Bytes(res));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_DragonGroupRoleList());
-				Tip("Operation failed");
+				GameStart.Tip("Operation failed");
 				res.errorcode = ErrorCode.ERR_INVALID_REQUEST;
 				server.QueueReply(29660u, GameStart.Bytes(res));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_DragonGroupRoleList());
-				Tip("Process_RpcC2G_DragonGroupRoleList");
+				GameStart.Tip("Process_RpcC2G_DragonGroupRoleList");
 				Assert.Null(doc.RoleList);
 			}
 		}
@@ -114,12 +87,12 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XPrerogativeDocument doc = Doc<XPrerogativeDocument>(XPrerogativeDocument.uuID);
+				XPrerogativeDocument doc = GameStart.Doc<XPrerogativeDocument>(XPrerogativeDocument.uuID);
 				RpcC2G_SetPreShow rpc = new RpcC2G_SetPreShow();
-				Call(server, rpc, new SetPreShowRes(), () => doc.PreShowReply != null);
+				GameStart.Call(server, rpc, new SetPreShowRes(), () => doc.PreShowReply != null);
 				Assert.NotNull(server.WaitFor(346u, 5000));
 				Assert.Same(rpc.oArg, doc.PreShowSetting);
-				Notify(new PtcG2C_DelPreShowNtf(), new DelPreShow());
+				GameStart.Notify(new PtcG2C_DelPreShowNtf(), new DelPreShow());
 				Assert.Null(doc.PreShowSetting);
 				Assert.Null(doc.PreShowReply);
 			}
@@ -131,10 +104,10 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				RpcC2G_GetPaySpecialChestInfo rpc = new RpcC2G_GetPaySpecialChestInfo();
-				Call(server, rpc, new GetPaySpecialChestRes(), () => XTimeLimitGiftDocument.Doc.ChestInfo != null);
+				GameStart.Call(server, rpc, new GetPaySpecialChestRes(), () => XTimeLimitGiftDocument.Doc.ChestInfo != null);
 				Assert.NotNull(server.WaitFor(50045u, 5000));
 				Assert.Equal(ErrorCode.ERR_SUCCESS, XTimeLimitGiftDocument.Doc.ChestInfo.result);
-				Notify(new PtcG2C_PaySpecial(), new PaySpecialClientData());
+				GameStart.Notify(new PtcG2C_PaySpecial(), new PaySpecialClientData());
 				Assert.NotNull(XTimeLimitGiftDocument.Doc.PaySpecialData);
 			}
 		}
@@ -149,7 +122,7 @@ namespace XMainClient.Tests
 				res.result = ErrorCode.ERR_FAILED;
 				server.QueueReply(50045u, GameStart.Bytes(res));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_GetPaySpecialChestInfo());
-				Tip("Operation failed");
+				GameStart.Tip("Operation failed");
 				Assert.Null(XTimeLimitGiftDocument.Doc.ChestInfo);
 			}
 		}
@@ -159,9 +132,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XVoiceQADocument doc = Doc<XVoiceQADocument>(XVoiceQADocument.uuID);
-				Notify(new PtcM2C_QAEnterRoomNtf(), new QAEnterRoomNtf());
-				Notify(new PtcM2C_QAEnterRoomNtf(), new QAEnterRoomNtf());
+				XVoiceQADocument doc = GameStart.Doc<XVoiceQADocument>(XVoiceQADocument.uuID);
+				GameStart.Notify(new PtcM2C_QAEnterRoomNtf(), new QAEnterRoomNtf());
+				GameStart.Notify(new PtcM2C_QAEnterRoomNtf(), new QAEnterRoomNtf());
 				Assert.Equal(2, doc.EnterRoomInfos.Count);
 			}
 		}

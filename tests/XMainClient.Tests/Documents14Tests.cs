@@ -13,11 +13,6 @@ namespace XMainClient.Tests
 
 		private const uint WeekEnd4v4GetInfo = 59573u;
 
-		private static T Document<T>(uint id) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(id);
-		}
-
 		[Fact]
 		public void OnlineRewardClaimIsKept()
 		{
@@ -29,7 +24,7 @@ namespace XMainClient.Tests
 				RpcC2G_GetOnlineReward rpc = new RpcC2G_GetOnlineReward();
 				XSingleton<XClientNetwork>.singleton.Send(rpc);
 				Assert.NotNull(GameStart.Message<GetOnlineRewardArg>(server.WaitFor(GetOnlineReward, 5000).Data));
-				XOnlineRewardDocument doc = Document<XOnlineRewardDocument>(XOnlineRewardDocument.uuID);
+				XOnlineRewardDocument doc = GameStart.Doc<XOnlineRewardDocument>(XOnlineRewardDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.ClaimReply != null));
 				Assert.Same(rpc.oArg, doc.ClaimArg);
 			}
@@ -40,7 +35,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XOnlineRewardDocument doc = Document<XOnlineRewardDocument>(XOnlineRewardDocument.uuID);
+				XOnlineRewardDocument doc = GameStart.Doc<XOnlineRewardDocument>(XOnlineRewardDocument.uuID);
 				GameStart.HideTip();
 				GetOnlineRewardRes res = new GetOnlineRewardRes();
 				res.errorcode = ErrorCode.ERR_FAILED;
@@ -65,7 +60,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XNextDayRewardDocument doc = Document<XNextDayRewardDocument>(XNextDayRewardDocument.uuID);
+				XNextDayRewardDocument doc = GameStart.Doc<XNextDayRewardDocument>(XNextDayRewardDocument.uuID);
 				server.QueueReply(GetNextDayReward, GameStart.Bytes(new GetNextDayRewardRes()));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_GetNextDayReward());
 				Assert.NotNull(server.WaitFor(GetNextDayReward, 5000));
@@ -88,7 +83,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XWeekendPartyDocument doc = Document<XWeekendPartyDocument>(XWeekendPartyDocument.uuID);
+				XWeekendPartyDocument doc = GameStart.Doc<XWeekendPartyDocument>(XWeekendPartyDocument.uuID);
 				GameStart.HideTip();
 				WeekEnd4v4GetInfoRes res = new WeekEnd4v4GetInfoRes();
 				res.errorcode = ErrorCode.ERR_INVALID_REQUEST;
@@ -112,8 +107,8 @@ namespace XMainClient.Tests
 		public void CustomBattleGMNoticeSetsAndClearsTheFlag()
 		{
 			GameStart.Start();
-			XCustomBattleDocument doc = Document<XCustomBattleDocument>(XCustomBattleDocument.uuID);
-			Assert.NotNull(Document<XPlatformAbilityDocument>(XPlatformAbilityDocument.uuID));
+			XCustomBattleDocument doc = GameStart.Doc<XCustomBattleDocument>(XCustomBattleDocument.uuID);
+			Assert.NotNull(GameStart.Doc<XPlatformAbilityDocument>(XPlatformAbilityDocument.uuID));
 			CustomBattleGMNotify ntf = new CustomBattleGMNotify();
 			ntf.isgmcreate = true;
 			PtcM2C_CustomBattleGMNotify ptc = new PtcM2C_CustomBattleGMNotify();

@@ -6,11 +6,6 @@ namespace XMainClient.Tests
 {
 	public class Documents18Tests
 	{
-		private static T Doc<T>(uint id) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(id);
-		}
-
 		[Fact]
 		public void SendFlowerReplyReachesTheFlowerDocument()
 		{
@@ -23,7 +18,7 @@ namespace XMainClient.Tests
 				RpcC2G_SendFlower rpc = new RpcC2G_SendFlower();
 				XSingleton<XClientNetwork>.singleton.Send(rpc);
 				Assert.NotNull(server.WaitFor(16310u, 5000));
-				XFlowerSendDocument doc = Doc<XFlowerSendDocument>(XFlowerSendDocument.uuID);
+				XFlowerSendDocument doc = GameStart.Doc<XFlowerSendDocument>(XFlowerSendDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.LastSendRes != null));
 				Assert.Same(rpc.oArg, doc.LastSendArg);
 				Assert.Null(GameStart.TipText);
@@ -42,7 +37,7 @@ namespace XMainClient.Tests
 				res.errorcode = code;
 				server.QueueReply(16310u, GameStart.Bytes(res));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_SendFlower());
-				XFlowerSendDocument doc = Doc<XFlowerSendDocument>(XFlowerSendDocument.uuID);
+				XFlowerSendDocument doc = GameStart.Doc<XFlowerSendDocument>(XFlowerSendDocument.uuID);
 				GameStart.FramesUntil(() => doc.LastSendRes != null || GameStart.TipText != null);
 				Assert.Equal(reachesDoc, doc.LastSendRes != null);
 				if (reachesDoc)
@@ -61,7 +56,7 @@ namespace XMainClient.Tests
 				RpcC2M_AuctionAllReq rpc = new RpcC2M_AuctionAllReq();
 				XSingleton<XClientNetwork>.singleton.Send(rpc);
 				Assert.NotNull(server.WaitFor(38875u, 5000));
-				AuctionDocument doc = Doc<AuctionDocument>(AuctionDocument.uuID);
+				AuctionDocument doc = GameStart.Doc<AuctionDocument>(AuctionDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.LastResponse != null));
 				Assert.Same(rpc.oArg, doc.LastRequest);
 			}
@@ -80,7 +75,7 @@ namespace XMainClient.Tests
 				server.QueueReply(24511u, GameStart.Bytes(res));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2M_BackUserC2MReq());
 				Assert.NotNull(server.WaitFor(24511u, 5000));
-				BackFrameDocument doc = Doc<BackFrameDocument>(BackFrameDocument.uuID);
+				BackFrameDocument doc = GameStart.Doc<BackFrameDocument>(BackFrameDocument.uuID);
 				GameStart.FramesUntil(() => doc.LastResponse != null || GameStart.TipText != null);
 				if (code == ErrorCode.ERR_SUCCESS)
 				{
@@ -99,7 +94,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XIDIPDocument doc = Doc<XIDIPDocument>(XIDIPDocument.uuID);
+				XIDIPDocument doc = GameStart.Doc<XIDIPDocument>(XIDIPDocument.uuID);
 				doc.DealWithIDIPMessage(new IdipMessage());
 				doc.DealWithIDIPTips(new IdipPunishInfo());
 				doc.DealWithIDIPTips(new IdipPunishInfo());

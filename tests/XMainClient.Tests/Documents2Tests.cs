@@ -16,11 +16,6 @@ namespace XMainClient.Tests
 		private const uint GetMobaBattleWeekReward = 55678u;
 		private const uint NigReqAll = 1413u;
 
-		private static void Send(Rpc rpc)
-		{
-			XSingleton<XClientNetwork>.singleton.Send(rpc);
-		}
-
 		[Fact]
 		public void MentorshipRepliesAreKept()
 		{
@@ -30,8 +25,8 @@ namespace XMainClient.Tests
 				server.QueueReply(UpdateMentorApplyStudentInfo, GameStart.Bytes(new UpdateMentorApplyStudentInfoRes()));
 				RpcC2M_MentorRelationOp op = new RpcC2M_MentorRelationOp();
 				RpcC2M_UpdateMentorApplyStudentInfo setting = new RpcC2M_UpdateMentorApplyStudentInfo();
-				Documents2Tests.Send(op);
-				Documents2Tests.Send(setting);
+				GameStart.Send(op);
+				GameStart.Send(setting);
 				Assert.True(GameStart.FramesUntil(() => XMentorshipDocument.Doc.LastRelationOpReply != null && XMentorshipDocument.Doc.MentorshipSetting != null));
 				Assert.Same(op.oArg, XMentorshipDocument.Doc.LastRelationOp);
 				Assert.Same(setting.oArg, XMentorshipDocument.Doc.MentorshipSetting);
@@ -45,7 +40,7 @@ namespace XMainClient.Tests
 			{
 				server.QueueReply(InvFightReqAll, GameStart.Bytes(new InvFightRes()));
 				RpcC2M_InvFightReqAll rpc = new RpcC2M_InvFightReqAll();
-				Documents2Tests.Send(rpc);
+				GameStart.Send(rpc);
 				XPKInvitationDocument doc = XDocuments.GetSpecificDocument<XPKInvitationDocument>(XPKInvitationDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.PKInfo != null));
 				Assert.Same(rpc.oArg, doc.LastRequest);
@@ -59,9 +54,9 @@ namespace XMainClient.Tests
 			{
 				server.QueueReply(GetLeagueBattleInfo, GameStart.Bytes(new GetLeagueBattleInfoRes()));
 				server.QueueReply(GetLeagueTeamInfo, GameStart.Bytes(new GetLeagueTeamInfoRes()));
-				Documents2Tests.Send(new RpcC2M_GetLeagueBattleInfo());
+				GameStart.Send(new RpcC2M_GetLeagueBattleInfo());
 				RpcC2M_GetLeagueTeamInfo team = new RpcC2M_GetLeagueTeamInfo();
-				Documents2Tests.Send(team);
+				GameStart.Send(team);
 				XFreeTeamVersusLeagueDocument doc = XFreeTeamVersusLeagueDocument.Doc;
 				Assert.True(GameStart.FramesUntil(() => doc.BattleInfo != null && doc.TeamInfo != null));
 				Assert.Same(team.oArg, doc.TeamQuery);
@@ -77,8 +72,8 @@ namespace XMainClient.Tests
 				server.QueueReply(GetMobaBattleWeekReward, GameStart.Bytes(new GetMobaBattleWeekRewardRes()));
 				RpcC2M_GetMobaBattleInfo info = new RpcC2M_GetMobaBattleInfo();
 				RpcC2M_GetMobaBattleWeekReward reward = new RpcC2M_GetMobaBattleWeekReward();
-				Documents2Tests.Send(info);
-				Documents2Tests.Send(reward);
+				GameStart.Send(info);
+				GameStart.Send(reward);
 				XMobaEntranceDocument doc = XDocuments.GetSpecificDocument<XMobaEntranceDocument>(XMobaEntranceDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.UIInfo != null && doc.NewReward != null));
 				Assert.Same(info.oArg, doc.UIInfoRequest);
@@ -126,11 +121,11 @@ namespace XMainClient.Tests
 				server.QueueReply(GetLeagueBattleInfo, GameStart.Bytes(new GetLeagueBattleInfoRes { result = ErrorCode.ERR_FAILED }));
 				server.QueueReply(GetMobaBattleWeekReward, GameStart.Bytes(new GetMobaBattleWeekRewardRes { errorcode = ErrorCode.ERR_FAILED }));
 				GameStart.HideTip();
-				Documents2Tests.Send(new RpcC2M_MentorRelationOp());
-				Documents2Tests.Send(new RpcC2M_UpdateMentorApplyStudentInfo());
-				Documents2Tests.Send(new RpcC2M_InvFightReqAll());
-				Documents2Tests.Send(new RpcC2M_GetLeagueBattleInfo());
-				Documents2Tests.Send(new RpcC2M_GetMobaBattleWeekReward());
+				GameStart.Send(new RpcC2M_MentorRelationOp());
+				GameStart.Send(new RpcC2M_UpdateMentorApplyStudentInfo());
+				GameStart.Send(new RpcC2M_InvFightReqAll());
+				GameStart.Send(new RpcC2M_GetLeagueBattleInfo());
+				GameStart.Send(new RpcC2M_GetMobaBattleWeekReward());
 				foreach (uint type in new uint[] { MentorRelationOp, UpdateMentorApplyStudentInfo, InvFightReqAll, GetLeagueBattleInfo, GetMobaBattleWeekReward })
 				{
 					Assert.NotNull(server.WaitFor(type, 5000));
@@ -153,7 +148,7 @@ namespace XMainClient.Tests
 			{
 				server.QueueReply(GetLeagueTeamInfo, GameStart.Bytes(new GetLeagueTeamInfoRes { result = ErrorCode.ERR_INVALID_REQUEST }));
 				GameStart.HideTip();
-				Documents2Tests.Send(new RpcC2M_GetLeagueTeamInfo());
+				GameStart.Send(new RpcC2M_GetLeagueTeamInfo());
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("The request was refused: XMainClient.Process_RpcC2M_GetLeagueTeamInfo", GameStart.TipText);
 				Assert.Null(XFreeTeamVersusLeagueDocument.Doc.TeamInfo);
@@ -166,7 +161,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				server.QueueReply(GetLeagueTeamInfo, GameStart.Bytes(new GetLeagueTeamInfoRes()));
-				Documents2Tests.Send(new RpcC2M_GetLeagueTeamInfo());
+				GameStart.Send(new RpcC2M_GetLeagueTeamInfo());
 				XFreeTeamVersusLeagueDocument doc = XFreeTeamVersusLeagueDocument.Doc;
 				Assert.True(GameStart.FramesUntil(() => doc.TeamInfo != null));
 				new PtcM2C_LeagueBattleStartMatchNtf().Process();

@@ -9,44 +9,18 @@ namespace XMainClient.Tests
 {
 	public class Documents5Tests
 	{
-		private static T Doc<T>(uint id) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(id);
-		}
-
-		// Queues the reply, sends the request and waits until the document shows it.
-		private static void Call<TRes>(GameServer.GameServer server, Rpc rpc, TRes res, Func<bool> done)
-		{
-			server.QueueReply(rpc.GetRpcType(), GameStart.Bytes(res));
-			XSingleton<XClientNetwork>.singleton.Send(rpc);
-			Assert.True(GameStart.FramesUntil(done));
-		}
-
-		private static T Sent<T>(GameServer.GameServer server, uint type)
-		{
-			Assert.True(GameStart.FramesUntil(() => server.Received.Any(f => f.Type == type)));
-			return GameStart.Message<T>(server.Received.Last(f => f.Type == type).Data);
-		}
-
-		private static void Tip(string text)
-		{
-			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
-			Assert.Contains(text, GameStart.TipText);
-			GameStart.HideTip();
-		}
-
 		[Fact]
 		public void ApproveListAndApprovalRepliesStayInTheApproveDocument()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildApproveDocument doc = Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID);
+				XGuildApproveDocument doc = GameStart.Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID);
 				RpcC2M_FetchGuildApp fetch = new RpcC2M_FetchGuildApp();
-				Call(server, fetch, new FetchGAPPRes(), () => doc.ApproveList != null);
-				Assert.NotNull(Sent<FetchGAPPArg>(server, fetch.GetRpcType()));
+				GameStart.Call(server, fetch, new FetchGAPPRes(), () => doc.ApproveList != null);
+				Assert.NotNull(GameStart.Sent<FetchGAPPArg>(server, fetch.GetRpcType()));
 
 				RpcC2M_GuildApprovalNew approve = new RpcC2M_GuildApprovalNew();
-				Call(server, approve, new GuildApprovalRes(), () => doc.LastApprovalRes != null);
+				GameStart.Call(server, approve, new GuildApprovalRes(), () => doc.LastApprovalRes != null);
 				Assert.Same(approve.oArg, doc.LastApprovalArg);
 			}
 		}
@@ -58,13 +32,13 @@ namespace XMainClient.Tests
 			{
 				RpcC2M_AskGuildBriefInfo other = new RpcC2M_AskGuildBriefInfo();
 				other.oArg.guildid = 42UL;
-				XGuildViewDocument view = Doc<XGuildViewDocument>(XGuildViewDocument.uuID);
-				Call(server, other, new GuildBriefRes(), () => view.GuildBrief != null);
-				Assert.Equal(42UL, Sent<GuildBriefArg>(server, other.GetRpcType()).guildid);
-				Assert.Null(Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID).GuildBrief);
+				XGuildViewDocument view = GameStart.Doc<XGuildViewDocument>(XGuildViewDocument.uuID);
+				GameStart.Call(server, other, new GuildBriefRes(), () => view.GuildBrief != null);
+				Assert.Equal(42UL, GameStart.Sent<GuildBriefArg>(server, other.GetRpcType()).guildid);
+				Assert.Null(GameStart.Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID).GuildBrief);
 
-				Call(server, new RpcC2M_AskGuildBriefInfo(), new GuildBriefRes(), () => Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID).GuildBrief != null);
-				Assert.NotNull(Doc<XGuildHallDocument>(XGuildHallDocument.uuID).GuildBrief);
+				GameStart.Call(server, new RpcC2M_AskGuildBriefInfo(), new GuildBriefRes(), () => GameStart.Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID).GuildBrief != null);
+				Assert.NotNull(GameStart.Doc<XGuildHallDocument>(XGuildHallDocument.uuID).GuildBrief);
 			}
 		}
 
@@ -73,21 +47,21 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildApproveDocument doc = Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID);
+				XGuildApproveDocument doc = GameStart.Doc<XGuildApproveDocument>(XGuildApproveDocument.uuID);
 				GameStart.HideTip();
-				Call(server, new RpcC2M_FetchGuildApp(), new FetchGAPPRes { result = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
-				Tip("Operation failed");
+				GameStart.Call(server, new RpcC2M_FetchGuildApp(), new FetchGAPPRes { result = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				GameStart.Tip("Operation failed");
 				Assert.Null(doc.ApproveList);
 
-				Call(server, new RpcC2M_GuildApprovalNew(), new GuildApprovalRes { result = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
+				GameStart.Call(server, new RpcC2M_GuildApprovalNew(), new GuildApprovalRes { result = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
 				GameStart.HideTip();
 				Assert.Null(doc.LastApprovalRes);
 
 				RpcC2M_AskGuildBriefInfo other = new RpcC2M_AskGuildBriefInfo();
 				other.oArg.guildid = 7UL;
-				Call(server, other, new GuildBriefRes { result = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
-				Tip("Operation failed");
-				Assert.Null(Doc<XGuildViewDocument>(XGuildViewDocument.uuID).GuildBrief);
+				GameStart.Call(server, other, new GuildBriefRes { result = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				GameStart.Tip("Operation failed");
+				Assert.Null(GameStart.Doc<XGuildViewDocument>(XGuildViewDocument.uuID).GuildBrief);
 			}
 		}
 
@@ -96,15 +70,15 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildSignInDocument doc = Doc<XGuildSignInDocument>(XGuildSignInDocument.uuID);
+				XGuildSignInDocument doc = GameStart.Doc<XGuildSignInDocument>(XGuildSignInDocument.uuID);
 				RpcC2M_GuildCheckinNew checkin = new RpcC2M_GuildCheckinNew();
-				Call(server, checkin, new GuildCheckinRes(), () => doc.SignInRes != null);
-				Assert.NotNull(Sent<GuildCheckinArg>(server, checkin.GetRpcType()));
+				GameStart.Call(server, checkin, new GuildCheckinRes(), () => doc.SignInRes != null);
+				Assert.NotNull(GameStart.Sent<GuildCheckinArg>(server, checkin.GetRpcType()));
 				Assert.Same(checkin.oArg, doc.SignInArg);
 
-				Call(server, new RpcC2M_QueryGuildCheckinNew(), new QueryGuildCheckinRes(), () => doc.AllInfo != null);
-				Call(server, new RpcC2M_GetGuildCheckinRecordsNew(), new GetGuildCheckinRecordsRes(), () => doc.LogList != null);
-				Call(server, new RpcC2G_GetGuildCheckinBox(), new GetGuildCheckinBoxRes(), () => doc.FetchBoxRes != null);
+				GameStart.Call(server, new RpcC2M_QueryGuildCheckinNew(), new QueryGuildCheckinRes(), () => doc.AllInfo != null);
+				GameStart.Call(server, new RpcC2M_GetGuildCheckinRecordsNew(), new GetGuildCheckinRecordsRes(), () => doc.LogList != null);
+				GameStart.Call(server, new RpcC2G_GetGuildCheckinBox(), new GetGuildCheckinBoxRes(), () => doc.FetchBoxRes != null);
 
 				server.Push(new PtcG2C_GuildCheckinBoxNtf().GetProtoType(), GameStart.Bytes(new GuildCheckinBoxNtf { processbar = 60u, boxmask = 3u }));
 				Assert.True(GameStart.FramesUntil(() => doc.Progress == 60u));
@@ -117,18 +91,18 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildSignInDocument doc = Doc<XGuildSignInDocument>(XGuildSignInDocument.uuID);
+				XGuildSignInDocument doc = GameStart.Doc<XGuildSignInDocument>(XGuildSignInDocument.uuID);
 				GameStart.HideTip();
-				Call(server, new RpcC2M_GuildCheckinNew(), new GuildCheckinRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
-				Tip("Operation failed");
+				GameStart.Call(server, new RpcC2M_GuildCheckinNew(), new GuildCheckinRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				GameStart.Tip("Operation failed");
 				Assert.Null(doc.SignInRes);
 
-				Call(server, new RpcC2M_QueryGuildCheckinNew(), new QueryGuildCheckinRes { errorcode = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
+				GameStart.Call(server, new RpcC2M_QueryGuildCheckinNew(), new QueryGuildCheckinRes { errorcode = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
 				GameStart.HideTip();
 				Assert.Null(doc.AllInfo);
 
-				Call(server, new RpcC2G_GetGuildCheckinBox(), new GetGuildCheckinBoxRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
-				Tip("Operation failed");
+				GameStart.Call(server, new RpcC2G_GetGuildCheckinBox(), new GetGuildCheckinBoxRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				GameStart.Tip("Operation failed");
 				Assert.Null(doc.FetchBoxRes);
 			}
 		}
@@ -140,8 +114,8 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				uint type = new PtcM2C_GuildBestCardsNtfMs().GetProtoType();
-				XJokerKingDocument king = Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
-				XGuildJockerMatchDocument match = Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);
+				XJokerKingDocument king = GameStart.Doc<XJokerKingDocument>(XJokerKingDocument.uuID);
+				XGuildJockerMatchDocument match = GameStart.Doc<XGuildJockerMatchDocument>(XGuildJockerMatchDocument.uuID);
 
 				GuildBestCardsNtf kingCards = new GuildBestCardsNtf { bestrole = "King", match_type = 1u, type = 1u };
 				kingCards.bestcards.AddRange(new List<uint> { 1u, 2u });

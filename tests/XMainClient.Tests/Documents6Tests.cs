@@ -8,43 +8,17 @@ namespace XMainClient.Tests
 {
 	public class Documents6Tests
 	{
-		private static T Doc<T>(uint id) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(id);
-		}
-
-		// Queues the reply, sends the request and waits until the document shows it.
-		private static void Call<TRes>(GameServer.GameServer server, Rpc rpc, TRes res, Func<bool> done)
-		{
-			server.QueueReply(rpc.GetRpcType(), GameStart.Bytes(res));
-			XSingleton<XClientNetwork>.singleton.Send(rpc);
-			Assert.True(GameStart.FramesUntil(done));
-		}
-
-		private static T Sent<T>(GameServer.GameServer server, uint type)
-		{
-			Assert.True(GameStart.FramesUntil(() => server.Received.Any(f => f.Type == type)));
-			return GameStart.Message<T>(server.Received.Last(f => f.Type == type).Data);
-		}
-
-		private static void Tip(string text)
-		{
-			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
-			Assert.Contains(text, GameStart.TipText);
-			GameStart.HideTip();
-		}
-
 		[Fact]
 		public void AchievementKeepsTheActivityTimeAndTheShareAward()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XAchievementDocument doc = Doc<XAchievementDocument>(XAchievementDocument.uuID);
+				XAchievementDocument doc = GameStart.Doc<XAchievementDocument>(XAchievementDocument.uuID);
 				RpcC2G_QueryOpenGameActivityTime query = new RpcC2G_QueryOpenGameActivityTime();
-				Call(server, query, new QueryOpenGameRes { timeLeft = 3600u }, () => doc.OpenServerActivityTimeLeft == 3600u);
-				Assert.NotNull(Sent<QueryOpenGameArg>(server, query.GetRpcType()));
+				GameStart.Call(server, query, new QueryOpenGameRes { timeLeft = 3600u }, () => doc.OpenServerActivityTimeLeft == 3600u);
+				Assert.NotNull(GameStart.Sent<QueryOpenGameArg>(server, query.GetRpcType()));
 
-				Call(server, new RpcC2G_GetPlatShareAward(), new GetPlatShareAwardRes(), () => doc.PlatShareAwardGot);
+				GameStart.Call(server, new RpcC2G_GetPlatShareAward(), new GetPlatShareAwardRes(), () => doc.PlatShareAwardGot);
 			}
 		}
 
@@ -53,16 +27,16 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XAchievementDocument doc = Doc<XAchievementDocument>(XAchievementDocument.uuID);
+				XAchievementDocument doc = GameStart.Doc<XAchievementDocument>(XAchievementDocument.uuID);
 				GameStart.HideTip();
-				Call(server, new RpcC2G_QueryOpenGameActivityTime(), new QueryOpenGameRes { errcode = ErrorCode.ERR_INVALID_REQUEST, timeLeft = 50u }, () => GameStart.TipText != null);
-				Tip("XMainClient.Process_RpcC2G_QueryOpenGameActivityTime");
+				GameStart.Call(server, new RpcC2G_QueryOpenGameActivityTime(), new QueryOpenGameRes { errcode = ErrorCode.ERR_INVALID_REQUEST, timeLeft = 50u }, () => GameStart.TipText != null);
+				GameStart.Tip("XMainClient.Process_RpcC2G_QueryOpenGameActivityTime");
 				Assert.Equal(0u, doc.OpenServerActivityTimeLeft);
 
-				Call(server, new RpcC2G_GetPlatShareAward(), new GetPlatShareAwardRes { result = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
-				Tip("XMainClient.Process_RpcC2G_GetPlatShareAward");
-				Call(server, new RpcC2G_GetPlatShareAward(), new GetPlatShareAwardRes { result = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
-				Tip("Operation failed");
+				GameStart.Call(server, new RpcC2G_GetPlatShareAward(), new GetPlatShareAwardRes { result = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
+				GameStart.Tip("XMainClient.Process_RpcC2G_GetPlatShareAward");
+				GameStart.Call(server, new RpcC2G_GetPlatShareAward(), new GetPlatShareAwardRes { result = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				GameStart.Tip("Operation failed");
 				Assert.False(doc.PlatShareAwardGot);
 			}
 		}
@@ -74,9 +48,9 @@ namespace XMainClient.Tests
 			{
 				XSmeltDocument doc = XSmeltDocument.Doc;
 				RpcC2G_SmeltItem smelt = new RpcC2G_SmeltItem();
-				Call(server, smelt, new SmeltItemRes(), () => doc.LastSmeltRes != null);
-				Assert.NotNull(Sent<SmeltItemArg>(server, smelt.GetRpcType()));
-				Call(server, new RpcC2G_ReturnSmeltStone(), new ReturnSmeltStoneRes(), () => doc.LastReturnRes != null);
+				GameStart.Call(server, smelt, new SmeltItemRes(), () => doc.LastSmeltRes != null);
+				Assert.NotNull(GameStart.Sent<SmeltItemArg>(server, smelt.GetRpcType()));
+				GameStart.Call(server, new RpcC2G_ReturnSmeltStone(), new ReturnSmeltStoneRes(), () => doc.LastReturnRes != null);
 			}
 		}
 
@@ -87,11 +61,11 @@ namespace XMainClient.Tests
 			{
 				XEnhanceDocument doc = XEnhanceDocument.Doc;
 				RpcC2G_GetEnhanceAttr attr = new RpcC2G_GetEnhanceAttr();
-				Call(server, attr, new GetEnhanceAttrRes(), () => doc.LastAttrRes != null);
-				Assert.NotNull(Sent<GetEnhanceAttrArg>(server, attr.GetRpcType()));
+				GameStart.Call(server, attr, new GetEnhanceAttrRes(), () => doc.LastAttrRes != null);
+				Assert.NotNull(GameStart.Sent<GetEnhanceAttrArg>(server, attr.GetRpcType()));
 				Assert.Same(attr.oArg, doc.LastAttrArg);
 
-				Call(server, new RpcC2G_GetEnhanceInterfaceInfo(), new GetEnhanceInterfaceInfoRes(), () => doc.InterfaceInfo != null);
+				GameStart.Call(server, new RpcC2G_GetEnhanceInterfaceInfo(), new GetEnhanceInterfaceInfoRes(), () => doc.InterfaceInfo != null);
 			}
 		}
 
@@ -102,8 +76,8 @@ namespace XMainClient.Tests
 			{
 				XFindExpDocument doc = XFindExpDocument.Doc;
 				RpcC2G_ExpFindBack find = new RpcC2G_ExpFindBack();
-				Call(server, find, new ExpFindBackRes(), () => doc.LastFindBackRes != null);
-				Assert.NotNull(Sent<ExpFindBackArg>(server, find.GetRpcType()));
+				GameStart.Call(server, find, new ExpFindBackRes(), () => doc.LastFindBackRes != null);
+				Assert.NotNull(GameStart.Sent<ExpFindBackArg>(server, find.GetRpcType()));
 				Assert.Same(find.oArg, doc.LastFindBackArg);
 			}
 		}
@@ -115,10 +89,10 @@ namespace XMainClient.Tests
 			{
 				XFindExpDocument doc = XFindExpDocument.Doc;
 				GameStart.HideTip();
-				Call(server, new RpcC2G_ExpFindBack(), new ExpFindBackRes { error = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
-				Tip("XMainClient.Process_RpcC2G_ExpFindBack");
-				Call(server, new RpcC2G_ExpFindBack(), new ExpFindBackRes { error = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
-				Tip("Operation failed");
+				GameStart.Call(server, new RpcC2G_ExpFindBack(), new ExpFindBackRes { error = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
+				GameStart.Tip("XMainClient.Process_RpcC2G_ExpFindBack");
+				GameStart.Call(server, new RpcC2G_ExpFindBack(), new ExpFindBackRes { error = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				GameStart.Tip("Operation failed");
 				Assert.Null(doc.LastFindBackRes);
 			}
 		}
@@ -128,10 +102,10 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XSweepDocument doc = Doc<XSweepDocument>(XSweepDocument.uuID);
+				XSweepDocument doc = GameStart.Doc<XSweepDocument>(XSweepDocument.uuID);
 				RpcC2G_directpass pass = new RpcC2G_directpass();
-				Call(server, pass, new directpassRes(), () => doc.DirectResult != null);
-				Assert.NotNull(Sent<directpassArg>(server, pass.GetRpcType()));
+				GameStart.Call(server, pass, new directpassRes(), () => doc.DirectResult != null);
+				Assert.NotNull(GameStart.Sent<directpassArg>(server, pass.GetRpcType()));
 			}
 		}
 	}

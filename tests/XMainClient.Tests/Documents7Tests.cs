@@ -17,17 +17,12 @@ namespace XMainClient.Tests
 
 		private const uint BuyPartnerShopItem = 14493u;
 
-		private static T Doc<T>(uint uuID) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(uuID);
-		}
-
 		[Fact]
 		public void MailInfoRequestIsSentAndItsReplyKept()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XMailDocument doc = Doc<XMailDocument>(XMailDocument.uuID);
+				XMailDocument doc = GameStart.Doc<XMailDocument>(XMailDocument.uuID);
 				server.QueueReply(FetchMail, GameStart.Bytes(new FetchMailRes()));
 				doc.ReqMailInfo();
 				Assert.NotNull(server.WaitFor(FetchMail, 5000));
@@ -40,7 +35,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XMailDocument doc = Doc<XMailDocument>(XMailDocument.uuID);
+				XMailDocument doc = GameStart.Doc<XMailDocument>(XMailDocument.uuID);
 				server.QueueReply(MailOp, GameStart.Bytes(new MailOpRes { errorcode = ErrorCode.ERR_SUCCESS }));
 				RpcC2M_MailOp rpc = new RpcC2M_MailOp();
 				rpc.oArg.optype = 2u;
@@ -56,7 +51,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XMailDocument doc = Doc<XMailDocument>(XMailDocument.uuID);
+				XMailDocument doc = GameStart.Doc<XMailDocument>(XMailDocument.uuID);
 				GameStart.HideTip();
 				server.QueueReply(MailOp, GameStart.Bytes(new MailOpRes { errorcode = ErrorCode.ERR_FAILED }));
 				RpcC2M_MailOp rpc = new RpcC2M_MailOp();
@@ -81,7 +76,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XRenameDocument doc = Doc<XRenameDocument>(XRenameDocument.uuID);
+				XRenameDocument doc = GameStart.Doc<XRenameDocument>(XRenameDocument.uuID);
 				server.QueueReply(ChangeName, GameStart.Bytes(new ChangeNameRes()));
 				RpcC2M_ChangeNameNew rpc = new RpcC2M_ChangeNameNew();
 				XSingleton<XClientNetwork>.singleton.Send(rpc);
@@ -99,7 +94,7 @@ namespace XMainClient.Tests
 				PtcG2C_ChangeNameCountNtf ptc = new PtcG2C_ChangeNameCountNtf();
 				ptc.DeSerialize(new MemoryStream(GameStart.Bytes(new ChangeNameCountNtf { count = 4u })));
 				ptc.Process();
-				Assert.Equal(4u, Doc<XRenameDocument>(XRenameDocument.uuID).PlayerRenameTimes);
+				Assert.Equal(4u, GameStart.Doc<XRenameDocument>(XRenameDocument.uuID).PlayerRenameTimes);
 			}
 		}
 
@@ -108,7 +103,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XPromoCodeDocument doc = Doc<XPromoCodeDocument>(XPromoCodeDocument.uuID);
+				XPromoCodeDocument doc = GameStart.Doc<XPromoCodeDocument>(XPromoCodeDocument.uuID);
 				PtcM2C_ExchangePromoCodeResultNtf ptc = new PtcM2C_ExchangePromoCodeResultNtf();
 				ptc.DeSerialize(new MemoryStream(GameStart.Bytes(new ExchangePromoCodeData { error = ErrorCode.ERR_SUCCESS, productId = 77u })));
 				ptc.Process();
@@ -127,7 +122,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XNormalShopDocument doc = Doc<XNormalShopDocument>(XNormalShopDocument.uuID);
+				XNormalShopDocument doc = GameStart.Doc<XNormalShopDocument>(XNormalShopDocument.uuID);
 				server.QueueReply(GetPartnerShop, GameStart.Bytes(new GetPartnerShopRes()));
 				server.QueueReply(BuyPartnerShopItem, GameStart.Bytes(new BuyPartnerShopItemRes()));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2M_GetPartnerShop());

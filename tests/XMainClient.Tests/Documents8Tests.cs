@@ -11,11 +11,6 @@ namespace XMainClient.Tests
 		private const uint BMReadyTime = 8612u;
 		private const uint BigMeleeRelive = 3358u;
 
-		private static T Doc<T>(uint id) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(id);
-		}
-
 		[Fact]
 		public void EnterReadySceneSendsItsArgumentAndKeepsTheGroup()
 		{
@@ -26,7 +21,7 @@ namespace XMainClient.Tests
 				server.QueueReply(EnterBMReadyScene, GameStart.Bytes(res));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2M_EnterBMReadyScene());
 				Assert.NotNull(server.WaitFor(EnterBMReadyScene, 5000));
-				XBigMeleeEntranceDocument doc = Doc<XBigMeleeEntranceDocument>(XBigMeleeEntranceDocument.uuID);
+				XBigMeleeEntranceDocument doc = GameStart.Doc<XBigMeleeEntranceDocument>(XBigMeleeEntranceDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.GroupID == 3));
 			}
 		}
@@ -36,7 +31,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XBigMeleeEntranceDocument doc = Doc<XBigMeleeEntranceDocument>(XBigMeleeEntranceDocument.uuID);
+				XBigMeleeEntranceDocument doc = GameStart.Doc<XBigMeleeEntranceDocument>(XBigMeleeEntranceDocument.uuID);
 				GameStart.HideTip();
 				EnterBMReadySceneRes res = new EnterBMReadySceneRes();
 				res.error = ErrorCode.ERR_FAILED;
@@ -65,7 +60,7 @@ namespace XMainClient.Tests
 				RpcC2M_GetFlowerActivityReward rpc = new RpcC2M_GetFlowerActivityReward();
 				XSingleton<XClientNetwork>.singleton.Send(rpc);
 				Assert.NotNull(server.WaitFor(GetFlowerActivityReward, 5000));
-				XCompetitionDocument doc = Doc<XCompetitionDocument>(XCompetitionDocument.uuID);
+				XCompetitionDocument doc = GameStart.Doc<XCompetitionDocument>(XCompetitionDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.FlowerRewardRes != null));
 				Assert.Same(rpc.oRes, doc.FlowerRewardRes);
 			}
@@ -79,7 +74,7 @@ namespace XMainClient.Tests
 				BMReadyTime data = new BMReadyTime();
 				data.time = 45u;
 				Assert.True(server.Push(BMReadyTime, GameStart.Bytes(data)));
-				XSkyArenaEntranceDocument doc = Doc<XSkyArenaEntranceDocument>(XSkyArenaEntranceDocument.uuID);
+				XSkyArenaEntranceDocument doc = GameStart.Doc<XSkyArenaEntranceDocument>(XSkyArenaEntranceDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.Time == 45u));
 			}
 		}
@@ -90,7 +85,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Assert.True(server.Push(BigMeleeRelive, GameStart.Bytes(new BigMeleeRelive())));
-				XBigMeleeBattleDocument doc = Doc<XBigMeleeBattleDocument>(XBigMeleeBattleDocument.uuID);
+				XBigMeleeBattleDocument doc = GameStart.Doc<XBigMeleeBattleDocument>(XBigMeleeBattleDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => doc.ReviveData != null));
 			}
 		}

@@ -46,11 +46,6 @@ namespace XMainClient.Tests
 			return GameStart.Bytes(new DragonSoulOperatorRes { error = error, info = info });
 		}
 
-		private static void AddItem(int itemID, int count)
-		{
-			XBagDocument.BagDoc.AddItem(new XItem { uid = (ulong)itemID, itemID = itemID, itemCount = count });
-		}
-
 		// The dialog as first opened in this game, with the spirits of the reply given.
 		private static XDragonSpiritDlg Open(GameServer.GameServer server, byte[] souls)
 		{
@@ -67,11 +62,6 @@ namespace XMainClient.Tests
 		{
 			Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == type).Count >= count));
 			return server.Received.FindAll(f => f.Type == type).ConvertAll(f => GameStart.Message<T>(f.Data));
-		}
-
-		private static string Label(Transform t, string path)
-		{
-			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
 		}
 
 		private static void Click(Component widget)
@@ -103,7 +93,7 @@ namespace XMainClient.Tests
 
 		private static List<string> Attrs(XUIPool pool)
 		{
-			return Rows(pool).ConvertAll(r => Label(r, "Att") + " " + Label(r, "Num"));
+			return Rows(pool).ConvertAll(r => GameStart.Label(r, "Att") + " " + GameStart.Label(r, "Num"));
 		}
 
 		[Fact]
@@ -136,7 +126,7 @@ namespace XMainClient.Tests
 				Assert.Equal(30f, ui.m_snapshot.transform.localEulerAngles.y);
 
 				List<Transform> stages = Rows(ui.m_skillItemPool);
-				Assert.Equal(new[] { "[a47950]Opened[-]", "[a47950]Opened[-]", "[fb3321]Opens at level 3[-]" }, stages.ConvertAll(s => Label(s, "Stage")));
+				Assert.Equal(new[] { "[a47950]Opened[-]", "[a47950]Opened[-]", "[fb3321]Opens at level 3[-]" }, stages.ConvertAll(s => GameStart.Label(s, "Stage")));
 				Assert.False(stages[0].Find("Open").gameObject.activeSelf);
 				Assert.True(stages[1].Find("Open").gameObject.activeSelf);
 				Assert.True(stages[2].Find("lock").gameObject.activeSelf);
@@ -154,7 +144,7 @@ namespace XMainClient.Tests
 				Assert.Equal("Ember Wyrm", ui.m_bossNameLab.GetText());
 				Assert.Equal("0", ui.m_levelLab.GetText());
 				Assert.True(ui.m_activeBtn.IsVisible());
-				Assert.Equal(new[] { "[ff0000]0[-]/3", "[ff0000]0[-]/1" }, Rows(ui.m_costItemPool).ConvertAll(r => Label(r, "Num")));
+				Assert.Equal(new[] { "[ff0000]0[-]/3", "[ff0000]0[-]/1" }, Rows(ui.m_costItemPool).ConvertAll(r => GameStart.Label(r, "Num")));
 			}
 		}
 
@@ -164,10 +154,10 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Hall();
-				AddItem(2101, 5);
+				GameStart.AddItem(2101, 5);
 				XDragonSpiritDlg dlg = Open(server, Souls());
 				XDragonSpiritBehaviour ui = dlg.uiBehaviour;
-				Assert.Equal("[00ff00]5[-]/2", Label(Rows(ui.m_costItemPool)[0], "Num"));
+				Assert.Equal("[00ff00]5[-]/2", GameStart.Label(Rows(ui.m_costItemPool)[0], "Num"));
 
 				server.QueueReply(Operator, OpReply(Info(1u, 1u)));
 				Click(ui.m_activeBtn.gameObject.transform);
@@ -176,29 +166,29 @@ namespace XMainClient.Tests
 				Assert.Equal(1, active.id);
 				Assert.True(GameStart.FramesUntil(() => ui.m_levelLab.GetText() == "1"));
 				Assert.False(ui.m_activeBtn.IsVisible());
-				Assert.Equal("[a47950]Opened[-]", Label(Rows(ui.m_skillItemPool)[0], "Stage"));
-				Assert.Equal("[fb3321]Opens at level 2[-]", Label(Rows(ui.m_skillItemPool)[1], "Stage"));
+				Assert.Equal("[a47950]Opened[-]", GameStart.Label(Rows(ui.m_skillItemPool)[0], "Stage"));
+				Assert.Equal("[fb3321]Opens at level 2[-]", GameStart.Label(Rows(ui.m_skillItemPool)[1], "Stage"));
 
 				Click(ui.m_levelUpBtn.gameObject.transform);
 				Transform panel = Doc.LevelUpHandler.PanelObject.transform;
 				Assert.True(panel.gameObject.activeInHierarchy);
-				Assert.Equal("0/10", Label(panel, "Lucky"));
+				Assert.Equal("0/10", GameStart.Label(panel, "Lucky"));
 
 				// A failed level-up keeps the level, shows the luck gained and plays the failure effect.
 				server.QueueReply(Operator, OpReply(Info(1u, 1u, 4u), ErrorCode.ERR_DRAGONSOUL_LEVELUPFAILD));
 				Click(panel.Find("LevelUpBtn"));
 				Assert.Equal(DragonSoulOperation.DRAGONSOUL_OP_LEVELUP, Sent<DragonSoulOperatorArg>(server, Operator, 2)[1].op);
-				Assert.True(GameStart.FramesUntil(() => Label(panel, "Lucky") == "4/10"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Lucky") == "4/10"));
 				Assert.Equal("Effects/FX_DragonSpirit_LevelUp_Fail", LastChild(panel.Find("Fx")));
-				Assert.Equal("1", Label(panel, "Level"));
+				Assert.Equal("1", GameStart.Label(panel, "Level"));
 
 				server.QueueReply(Operator, OpReply(Info(1u, 2u)));
 				Click(panel.Find("LevelUpManyBtn"));
 				Assert.Equal(DragonSoulOperation.DRAGONSOUL_OP_DIRECTUP, Sent<DragonSoulOperatorArg>(server, Operator, 3)[2].op);
 				Assert.True(GameStart.FramesUntil(() => ui.m_levelLab.GetText() == "2"));
-				Assert.Equal("2", Label(panel, "Level"));
+				Assert.Equal("2", GameStart.Label(panel, "Level"));
 				Assert.Equal("Effects/FX_DragonSpirit_LevelUp_Success", LastChild(panel.Find("Fx")));
-				Assert.Equal("[a47950]Opened[-]", Label(Rows(ui.m_skillItemPool)[1], "Stage"));
+				Assert.Equal("[a47950]Opened[-]", GameStart.Label(Rows(ui.m_skillItemPool)[1], "Stage"));
 				Assert.Equal(new[] { "Attack 180", "HP 800", "Defense 40" }, Attrs(ui.m_singleAttrPool));
 			}
 		}
@@ -291,10 +281,10 @@ namespace XMainClient.Tests
 			Assert.True(Doc.GetSoulInfo(2u).IsHadRedPoint());
 			Assert.True(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_DragonSpirit));
 			Reply(Info(1u, 0u), Info(2u, 1u));
-			AddItem(2102, 1);
+			GameStart.AddItem(2102, 1);
 			Assert.True(Doc.GetSoulInfo(2u).IsHadRedPoint());
 			Assert.False(Doc.GetSoulInfo(1u).IsHadRedPoint());
-			AddItem(2101, 2);
+			GameStart.AddItem(2101, 2);
 			Assert.True(Doc.GetSoulInfo(1u).IsHadRedPoint());
 		}
 
@@ -319,7 +309,7 @@ namespace XMainClient.Tests
 			dlg.UnLoad();
 			dlg.SetVisible(true, true);
 			Reply(Info(1u, 0u));
-			AddItem(2101, 1);
+			GameStart.AddItem(2101, 1);
 			Click(dlg.uiBehaviour.m_activeBtn.gameObject.transform);
 			Assert.Equal("Not enough Dragon Scale", GameStart.TipText);
 			dlg.SetVisible(false, true);
@@ -468,7 +458,7 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => !ui.emptyLb.IsVisible()));
 				Assert.Equal(3u, Sent<TopDragonNestDonateArg>(server, TopRune, 3)[2].op);
 				Assert.True(ui.m_fourPos.activeSelf && !ui.m_sixPos.activeSelf);
-				Assert.Equal("Aria", Label(ui.m_fourList[0].transform.GetChild(0), "Name/Lab"));
+				Assert.Equal("Aria", GameStart.Label(ui.m_fourList[0].transform.GetChild(0), "Name/Lab"));
 
 				ClientQueryRankListRes rank = new ClientQueryRankListRes { RankType = (uint)RankeType.FirstPassRank, RankList = new RankList() };
 				RankData row = new RankData { Rank = 4u };
@@ -477,7 +467,7 @@ namespace XMainClient.Tests
 				server.QueueReply(39913u, GameStart.Bytes(rank));
 				ui.m_RankBtn.gameObject.SendMessage("OnClick");
 				Assert.True(GameStart.FramesUntil(() => ui.PassRankObj.activeSelf && Rows(ui.m_itemRankPool).Count == 1));
-				Assert.Equal("No.5", Label(Rows(ui.m_itemRankPool)[0], "Rank"));
+				Assert.Equal("No.5", GameStart.Label(Rows(ui.m_itemRankPool)[0], "Rank"));
 			}
 		}
 

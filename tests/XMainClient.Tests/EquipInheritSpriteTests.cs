@@ -44,11 +44,6 @@ namespace XMainClient.Tests
 			return dlg._equipInjectPsychicHandler.PanelObject.transform;
 		}
 
-		private static string Label(Transform t, string path)
-		{
-			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
-		}
-
 		private static T Sent<T>(GameServer.GameServer server, uint type)
 		{
 			return GameStart.Message<T>(server.WaitFor(type, 5000).Data);
@@ -91,7 +86,7 @@ namespace XMainClient.Tests
 
 		private static string[] Suits(Transform page)
 		{
-			return Shown(Shown(page.Find("TypeList/Table"))[0].Find("ChildList")).ConvertAll(t => Label(t, "SelectLab")).ToArray();
+			return Shown(Shown(page.Find("TypeList/Table"))[0].Find("ChildList")).ConvertAll(t => GameStart.Label(t, "SelectLab")).ToArray();
 		}
 
 		[Fact]
@@ -101,7 +96,7 @@ namespace XMainClient.Tests
 			{
 				Transform page = OpenInheritPage();
 				Transform row = page.Find("ItemList/WrapContent/Row0");
-				Assert.Equal(new[] { "Warrior", "Warrior Helm", "Helm", "Warlord Helm" }, new[] { Label(page, "Prof/V"), Suits(page)[0], Suits(page)[1], Label(row, "Name") });
+				Assert.Equal(new[] { "Warrior", "Warrior Helm", "Helm", "Warlord Helm" }, new[] { GameStart.Label(page, "Prof/V"), Suits(page)[0], Suits(page)[1], GameStart.Label(row, "Name") });
 				server.QueueReply(InheritRpc, GameStart.Bytes(new ItemInheritRes { errorCode = ErrorCode.ERR_FAILED }));
 				row.Find("BtnInherit").gameObject.SendMessage("OnClick");
 				ItemInheritArg arg = Sent<ItemInheritArg>(server, InheritRpc);
@@ -112,7 +107,7 @@ namespace XMainClient.Tests
 				page.Find("Prof/Bg").gameObject.SendMessage("OnClick");
 				Assert.Equal(3, Shown(menu.Find("List")).Count);
 				Shown(menu.Find("List"))[1].gameObject.SendMessage("OnClick");
-				Assert.Equal(new object[] { 2, "Archer", "Guardian Helm" }, new object[] { XEquipInheritDoc.Doc.CurProf, Label(page, "Prof/V"), Label(row, "Name") });
+				Assert.Equal(new object[] { 2, "Archer", "Guardian Helm" }, new object[] { XEquipInheritDoc.Doc.CurProf, GameStart.Label(page, "Prof/V"), GameStart.Label(row, "Name") });
 				Assert.Single(Suits(page));
 			}
 		}
@@ -179,7 +174,7 @@ namespace XMainClient.Tests
 			{
 				XEquipItem helm = Equip(Helm, 2103, 2);
 				Transform panel = OpenPsychicPanel(Helm);
-				Assert.Equal(new[] { "Knight Helm", "2", string.Empty }, new[] { Label(panel, "Top/Name"), Label(panel, "Top/Level"), Label(panel, "Result") });
+				Assert.Equal(new[] { "Knight Helm", "2", string.Empty }, new[] { GameStart.Label(panel, "Top/Name"), GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Result") });
 
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes()));
 				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 1u);
@@ -187,8 +182,8 @@ namespace XMainClient.Tests
 				Assert.Equal(new object[] { 1u, Helm, 0UL }, new object[] { inject.operatorType, inject.uid, inject.ticketUID });
 				// The server's item update raises the level before its reply.
 				helm.injuectPsychic.CurLevel = 4;
-				Assert.True(GameStart.FramesUntil(() => Label(panel, "Result") == "Psychic infusion raised 2 level(s)"));
-				Assert.Equal("4", Label(panel, "Top/Level"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion raised 2 level(s)"));
+				Assert.Equal("4", GameStart.Label(panel, "Top/Level"));
 
 				server.QueueReply(ReturnRpc, GameStart.Bytes(new ReturnPsychicStoneRes { errorCode = ErrorCode.ERR_EUQIPSAMEBUFF }));
 				EquipInjectPsychicDocument.Doc.ReqPsychicReturn(Helm);
@@ -206,13 +201,13 @@ namespace XMainClient.Tests
 				Transform panel = OpenPsychicPanel(Helm);
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_TICKETPYSCHICFAIL }));
 				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 2u);
-				Assert.True(GameStart.FramesUntil(() => Label(panel, "Result") == "Psychic infusion failed"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion failed"));
 
 				GameStart.HideTip();
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_EUQIPSAMEBUFF }));
 				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 2u);
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
-				Assert.Equal("Psychic infusion failed", Label(panel, "Result"));
+				Assert.Equal("Psychic infusion failed", GameStart.Label(panel, "Result"));
 			}
 		}
 
@@ -329,9 +324,9 @@ namespace XMainClient.Tests
 				Transform t = panel.PanelObject.transform;
 				Transform slot = t.Find("CostRoot/NeedOne/slotPos1/SpriteTpl");
 				Assert.True(t.Find("CostRoot/NeedOne").gameObject.activeSelf);
-				Assert.Equal(new[] { "icon_sprite_fox", "Reforge Stone  2", "[d04aff]Moon Owl", "Power 1200" }, new[] { (slot.Find("Icon/Icon").GetComponent("XUISprite") as IXUISprite).spriteName, Label(t, "CostRoot/costItem1/ICON/many"), Label(t, "SpriteAvatarHandler/Message/Name"), Label(t, "SpriteAvatarHandler/Message/Power") });
+				Assert.Equal(new[] { "icon_sprite_fox", "Reforge Stone  2", "[d04aff]Moon Owl", "Power 1200" }, new[] { (slot.Find("Icon/Icon").GetComponent("XUISprite") as IXUISprite).spriteName, GameStart.Label(t, "CostRoot/costItem1/ICON/many"), GameStart.Label(t, "SpriteAvatarHandler/Message/Name"), GameStart.Label(t, "SpriteAvatarHandler/Message/Power") });
 				Transform attr = t.Find("ResultPanel/Grid").GetChild(0);
-				Assert.Equal(new[] { "Max HP limit", "50(+0%)", "75(+50%)" }, new[] { Label(attr, "Now"), Label(attr, "Now/NowValue"), Label(attr, "AfterValue") });
+				Assert.Equal(new[] { "Max HP limit", "50(+0%)", "75(+50%)" }, new[] { GameStart.Label(attr, "Now"), GameStart.Label(attr, "Now/NowValue"), GameStart.Label(attr, "AfterValue") });
 
 				server.QueueReply(SpriteOperationRpc, GameStart.Bytes(new SpriteOperationRes()));
 				t.Find("Empty/BtnObtain").gameObject.SendMessage("OnClick");
@@ -344,7 +339,7 @@ namespace XMainClient.Tests
 				advanced.AddValue.Add(30.0);
 				PushSprites(server, advanced);
 				panel.RefreshData();
-				Assert.Equal(new object[] { true, false, "75(+50%)" }, new object[] { t.Find("Empty/TopTips").gameObject.activeSelf, t.Find("CostRoot").gameObject.activeSelf, Label(t.Find("ResultPanel/Grid").GetChild(0), "Now/NowValue") });
+				Assert.Equal(new object[] { true, false, "75(+50%)" }, new object[] { t.Find("Empty/TopTips").gameObject.activeSelf, t.Find("CostRoot").gameObject.activeSelf, GameStart.Label(t.Find("ResultPanel/Grid").GetChild(0), "Now/NowValue") });
 			}
 		}
 
@@ -355,7 +350,7 @@ namespace XMainClient.Tests
 			{
 				SpriteAdvanceHandler panel = OpenAdvance(server, 1);
 				Transform t = panel.PanelObject.transform;
-				Assert.Equal("[DC143C]Reforge Stone  2", Label(t, "CostRoot/costItem1/ICON/many"));
+				Assert.Equal("[DC143C]Reforge Stone  2", GameStart.Label(t, "CostRoot/costItem1/ICON/many"));
 				t.Find("Empty/BtnObtain").gameObject.SendMessage("OnClick");
 				Assert.Equal("Not enough materials", GameStart.TipText);
 				Assert.Null(server.WaitFor(SpriteOperationRpc, 200));
@@ -398,9 +393,9 @@ namespace XMainClient.Tests
 				Transform attrs = ActiveChild(tip.Find("ScrollPanel"), "AttrFrameTpl");
 				// The worn claw and this charm make two of the three pieces.
 				Transform suit = tip.Find("ScrollPanel/SuitFrame");
-				Assert.Equal(new[] { "Slot", "Charm", "Random attributes", "[38c2ff]Attack[-]", "(2/3)", "[fece00]2 pieces[-]", "[ffffff]Attack+50[-]", "[808080]3 pieces[-]" }, new[] { Label(tip, "TopFrame/Label2"), Label(tip, "TopFrame/Label2/Value"), Label(attrs, "Title"), Label(attrs, "Attr0/Text"), Label(suit, "Title"), Label(suit, "Attr0/Text"), Label(suit, "Attr0/Value"), Label(suit, "Attr1/Text") });
-				Assert.Contains("90 [40 - 100]", Label(attrs, "Attr0/Value"));
-				Assert.Equal(new[] { "Equip", "Sell" }, new[] { Label(tip, "Buttons/Button0/Text"), Label(tip, "Buttons/Button1/Text") });
+				Assert.Equal(new[] { "Slot", "Charm", "Random attributes", "[38c2ff]Attack[-]", "(2/3)", "[fece00]2 pieces[-]", "[ffffff]Attack+50[-]", "[808080]3 pieces[-]" }, new[] { GameStart.Label(tip, "TopFrame/Label2"), GameStart.Label(tip, "TopFrame/Label2/Value"), GameStart.Label(attrs, "Title"), GameStart.Label(attrs, "Attr0/Text"), GameStart.Label(suit, "Title"), GameStart.Label(suit, "Attr0/Text"), GameStart.Label(suit, "Attr0/Value"), GameStart.Label(suit, "Attr1/Text") });
+				Assert.Contains("90 [40 - 100]", GameStart.Label(attrs, "Attr0/Value"));
+				Assert.Equal(new[] { "Equip", "Sell" }, new[] { GameStart.Label(tip, "Buttons/Button0/Text"), GameStart.Label(tip, "Buttons/Button1/Text") });
 
 				tip.Find("Buttons/Button0").gameObject.SendMessage("OnClick");
 				SpriteOperationArg wear = Sent<SpriteOperationArg>(server, SpriteOperationRpc);
@@ -416,7 +411,7 @@ namespace XMainClient.Tests
 
 				// What the selected sprite wears gets the take-off row instead.
 				XSingleton<UiUtility>.singleton.ShowTooltipDialog(XSpriteSystemDocument.Doc.ObtainCurrentSelectSprite().SpriteEquipBag[1], null, null, true, 0u, false);
-				Assert.Equal("Take off", Label(tip, "Buttons/Button0/Text"));
+				Assert.Equal("Take off", GameStart.Label(tip, "Buttons/Button0/Text"));
 				Assert.False((tip.Find("Buttons/Button1").GetComponent("XUIButton") as IXUIButton).IsVisible());
 				tip.Find("Buttons/Button0").gameObject.SendMessage("OnClick");
 				Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == SpriteOperationRpc).Count == 2));
@@ -450,7 +445,7 @@ namespace XMainClient.Tests
 				BagCharm();
 				XSpriteEquipBagHandler bag = OpenSpriteBag();
 				Transform t = bag.PanelObject.transform;
-				Assert.Equal("1[-]/35", Label(t, "BagNum"));
+				Assert.Equal("1[-]/35", GameStart.Label(t, "BagNum"));
 				Transform cell = t.Find("Items/ScrollView/WrapContent/equip3102");
 				Assert.NotNull(t.Find("Items/ScrollView/WrapContent/empty1"));
 				// No sprite is there to wear it, so it is not marked stronger until one is pushed.
@@ -474,10 +469,10 @@ namespace XMainClient.Tests
 			XSpriteEquipItem second = BagCharm();
 			second.uid = 96UL;
 			XSpriteEquipBagHandler bag = OpenSpriteBag();
-			Assert.Equal("[ff4366]2[-]/2", Label(bag.PanelObject.transform, "BagNum"));
+			Assert.Equal("[ff4366]2[-]/2", GameStart.Label(bag.PanelObject.transform, "BagNum"));
 			recharge.VipLevel = 7u;
 			bag.RefreshSpriteBag();
-			Assert.Equal("[ff4366]2[-]/2", Label(bag.PanelObject.transform, "BagNum"));
+			Assert.Equal("[ff4366]2[-]/2", GameStart.Label(bag.PanelObject.transform, "BagNum"));
 		}
 
 		public void Dispose()

@@ -72,16 +72,6 @@ namespace XMainClient.Tests
 			return dlg;
 		}
 
-		private static string Label(Transform t, string path)
-		{
-			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
-		}
-
-		private static void Click(Transform t, string path)
-		{
-			t.Find(path).gameObject.SendMessage("OnClick");
-		}
-
 		// The shown copies of a pool's template.
 		private static List<Transform> Rows(Transform parent)
 		{
@@ -99,12 +89,12 @@ namespace XMainClient.Tests
 
 		private static List<string> Texts(Transform parent, string path)
 		{
-			return Rows(parent).ConvertAll(row => Label(row, path));
+			return Rows(parent).ConvertAll(row => GameStart.Label(row, path));
 		}
 
 		private static Transform Row(Transform parent, string path, string text)
 		{
-			return Rows(parent).Find(row => Label(row, path) == text);
+			return Rows(parent).Find(row => GameStart.Label(row, path) == text);
 		}
 
 		private static T Sent<T>(GameServer.GameServer server, uint type, int index)
@@ -143,9 +133,9 @@ namespace XMainClient.Tests
 			// The ceiling is the value worth the row's top power 200: 200 / 2 for Attack, 200 / 1.5 for Defense.
 			Assert.Equal(new[] { "60/100", "100/133" }, Texts(attrs, "MaxValue"));
 			Assert.Equal(0.6f, Rows(attrs)[0].Find("Progress").GetComponent<IXUIProgress>().value);
-			Assert.Equal("3 of one attribute give up to +30%", Label(panel, "Top/Tips2"));
-			Assert.Equal("1000", Label(panel, "Bottom/NeedGoldLab"));
-			Assert.Equal("[ff0000]1[-]/2", Label(panel, "Bottom/Items/Slot0/Num"));
+			Assert.Equal("3 of one attribute give up to +30%", GameStart.Label(panel, "Top/Tips2"));
+			Assert.Equal("1000", GameStart.Label(panel, "Bottom/NeedGoldLab"));
+			Assert.Equal("[ff0000]1[-]/2", GameStart.Label(panel, "Bottom/Items/Slot0/Num"));
 			Assert.Equal("icon_reforge_stone", (panel.Find("Bottom/Items/Slot0/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
 			Assert.Equal(string.Empty, (panel.Find("Bottom/Items/Slot1/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
 		}
@@ -164,13 +154,13 @@ namespace XMainClient.Tests
 				doc.SelectEquip(Helm);
 				Transform panel = dlg._equipReforgeHandler.PanelObject.transform;
 
-				Click(Rows(panel.Find("AttrParent"))[1], "Lock/UnLock");
-				Assert.Equal("2000", Label(panel, "Bottom/NeedGoldLab"));
+				GameStart.Click(Rows(panel.Find("AttrParent"))[1], "Lock/UnLock");
+				Assert.Equal("2000", GameStart.Label(panel, "Bottom/NeedGoldLab"));
 				EquipReforgeRes roll = new EquipReforgeRes { authenticAttr = new ItemAuthentic() };
 				roll.authenticAttr.attrs.Add(Rolled(1u, 80u, 3u));
 				roll.authenticAttr.attrs.Add(Rolled(2u, 100u, 1u));
 				server.QueueReply(ReforgeRpc, GameStart.Bytes(roll));
-				Click(panel, "Bottom/ReforgeBtn");
+				GameStart.Click(panel, "Bottom/ReforgeBtn");
 				EquipReforgeArg reforge = Sent<EquipReforgeArg>(server, ReforgeRpc, 0);
 				Assert.Equal(new object[] { 1u, Helm, 1u }, new object[] { reforge.opType, reforge.equipUid, reforge.luckIndex[0] });
 
@@ -179,7 +169,7 @@ namespace XMainClient.Tests
 				Assert.Equal(new[] { "[ff9900]80[-]", "[00ff00]100[-]" }, Texts(right, "Value"));
 				Assert.Equal(new[] { false, true }, Rows(right).ConvertAll(row => row.Find("Lock").gameObject.activeSelf));
 				// 80 Attack at 2 and 100 Defense at 1.5 a point.
-				Assert.Equal("Power 310", Label(ReplaceUI.m_rightPPT.transform, "Att"));
+				Assert.Equal("Power 310", GameStart.Label(ReplaceUI.m_rightPPT.transform, "Att"));
 				Assert.True(ReplaceUI.m_rightPPT.transform.Find("Up").gameObject.activeSelf);
 				Assert.True(ReplaceUI.m_replaceBtn.IsVisible());
 
@@ -194,7 +184,7 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => doc.ReforgeTempDataList.Count == 0 && !ReplaceUI.m_replaceBtn.IsVisible()));
 				Transform left = ReplaceUI.m_attrLeftTplPool._tpl.transform.parent;
 				Assert.Equal(new[] { "[ff9900]80[-]", "[00ff00]100[-]" }, Texts(left, "Value"));
-				Assert.Equal("Power 310", Label(ReplaceUI.m_leftPPT.transform, "Att"));
+				Assert.Equal("Power 310", GameStart.Label(ReplaceUI.m_leftPPT.transform, "Att"));
 				// The lock that took effect on the roll stays on.
 				Assert.True(doc.ReforgeDataList[1].IsLock);
 				Assert.False(ReplaceUI.m_rightPPT.activeSelf);
@@ -212,7 +202,7 @@ namespace XMainClient.Tests
 				ItemSystemDlg dlg = OpenItemSystem();
 				XEquipReforgeDoc.Doc.SelectEquip(Helm);
 
-				Click(dlg._equipReforgeHandler.PanelObject.transform, "Bottom/ReforgeBtn");
+				GameStart.Click(dlg._equipReforgeHandler.PanelObject.transform, "Bottom/ReforgeBtn");
 				Assert.Equal("Not enough Reforge Stone", GameStart.TipText);
 				Assert.True(DlgBase<ItemAccessDlg, ItemAccessDlgBehaviour>.singleton.IsVisible());
 				GameStart.Frames(5);
@@ -264,15 +254,15 @@ namespace XMainClient.Tests
 			List<Transform> rows = Rows(panel.Find("AttrParent"));
 
 			Assert.Equal(2, doc.CanMaxLockNum);
-			Click(rows[0], "Lock/UnLock");
-			Click(rows[1], "Lock/UnLock");
-			Assert.Equal("2000", Label(panel, "Bottom/NeedGoldLab"));
-			Click(rows[2], "Lock/UnLock");
+			GameStart.Click(rows[0], "Lock/UnLock");
+			GameStart.Click(rows[1], "Lock/UnLock");
+			Assert.Equal("2000", GameStart.Label(panel, "Bottom/NeedGoldLab"));
+			GameStart.Click(rows[2], "Lock/UnLock");
 			Assert.Equal("At most 2 attributes can be locked", GameStart.TipText);
 			Assert.False(doc.ReforgeDataList[2].IsLock);
-			Click(rows[0], "Lock/Lock");
-			Click(rows[1], "Lock/Lock");
-			Assert.Equal("1000", Label(panel, "Bottom/NeedGoldLab"));
+			GameStart.Click(rows[0], "Lock/Lock");
+			GameStart.Click(rows[1], "Lock/Lock");
+			Assert.Equal("1000", GameStart.Label(panel, "Bottom/NeedGoldLab"));
 
 			doc.SelectEquip(51UL);
 			Assert.Equal("This equipment cannot be reforged", GameStart.TipText);
@@ -357,14 +347,14 @@ namespace XMainClient.Tests
 				doc.SelectItemId = 2121;
 				doc.RefreshStuntHandler();
 				Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
-				Assert.Equal("[00ff00]500[-]", Label(bg, "Cost"));
-				Assert.Equal("[00ff00]3[-]/1", Label(bg, "MaterialItem/Num"));
+				Assert.Equal("[00ff00]500[-]", GameStart.Label(bg, "Cost"));
+				Assert.Equal("[00ff00]3[-]/1", GameStart.Label(bg, "MaterialItem/Num"));
 
-				Click(bg, "Preview");
-				Assert.Equal("Flame I\nFlame II", Label(bg, "AttrPanel/Detail/AttrName"));
+				GameStart.Click(bg, "Preview");
+				Assert.Equal("Flame I\nFlame II", GameStart.Label(bg, "AttrPanel/Detail/AttrName"));
 
 				server.QueueReply(StuntRpc, GameStart.Bytes(new EquipStuntRes { stuntType = 2u }));
-				Click(bg, "BtnOK");
+				GameStart.Click(bg, "BtnOK");
 				// The server's item update brings the new stunt into the bag before its reply.
 				helm.stuntInfo.Tuples.Add(Stunt(7102u, 1u, 2u));
 				EquipStuntArg apply = Sent<EquipStuntArg>(server, StuntRpc, 0);
@@ -374,13 +364,13 @@ namespace XMainClient.Tests
 				Assert.Equal(2u, doc.NewStuntType);
 				Assert.Equal(new[] { "Flame I", "Frost I" }, Texts(result.Find("Detail"), "AttrAfter"));
 				Assert.Equal(new[] { false, true }, Rows(result.Find("Detail")).ConvertAll(row => row.Find("New").gameObject.activeSelf));
-				Click(result, "Close");
+				GameStart.Click(result, "Close");
 
-				Click(bg, "BtnActivation");
+				GameStart.Click(bg, "BtnActivation");
 				Transform active = bg.Find("Parent/StuntActivationPanel");
 				Assert.Equal(new[] { "Flame I", "Frost I" }, Texts(active.Find("BagPanel"), "Attr"));
 				server.QueueReply(StuntRpc, GameStart.Bytes(new EquipStuntRes()));
-				Click(Rows(active.Find("BagPanel"))[1], "InfoTpl");
+				GameStart.Click(Rows(active.Find("BagPanel"))[1], "InfoTpl");
 				helm.stuntInfo.ActiveIndex = 1;
 				EquipStuntArg activate = Sent<EquipStuntArg>(server, StuntRpc, 1);
 				Assert.Equal(new object[] { 2u, 2u }, new object[] { activate.opType, activate.keyID });
@@ -405,18 +395,18 @@ namespace XMainClient.Tests
 			XEquipStuntDoc.Doc.SelectEquip(Helm);
 			Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
 
-			Click(bg, "SelectFrame/Select");
+			GameStart.Click(bg, "SelectFrame/Select");
 			Transform wrap = bg.Find("Parent/StuntListPanel/BagPanel/WrapContent");
 			// The Gale stone fits only boots; the Frost stone (sort 20) comes before the Flame stone (10).
 			Assert.Equal("icon_frost_stone", (wrap.Find("Item0/ItemTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
 			Assert.Equal("icon_flame_stone", (wrap.Find("Item1/ItemTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
 			Assert.False(wrap.Find("Item2").gameObject.activeSelf);
 
-			Click(wrap, "Item0/Bg");
+			GameStart.Click(wrap, "Item0/Bg");
 			Assert.Equal(2122, XEquipStuntDoc.Doc.SelectItemId);
 			Assert.False(bg.Find("Parent/StuntListPanel").gameObject.activeSelf);
 			Assert.Equal("icon_frost_stone", (bg.Find("MaterialItem/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
-			Assert.Equal("[ff0000]1[-]/2", Label(bg, "MaterialItem/Num"));
+			Assert.Equal("[ff0000]1[-]/2", GameStart.Label(bg, "MaterialItem/Num"));
 		}
 
 		[Fact]
@@ -435,15 +425,15 @@ namespace XMainClient.Tests
 
 			// The helm's Flame III covers all the Flame stone gives, so only the Frost stone is listed.
 			Assert.Equal(new[] { 2122 }, doc.GetShowEquipStuntStoneList().ConvertAll(i => i.itemID));
-			Click(bg, "BtnOK");
+			GameStart.Click(bg, "BtnOK");
 			Assert.Equal("Choose a stunt stone first", GameStart.TipText);
 			doc.SelectItemId = 2121;
 			doc.RefreshStuntHandler();
-			Click(bg, "BtnOK");
+			GameStart.Click(bg, "BtnOK");
 			Assert.Equal("The equipment already has these stunts", GameStart.TipText);
 			doc.SelectItemId = 2122;
 			doc.RefreshStuntHandler();
-			Click(bg, "BtnOK");
+			GameStart.Click(bg, "BtnOK");
 			Assert.Equal("Not enough Dragon Coin", GameStart.TipText);
 
 			EquipStuntArg apply = new EquipStuntArg { opType = 1u };

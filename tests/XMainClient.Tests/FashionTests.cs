@@ -71,11 +71,6 @@ namespace XMainClient.Tests
 			(path.Length == 0 ? root : root.Find(path)).gameObject.SendMessage("OnClick");
 		}
 
-		private static string Text(Transform root, string path)
-		{
-			return (root.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
-		}
-
 		// The shown copies of a pooled template under parent.
 		private static List<Transform> Copies(Transform parent, string tpl)
 		{
@@ -93,7 +88,7 @@ namespace XMainClient.Tests
 
 		private static List<string> RowNames()
 		{
-			return Copies(RankView.uiBehaviour.transform.Find("Bg/Right/Rank/Panel/NormalList"), "Tpl").Select(t => Text(t, "main/Name")).ToList();
+			return Copies(RankView.uiBehaviour.transform.Find("Bg/Right/Rank/Panel/NormalList"), "Tpl").Select(t => GameStart.Label(t, "main/Name")).ToList();
 		}
 
 		private static RankData Row(ulong roleID, string name, uint charm, uint small)
@@ -246,7 +241,7 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => RowNames().Count == 1));
 				Transform row = Copies(RankView.uiBehaviour.transform.Find("Bg/Right/Rank/Panel/NormalList"), "Tpl")[0];
 				Assert.Equal("602", (row.Find("main/gift/Item/Icon").GetComponent("XUISprite") as IXUISprite).ID.ToString());
-				Assert.Equal("Likes", Text(row, "main/meili"));
+				Assert.Equal("Likes", GameStart.Label(row, "main/meili"));
 				// No entry of the player's own: not ranked.
 				Assert.True(RankView.uiBehaviour.m_MyRankOutOfRange.gameObject.activeSelf);
 			}
@@ -266,7 +261,7 @@ namespace XMainClient.Tests
 				Assert.True(dlg.IsVisible());
 				Assert.False(RankView.IsVisible());
 				Transform grid = dlg.uiBehaviour.transform.Find("Bg/ProfFrame1/Panel/Grid");
-				Assert.Equal(new[] { "East", "West" }, Copies(grid, "ProfTpl").Select(t => Text(t, "T")));
+				Assert.Equal(new[] { "East", "West" }, Copies(grid, "ProfTpl").Select(t => GameStart.Label(t, "T")));
 				Click(Copies(grid, "ProfTpl")[1], "");
 				Assert.Equal("West", dlg.uiBehaviour.m_BigLabel.GetText());
 				server.QueueReply(RegionSet, GameStart.Bytes(new RegionRes { error = ErrorCode.ERR_SUCCESS }));

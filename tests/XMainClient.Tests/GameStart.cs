@@ -1,7 +1,9 @@
 using XMainClient.UI.UICommon;
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using UILib;
 using UnityEngine;
 using XMainClient;
 using XMainClient.UI;
@@ -94,6 +96,121 @@ namespace XMainClient.Tests
 		public static T Message<T>(byte[] data)
 		{
 			return ProtoBuf.Serializer.Deserialize<T>(new MemoryStream(data));
+		}
+
+		public static T Doc<T>(uint id) where T : XDocComponent
+		{
+			return XDocuments.GetSpecificDocument<T>(id);
+		}
+
+		public static ModalDlg Modal
+		{
+			get { return DlgBase<ModalDlg, ModalDlgBehaviour>.singleton; }
+		}
+
+		public static void Send(Rpc rpc)
+		{
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+		}
+
+		// Queues the reply, sends the request and runs frames until the condition holds.
+		public static void Call<TRes>(GameServer.GameServer server, Rpc rpc, TRes res, Func<bool> done)
+		{
+			server.QueueReply(rpc.GetRpcType(), GameStart.Bytes(res));
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+			Assert.True(GameStart.FramesUntil(done));
+		}
+
+		// Queues the reply, sends the request and returns what the server received.
+		public static T Exchange<T>(GameServer.GameServer server, uint type, object reply, Rpc rpc)
+		{
+			GameStart.HideTip();
+			server.QueueReply(type, GameStart.Bytes(reply));
+			XSingleton<XClientNetwork>.singleton.Send(rpc);
+			GameServer.ReceivedFrame frame = server.WaitFor(type, 5000);
+			Assert.NotNull(frame);
+			return GameStart.Message<T>(frame.Data);
+		}
+
+		// The last frame of the type the server received, once one has come.
+		public static T Sent<T>(GameServer.GameServer server, uint type)
+		{
+			Assert.True(GameStart.FramesUntil(() => server.Received.Any(f => f.Type == type)));
+			return GameStart.Message<T>(server.Received.Last(f => f.Type == type).Data);
+		}
+
+		public static int Count(GameServer.GameServer server, uint type)
+		{
+			return server.Received.FindAll(f => f.Type == type).Count;
+		}
+
+		// The server pushes the notification; frames run until the condition holds.
+		public static void Push<T>(GameServer.GameServer server, Protocol ptc, T data, Func<bool> done)
+		{
+			Assert.True(server.Push(ptc.GetProtoType(), GameStart.Bytes(data)));
+			Assert.True(GameStart.FramesUntil(done));
+		}
+
+		// Runs a notification through its protocol class as the network would after decoding it.
+		public static void Notify<T>(Protocol ptc, T data)
+		{
+			ptc.DeSerialize(new MemoryStream(GameStart.Bytes(data)));
+			ptc.Process();
+		}
+
+		// Waits for the tip, checks it holds the text and hides it.
+		public static void Tip(string text)
+		{
+			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+			Assert.Contains(text, GameStart.TipText);
+			GameStart.HideTip();
+		}
+
+		// Waits for the tip, checks it is the text and hides it.
+		public static void TipIs(string text)
+		{
+			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+			Assert.Equal(text, GameStart.TipText);
+			GameStart.HideTip();
+		}
+
+		// Waits for the tip and checks it is the text; the tip stays up.
+		public static void TipStaysUp(string text)
+		{
+			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
+			Assert.Equal(text, GameStart.TipText);
+		}
+
+		public static void AddItem(int itemID, int count)
+		{
+			XBagDocument.BagDoc.AddItem(new XItem { uid = (ulong)itemID, itemID = itemID, itemCount = count });
+		}
+
+		// The label's text, its component found by class name.
+		public static string Label(Transform t, string path)
+		{
+			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
+		}
+
+		// The label's text, its component found by interface (made on a prefab object if missing).
+		public static string Text(Transform t, string path)
+		{
+			return t.Find(path).GetComponent<IXUILabel>().GetText();
+		}
+
+		public static string Sprite(Transform t, string path)
+		{
+			return (t.Find(path).GetComponent("XUISprite") as IXUISprite).spriteName;
+		}
+
+		public static bool Shown(Transform t, string path)
+		{
+			return t.Find(path).gameObject.activeInHierarchy;
+		}
+
+		public static void Click(Transform t, string path)
+		{
+			t.Find(path).gameObject.SendMessage("OnClick");
 		}
 	}
 }

@@ -27,30 +27,19 @@ namespace XMainClient.Tests
 			get { return XDocuments.GetSpecificDocument<XHeroBattleDocument>(XHeroBattleDocument.uuID); }
 		}
 
-		// Queues the reply, sends the request and returns what the server received.
-		private static T Exchange<T>(GameServer.GameServer server, uint type, object reply, Rpc rpc)
-		{
-			GameStart.HideTip();
-			server.QueueReply(type, GameStart.Bytes(reply));
-			XSingleton<XClientNetwork>.singleton.Send(rpc);
-			GameServer.ReceivedFrame frame = server.WaitFor(type, 5000);
-			Assert.NotNull(frame);
-			return GameStart.Message<T>(frame.Data);
-		}
-
 		[Fact]
 		public void GroupChatCreateAndQuitKeepTheGroupInTheDocument()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GroupChatCreateS2C created = new GroupChatCreateS2C { groupchatID = 7UL };
-				Exchange<GroupChatCreateC2S>(server, GroupChatCreate, created, new RpcC2M_GroupChatCreate());
+				GameStart.Exchange<GroupChatCreateC2S>(server, GroupChatCreate, created, new RpcC2M_GroupChatCreate());
 				Assert.True(GameStart.FramesUntil(() => GroupChatDoc.Groups.Contains(7UL)));
 				Assert.Single(GroupChatDoc.Groups);
 
 				RpcC2M_GroupChatQuit quit = new RpcC2M_GroupChatQuit();
 				quit.oArg.groupchatID = 7UL;
-				Assert.Equal(7UL, Exchange<GroupChatQuitC2S>(server, GroupChatQuit, new GroupChatQuitS2C(), quit).groupchatID);
+				Assert.Equal(7UL, GameStart.Exchange<GroupChatQuitC2S>(server, GroupChatQuit, new GroupChatQuitS2C(), quit).groupchatID);
 				Assert.True(GameStart.FramesUntil(() => !GroupChatDoc.Groups.Contains(7UL)));
 			}
 		}
@@ -61,7 +50,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GetHeroBattleWeekRewardRes res = new GetHeroBattleWeekRewardRes { getnextweekprize = true, weekprize = 3u };
-				Exchange<GetHeroBattleWeekRewardArg>(server, HeroBattleWeekReward, res, new RpcC2G_GetHeroBattleWeekReward());
+				GameStart.Exchange<GetHeroBattleWeekRewardArg>(server, HeroBattleWeekReward, res, new RpcC2G_GetHeroBattleWeekReward());
 				Assert.True(GameStart.FramesUntil(() => HeroBattleDoc.WeekPrize == 3u));
 				Assert.True(HeroBattleDoc.GetNextWeekPrize);
 			}
@@ -74,7 +63,7 @@ namespace XMainClient.Tests
 			{
 				RpcC2G_TakePartnerChest take = new RpcC2G_TakePartnerChest();
 				take.oArg.index = 2u;
-				Assert.Equal(2u, Exchange<TakePartnerChestArg>(server, TakePartnerChest, new TakePartnerChestRes(), take).index);
+				Assert.Equal(2u, GameStart.Exchange<TakePartnerChestArg>(server, TakePartnerChest, new TakePartnerChestRes(), take).index);
 				Assert.True(GameStart.FramesUntil(() => XPartnerDocument.PartnerLivenessData.TakenChests.Contains(2)));
 				Assert.Single(XPartnerDocument.PartnerLivenessData.TakenChests);
 			}
@@ -85,11 +74,11 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Exchange<GroupChatCreateC2S>(server, GroupChatCreate, new GroupChatCreateS2C { errorcode = ErrorCode.ERR_FAILED, groupchatID = 8UL }, new RpcC2M_GroupChatCreate());
+				GameStart.Exchange<GroupChatCreateC2S>(server, GroupChatCreate, new GroupChatCreateS2C { errorcode = ErrorCode.ERR_FAILED, groupchatID = 8UL }, new RpcC2M_GroupChatCreate());
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);
 
-				Exchange<GroupChatCreateC2S>(server, GroupChatCreate, new GroupChatCreateS2C { errorcode = ErrorCode.ERR_INVALID_REQUEST, groupchatID = 9UL }, new RpcC2M_GroupChatCreate());
+				GameStart.Exchange<GroupChatCreateC2S>(server, GroupChatCreate, new GroupChatCreateS2C { errorcode = ErrorCode.ERR_INVALID_REQUEST, groupchatID = 9UL }, new RpcC2M_GroupChatCreate());
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("The request was refused: XMainClient.Process_RpcC2M_GroupChatCreate", GameStart.TipText);
 				Assert.Empty(GroupChatDoc.Groups);
@@ -104,19 +93,19 @@ namespace XMainClient.Tests
 				GroupChatLeaderReviewListS2C list = new GroupChatLeaderReviewListS2C();
 				list.applylist.Add(new GroupChatPlayerInfo { roleid = 1UL });
 				list.applylist.Add(new GroupChatPlayerInfo { roleid = 2UL });
-				Exchange<GroupChatLeaderReviewListC2S>(server, LeaderReviewList, list, new RpcC2M_GroupChatLeaderReviewList());
+				GameStart.Exchange<GroupChatLeaderReviewListC2S>(server, LeaderReviewList, list, new RpcC2M_GroupChatLeaderReviewList());
 				Assert.True(GameStart.FramesUntil(() => GroupChatDoc.ReviewList.Count == 2));
 
 				RpcC2M_GroupChatLeaderReview failed = new RpcC2M_GroupChatLeaderReview();
 				failed.oArg.roleid = 1UL;
-				Exchange<GroupChatLeaderReviewC2S>(server, LeaderReview, new GroupChatLeaderReviewS2C { errorcode = ErrorCode.ERR_FAILED }, failed);
+				GameStart.Exchange<GroupChatLeaderReviewC2S>(server, LeaderReview, new GroupChatLeaderReviewS2C { errorcode = ErrorCode.ERR_FAILED }, failed);
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);
 				Assert.Equal(2, GroupChatDoc.ReviewList.Count);
 
 				RpcC2M_GroupChatLeaderReview review = new RpcC2M_GroupChatLeaderReview();
 				review.oArg.roleid = 1UL;
-				Exchange<GroupChatLeaderReviewC2S>(server, LeaderReview, new GroupChatLeaderReviewS2C(), review);
+				GameStart.Exchange<GroupChatLeaderReviewC2S>(server, LeaderReview, new GroupChatLeaderReviewS2C(), review);
 				Assert.True(GameStart.FramesUntil(() => GroupChatDoc.ReviewList.Count == 1));
 				Assert.Equal(2UL, GroupChatDoc.ReviewList[0].roleid);
 			}
@@ -127,12 +116,12 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Exchange<GetHeroBattleGameRecordArg>(server, HeroBattleGameRecord, new GetHeroBattleGameRecordRes { errorcode = ErrorCode.ERR_FAILED }, new RpcC2G_GetHeroBattleGameRecord());
+				GameStart.Exchange<GetHeroBattleGameRecordArg>(server, HeroBattleGameRecord, new GetHeroBattleGameRecordRes { errorcode = ErrorCode.ERR_FAILED }, new RpcC2G_GetHeroBattleGameRecord());
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);
 				Assert.Empty(HeroBattleDoc.BattleRecord);
 
-				Exchange<GetHeroBattleInfoArg>(server, HeroBattleInfo, new GetHeroBattleInfoRes { errorcode = ErrorCode.ERR_INVALID_REQUEST }, new RpcC2G_GetHeroBattleInfo());
+				GameStart.Exchange<GetHeroBattleInfoArg>(server, HeroBattleInfo, new GetHeroBattleInfoRes { errorcode = ErrorCode.ERR_INVALID_REQUEST }, new RpcC2G_GetHeroBattleInfo());
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("The request was refused: XMainClient.Process_RpcC2G_GetHeroBattleInfo", GameStart.TipText);
 				Assert.Null(HeroBattleDoc.HeroBattleInfo);
@@ -140,7 +129,7 @@ namespace XMainClient.Tests
 				GetHeroBattleGameRecordRes record = new GetHeroBattleGameRecordRes();
 				record.games.Add(new HeroBattleOneGame());
 				record.games.Add(new HeroBattleOneGame());
-				Exchange<GetHeroBattleGameRecordArg>(server, HeroBattleGameRecord, record, new RpcC2G_GetHeroBattleGameRecord());
+				GameStart.Exchange<GetHeroBattleGameRecordArg>(server, HeroBattleGameRecord, record, new RpcC2G_GetHeroBattleGameRecord());
 				Assert.True(GameStart.FramesUntil(() => HeroBattleDoc.BattleRecord.Count == 2));
 			}
 		}
@@ -150,15 +139,15 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Exchange<LeavePartnerArg>(server, LeavePartner, new LeavePartnerRes(), new RpcC2M_LeavePartner());
+				GameStart.Exchange<LeavePartnerArg>(server, LeavePartner, new LeavePartnerRes(), new RpcC2M_LeavePartner());
 				Assert.True(GameStart.FramesUntil(() => XPartnerDocument.Doc.IsLeaving));
 
-				Exchange<CancelLeavePartnerArg>(server, CancelLeavePartner, new CancelLeavePartnerRes { result = ErrorCode.ERR_FAILED }, new RpcC2M_CancelLeavePartner());
+				GameStart.Exchange<CancelLeavePartnerArg>(server, CancelLeavePartner, new CancelLeavePartnerRes { result = ErrorCode.ERR_FAILED }, new RpcC2M_CancelLeavePartner());
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);
 				Assert.True(XPartnerDocument.Doc.IsLeaving);
 
-				Exchange<CancelLeavePartnerArg>(server, CancelLeavePartner, new CancelLeavePartnerRes(), new RpcC2M_CancelLeavePartner());
+				GameStart.Exchange<CancelLeavePartnerArg>(server, CancelLeavePartner, new CancelLeavePartnerRes(), new RpcC2M_CancelLeavePartner());
 				Assert.True(GameStart.FramesUntil(() => !XPartnerDocument.Doc.IsLeaving));
 			}
 		}

@@ -19,35 +19,13 @@ namespace XMainClient.Tests
 		private const uint GuildBonusSendList = 59719u;
 		private const uint SendGuildBonusInSendList = 64498u;
 
-		private static T Doc<T>(uint uuID) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(uuID);
-		}
-
-		// Queues the reply, sends the request and returns what the server received.
-		private static T Exchange<T>(GameServer.GameServer server, uint type, object reply, Rpc rpc)
-		{
-			GameStart.HideTip();
-			server.QueueReply(type, GameStart.Bytes(reply));
-			XSingleton<XClientNetwork>.singleton.Send(rpc);
-			GameServer.ReceivedFrame frame = server.WaitFor(type, 5000);
-			Assert.NotNull(frame);
-			return GameStart.Message<T>(frame.Data);
-		}
-
-		private static void AssertTip(string text)
-		{
-			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
-			Assert.Equal(text, GameStart.TipText);
-		}
-
 		[Fact]
 		public void DailyTaskRewardReplyKeepsTheRequestedReward()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				RpcC2G_GetDailyTaskReward rpc = new RpcC2G_GetDailyTaskReward();
-				Assert.NotNull(Exchange<GetDailyTaskRewardArg>(server, DailyTaskReward, new GetDailyTaskRewardRes(), rpc));
+				Assert.NotNull(GameStart.Exchange<GetDailyTaskRewardArg>(server, DailyTaskReward, new GetDailyTaskRewardRes(), rpc));
 				Assert.True(GameStart.FramesUntil(() => XGuildDailyTaskDocument.Doc.RewardResult != null));
 				Assert.Same(rpc.oArg, XGuildDailyTaskDocument.Doc.RewardArg);
 			}
@@ -58,18 +36,18 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Exchange<DailyTaskGiveUpArg>(server, DailyTaskGiveUp, new DailyTaskGiveUpRes { result = ErrorCode.ERR_FAILED }, new RpcC2G_DailyTaskGiveUp());
-				AssertTip("Operation failed");
-				Exchange<DailyTaskRefreshOperArg>(server, DailyTaskRefreshOper, new DailyTaskRefreshOperRes { result = ErrorCode.ERR_FAILED }, new RpcC2M_DailyTaskRefreshOper());
-				AssertTip("Operation failed");
-				Exchange<GetDailyTaskRefreshInfoArg>(server, DailyTaskRefreshInfo, new GetDailyTaskRefreshInfoRes { result = ErrorCode.ERR_INVALID_REQUEST }, new RpcC2M_GetDailyTaskRefreshInfo());
-				AssertTip("The request was refused: XMainClient.Process_RpcC2M_GetDailyTaskRefreshInfo");
+				GameStart.Exchange<DailyTaskGiveUpArg>(server, DailyTaskGiveUp, new DailyTaskGiveUpRes { result = ErrorCode.ERR_FAILED }, new RpcC2G_DailyTaskGiveUp());
+				GameStart.TipStaysUp("Operation failed");
+				GameStart.Exchange<DailyTaskRefreshOperArg>(server, DailyTaskRefreshOper, new DailyTaskRefreshOperRes { result = ErrorCode.ERR_FAILED }, new RpcC2M_DailyTaskRefreshOper());
+				GameStart.TipStaysUp("Operation failed");
+				GameStart.Exchange<GetDailyTaskRefreshInfoArg>(server, DailyTaskRefreshInfo, new GetDailyTaskRefreshInfoRes { result = ErrorCode.ERR_INVALID_REQUEST }, new RpcC2M_GetDailyTaskRefreshInfo());
+				GameStart.TipStaysUp("The request was refused: XMainClient.Process_RpcC2M_GetDailyTaskRefreshInfo");
 				Assert.Null(XGuildDailyTaskDocument.Doc.GiveUpResult);
 				Assert.Null(XGuildDailyTaskDocument.Doc.RefreshOperResult);
 				Assert.Null(XGuildDailyTaskDocument.Doc.RefreshInfo);
 
 				RpcC2M_DailyTaskRefreshOper oper = new RpcC2M_DailyTaskRefreshOper();
-				Exchange<DailyTaskRefreshOperArg>(server, DailyTaskRefreshOper, new DailyTaskRefreshOperRes(), oper);
+				GameStart.Exchange<DailyTaskRefreshOperArg>(server, DailyTaskRefreshOper, new DailyTaskRefreshOperRes(), oper);
 				Assert.True(GameStart.FramesUntil(() => XGuildDailyTaskDocument.Doc.RefreshOperResult != null));
 				Assert.Same(oper.oArg, XGuildDailyTaskDocument.Doc.RefreshOperArg);
 			}
@@ -80,18 +58,18 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildGrowthDocument doc = Doc<XGuildGrowthDocument>(XGuildGrowthDocument.uuID);
-				Exchange<GuildHallUpdateBuff_C2M>(server, GuildHallUpdateBuff, new GuildHallUpdateBuff_M2C { ec = ErrorCode.ERR_FAILED, buffdata = new GuildHallBuffData() }, new RpcC2M_GuildHallUpdateBuff());
-				AssertTip("Operation failed");
+				XGuildGrowthDocument doc = GameStart.Doc<XGuildGrowthDocument>(XGuildGrowthDocument.uuID);
+				GameStart.Exchange<GuildHallUpdateBuff_C2M>(server, GuildHallUpdateBuff, new GuildHallUpdateBuff_M2C { ec = ErrorCode.ERR_FAILED, buffdata = new GuildHallBuffData() }, new RpcC2M_GuildHallUpdateBuff());
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Null(doc.LevelUpBuff);
 
-				Exchange<GuildHallGetBuffList_C2M>(server, GuildHallGetBuffList, new GuildHallGetBuffList_M2C { ec = ErrorCode.ERR_INVALID_REQUEST }, new RpcC2M_GuildHallGetBuffList());
-				AssertTip("The request was refused: XMainClient.Process_RpcC2M_GuildHallGetBuffList");
+				GameStart.Exchange<GuildHallGetBuffList_C2M>(server, GuildHallGetBuffList, new GuildHallGetBuffList_M2C { ec = ErrorCode.ERR_INVALID_REQUEST }, new RpcC2M_GuildHallGetBuffList());
+				GameStart.TipStaysUp("The request was refused: XMainClient.Process_RpcC2M_GuildHallGetBuffList");
 				Assert.Null(doc.BuffList);
 
-				Exchange<GuildHallUpdateBuff_C2M>(server, GuildHallUpdateBuff, new GuildHallUpdateBuff_M2C { buffdata = new GuildHallBuffData() }, new RpcC2M_GuildHallUpdateBuff());
+				GameStart.Exchange<GuildHallUpdateBuff_C2M>(server, GuildHallUpdateBuff, new GuildHallUpdateBuff_M2C { buffdata = new GuildHallBuffData() }, new RpcC2M_GuildHallUpdateBuff());
 				Assert.True(GameStart.FramesUntil(() => doc.LevelUpBuff != null));
-				Exchange<GuildHallGetBuffList_C2M>(server, GuildHallGetBuffList, new GuildHallGetBuffList_M2C(), new RpcC2M_GuildHallGetBuffList());
+				GameStart.Exchange<GuildHallGetBuffList_C2M>(server, GuildHallGetBuffList, new GuildHallGetBuffList_M2C(), new RpcC2M_GuildHallGetBuffList());
 				Assert.True(GameStart.FramesUntil(() => doc.BuffList != null));
 			}
 		}
@@ -101,12 +79,12 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildDragonDocument doc = Doc<XGuildDragonDocument>(XGuildDragonDocument.uuID);
-				Exchange<getguildbosstimeleftArg>(server, GuildBossTimeLeft, new getguildbosstimeleftRes { timeleft = 90u }, new RpcC2M_getguildbosstimeleft());
+				XGuildDragonDocument doc = GameStart.Doc<XGuildDragonDocument>(XGuildDragonDocument.uuID);
+				GameStart.Exchange<getguildbosstimeleftArg>(server, GuildBossTimeLeft, new getguildbosstimeleftRes { timeleft = 90u }, new RpcC2M_getguildbosstimeleft());
 				Assert.True(GameStart.FramesUntil(() => doc.TimeLeft == 90u));
 
-				Exchange<getguildbosstimeleftArg>(server, GuildBossTimeLeft, new getguildbosstimeleftRes { errorcode = ErrorCode.ERR_FAILED, timeleft = 10u }, new RpcC2M_getguildbosstimeleft());
-				AssertTip("Operation failed");
+				GameStart.Exchange<getguildbosstimeleftArg>(server, GuildBossTimeLeft, new getguildbosstimeleftRes { errorcode = ErrorCode.ERR_FAILED, timeleft = 10u }, new RpcC2M_getguildbosstimeleft());
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Equal(90u, doc.TimeLeft);
 			}
 		}
@@ -116,12 +94,12 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildMineMainDocument doc = Doc<XGuildMineMainDocument>(XGuildMineMainDocument.uuID);
-				Exchange<ResWarRoleRankArg>(server, ResWarRoleRank, new ResWarRoleRankRes { error = ErrorCode.ERR_FAILED }, new RpcC2M_QueryResWarRoleRank());
-				AssertTip("Operation failed");
+				XGuildMineMainDocument doc = GameStart.Doc<XGuildMineMainDocument>(XGuildMineMainDocument.uuID);
+				GameStart.Exchange<ResWarRoleRankArg>(server, ResWarRoleRank, new ResWarRoleRankRes { error = ErrorCode.ERR_FAILED }, new RpcC2M_QueryResWarRoleRank());
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Null(doc.RoleRank);
 
-				Assert.NotNull(Exchange<ResWarRoleRankArg>(server, ResWarRoleRank, new ResWarRoleRankRes(), new RpcC2M_QueryResWarRoleRank()));
+				Assert.NotNull(GameStart.Exchange<ResWarRoleRankArg>(server, ResWarRoleRank, new ResWarRoleRankRes(), new RpcC2M_QueryResWarRoleRank()));
 				Assert.True(GameStart.FramesUntil(() => doc.RoleRank != null));
 				Assert.Equal(ErrorCode.ERR_SUCCESS, doc.RoleRank.error);
 			}
@@ -132,13 +110,13 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildMineBattleDocument doc = Doc<XGuildMineBattleDocument>(XGuildMineBattleDocument.uuID);
-				Exchange<ResWarArg>(server, ResWarAllInfo, new ResWarRes { error = ErrorCode.ERR_FAILED }, new RpcC2G_ResWarAllInfoReqOne());
-				AssertTip("Operation failed");
+				XGuildMineBattleDocument doc = GameStart.Doc<XGuildMineBattleDocument>(XGuildMineBattleDocument.uuID);
+				GameStart.Exchange<ResWarArg>(server, ResWarAllInfo, new ResWarRes { error = ErrorCode.ERR_FAILED }, new RpcC2G_ResWarAllInfoReqOne());
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Null(doc.AllInfo);
 
 				RpcC2G_ResWarAllInfoReqOne rpc = new RpcC2G_ResWarAllInfoReqOne();
-				Assert.NotNull(Exchange<ResWarArg>(server, ResWarAllInfo, new ResWarRes(), rpc));
+				Assert.NotNull(GameStart.Exchange<ResWarArg>(server, ResWarAllInfo, new ResWarRes(), rpc));
 				Assert.True(GameStart.FramesUntil(() => doc.AllInfo != null));
 				Assert.Same(rpc.oArg, doc.AllInfoArg);
 			}
@@ -149,20 +127,20 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildRedPacketDocument doc = Doc<XGuildRedPacketDocument>(XGuildRedPacketDocument.uuID);
-				Assert.NotNull(Exchange<GetGuildBonusLeftArg>(server, GuildBonusLeft, new GetGuildBonusLeftRes(), new RpcC2G_GetGuildBonusLeft()));
+				XGuildRedPacketDocument doc = GameStart.Doc<XGuildRedPacketDocument>(XGuildRedPacketDocument.uuID);
+				Assert.NotNull(GameStart.Exchange<GetGuildBonusLeftArg>(server, GuildBonusLeft, new GetGuildBonusLeftRes(), new RpcC2G_GetGuildBonusLeft()));
 				Assert.True(GameStart.FramesUntil(() => doc.BonusLeft != null));
 
-				Exchange<GetGuildBonusSendListArg>(server, GuildBonusSendList, new GetGuildBonusSendListRes { errorcode = ErrorCode.ERR_FAILED }, new RpcC2M_GetGuildBonusSendList());
-				AssertTip("Operation failed");
+				GameStart.Exchange<GetGuildBonusSendListArg>(server, GuildBonusSendList, new GetGuildBonusSendListRes { errorcode = ErrorCode.ERR_FAILED }, new RpcC2M_GetGuildBonusSendList());
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Null(doc.SendList);
 
-				Exchange<SendGuildBonusInSendListArg>(server, SendGuildBonusInSendList, new SendGuildBonusInSendListRes { errorcode = ErrorCode.ERR_FAILED }, new RpcC2M_SendGuildBonusInSendList());
-				AssertTip("Operation failed");
+				GameStart.Exchange<SendGuildBonusInSendListArg>(server, SendGuildBonusInSendList, new SendGuildBonusInSendListRes { errorcode = ErrorCode.ERR_FAILED }, new RpcC2M_SendGuildBonusInSendList());
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Null(doc.LastSend);
 
 				RpcC2M_SendGuildBonusInSendList send = new RpcC2M_SendGuildBonusInSendList();
-				Exchange<SendGuildBonusInSendListArg>(server, SendGuildBonusInSendList, new SendGuildBonusInSendListRes(), send);
+				GameStart.Exchange<SendGuildBonusInSendListArg>(server, SendGuildBonusInSendList, new SendGuildBonusInSendListRes(), send);
 				Assert.True(GameStart.FramesUntil(() => doc.LastSend != null));
 				Assert.Same(send.oArg, doc.LastSend);
 			}

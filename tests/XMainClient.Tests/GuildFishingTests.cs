@@ -75,18 +75,6 @@ namespace XMainClient.Tests
 			button.gameObject.SendMessage("OnClick");
 		}
 
-		private static int Count(GameServer.GameServer server, uint type)
-		{
-			return server.Received.FindAll(f => f.Type == type).Count;
-		}
-
-		private static void AssertTip(string text)
-		{
-			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
-			Assert.Equal(text, GameStart.TipText);
-			GameStart.HideTip();
-		}
-
 		// Job 1: opening shows the guild shortcuts; the fishers' state the server sends fills the dialog.
 		[Fact]
 		public void OpenDialogShowsTheFishingStateTheServerSends()
@@ -142,7 +130,7 @@ namespace XMainClient.Tests
 				Assert.False(XSingleton<XInput>.singleton.Freezed);
 				// The server ended it, so no leave request goes out.
 				GameStart.Frames(5);
-				Assert.Equal(1, Count(server, RequestGuildFish));
+				Assert.Equal(1, GameStart.Count(server, RequestGuildFish));
 			}
 		}
 
@@ -215,7 +203,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = StartAtThePond(0))
 			{
 				Click(Dlg.uiBehaviour.m_StartFishingBtn);
-				AssertTip("No bait left: get some in the guild shop");
+				GameStart.TipIs("No bait left: get some in the guild shop");
 				Assert.True(DlgBase<ItemAccessDlg, ItemAccessDlgBehaviour>.singleton.IsVisible());
 				Assert.False(Doc.IsFishing);
 
@@ -224,7 +212,7 @@ namespace XMainClient.Tests
 				XBagDocument.BagDoc.AddItem(item);
 				server.QueueReply(RequestGuildFish, GameStart.Bytes(new ReqGuildFishRes { result = ErrorCode.ERR_GUILDFISHLIMIT }));
 				Click(Dlg.uiBehaviour.m_StartFishingBtn);
-				AssertTip("No more fishing today");
+				GameStart.TipIs("No more fishing today");
 				Assert.Null(Player.GetXComponent(XFishingComponent.uuID));
 			}
 		}
@@ -247,14 +235,14 @@ namespace XMainClient.Tests
 				Push(server, Info(UpdateGuildFishType.Remove, null, 0UL));
 				Assert.True(GameStart.FramesUntil(() => Player.SpecifiedAnimation == "Warrior_fishing_pull"));
 				Push(server, Info(UpdateGuildFishType.Remove, null, 0UL));
-				Assert.True(GameStart.FramesUntil(() => Count(server, RequestGuildFish) == 2));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Count(server, RequestGuildFish) == 2));
 				Assert.Equal("Warrior_fishing_win", Player.SpecifiedAnimation);
 
 				XBagDocument.BagDoc.ItemBag.Clear();
 				Push(server, Info(UpdateGuildFishType.Remove, null, 0UL));
-				AssertTip("No bait left: get some in the guild shop");
+				GameStart.TipIs("No bait left: get some in the guild shop");
 				Assert.False(Dlg.uiBehaviour.m_AutoFishingTips.activeSelf);
-				Assert.Equal(2, Count(server, RequestGuildFish));
+				Assert.Equal(2, GameStart.Count(server, RequestGuildFish));
 			}
 		}
 
@@ -281,7 +269,7 @@ namespace XMainClient.Tests
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2M_GetGuildFishBuff());
 				server.QueueReply(GetGuildFishBuff, GameStart.Bytes(new GuildFishRes { result = ErrorCode.ERR_FAILED }));
 				XSingleton<XClientNetwork>.singleton.Send(new RpcC2M_GetGuildFishBuff());
-				AssertTip("Operation failed");
+				GameStart.TipIs("Operation failed");
 				Assert.Equal(2, Doc.GuildFishBuffDatasList.Count);
 
 				Doc.LeaveFishing();
@@ -301,7 +289,7 @@ namespace XMainClient.Tests
 				RpcC2M_LeaveFromGuild rpc = new RpcC2M_LeaveFromGuild();
 				server.QueueReply(LeaveFromGuild, GameStart.Bytes(new LeaveGuildRes { result = ErrorCode.ERR_INVALID_REQUEST }));
 				XSingleton<XClientNetwork>.singleton.Send(rpc);
-				AssertTip("The request was refused: XMainClient.Process_RpcC2M_LeaveFromGuild");
+				GameStart.TipIs("The request was refused: XMainClient.Process_RpcC2M_LeaveFromGuild");
 
 				rpc = new RpcC2M_LeaveFromGuild();
 				rpc.oArg.roleID = 77UL;
@@ -335,7 +323,7 @@ namespace XMainClient.Tests
 				Assert.False(hall.IsVisible());
 				Assert.True(gvg.IsVisible());
 				Click(ui.GetSysButton(XSysDefine.XSys_CrossGVG));
-				AssertTip("Needs guild level 4");
+				GameStart.TipIs("Needs guild level 4");
 			}
 		}
 	}

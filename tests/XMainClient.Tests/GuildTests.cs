@@ -18,17 +18,12 @@ namespace XMainClient.Tests
 			return frame;
 		}
 
-		private static T Doc<T>(uint uuID) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(uuID);
-		}
-
 		[Fact]
 		public void ArenaApplicationIsSentAndItsAcceptanceKept()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildArenaDocument doc = Doc<XGuildArenaDocument>(XGuildArenaDocument.uuID);
+				XGuildArenaDocument doc = GameStart.Doc<XGuildArenaDocument>(XGuildArenaDocument.uuID);
 				GameServer.ReceivedFrame frame = Exchange(server, new RpcC2M_applyguildarena(), new applyguildarenares());
 				Assert.NotNull(GameStart.Message<applyguildarenaarg>(frame.Data));
 				Assert.True(GameStart.FramesUntil(() => doc.bApplied));
@@ -40,7 +35,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildArenaDocument doc = Doc<XGuildArenaDocument>(XGuildArenaDocument.uuID);
+				XGuildArenaDocument doc = GameStart.Doc<XGuildArenaDocument>(XGuildArenaDocument.uuID);
 				GameStart.HideTip();
 				Exchange(server, new RpcC2M_applyguildarena(), new applyguildarenares { errorcode = ErrorCode.ERR_FAILED });
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
@@ -67,7 +62,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildArenaBattleDocument doc = Doc<XGuildArenaBattleDocument>(XGuildArenaBattleDocument.uuID);
+				XGuildArenaBattleDocument doc = GameStart.Doc<XGuildArenaBattleDocument>(XGuildArenaBattleDocument.uuID);
 				GmfOneBattleEnd end = new GmfOneBattleEnd();
 				server.Push(new PtcG2C_GmfOneBattleEndNtf().GetProtoType(), GameStart.Bytes(end));
 				Assert.True(GameStart.FramesUntil(() => doc.BattleEnd != null));
@@ -80,7 +75,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildTerritoryDocument doc = Doc<XGuildTerritoryDocument>(XGuildTerritoryDocument.uuID);
+				XGuildTerritoryDocument doc = GameStart.Doc<XGuildTerritoryDocument>(XGuildTerritoryDocument.uuID);
 				RpcC2M_ReqGuildTerrChallInfo rpc = new RpcC2M_ReqGuildTerrChallInfo();
 				GameServer.ReceivedFrame frame = Exchange(server, rpc, new ReqGuildTerrChallInfoRes());
 				Assert.NotNull(GameStart.Message<ReqGuildTerrChallInfoArg>(frame.Data));
@@ -94,7 +89,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildTerritoryDocument doc = Doc<XGuildTerritoryDocument>(XGuildTerritoryDocument.uuID);
+				XGuildTerritoryDocument doc = GameStart.Doc<XGuildTerritoryDocument>(XGuildTerritoryDocument.uuID);
 				Exchange(server, new RpcC2M_ReqGuildTerrAllianceInfo(), new ReqGuildTerrAllianceInfoRes());
 				Assert.True(GameStart.FramesUntil(() => doc.AllianceInfo != null));
 
@@ -124,7 +119,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildInheritDocument doc = Doc<XGuildInheritDocument>(XGuildInheritDocument.uuID);
+				XGuildInheritDocument doc = GameStart.Doc<XGuildInheritDocument>(XGuildInheritDocument.uuID);
 				Exchange(server, new RpcC2M_ReqGuildInheritInfo(), InheritList(7UL, 8UL));
 				Assert.True(GameStart.FramesUntil(() => doc.InheritList.Count == 2));
 				Assert.Equal("role8", doc.InheritList[1].name);
@@ -145,7 +140,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildInheritDocument doc = Doc<XGuildInheritDocument>(XGuildInheritDocument.uuID);
+				XGuildInheritDocument doc = GameStart.Doc<XGuildInheritDocument>(XGuildInheritDocument.uuID);
 				Exchange(server, new RpcC2M_ReqGuildInheritInfo(), InheritList(1UL, 2UL, 3UL));
 				Assert.True(GameStart.FramesUntil(() => doc.InheritList.Count == 3));
 

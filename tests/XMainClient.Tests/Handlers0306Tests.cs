@@ -9,23 +9,10 @@ namespace XMainClient.Tests
 {
 	public class Handlers0306Tests
 	{
-		// Queues the reply for the Rpc's type, sends the Rpc and runs frames until its reply is handled.
-		private static void Answer<TRes>(GameServer.GameServer server, Rpc rpc, TRes res, Func<bool> handled)
-		{
-			server.QueueReply(rpc.GetRpcType(), GameStart.Bytes(res));
-			XSingleton<XClientNetwork>.singleton.Send(rpc);
-			Assert.True(GameStart.FramesUntil(handled));
-		}
-
 		private static void Push<TData>(GameServer.GameServer server, uint type, TData data, Func<bool> handled)
 		{
 			Assert.True(server.Push(type, GameStart.Bytes(data)));
 			Assert.True(GameStart.FramesUntil(handled));
-		}
-
-		private static T Doc<T>(uint uuID) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(uuID);
 		}
 
 		[Fact]
@@ -33,14 +20,14 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XDuelPVPDocument doc = Doc<XDuelPVPDocument>(XDuelPVPDocument.uuID);
+				XDuelPVPDocument doc = GameStart.Doc<XDuelPVPDocument>(XDuelPVPDocument.uuID);
 				DuelEnterRoleInfo data = new DuelEnterRoleInfo();
 				data.roles.Add(new UnitAppearance { unitName = "Duelist" });
 				Push(server, 46895u, data, () => doc.PkRoleInfo.Count == 1);
 				Assert.Equal("Duelist", doc.PkRoleInfo[0].unitName);
 				server.Push(46895u, GameStart.Bytes(new DuelEnterRoleInfo()));
 				// A later notification marks that the one before it was handled.
-				Push(server, 36126u, new FriendDegreeUpNtf { roleid = 9UL }, () => Doc<XFriendsDocument>(XFriendsDocument.uuID).DayDegree.ContainsKey(9UL));
+				Push(server, 36126u, new FriendDegreeUpNtf { roleid = 9UL }, () => GameStart.Doc<XFriendsDocument>(XFriendsDocument.uuID).DayDegree.ContainsKey(9UL));
 				Assert.Equal("Duelist", doc.PkRoleInfo[0].unitName);
 			}
 		}
@@ -50,7 +37,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XFriendsDocument doc = Doc<XFriendsDocument>(XFriendsDocument.uuID);
+				XFriendsDocument doc = GameStart.Doc<XFriendsDocument>(XFriendsDocument.uuID);
 				Push(server, 36126u, new FriendDegreeUpNtf { roleid = 77UL, daydegree = 5u, alldegree = 40u }, () => doc.AllDegree.ContainsKey(77UL));
 				Assert.Equal(5u, doc.DayDegree[77UL]);
 				Assert.Equal(40u, doc.AllDegree[77UL]);
@@ -63,11 +50,11 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				XEnchantDocument doc = Doc<XEnchantDocument>(XEnchantDocument.uuID);
-				Answer(server, new RpcC2G_EnchantActiveAttribute(), new EnchantActiveAttributeRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				XEnchantDocument doc = GameStart.Doc<XEnchantDocument>(XEnchantDocument.uuID);
+				GameStart.Call(server, new RpcC2G_EnchantActiveAttribute(), new EnchantActiveAttributeRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
 				Assert.Equal("Operation failed", GameStart.TipText);
 				Assert.Null(doc.ActiveAttrRes);
-				Answer(server, new RpcC2G_EnchantActiveAttribute(), new EnchantActiveAttributeRes(), () => doc.ActiveAttrRes != null);
+				GameStart.Call(server, new RpcC2G_EnchantActiveAttribute(), new EnchantActiveAttributeRes(), () => doc.ActiveAttrRes != null);
 				Assert.Equal(ErrorCode.ERR_SUCCESS, doc.ActiveAttrRes.errorcode);
 			}
 		}
@@ -77,7 +64,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Push(server, 12350u, new FashionChangedData(), () => Doc<XFashionDocument>(XFashionDocument.uuID).FashionChanged != null);
+				Push(server, 12350u, new FashionChangedData(), () => GameStart.Doc<XFashionDocument>(XFashionDocument.uuID).FashionChanged != null);
 			}
 		}
 
@@ -110,7 +97,7 @@ namespace XMainClient.Tests
 				RpcC2G_FetchChapterChest rpc = new RpcC2G_FetchChapterChest();
 				rpc.oArg.chapterID = 3u;
 				rpc.oArg.chestID = 2u;
-				Answer(server, rpc, new FetchChapterChestRes(), () => XSingleton<XStageProgress>.singleton.IsChapterBoxFetched(3u, 2u));
+				GameStart.Call(server, rpc, new FetchChapterChestRes(), () => XSingleton<XStageProgress>.singleton.IsChapterBoxFetched(3u, 2u));
 				Assert.False(XSingleton<XStageProgress>.singleton.IsChapterBoxFetched(3u, 1u));
 			}
 		}
@@ -120,15 +107,15 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XAnnouncementDocument doc = Doc<XAnnouncementDocument>(XAnnouncementDocument.uuID);
+				XAnnouncementDocument doc = GameStart.Doc<XAnnouncementDocument>(XAnnouncementDocument.uuID);
 				FetchPlatNoticeRes failed = new FetchPlatNoticeRes { result = ErrorCode.ERR_FAILED, notice = new PlatNotice { isopen = true, content = "Maintenance" } };
 				failed.data.Add(new PlatNotice { content = "lost" });
-				Answer(server, new RpcC2M_FetchPlatNotice(), failed, () => XAnnouncementView.singleton.IsVisible());
+				GameStart.Call(server, new RpcC2M_FetchPlatNotice(), failed, () => XAnnouncementView.singleton.IsVisible());
 				Assert.Equal("Maintenance", XAnnouncementView.singleton.uiBehaviour.m_Content.GetText());
 				Assert.Empty(doc.NoticeList);
 				FetchPlatNoticeRes res = new FetchPlatNoticeRes();
 				res.data.Add(new PlatNotice { isopen = true, content = "Event" });
-				Answer(server, new RpcC2M_FetchPlatNotice(), res, () => doc.NoticeList.Count == 1);
+				GameStart.Call(server, new RpcC2M_FetchPlatNotice(), res, () => doc.NoticeList.Count == 1);
 				Assert.Equal("Event", doc.NoticeList[0].content);
 			}
 		}
@@ -162,7 +149,7 @@ namespace XMainClient.Tests
 					XSingleton<XLanguageSettingHelper>.singleton.CurrentArea = XLanguageSettingHelper.Area.CN;
 					server.Push(18990u, GameStart.Bytes(new FirstPassNtfData { sceneID = 1103u }));
 					// A later notification marks that the one before it was handled.
-					Push(server, 36126u, new FriendDegreeUpNtf { roleid = 8UL }, () => Doc<XFriendsDocument>(XFriendsDocument.uuID).DayDegree.ContainsKey(8UL));
+					Push(server, 36126u, new FriendDegreeUpNtf { roleid = 8UL }, () => GameStart.Doc<XFriendsDocument>(XFriendsDocument.uuID).DayDegree.ContainsKey(8UL));
 					Assert.Single(events);
 				}
 				finally
@@ -178,10 +165,10 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				XGuildFishingDocument doc = Doc<XGuildFishingDocument>(XGuildFishingDocument.uuID);
-				Answer(server, new RpcC2M_GardenFishInfo(), new GardenFishInfoRes { fish_level = 6u, experiences = 120u }, () => doc.FishingLevel == 6u);
+				XGuildFishingDocument doc = GameStart.Doc<XGuildFishingDocument>(XGuildFishingDocument.uuID);
+				GameStart.Call(server, new RpcC2M_GardenFishInfo(), new GardenFishInfoRes { fish_level = 6u, experiences = 120u }, () => doc.FishingLevel == 6u);
 				Assert.Equal(120u, doc.CurrentExp);
-				Answer(server, new RpcC2M_GardenFishInfo(), new GardenFishInfoRes { result = ErrorCode.ERR_FAILED, fish_level = 9u }, () => GameStart.TipText != null);
+				GameStart.Call(server, new RpcC2M_GardenFishInfo(), new GardenFishInfoRes { result = ErrorCode.ERR_FAILED, fish_level = 9u }, () => GameStart.TipText != null);
 				Assert.Equal("Operation failed", GameStart.TipText);
 				Assert.Equal(6u, doc.FishingLevel);
 			}
@@ -193,13 +180,13 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XCompeteDocument doc = XCompeteDocument.Doc;
-				Answer(server, new RpcC2G_GetCompeteDragonInfo(), new GetCompeteDragonInfoRes(), () => doc.CompeteDragonInfo != null);
+				GameStart.Call(server, new RpcC2G_GetCompeteDragonInfo(), new GetCompeteDragonInfoRes(), () => doc.CompeteDragonInfo != null);
 				Assert.Null(doc.FetchedReward);
 				RpcC2G_GetCompeteDragonInfo reward = new RpcC2G_GetCompeteDragonInfo();
 				reward.oArg.opArg = (CompeteDragonOpArg)1;
-				Answer(server, reward, new GetCompeteDragonInfoRes(), () => doc.FetchedReward != null);
+				GameStart.Call(server, reward, new GetCompeteDragonInfoRes(), () => doc.FetchedReward != null);
 				GameStart.HideTip();
-				Answer(server, new RpcC2G_GetCompeteDragonInfo(), new GetCompeteDragonInfoRes { error = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				GameStart.Call(server, new RpcC2G_GetCompeteDragonInfo(), new GetCompeteDragonInfoRes { error = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
 				Assert.Equal("Operation failed", GameStart.TipText);
 			}
 		}
@@ -214,11 +201,11 @@ namespace XMainClient.Tests
 				res.infos.Add(new CutPageInfo());
 				RpcC2G_GetCutPageInfo artifact = new RpcC2G_GetCutPageInfo();
 				artifact.oArg.pageType = 1u;
-				Answer(server, artifact, res, () => ArtifactDocument.Doc.Pages.Count == 2);
+				GameStart.Call(server, artifact, res, () => ArtifactDocument.Doc.Pages.Count == 2);
 				Assert.Empty(XEmblemDocument.Doc.Pages);
 				RpcC2G_GetCutPageInfo emblem = new RpcC2G_GetCutPageInfo();
 				emblem.oArg.pageType = 2u;
-				Answer(server, emblem, res, () => XEmblemDocument.Doc.Pages.Count == 2);
+				GameStart.Call(server, emblem, res, () => XEmblemDocument.Doc.Pages.Count == 2);
 			}
 		}
 
@@ -227,11 +214,11 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XRequestDocument doc = Doc<XRequestDocument>(XRequestDocument.uuID);
+				XRequestDocument doc = GameStart.Doc<XRequestDocument>(XRequestDocument.uuID);
 				GetGuildCampPartyExchangeInfoRes res = new GetGuildCampPartyExchangeInfoRes();
 				res.infos.Add(new GuildCampPartyReqInfo { lauch_role_id = 11UL });
 				res.infos.Add(new GuildCampPartyReqInfo { lauch_role_id = 12UL });
-				Answer(server, new RpcC2G_GetGuildCampPartyExchangeInfo(), res, () => doc.MainInterfaceNum == 2);
+				GameStart.Call(server, new RpcC2G_GetGuildCampPartyExchangeInfo(), res, () => doc.MainInterfaceNum == 2);
 				Assert.Equal(new List<ulong> { 11UL, 12UL }, doc.RequestRoleIDs);
 			}
 		}
@@ -243,7 +230,7 @@ namespace XMainClient.Tests
 			{
 				GuildCollectRewardDlg.singleton.SetVisible(true, true);
 				server.QueueReply(58154u, GameStart.Bytes(new GetGuildPartyReceiveInfoRes()));
-				Answer(server, new RpcC2G_GetGuildCampPartyReward(), new GetGuildCampPartyRewardRes(), () => server.Received.Exists(f => f.Type == 58154u));
+				GameStart.Call(server, new RpcC2G_GetGuildCampPartyReward(), new GetGuildCampPartyRewardRes(), () => server.Received.Exists(f => f.Type == 58154u));
 				Assert.NotNull(GuildCollectRewardDlg.singleton.uiBehaviour.m_Count.GetText());
 				GuildCollectRewardDlg.singleton.SetVisible(false, true);
 			}
@@ -254,12 +241,12 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Answer(server, new RpcC2M_GetDanceIds(), new GetDanceIdsRes(), () => XDanceDocument.Doc.DanceIDs != null);
-				Answer(server, new RpcC2G_GetLuckyActivityInfo(), new GetLuckyActivityInfoRes(), () => XOperatingActivityDocument.Doc.LuckyTurntableData != null);
-				Answer(server, new RpcC2G_GetNewDragonTopInfo(), new GetNewDragonTopInfoRes { dragoninfo = new NewDragonTopInfo() }, () => Doc<XDragonNestDocument>(XDragonNestDocument.uuID).DragonNestNewInfo != null);
-				Answer(server, new RpcC2G_GetPasswordProtectInfo(), new GetPasswordProtectInfoRes(), () => XOptionsDocument.Doc.TwoLevelPasswordTime != null);
-				Answer(server, new RpcC2G_GetPayListExDiamond(), new GetPayListExDiamondRes(), () => Doc<XRechargeDocument>(XRechargeDocument.uuID).PayListExDiamond != null);
-				Answer(server, new RpcC2G_GetTutorialGift(), new GetTutorialGiftRes { tutorialGift = 3u }, () => XSingleton<XTutorialMgr>.singleton.TutorialGift == 3u);
+				GameStart.Call(server, new RpcC2M_GetDanceIds(), new GetDanceIdsRes(), () => XDanceDocument.Doc.DanceIDs != null);
+				GameStart.Call(server, new RpcC2G_GetLuckyActivityInfo(), new GetLuckyActivityInfoRes(), () => XOperatingActivityDocument.Doc.LuckyTurntableData != null);
+				GameStart.Call(server, new RpcC2G_GetNewDragonTopInfo(), new GetNewDragonTopInfoRes { dragoninfo = new NewDragonTopInfo() }, () => GameStart.Doc<XDragonNestDocument>(XDragonNestDocument.uuID).DragonNestNewInfo != null);
+				GameStart.Call(server, new RpcC2G_GetPasswordProtectInfo(), new GetPasswordProtectInfoRes(), () => XOptionsDocument.Doc.TwoLevelPasswordTime != null);
+				GameStart.Call(server, new RpcC2G_GetPayListExDiamond(), new GetPayListExDiamondRes(), () => GameStart.Doc<XRechargeDocument>(XRechargeDocument.uuID).PayListExDiamond != null);
+				GameStart.Call(server, new RpcC2G_GetTutorialGift(), new GetTutorialGiftRes { tutorialGift = 3u }, () => XSingleton<XTutorialMgr>.singleton.TutorialGift == 3u);
 			}
 		}
 
@@ -269,13 +256,13 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				Answer(server, new RpcC2G_GetLuckyActivityInfo(), new GetLuckyActivityInfoRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				GameStart.Call(server, new RpcC2G_GetLuckyActivityInfo(), new GetLuckyActivityInfoRes { errorcode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
 				Assert.Equal("Operation failed", GameStart.TipText);
 				GameStart.HideTip();
-				Answer(server, new RpcC2G_GetPasswordProtectInfo(), new GetPasswordProtectInfoRes { errorCode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
+				GameStart.Call(server, new RpcC2G_GetPasswordProtectInfo(), new GetPasswordProtectInfoRes { errorCode = ErrorCode.ERR_FAILED }, () => GameStart.TipText != null);
 				Assert.Equal("Operation failed", GameStart.TipText);
 				GameStart.HideTip();
-				Answer(server, new RpcC2G_GetNewDragonTopInfo(), new GetNewDragonTopInfoRes { ret = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
+				GameStart.Call(server, new RpcC2G_GetNewDragonTopInfo(), new GetNewDragonTopInfoRes { ret = ErrorCode.ERR_INVALID_REQUEST }, () => GameStart.TipText != null);
 				Assert.StartsWith("The request was refused", GameStart.TipText);
 			}
 		}
@@ -286,8 +273,8 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				AuctionHouseDocument doc = Doc<AuctionHouseDocument>(AuctionHouseDocument.uuID);
-				Answer(server, new RpcC2M_GuildAuctReqAll(), new GuildAuctReqRes { errorcode = ErrorCode.ERR_FAILED }, () => doc.LastReqRes != null);
+				AuctionHouseDocument doc = GameStart.Doc<AuctionHouseDocument>(AuctionHouseDocument.uuID);
+				GameStart.Call(server, new RpcC2M_GuildAuctReqAll(), new GuildAuctReqRes { errorcode = ErrorCode.ERR_FAILED }, () => doc.LastReqRes != null);
 				Assert.Equal(ErrorCode.ERR_FAILED, doc.LastReqRes.errorcode);
 				Assert.Equal("Operation failed", GameStart.TipText);
 			}
@@ -311,9 +298,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildGrowthDocument doc = Doc<XGuildGrowthDocument>(XGuildGrowthDocument.uuID);
+				XGuildGrowthDocument doc = GameStart.Doc<XGuildGrowthDocument>(XGuildGrowthDocument.uuID);
 				GuildSchoolHallGetRankList_M2C res = new GuildSchoolHallGetRankList_M2C { guildweeklyhallpoint = 31u };
-				Answer(server, new RpcC2M_GuildSchoolHallGetRankList(), res, () => doc.WeeklyHallPoint == 31u);
+				GameStart.Call(server, new RpcC2M_GuildSchoolHallGetRankList(), res, () => doc.WeeklyHallPoint == 31u);
 			}
 		}
 	}

@@ -22,11 +22,6 @@ namespace XMainClient.Tests
 		private const uint QueryResWar = 41509u;
 		private const uint RandomFriendWaitList = 65353u;
 
-		private static T Doc<T>(uint uuID) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(uuID);
-		}
-
 		// Sends the request, checks that the stand-in received it and runs frames until the reply is handled.
 		private static void Call(GameServer.GameServer server, Rpc rpc, uint type, byte[] reply)
 		{
@@ -40,7 +35,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XGuildGrowthDocument doc = Doc<XGuildGrowthDocument>(XGuildGrowthDocument.uuID);
+				XGuildGrowthDocument doc = GameStart.Doc<XGuildGrowthDocument>(XGuildGrowthDocument.uuID);
 				GuildZiCaiDonateHistory_M2C res = new GuildZiCaiDonateHistory_M2C();
 				res.datalist.Add(new GuildZiCaiDonateHistoryData());
 				res.datalist.Add(new GuildZiCaiDonateHistoryData());
@@ -74,7 +69,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XTeamInviteDocument doc = Doc<XTeamInviteDocument>(XTeamInviteDocument.uuID);
+				XTeamInviteDocument doc = GameStart.Doc<XTeamInviteDocument>(XTeamInviteDocument.uuID);
 				Call(server, new RpcC2M_InvHistoryC2MReq(), InvHistory, GameStart.Bytes(new InvHistoryRes { ret = ErrorCode.ERR_FAILED }));
 				Assert.True(GameStart.FramesUntil(() => doc.InvHistoryRes != null));
 				Assert.Equal(ErrorCode.ERR_FAILED, doc.InvHistoryRes.ret);
@@ -96,12 +91,12 @@ namespace XMainClient.Tests
 				Call(server, new RpcC2G_JustDance(), JustDance, GameStart.Bytes(new JustDanceRes()));
 				Assert.True(GameStart.FramesUntil(() => XDanceDocument.Doc.DanceRes != null));
 
-				XFlowerRankDocument flower = Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID);
+				XFlowerRankDocument flower = GameStart.Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID);
 				Call(server, new RpcC2M_MSGetFlowerRewardList(), FlowerRewardList, GameStart.Bytes(new NewGetFlowerRewardListRes()));
 				Assert.True(GameStart.FramesUntil(() => flower.AwardList != null));
 
 				// A failed payment notice still reaches the recharge document, which keeps its code.
-				XRechargeDocument recharge = Doc<XRechargeDocument>(XRechargeDocument.uuID);
+				XRechargeDocument recharge = GameStart.Doc<XRechargeDocument>(XRechargeDocument.uuID);
 				Call(server, new RpcC2M_PayNotify(), PayNotify, GameStart.Bytes(new PayNotifyRes { errcode = ErrorCode.ERR_FAILED }));
 				Assert.True(GameStart.FramesUntil(() => recharge.PayNotifyResult != null));
 				Assert.Equal(ErrorCode.ERR_FAILED, recharge.PayNotifyResult.errcode);
@@ -130,8 +125,8 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XPetDocument pet = Doc<XPetDocument>(XPetDocument.uuID);
-				XRankDocument rank = Doc<XRankDocument>(XRankDocument.uuID);
+				XPetDocument pet = GameStart.Doc<XPetDocument>(XPetDocument.uuID);
+				XRankDocument rank = GameStart.Doc<XRankDocument>(XRankDocument.uuID);
 				RpcC2M_QueryRolePetAttr rpc = new RpcC2M_QueryRolePetAttr();
 				rpc.oArg.type = 2u;
 				Call(server, rpc, QueryRolePetAttr, GameStart.Bytes(new QueryRolePetAttrRes()));
@@ -150,7 +145,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XTeamLeagueBattleDocument doc = Doc<XTeamLeagueBattleDocument>(XTeamLeagueBattleDocument.uuID);
+				XTeamLeagueBattleDocument doc = GameStart.Doc<XTeamLeagueBattleDocument>(XTeamLeagueBattleDocument.uuID);
 				server.Push(70603u, GameStart.Bytes(new LeagueBattleBaseDataNtf()));
 				server.Push(70604u, GameStart.Bytes(new LeagueBattleLoadInfoNtf()));
 				server.Push(70605u, GameStart.Bytes(new LeagueBattleOneResultNtf()));
@@ -185,7 +180,7 @@ namespace XMainClient.Tests
 				Dictionary<string, bool> walls = XSingleton<XLevelScriptMgr>.singleton.WallStates;
 				Assert.False(walls["wall_a"]);
 				Assert.True(walls["wall_b"]);
-				Assert.NotNull(Doc<XMobaBattleDocument>(XMobaBattleDocument.uuID).LastHint);
+				Assert.NotNull(GameStart.Doc<XMobaBattleDocument>(XMobaBattleDocument.uuID).LastHint);
 				Assert.NotNull(XActivityDocument.Doc.newExpInfoData.Info);
 				Assert.NotNull(XOptionsDocument.Doc.TwoLevelPasswordState);
 				Assert.Equal(3u, XSingleton<XLoginDocument>.singleton.LaunchTypeServerInfo);
@@ -215,7 +210,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GuildMineRewardView view = DlgBase<GuildMineRewardView, GuildMineRewardBehaviour>.singleton;
-				XGuildMineMainDocument main = Doc<XGuildMineMainDocument>(XGuildMineMainDocument.uuID);
+				XGuildMineMainDocument main = GameStart.Doc<XGuildMineMainDocument>(XGuildMineMainDocument.uuID);
 				// An unset param is the general query, though its default is the flow award.
 				Call(server, new RpcC2M_QueryResWar(), QueryResWar, GameStart.Bytes(new QueryResWarRes()));
 				Assert.True(GameStart.FramesUntil(() => main.AllInfo != null));
@@ -243,7 +238,7 @@ namespace XMainClient.Tests
 			{
 				DemoUI console = DlgBase<DemoUI, DemoUIBehaviour>.singleton;
 				console.SetVisible(true, true);
-				XFriendsDocument friends = Doc<XFriendsDocument>(XFriendsDocument.uuID);
+				XFriendsDocument friends = GameStart.Doc<XFriendsDocument>(XFriendsDocument.uuID);
 				RandomFriendWaitListRes res = new RandomFriendWaitListRes();
 				res.roleid.Add(11ul);
 				res.name.Add("Ann");

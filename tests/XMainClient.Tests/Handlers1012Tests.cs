@@ -28,23 +28,13 @@ namespace XMainClient.Tests
 			return frames[before].Data;
 		}
 
-		private static T Doc<T>(uint uuID) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(uuID);
-		}
-
-		private static string Label(UnityEngine.Transform parent, string path)
-		{
-			return (parent.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
-		}
-
 		[Fact]
 		public void UnblockedRoleLeavesTheBlockListAndTheOpenMenuFollows()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				XFriendsDocument friends = Doc<XFriendsDocument>(XFriendsDocument.uuID);
+				XFriendsDocument friends = GameStart.Doc<XFriendsDocument>(XFriendsDocument.uuID);
 				friends.BlockIDs.Add(5UL);
 				XCharacterCommonMenuView menu = DlgBase<XCharacterCommonMenuView, XCharacterCommonMenuBehaviour>.singleton;
 				menu.RoleID = 5UL;
@@ -69,7 +59,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XFriendsDocument friends = Doc<XFriendsDocument>(XFriendsDocument.uuID);
+				XFriendsDocument friends = GameStart.Doc<XFriendsDocument>(XFriendsDocument.uuID);
 				friends.FriendIDs.AddRange(new ulong[] { 8UL, 9UL });
 				XTeamView team = DlgBase<XTeamView, TabDlgBehaviour>.singleton;
 				team.SetVisible(true, true);
@@ -77,7 +67,7 @@ namespace XMainClient.Tests
 				rpc.oArg.friendroleid = 8UL;
 				Assert.Equal(8UL, GameStart.Message<RemoveFriendArg>(Exchange(server, rpc, new RemoveFriendRes())).friendroleid);
 				Assert.True(GameStart.FramesUntil(() => friends.FriendIDs.Count == 1));
-				Assert.Equal("1", Label(team._MyTeamHandler.transform, "FriendCount"));
+				Assert.Equal("1", GameStart.Label(team._MyTeamHandler.transform, "FriendCount"));
 				// A refused removal keeps the friend and shows its error.
 				GameStart.HideTip();
 				rpc = new RpcC2M_RemoveFriendNew();
@@ -95,7 +85,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XRequestDocument doc = Doc<XRequestDocument>(XRequestDocument.uuID);
+				XRequestDocument doc = GameStart.Doc<XRequestDocument>(XRequestDocument.uuID);
 				doc.RequestRoleIDs.AddRange(new ulong[] { 1UL, 2UL, 3UL });
 				RequestDlg.singleton.SetVisible(true, true);
 				RpcC2G_ReplyPartyExchangeItemOpt rpc = new RpcC2G_ReplyPartyExchangeItemOpt();
@@ -151,7 +141,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XRiftDocument doc = Doc<XRiftDocument>(XRiftDocument.uuID);
+				XRiftDocument doc = GameStart.Doc<XRiftDocument>(XRiftDocument.uuID);
 				RpcC2G_RiftFirstPassReward rpc = new RpcC2G_RiftFirstPassReward();
 				rpc.oArg.opType = RiftFirstPassOpType.Rift_FirstPass_Op_GetReward;
 				rpc.oArg.floor = 5u;
@@ -211,7 +201,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XHeroBattleSkillDocument doc = Doc<XHeroBattleSkillDocument>(XHeroBattleSkillDocument.uuID);
+				XHeroBattleSkillDocument doc = GameStart.Doc<XHeroBattleSkillDocument>(XHeroBattleSkillDocument.uuID);
 				GameStart.HideTip();
 				RpcC2G_SetHeroInHeroBattle rpc = new RpcC2G_SetHeroInHeroBattle();
 				rpc.oArg.heroid = 3u;
@@ -302,19 +292,19 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XTeamInviteDocument invites = Doc<XTeamInviteDocument>(XTeamInviteDocument.uuID);
+				XTeamInviteDocument invites = GameStart.Doc<XTeamInviteDocument>(XTeamInviteDocument.uuID);
 				RpcC2M_TeamRequestC2M rpc = new RpcC2M_TeamRequestC2M();
 				rpc.oArg.request = TeamOperate.TEAM_MIRROR_TYPE;
 				TeamOPRes res = new TeamOPRes { mirrorhelptype = TeamRoleMirrorHelpType.TRMHT_REFUSE_ALL };
 				Assert.Equal(TeamOperate.TEAM_MIRROR_TYPE, GameStart.Message<TeamOPArg>(Exchange(server, rpc, res)).request);
 				Assert.True(GameStart.FramesUntil(() => invites.MyMirrorType == XTeamInviteListDataNew.RoleMirrorHelpType.TRMHT_REFUSE_ALL));
-				Assert.Same(rpc.oArg, Doc<XTeamDocument>(XTeamDocument.uuID).LastTeamOpArg);
+				Assert.Same(rpc.oArg, GameStart.Doc<XTeamDocument>(XTeamDocument.uuID).LastTeamOpArg);
 				// The day count query also hands its reply to the expedition document.
 				rpc = new RpcC2M_TeamRequestC2M();
 				rpc.oArg.request = TeamOperate.TEAM_QUERYCOUNT;
 				Exchange(server, rpc, new TeamOPRes { mirrorhelptype = TeamRoleMirrorHelpType.TRMHT_REFUSE_STRANGER });
 				Assert.True(GameStart.FramesUntil(() => invites.MyMirrorType == XTeamInviteListDataNew.RoleMirrorHelpType.TRMHT_REFUSE_STRANGER));
-				Assert.Same(rpc.oRes, Doc<XExpeditionDocument>(XExpeditionDocument.uuID).TeamCountRes);
+				Assert.Same(rpc.oRes, GameStart.Doc<XExpeditionDocument>(XExpeditionDocument.uuID).TeamCountRes);
 				GameStart.HideTip();
 				rpc = new RpcC2M_TeamRequestC2M();
 				rpc.oArg.request = TeamOperate.TEAM_MIRROR_TYPE;
@@ -361,9 +351,9 @@ namespace XMainClient.Tests
 				server.Push(27305u, GameStart.Bytes(new TeleportNoticeState { onnotice = false }));
 				Assert.True(GameStart.FramesUntil(() => !notice.IsVisible()));
 				server.Push(23415u, GameStart.Bytes(new WatchBattleData { watchNum = 12u, commendNum = 3u }));
-				Assert.True(GameStart.FramesUntil(() => Label(spectate.SpectateHandler.transform, "WatchNum") == "12"));
-				Assert.Equal("3", Label(spectate.SpectateHandler.transform, "CommendNum"));
-				Assert.Equal("12", Label(battle.uiBehaviour.transform, "Spectate/WatchNum"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(spectate.SpectateHandler.transform, "WatchNum") == "12"));
+				Assert.Equal("3", GameStart.Label(spectate.SpectateHandler.transform, "CommendNum"));
+				Assert.Equal("12", GameStart.Label(battle.uiBehaviour.transform, "Spectate/WatchNum"));
 				battle.SetVisible(false, true);
 				spectate.SetVisible(false, true);
 			}
@@ -391,16 +381,16 @@ namespace XMainClient.Tests
 				server.Push(48628u, GameStart.Bytes(new RemoteNestClentData()));
 				server.Push(197u, GameStart.Bytes(new SpriteChanged()));
 				server.Push(12217u, GameStart.Bytes(new UpdateDisplayItems()));
-				Assert.True(GameStart.FramesUntil(() => Doc<XFashionStorageDocument>(XFashionStorageDocument.uuID).LastDisplayUpdate != null));
-				Assert.Equal(55u, Doc<XRollDocument>(XRollDocument.uuID).RollItem.itemID);
+				Assert.True(GameStart.FramesUntil(() => GameStart.Doc<XFashionStorageDocument>(XFashionStorageDocument.uuID).LastDisplayUpdate != null));
+				Assert.Equal(55u, GameStart.Doc<XRollDocument>(XRollDocument.uuID).RollItem.itemID);
 				Assert.NotNull(XRemoteNestDocument.Doc.BaseInfo);
-				Assert.NotNull(Doc<XSpriteSystemDocument>(XSpriteSystemDocument.uuID).LastSpriteChange);
+				Assert.NotNull(GameStart.Doc<XSpriteSystemDocument>(XSpriteSystemDocument.uuID).LastSpriteChange);
 				RpcC2M_TopDragonNestDonate donate = new RpcC2M_TopDragonNestDonate();
 				Exchange(server, donate, new TopDragonNestDonateRes());
 				RpcC2T_UpLoadAudioToGate upload = new RpcC2T_UpLoadAudioToGate();
 				Exchange(server, upload, new UpLoadAudioRes());
 				Assert.True(GameStart.FramesUntil(() => XSingleton<XChatVoiceMgr>.singleton.LastUpload == upload.oRes && upload.oRes != null));
-				Assert.Same(donate.oRes, Doc<XDragonNestDocument>(XDragonNestDocument.uuID).DonateReply);
+				Assert.Same(donate.oRes, GameStart.Doc<XDragonNestDocument>(XDragonNestDocument.uuID).DonateReply);
 			}
 		}
 

@@ -30,11 +30,6 @@ namespace XMainClient.Tests
 			return mecha;
 		}
 
-		private static void AddItem(int itemID, int count)
-		{
-			XBagDocument.BagDoc.AddItem(new XItem { uid = (ulong)itemID, itemID = itemID, itemCount = count });
-		}
-
 		// Opens the dialog with two machine rows of three chip slots and three skill rows.
 		private static XMachineArmorDlg OpenDlg(out Transform[] rows, out Transform[] skills)
 		{
@@ -55,16 +50,6 @@ namespace XMainClient.Tests
 			return dlg;
 		}
 
-		private static string Label(Transform t, string path)
-		{
-			return (t.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
-		}
-
-		private static string Sprite(Transform t, string path)
-		{
-			return (t.Find(path).GetComponent("XUISprite") as IXUISprite).spriteName;
-		}
-
 		private static bool Shown(Transform t, string path)
 		{
 			return t.Find(path).gameObject.activeSelf;
@@ -80,7 +65,7 @@ namespace XMainClient.Tests
 				Transform row = parent.GetChild(i);
 				if (row.gameObject != pool._tpl && row.gameObject.activeSelf)
 				{
-					texts.Add(Label(row, "Left") + " " + Label(row, "Right"));
+					texts.Add(GameStart.Label(row, "Left") + " " + GameStart.Label(row, "Right"));
 				}
 			}
 			return texts;
@@ -102,17 +87,17 @@ namespace XMainClient.Tests
 			Transform[] skills;
 			XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
 
-			Assert.Equal("Iron Guard", Label(rows[0], "Name"));
-			Assert.Equal("Falcon", Label(rows[1], "Name"));
-			Assert.Equal("avatar_iron_guard", Sprite(rows[0], "HeadIcon"));
-			Assert.Equal("700", Label(rows[0], "PowerPoint"));
+			Assert.Equal("Iron Guard", GameStart.Label(rows[0], "Name"));
+			Assert.Equal("Falcon", GameStart.Label(rows[1], "Name"));
+			Assert.Equal("avatar_iron_guard", GameStart.Sprite(rows[0], "HeadIcon"));
+			Assert.Equal("700", GameStart.Label(rows[0], "PowerPoint"));
 			Assert.True(Shown(rows[0], "Select") && Shown(rows[0], "Fight"));
 			Assert.True(Shown(rows[0], "Chips/chipTpl0"));
 			Assert.False(Shown(rows[0], "Chips/chipTpl1"));
 			Assert.False(Shown(rows[1], "Select"));
 
-			Assert.Equal("Lv.2", Label(skills[0], "Text"));
-			Assert.Equal("icon_mecha_punch", Sprite(skills[0], "Icon"));
+			Assert.Equal("Lv.2", GameStart.Label(skills[0], "Text"));
+			Assert.Equal("icon_mecha_punch", GameStart.Sprite(skills[0], "Icon"));
 			Assert.False(Shown(skills[1], "Lock"));
 			Assert.True(Shown(skills[2], "Lock"));
 			Assert.Equal(new[] { "Max HP 100", "Max MP 50" }, PoolRows(ui.AttributeTplUp));
@@ -132,8 +117,8 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 1u, 101u, 101u));
-				AddItem(901, 2);
-				AddItem(902, 5);
+				GameStart.AddItem(901, 2);
+				GameStart.AddItem(902, 5);
 				Transform[] rows;
 				Transform[] skills;
 				XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
@@ -237,10 +222,10 @@ namespace XMainClient.Tests
 			rows[1].Find("HeadIcon").gameObject.SendMessage("OnClick");
 			Transform intro = ui.TipRoot.Find("MachineTips");
 			Assert.True(intro.gameObject.activeSelf);
-			Assert.Equal("Built for the sky patrols.", Label(intro, "Bg/JS/label"));
-			Assert.Equal("Light armor that strikes from afar.", Label(intro, "Bg/Desc/Intro"));
-			Assert.Equal("avatar_falcon", Sprite(intro, "Bg/JS/HeadIcon"));
-			Assert.Equal("icondjdj_4", Sprite(intro, "Bg/JS/HeadIcon/Quality"));
+			Assert.Equal("Built for the sky patrols.", GameStart.Label(intro, "Bg/JS/label"));
+			Assert.Equal("Light armor that strikes from afar.", GameStart.Label(intro, "Bg/Desc/Intro"));
+			Assert.Equal("avatar_falcon", GameStart.Sprite(intro, "Bg/JS/HeadIcon"));
+			Assert.Equal("icondjdj_4", GameStart.Sprite(intro, "Bg/JS/HeadIcon/Quality"));
 			Assert.Equal(901UL, (intro.Find("Bg/Access/Obtain").GetComponent("XUISprite") as IXUISprite).ID);
 		}
 
@@ -275,7 +260,7 @@ namespace XMainClient.Tests
 			Assert.Equal(901, doc.IsLevelUpConditionsMet(2u));
 			Assert.False(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_Machine));
 
-			AddItem(902, 2);
+			GameStart.AddItem(902, 2);
 			XSingleton<XEventMgr>.singleton.FireEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_AddItem, Firer = XSingleton<XGame>.singleton.Doc });
 			Assert.Equal(0, doc.IsLevelUpConditionsMet(1u));
 			Assert.True(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_Machine));
@@ -322,7 +307,7 @@ namespace XMainClient.Tests
 			doc.FightingMechaid = 1u;
 			Assert.False(doc.TheSkinHadRedDot(1u, 102u));
 			Assert.False(doc.TheSkinHadRedDot(1u, 103u));
-			AddItem(903, 1);
+			GameStart.AddItem(903, 1);
 			Assert.True(doc.TheSkinHadRedDot(1u, 102u));
 
 			Process_RpcC2G_MechaOperation.OnReply(new MechaOperationArg { type = MechaOpType.MechaOpType_ActiveSkin, mechaID = 1u, skinID = 102u }, new MechaOperationRes());

@@ -105,21 +105,6 @@ namespace XMainClient.Tests
 			return team;
 		}
 
-		private static string Text(Transform root, string path)
-		{
-			return root.Find(path).GetComponent<IXUILabel>().GetText();
-		}
-
-		private static bool Shown(Transform root, string path)
-		{
-			return root.Find(path).gameObject.activeInHierarchy;
-		}
-
-		private static void Click(Transform root, string path)
-		{
-			root.Find(path).gameObject.SendMessage("OnClick");
-		}
-
 		// The shown copies of a pooled template, in the order they were made.
 		private static List<Transform> Copies(Transform parent, string copy)
 		{
@@ -159,12 +144,12 @@ namespace XMainClient.Tests
 				});
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.RareBossInfoList.Count == 2));
 				Transform rare = RandomBossTests.View.uiBehaviour.transform.Find("Main/RandomRareBossFrame");
-				Assert.Equal("Bone Colossus", RandomBossTests.Text(rare, "BossInfo/BossInfo/Name"));
-				Assert.Equal("75%", RandomBossTests.Text(rare, "BossInfo/BossInfo/BloodStrip/Value"));
-				Assert.Equal("3/20", RandomBossTests.Text(rare, "BossInfo/Info/T1"));
-				Assert.Equal("Challenge", RandomBossTests.Text(rare, "BossInfo/Btn/T"));
-				Assert.Equal("Shadow Stalker", RandomBossTests.Text(rare, "BossInfo1/BossInfo/Name"));
-				Assert.Equal(RandomBossTests.Clock(refresh) + " ~ " + RandomBossTests.Clock(refresh, 30), RandomBossTests.Text(rare, "BossInfo1/BossInfo/sk"));
+				Assert.Equal("Bone Colossus", GameStart.Text(rare, "BossInfo/BossInfo/Name"));
+				Assert.Equal("75%", GameStart.Text(rare, "BossInfo/BossInfo/BloodStrip/Value"));
+				Assert.Equal("3/20", GameStart.Text(rare, "BossInfo/Info/T1"));
+				Assert.Equal("Challenge", GameStart.Text(rare, "BossInfo/Btn/T"));
+				Assert.Equal("Shadow Stalker", GameStart.Text(rare, "BossInfo1/BossInfo/Name"));
+				Assert.Equal(RandomBossTests.Clock(refresh) + " ~ " + RandomBossTests.Clock(refresh, 30), GameStart.Text(rare, "BossInfo1/BossInfo/sk"));
 				Assert.Equal(new[] { "101", "301", "401" }, RandomBossTests.Icons(rare.Find("DropFrame/Grid")));
 
 				int n = server.Received.Count;
@@ -172,19 +157,19 @@ namespace XMainClient.Tests
 				RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_FetchInfo, r => r.bossinfos.Add(RandomBossTests.Boss(2401u, 9201u, true, 1u)), ErrorCode.ERR_SUCCESS, true);
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.GuildBossInfoList.Count == 1));
 				Transform guild = RandomBossTests.View.uiBehaviour.transform.Find("Main/RandomGuildBossFrame");
-				Assert.False(RandomBossTests.Shown(rare, "BossInfo"));
-				Assert.Equal("Guild Warden", RandomBossTests.Text(guild, "GuildBossInfo/BossInfo/Name"));
-				Assert.Equal("1/3", RandomBossTests.Text(guild, "GuildBossInfo/Info/Value"));
-				Assert.Equal("5/20", RandomBossTests.Text(guild, "GuildBossInfo/Info/Value1"));
-				Assert.False(RandomBossTests.Shown(guild, "GuildBossInfo1"));
+				Assert.False(GameStart.Shown(rare, "BossInfo"));
+				Assert.Equal("Guild Warden", GameStart.Text(guild, "GuildBossInfo/BossInfo/Name"));
+				Assert.Equal("1/3", GameStart.Text(guild, "GuildBossInfo/Info/Value"));
+				Assert.Equal("5/20", GameStart.Text(guild, "GuildBossInfo/Info/Value1"));
+				Assert.False(GameStart.Shown(guild, "GuildBossInfo1"));
 				Assert.Equal(new[] { "601", "602", "603" }, RandomBossTests.Icons(guild.Find("DropFrame/Grid")));
 
 				n = server.Received.Count;
 				RandomBossTests.View.ShowRandomBoss(RandomBossType.RandomWorldBoss2);
 				Assert.Equal(2202u, GameStart.Message<QueryWorldBossStateReq>(RandomBossTests.Frame(server, n, QueryWorldBossState).Data).sceneid);
 				Transform world = RandomBossTests.View.uiBehaviour.transform.Find("Main/RandomWorldBossFrame");
-				Assert.Equal("Iron Guard Mk II", RandomBossTests.Text(world, "LeftTime/12"));
-				Assert.Equal("Opens 19:30 ~ 20:00", RandomBossTests.Text(world, "LeftTime/sk"));
+				Assert.Equal("Iron Guard Mk II", GameStart.Text(world, "LeftTime/12"));
+				Assert.Equal("Opens 19:30 ~ 20:00", GameStart.Text(world, "LeftTime/sk"));
 				Assert.Equal(new[] { "201", "1", "701" }, RandomBossTests.Icons(world.Find("DropFrame/Grid")));
 			}
 		}
@@ -201,12 +186,12 @@ namespace XMainClient.Tests
 				Transform panel = team.transform.Find("TeamPanel");
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Copies(panel, "TeammateTpl(Clone)").Count == 2));
 				List<Transform> rows = RandomBossTests.Copies(panel, "TeammateTpl(Clone)");
-				Assert.Equal("Role2", RandomBossTests.Text(rows[1], "PlayerName"));
-				Assert.True(RandomBossTests.Shown(rows[1], "BtnKick") && RandomBossTests.Shown(rows[0], "BtnLeave") && !RandomBossTests.Shown(rows[0], "BtnKick"));
+				Assert.Equal("Role2", GameStart.Text(rows[1], "PlayerName"));
+				Assert.True(GameStart.Shown(rows[1], "BtnKick") && GameStart.Shown(rows[0], "BtnLeave") && !GameStart.Shown(rows[0], "BtnKick"));
 
 				// A leader of two may invite: the invite screen asks for the roles to invite.
 				int n = server.Received.Count;
-				RandomBossTests.Click(panel, "Add");
+				GameStart.Click(panel, "Add");
 				Assert.Equal(2301, GameStart.Message<TeamInviteListArg>(RandomBossTests.Frame(server, n, TeamInviteListReq).Data).expid);
 				RandomBossTests.Doc.ReqTeamOp(RandomBossReqType.RandomBoss_TeamInvite, 3UL);
 				Assert.Equal(3UL, RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamInvite).invited_roleid);
@@ -214,11 +199,11 @@ namespace XMainClient.Tests
 				RandomBossTests.InviteView.SetVisible(false, true);
 
 				n = server.Received.Count;
-				RandomBossTests.Click(rows[1], "BtnKick");
+				GameStart.Click(rows[1], "BtnKick");
 				Assert.Equal(2UL, RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamKickTeam).kick_roleid);
-				RandomBossTests.Click(rows[1], "BtnCaptain");
+				GameStart.Click(rows[1], "BtnCaptain");
 				Assert.Equal(2UL, RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamChangeLeader).newleaderid);
-				RandomBossTests.Click(rows[0], "BtnLeave");
+				GameStart.Click(rows[0], "BtnLeave");
 				Assert.Equal(77UL, RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamLeaveTeamReq).apply_teamid);
 
 				// The panel polls the team as its screen updates it.
@@ -227,17 +212,17 @@ namespace XMainClient.Tests
 				RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamFetchSelfTeam, r => r.self = RandomBossTests.Team(77UL, 2UL, Me, 2UL));
 				Assert.True(GameStart.FramesUntil(() => !RandomBossTests.Doc.IsLeader));
 				rows = RandomBossTests.Copies(panel, "TeammateTpl(Clone)");
-				Assert.True(RandomBossTests.Shown(rows[1], "TeamLeader") && !RandomBossTests.Shown(rows[1], "BtnKick"));
-				Assert.False(RandomBossTests.Shown(panel, "Add"));
+				Assert.True(GameStart.Shown(rows[1], "TeamLeader") && !GameStart.Shown(rows[1], "BtnKick"));
+				Assert.False(GameStart.Shown(panel, "Add"));
 
 				// A member joins another team from the list of the teams in the scene.
 				n = server.Received.Count;
-				RandomBossTests.Click(panel, "Add (1)");
+				GameStart.Click(panel, "Add (1)");
 				Transform teamRow = RandomBossTests.InviteView.uiBehaviour.m_BossWrapContent.gameObject.transform.Find("Item0");
 				RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamFetchTeamList, r => r.teams.Add(RandomBossTests.Team(88UL, 5UL, 5UL, 6UL)));
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.TeamInBattleInfo.Count == 1));
-				Assert.Equal("Role5's team", RandomBossTests.Text(teamRow, "Info/TeamName"));
-				RandomBossTests.Click(teamRow, "BtnInvite");
+				Assert.Equal("Role5's team", GameStart.Text(teamRow, "Info/TeamName"));
+				GameStart.Click(teamRow, "BtnInvite");
 				Assert.Equal(88UL, RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamApply).apply_teamid);
 				Assert.True(GameStart.FramesUntil(() => !RandomBossTests.InviteView.IsVisible()));
 			}
@@ -257,11 +242,11 @@ namespace XMainClient.Tests
 				Transform row = list.m_WrapContent.gameObject.transform.Find("Item0");
 				RandomBossTests.Answer(server, 0, RandomBossReqType.RandomBoss_TeamInviteListInfo, r => r.invitelist.Add(new RandombossInviteInfo { sceneid = 2301u, inviteid = 9UL, invitename = "Rival", time = sent, cnt = 2u, isleader = true }));
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.InvitedList.Count == 1 && row.gameObject.activeSelf));
-				Assert.Equal(new[] { "Forest of Shadows", "Rival", "2/4", RandomBossTests.Clock(sent) }, new[] { "DungeonName", "Name", "MemberCount", "Time" }.Select(w => RandomBossTests.Text(row, w)));
+				Assert.Equal(new[] { "Forest of Shadows", "Rival", "2/4", RandomBossTests.Clock(sent) }, new[] { "DungeonName", "Name", "MemberCount", "Time" }.Select(w => GameStart.Text(row, w)));
 				Assert.True(list.m_BtnDeny.IsVisible() && !list.m_NoInvitation.activeSelf);
 
 				int n = server.Received.Count;
-				RandomBossTests.Click(row, "BtnJoin");
+				GameStart.Click(row, "BtnJoin");
 				RandomBossRequestArg agree = RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamArgeeInvite);
 				Assert.Equal(new ulong[] { 2301UL, 9UL, Me }, new ulong[] { agree.sceneid, agree.invite_roleid, agree.invited_roleid });
 				Assert.Equal(2301u, GameStart.Message<EnterSceneReq>(RandomBossTests.Frame(server, n, EnterScene).Data).sceneID);
@@ -291,7 +276,7 @@ namespace XMainClient.Tests
 				Transform rare = RandomBossTests.View.uiBehaviour.transform.Find("Main/RandomRareBossFrame");
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.RareBossInfoList.Count == 1));
 				int n = server.Received.Count;
-				RandomBossTests.Click(rare, "BossInfo/Btn/Bg");
+				GameStart.Click(rare, "BossInfo/Btn/Bg");
 				Assert.Equal(2302u, GameStart.Message<EnterSceneReq>(RandomBossTests.Frame(server, n, EnterScene).Data).sceneID);
 
 				server.Push(new PtcM2C_LoginGuildInfo().GetProtoType(), GameStart.Bytes(new MyGuild()));
@@ -300,15 +285,15 @@ namespace XMainClient.Tests
 				Transform rank = RandomBossTests.View.uiBehaviour.transform.Find("Main/RandomWorldBossFrame/RankPanel");
 				Transform first = rank.Find("ScrollView/WrapContent/Item0");
 				n = server.Received.Count;
-				RandomBossTests.Click(rank.parent, "RankDetail");
+				GameStart.Click(rank.parent, "RankDetail");
 				GameServer.ReceivedFrame query = RandomBossTests.Frame(server, n, QueryRankList);
 				Assert.Equal((uint)RankeType.WorldBossGuildRank, GameStart.Message<ClientQueryRankListArg>(query.Data).RankType);
 				ClientQueryRankListRes ranks = new ClientQueryRankListRes { RankType = (uint)RankeType.WorldBossGuildRank, RankList = new RankList(), RoleRankData = new RankData { RoleName = "Mine", Rank = 4u, damage = 900f } };
 				ranks.RankList.RankData.Add(new RankData { RoleName = "Alpha", Rank = 0u, damage = 5000f });
 				server.ReplyTo(query, GameStart.Bytes(ranks));
 				Assert.True(GameStart.FramesUntil(() => XDocuments.GetSpecificDocument<XWorldBossDocument>(XWorldBossDocument.uuID).GuildRankList.rankList.Count == 1));
-				Assert.Equal("Alpha 5,000", RandomBossTests.Text(first, "Name") + " " + RandomBossTests.Text(first, "shanghai"));
-				Assert.Equal("Mine 5", RandomBossTests.Text(rank, "Rank/Name") + " " + RandomBossTests.Text(rank, "Rank/Rank3"));
+				Assert.Equal("Alpha 5,000", GameStart.Text(first, "Name") + " " + GameStart.Text(first, "shanghai"));
+				Assert.Equal("Mine 5", GameStart.Text(rank, "Rank/Name") + " " + GameStart.Text(rank, "Rank/Rank3"));
 
 				DlgBase<BattleMain, BattleMainBehaviour>.singleton.SetVisible(true, true);
 				n = server.Received.Count;
@@ -317,7 +302,7 @@ namespace XMainClient.Tests
 				Assert.Equal(new uint[] { 2u, 2401u }, new uint[] { GameStart.Message<RandomGuildBossArg>(leftTime.Data).request, GameStart.Message<RandomGuildBossArg>(leftTime.Data).sceneID });
 				server.ReplyTo(leftTime, GameStart.Bytes(new RandomGuildBossRes { lefttime = 300u }));
 				Transform battle = DlgBase<BattleMain, BattleMainBehaviour>.singleton.uiBehaviour.transform;
-				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Text(battle, "LeftTime") == "05:00"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Text(battle, "LeftTime") == "05:00"));
 			}
 		}
 
@@ -377,17 +362,17 @@ namespace XMainClient.Tests
 			main.SetVisible(true, true);
 			Transform buttons = main.uiBehaviour.m_H5Buttons;
 			RandomBossTests.Doc.OnInviteComing();
-			Assert.True(RandomBossTests.Shown(buttons, "XSys_RandomBossInvited"));
+			Assert.True(GameStart.Shown(buttons, "XSys_RandomBossInvited"));
 			RandomBossTests.Doc.OnInvitedListReq(new List<RandombossInviteInfo> { new RandombossInviteInfo(), new RandombossInviteInfo() });
 			Assert.Equal(2, RandomBossTests.Doc.InvitedCount);
 			RandomBossTests.Doc.InvitedCount = -1;
 			Assert.Equal(0, RandomBossTests.Doc.InvitedCount);
-			Assert.False(RandomBossTests.Shown(buttons, "XSys_RandomBossInvited"));
+			Assert.False(GameStart.Shown(buttons, "XSys_RandomBossInvited"));
 
 			new PtcM2C_RandomGuildBossNtf { Data = new RandomGuildBossData { isdead = false } }.Process();
-			Assert.True(RandomBossTests.Shown(buttons, "XSys_RandBoss_GuildBoss"));
+			Assert.True(GameStart.Shown(buttons, "XSys_RandBoss_GuildBoss"));
 			new PtcM2C_RandomGuildBossNtf { Data = new RandomGuildBossData { isdead = true } }.Process();
-			Assert.False(RandomBossTests.Shown(buttons, "XSys_RandBoss_GuildBoss"));
+			Assert.False(GameStart.Shown(buttons, "XSys_RandBoss_GuildBoss"));
 		}
 
 		[Fact]
@@ -412,13 +397,13 @@ namespace XMainClient.Tests
 			{
 				RandomBossTests.View.ShowRandomBoss(RandomBossType.RandomRareBoss);
 				Transform main = RandomBossTests.View.uiBehaviour.transform.Find("Main");
-				RandomBossTests.Click(main, "TabList/Panel/Table/Levelthree");
+				GameStart.Click(main, "TabList/Panel/Table/Levelthree");
 				Assert.Equal("Join a guild to fight guild bosses", GameStart.TipText);
-				Assert.False(RandomBossTests.Shown(main, "RandomGuildBossFrame"));
+				Assert.False(GameStart.Shown(main, "RandomGuildBossFrame"));
 				server.Push(new PtcM2C_LoginGuildInfo().GetProtoType(), GameStart.Bytes(new MyGuild()));
 				Assert.True(GameStart.FramesUntil(() => XDocuments.GetSpecificDocument<XGuildDocument>(XGuildDocument.uuID).bInGuild));
-				RandomBossTests.Click(main, "TabList/Panel/Table/Levelthree");
-				Assert.True(RandomBossTests.Shown(main, "RandomGuildBossFrame") && !RandomBossTests.Shown(main, "RandomRareBossFrame"));
+				GameStart.Click(main, "TabList/Panel/Table/Levelthree");
+				Assert.True(GameStart.Shown(main, "RandomGuildBossFrame") && !GameStart.Shown(main, "RandomRareBossFrame"));
 
 				int n = server.Received.Count;
 				RandomBossTests.Doc.ApplyGuildJoin();
@@ -445,12 +430,12 @@ namespace XMainClient.Tests
 				});
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.RareBossInfoList.Count == 3));
 				Transform rare = RandomBossTests.View.uiBehaviour.transform.Find("Main/RandomRareBossFrame");
-				RandomBossTests.Click(rare, "Arrow");
+				GameStart.Click(rare, "Arrow");
 				Assert.Equal("This is the first page", GameStart.TipText);
-				RandomBossTests.Click(rare, "Arrow1");
-				Assert.Equal("Bone Colossus", RandomBossTests.Text(rare, "BossInfo/BossInfo/Name"));
-				Assert.Equal("Shadow Stalker", RandomBossTests.Text(rare, "BossInfo1/BossInfo/Name"));
-				RandomBossTests.Click(rare, "Arrow1");
+				GameStart.Click(rare, "Arrow1");
+				Assert.Equal("Bone Colossus", GameStart.Text(rare, "BossInfo/BossInfo/Name"));
+				Assert.Equal("Shadow Stalker", GameStart.Text(rare, "BossInfo1/BossInfo/Name"));
+				GameStart.Click(rare, "Arrow1");
 				Assert.Equal("This is the last page", GameStart.TipText);
 			}
 		}
@@ -470,11 +455,11 @@ namespace XMainClient.Tests
 				LevelRewardGuildBossHandler guild = null;
 				DlgHandlerBase.EnsureCreate(ref guild, parent, null, true);
 				Transform g = guild.transform;
-				Assert.Equal(new object[] { "Lions", "N2", "No 7", 1 }, new object[] { RandomBossTests.Text(g, "Bg/Detail/Bg/Frist/KillerInfo"), g.Find("Bg/Detail/RankInfo/GuildInfo/RankImg").GetComponent<IXUISprite>().spriteName, RandomBossTests.Text(g, "Bg/Detail/RankInfo/playerInfo/RankT"), RandomBossTests.Copies(g.Find("Bg/Detail/Drop/Grid"), "Item(Clone)").Count });
+				Assert.Equal(new object[] { "Lions", "N2", "No 7", 1 }, new object[] { GameStart.Text(g, "Bg/Detail/Bg/Frist/KillerInfo"), g.Find("Bg/Detail/RankInfo/GuildInfo/RankImg").GetComponent<IXUISprite>().spriteName, GameStart.Text(g, "Bg/Detail/RankInfo/playerInfo/RankT"), RandomBossTests.Copies(g.Find("Bg/Detail/Drop/Grid"), "Item(Clone)").Count });
 				LevelRewardRareBossHandler rare = null;
 				DlgHandlerBase.EnsureCreate(ref rare, parent, null, true);
-				Assert.Equal(new object[] { "Ann", 2 }, new object[] { RandomBossTests.Text(rare.transform, "Bg/Detail/BgRank/Name"), RandomBossTests.Copies(rare.transform.Find("Bg/Drop/Grid"), "Item(Clone)").Count });
-				RandomBossTests.Click(rare.transform, "Bg/Button/Back");
+				Assert.Equal(new object[] { "Ann", 2 }, new object[] { GameStart.Text(rare.transform, "Bg/Detail/BgRank/Name"), RandomBossTests.Copies(rare.transform.Find("Bg/Drop/Grid"), "Item(Clone)").Count });
+				GameStart.Click(rare.transform, "Bg/Button/Back");
 				Assert.NotNull(server.WaitFor(70801u, 5000));
 			}
 		}

@@ -51,12 +51,6 @@ namespace XMainClient.Tests
 			return Exchange<T>(server, type, reply, () => XSingleton<XClientNetwork>.singleton.Send(rpc));
 		}
 
-		private static void AssertTip(string text)
-		{
-			Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
-			Assert.Equal(text, GameStart.TipText);
-		}
-
 		[Fact]
 		public void RiskChestRefreshedThenBoughtByTheDocumentRequests()
 		{
@@ -80,9 +74,9 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => XSuperRiskDocument.Doc.SurpriseChestID == 5));
 
 				Exchange<EmptyData>(server, RefreshRiskChest, new RefreshRiskChestRes { errorcode = ErrorCode.ERR_FAILED, chestID = 6 }, () => XSuperRiskDocument.Doc.ReqRefreshRiskChest());
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 				Exchange<RiskBuyRequestArg>(server, RiskBuyRequest, new RiskBuyRequestRes { errorcode = ErrorCode.ERR_FAILED }, () => XSuperRiskDocument.Doc.ReqBuyOnlineBox());
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Equal(5, XSuperRiskDocument.Doc.SurpriseChestID);
 			}
 		}
@@ -103,13 +97,13 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Exchange<SweepTowerArg>(server, SweepTower, new SweepTowerRes { error = ErrorCode.ERR_INVALID_REQUEST, timeleft = 30 }, new RpcC2G_SweepTower());
-				AssertTip("The request was refused: XMainClient.Process_RpcC2G_SweepTower");
+				GameStart.TipStaysUp("The request was refused: XMainClient.Process_RpcC2G_SweepTower");
 				Exchange<SweepTowerArg>(server, SweepTower, new SweepTowerRes { error = ErrorCode.ERR_FAILED, timeleft = 30 }, new RpcC2G_SweepTower());
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 				Exchange<RefreshSweepRewardArg>(server, RefreshSweepReward, new RefreshSweepRewardRes { error = ErrorCode.ERR_FAILED, refreshResult = 4 }, new RpcC2G_RefreshSweepReward());
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 				Exchange<GetTowerActivityTopArg>(server, TowerActivityTop, new GetTowerActivityTopRes { error = ErrorCode.ERR_FAILED, maxlevel = 9 }, new RpcC2G_GetTowerActivityTop());
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 
 				// An invalid request is dropped without a tip; the reply after it shows it was handled.
 				Exchange<GetTowerActivityTopArg>(server, TowerActivityTop, new GetTowerActivityTopRes { error = ErrorCode.ERR_INVALID_REQUEST, maxlevel = 9 }, new RpcC2G_GetTowerActivityTop());
@@ -129,7 +123,7 @@ namespace XMainClient.Tests
 				RpcC2G_BuyTeamSceneCount buy = new RpcC2G_BuyTeamSceneCount();
 				buy.oArg.type = (uint)TeamLevelType.TeamLevelGuildCamp;
 				Exchange<BuyTeamSceneCountP>(server, BuyTeamSceneCount, new BuyTeamSceneCountRet { errcode = ErrorCode.ERR_FAILED, count = 4 }, buy);
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Empty(ExpeditionDoc.currentDayCount);
 
 				Exchange<BuyTeamSceneCountP>(server, BuyTeamSceneCount, new BuyTeamSceneCountRet { count = 4 }, buy);
@@ -174,7 +168,7 @@ namespace XMainClient.Tests
 				release.oArg.type = PetOP.PetRelease;
 				release.oArg.uid = 9UL;
 				Exchange<PetOperationArg>(server, PetOperation, new PetOperationRes { errorcode = ErrorCode.ERR_FAILED }, release);
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Single(PetDoc.Pets);
 
 				Exchange<PetOperationArg>(server, PetOperation, new PetOperationRes(), release);
@@ -194,7 +188,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Exchange<HorseReConnectArg>(server, HorseReConnect, new HorseReConnectRes { error = ErrorCode.ERR_FAILED, time = 20u, rank = 2u }, new RpcC2G_HorseReConnect());
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Equal(0u, XRaceDocument.Doc.Rank);
 
 				Exchange<HorseReConnectArg>(server, HorseReConnect, new HorseReConnectRes { time = 20u, rank = 2u }, new RpcC2G_HorseReConnect());
@@ -228,11 +222,11 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Exchange<GoalAwardsGetList_C2M>(server, GoalAwardsGetList, new GoalAwardsGetList_M2C { errorcode = ErrorCode.ERR_FAILED }, new RpcC2M_GoalAwardsGetList());
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 				Exchange<GoalAwardsGetList_C2M>(server, GoalAwardsGetList, new GoalAwardsGetList_M2C { errorcode = ErrorCode.ERR_INVALID_REQUEST }, new RpcC2M_GoalAwardsGetList());
-				AssertTip("The request was refused: XMainClient.Process_RpcC2M_GoalAwardsGetList");
+				GameStart.TipStaysUp("The request was refused: XMainClient.Process_RpcC2M_GoalAwardsGetList");
 				Exchange<GoalAwardsGetAwards_C2M>(server, GoalAwardsGetAwards, new GoalAwardsGetAwards_M2C { errorcode = ErrorCode.ERR_FAILED }, new RpcC2M_GoalAwardsGetAwards());
-				AssertTip("Operation failed");
+				GameStart.TipStaysUp("Operation failed");
 				Assert.Empty(TargetDoc.TargetRewardList);
 				Assert.Empty(TargetDoc.ClaimedAwardsIndex);
 			}

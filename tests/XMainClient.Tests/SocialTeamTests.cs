@@ -24,11 +24,6 @@ namespace XMainClient.Tests
 			get { return XDocuments.GetSpecificDocument<XTeamDocument>(XTeamDocument.uuID); }
 		}
 
-		private static void Send(Rpc rpc)
-		{
-			XSingleton<XClientNetwork>.singleton.Send(rpc);
-		}
-
 		[Fact]
 		public void FriendApplicationGoesOutAndItsReplyIsKept()
 		{
@@ -37,7 +32,7 @@ namespace XMainClient.Tests
 				server.QueueReply(AddFriend, GameStart.Bytes(new AddFriendRes { errorcode = ErrorCode.ERR_SUCCESS }));
 				RpcC2M_AddFriendNew rpc = new RpcC2M_AddFriendNew();
 				rpc.oArg.friendroleid = 4242UL;
-				SocialTeamTests.Send(rpc);
+				GameStart.Send(rpc);
 				GameServer.ReceivedFrame frame = server.WaitFor(AddFriend, 5000);
 				Assert.Equal(4242UL, GameStart.Message<AddFriendArg>(frame.Data).friendroleid);
 				Assert.True(GameStart.FramesUntil(() => SocialTeamTests.Friends.AppliedRoleIDs.Contains(4242UL)));
@@ -60,7 +55,7 @@ namespace XMainClient.Tests
 					dwSlaveSvrUrl1 = 3u,
 					dwSlaveSvrUrl2 = 4u
 				}));
-				SocialTeamTests.Send(new RpcC2G_QueryClientIp());
+				GameStart.Send(new RpcC2G_QueryClientIp());
 				Assert.True(GameStart.FramesUntil(() => XChatDocument.m_ApolloInited));
 				GameServer.ReceivedFrame frame = server.WaitFor(AudioAuthKey, 5000);
 				Assert.Equal("10.1.2.3", GameStart.Message<AudioAuthKeyArg>(frame.Data).ip);
@@ -76,7 +71,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				server.QueueReply(FetchTeamList, GameStart.Bytes(new FetchTeamListRes { errcode = ErrorCode.ERR_SUCCESS }));
-				SocialTeamTests.Send(new RpcC2M_FetchTeamListC2M());
+				GameStart.Send(new RpcC2M_FetchTeamListC2M());
 				Assert.NotNull(server.WaitFor(FetchTeamList, 5000));
 				Assert.True(GameStart.FramesUntil(() => SocialTeamTests.Team.TeamList != null));
 			}
@@ -91,14 +86,14 @@ namespace XMainClient.Tests
 				server.QueueReply(AddFriend, GameStart.Bytes(new AddFriendRes { errorcode = ErrorCode.ERR_FAILED }));
 				RpcC2M_AddFriendNew add = new RpcC2M_AddFriendNew();
 				add.oArg.friendroleid = 7UL;
-				SocialTeamTests.Send(add);
+				GameStart.Send(add);
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);
 				Assert.Empty(SocialTeamTests.Friends.AppliedRoleIDs);
 
 				GameStart.HideTip();
 				server.QueueReply(AddBlackList, GameStart.Bytes(new AddBlackListRes { errorcode = ErrorCode.ERR_FAILED, black = 8UL }));
-				SocialTeamTests.Send(new RpcC2M_AddBlackListNew());
+				GameStart.Send(new RpcC2M_AddBlackListNew());
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);
 				Assert.Empty(SocialTeamTests.Friends.BlockIDs);
@@ -114,14 +109,14 @@ namespace XMainClient.Tests
 				RpcC2M_DoAddFriendNew ignore = new RpcC2M_DoAddFriendNew();
 				ignore.oArg.roleid.Add(5UL);
 				ignore.oArg.op = FriendOpType.Friend_IgnoreApply;
-				SocialTeamTests.Send(ignore);
+				GameStart.Send(ignore);
 				server.QueueReply(DoAddFriend, GameStart.Bytes(new DoAddFriendRes()));
 				RpcC2M_DoAddFriendNew agree = new RpcC2M_DoAddFriendNew();
 				agree.oArg.roleid.Add(6UL);
 				agree.oArg.op = FriendOpType.Friend_AgreeApply;
-				SocialTeamTests.Send(agree);
+				GameStart.Send(agree);
 				server.QueueReply(AddBlackList, GameStart.Bytes(new AddBlackListRes { errorcode = ErrorCode.ERR_SUCCESS, black = 9UL }));
-				SocialTeamTests.Send(new RpcC2M_AddBlackListNew());
+				GameStart.Send(new RpcC2M_AddBlackListNew());
 				Assert.True(GameStart.FramesUntil(() => SocialTeamTests.Friends.BlockIDs.Contains(9UL)));
 				Assert.Equal(new ulong[] { 6UL }, SocialTeamTests.Friends.FriendIDs);
 			}
@@ -134,14 +129,14 @@ namespace XMainClient.Tests
 			{
 				GameStart.HideTip();
 				server.QueueReply(SendGift2PlatFriend, GameStart.Bytes(new SendGift2PlatFriendRes { error = ErrorCode.ERR_INVALID_REQUEST }));
-				SocialTeamTests.Send(new RpcC2M_SendGift2PlatFriend());
+				GameStart.Send(new RpcC2M_SendGift2PlatFriend());
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("The request was refused: XMainClient.Process_RpcC2M_SendGift2PlatFriend", GameStart.TipText);
 				Assert.Empty(SocialTeamTests.Friends.PlatFriendGifts);
 
 				GameStart.HideTip();
 				server.QueueReply(FetchTeamList, GameStart.Bytes(new FetchTeamListRes { errcode = ErrorCode.ERR_FAILED }));
-				SocialTeamTests.Send(new RpcC2M_FetchTeamListC2M());
+				GameStart.Send(new RpcC2M_FetchTeamListC2M());
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
 				Assert.Equal("Operation failed", GameStart.TipText);
 				Assert.Null(SocialTeamTests.Team.TeamList);
@@ -155,10 +150,10 @@ namespace XMainClient.Tests
 			{
 				XChatDocument.m_ApolloInited = false;
 				server.QueueReply(AudioAuthKey, GameStart.Bytes(new AudioAuthKeyRes { error = ErrorCode.ERR_FAILED, szAuthKey = "no" }));
-				SocialTeamTests.Send(new RpcC2A_AudioAuthKey());
+				GameStart.Send(new RpcC2A_AudioAuthKey());
 				// The next reply comes after it on the same connection, so once it is seen the failed one was handled.
 				server.QueueReply(QueryClientIp, GameStart.Bytes(new QueryClientIpRes { ip = "after" }));
-				SocialTeamTests.Send(new RpcC2G_QueryClientIp());
+				GameStart.Send(new RpcC2G_QueryClientIp());
 				Assert.True(GameStart.FramesUntil(() => XChatDocument.m_ClientIP == "after"));
 				Assert.False(XChatDocument.m_ApolloInited);
 			}

@@ -9,11 +9,6 @@ namespace XMainClient.Tests
 {
 	public class Wave2HintTests
 	{
-		private static T Doc<T>(uint uuID) where T : XDocComponent
-		{
-			return XDocuments.GetSpecificDocument<T>(uuID);
-		}
-
 		private static HintNotify Hint(bool isremove, params XSysDefine[] systems)
 		{
 			HintNotify data = new HintNotify();
@@ -25,30 +20,25 @@ namespace XMainClient.Tests
 			return data;
 		}
 
-		private static int Count(GameServer.GameServer server, uint type)
-		{
-			return server.Received.FindAll(f => f.Type == type).Count;
-		}
-
 		[Fact]
 		public void GameHintSetsTheDocumentFlagsShopRedPointsAndAsksTheEggCooldown()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XQualifyingDocument qualifying = Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
-				XFlowerRankDocument flower = Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID);
-				XGameMallDocument mall = Doc<XGameMallDocument>(XGameMallDocument.uuID);
+				XQualifyingDocument qualifying = GameStart.Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
+				XFlowerRankDocument flower = GameStart.Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID);
+				XGameMallDocument mall = GameStart.Doc<XGameMallDocument>(XGameMallDocument.uuID);
 				qualifying.RedPoint = false;
 				flower.CanGetActivityAward = false;
 				uint eggType = new RpcC2G_BuySpriteEgg().GetRpcType();
-				int eggs = Count(server, eggType);
+				int eggs = GameStart.Count(server, eggType);
 				server.Push(new PtcG2C_HintNotify().GetProtoType(), GameStart.Bytes(Hint(false, XSysDefine.XSys_Qualifying, XSysDefine.XSys_Flower_Rank_Activity, XSysDefine.XSys_Mall_Tear, XSysDefine.XSys_SpriteSystem_Shop)));
 				Assert.True(GameStart.FramesUntil(() => flower.CanGetActivityAward));
 				Assert.True(qualifying.RedPoint);
 				Assert.Contains(XSysDefine.XSys_Mall_Tear, mall.ShopRedPoints);
 				Assert.Contains(XSysDefine.XSys_SpriteSystem_Shop, mall.ShopRedPoints);
 				Assert.NotNull(server.WaitFor(eggType, 5000));
-				Assert.True(Count(server, eggType) > eggs);
+				Assert.True(GameStart.Count(server, eggType) > eggs);
 				// The default case keeps the state for the manager's red point.
 				server.Push(new PtcG2C_HintNotify().GetProtoType(), GameStart.Bytes(Hint(false, XSysDefine.XSys_GuildFish)));
 				Assert.True(GameStart.FramesUntil(() => XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_GuildFish)));
@@ -60,9 +50,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XQualifyingDocument qualifying = Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
-				XFlowerRankDocument flower = Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID);
-				XGameMallDocument mall = Doc<XGameMallDocument>(XGameMallDocument.uuID);
+				XQualifyingDocument qualifying = GameStart.Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
+				XFlowerRankDocument flower = GameStart.Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID);
+				XGameMallDocument mall = GameStart.Doc<XGameMallDocument>(XGameMallDocument.uuID);
 				qualifying.RedPoint = false;
 				flower.CanGetActivityAward = true;
 				mall.ShopRedPoints.Add(XSysDefine.XSys_Mall_CharmPK);
@@ -176,7 +166,7 @@ namespace XMainClient.Tests
 			{
 				uint type = new PtcG2C_PushPraiseNtf().GetProtoType();
 				DungeonShareView share = DlgBase<DungeonShareView, DungeonShareBehavior>.singleton;
-				XScreenShotShareDocument doc = Doc<XScreenShotShareDocument>(XScreenShotShareDocument.uuID);
+				XScreenShotShareDocument doc = GameStart.Doc<XScreenShotShareDocument>(XScreenShotShareDocument.uuID);
 				share.SetVisible(false, true);
 				XScreenShotShareDocument.ShareIndex = 0;
 				XSingleton<XGame>.singleton.OnEnterScene(4u, SceneType.SCENE_RIFT);

@@ -22,11 +22,6 @@ namespace XMainClient.Tests
 
 		private const uint LeaveSceneReq = 70801u;
 
-		private static ModalDlg Modal
-		{
-			get { return DlgBase<ModalDlg, ModalDlgBehaviour>.singleton; }
-		}
-
 		private static BattleMain Battle
 		{
 			get { return DlgBase<BattleMain, BattleMainBehaviour>.singleton; }
@@ -114,16 +109,16 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Modal.SetVisible(false, true);
+				GameStart.Modal.SetVisible(false, true);
 				XSingleton<XScene>.singleton.bSpectator = true;
 				try
 				{
 					server.Push(NotifyRoleEmpty, new byte[0]);
-					Assert.True(GameStart.FramesUntil(() => Modal.IsVisible()));
-					Assert.Equal(XStringDefineProxy.GetString("SPECTATE_BACK_TO_MAIN_CITY"), Modal.uiBehaviour.m_Text.GetText());
-					Modal.uiBehaviour.m_OkButton.gameObject.SendMessage("OnClick");
+					Assert.True(GameStart.FramesUntil(() => GameStart.Modal.IsVisible()));
+					Assert.Equal(XStringDefineProxy.GetString("SPECTATE_BACK_TO_MAIN_CITY"), GameStart.Modal.uiBehaviour.m_Text.GetText());
+					GameStart.Modal.uiBehaviour.m_OkButton.gameObject.SendMessage("OnClick");
 					Assert.NotNull(server.WaitFor(LeaveSceneReq, 5000));
-					Assert.False(Modal.IsVisible());
+					Assert.False(GameStart.Modal.IsVisible());
 				}
 				finally
 				{
@@ -137,15 +132,15 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Modal.SetVisible(false, true);
+				GameStart.Modal.SetVisible(false, true);
 				PushAndHandle(server, NotifyRoleEmpty, new byte[0], 9002u);
-				Assert.False(Modal.IsVisible());
+				Assert.False(GameStart.Modal.IsVisible());
 				XSingleton<XScene>.singleton.bSpectator = true;
 				DlgBase<SpectateLevelRewardView, SpectateLevelRewardBehaviour>.singleton.SetVisible(true, true);
 				try
 				{
 					PushAndHandle(server, NotifyRoleEmpty, new byte[0], 9003u);
-					Assert.False(Modal.IsVisible());
+					Assert.False(GameStart.Modal.IsVisible());
 				}
 				finally
 				{
