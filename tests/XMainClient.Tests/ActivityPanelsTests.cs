@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using PlatformSDK;
 using TALNEVEX;
-using UILib;
 using UnityEngine;
 using XMainClient.UI;
 using XMainClient.UI.UICommon;

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using TALNEVEX;
 using XMainClient.UI.UICommon;
 using XUtliPoolLib;

@@ -1,6 +1,5 @@
 using System.IO;
 using TALNEVEX;
-using XUtliPoolLib;
 using Xunit;
 
 namespace XMainClient.Tests

@@ -1,7 +1,5 @@
-using System;
 using System.Linq;
 using TALNEVEX;
-using XUtliPoolLib;
 using Xunit;
 
 namespace XMainClient.Tests

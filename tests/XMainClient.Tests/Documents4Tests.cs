@@ -1,8 +1,5 @@
-using System;
-using System.IO;
 using System.Linq;
 using TALNEVEX;
-using XUtliPoolLib;
 using Xunit;
 
 namespace XMainClient.Tests

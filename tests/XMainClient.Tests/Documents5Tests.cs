@@ -1,8 +1,5 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using TALNEVEX;
-using XUtliPoolLib;
 using Xunit;
 
 namespace XMainClient.Tests

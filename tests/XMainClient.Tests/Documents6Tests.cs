@@ -1,7 +1,4 @@
-using System;
-using System.Linq;
 using TALNEVEX;
-using XUtliPoolLib;
 using Xunit;
 
 namespace XMainClient.Tests
