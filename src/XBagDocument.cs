@@ -63,10 +63,13 @@ namespace XMainClient
 
 		private static EquipList m_EquipTable = new EquipList();
 
+		private static DropList m_DropListTable = new DropList();
+
 		public static void Execute(OnLoadedCallback callback = null)
 		{
 			AsyncLoader.AddTask("Table/ItemList", m_ItemTable, false);
 			AsyncLoader.AddTask("Table/EquipList", m_EquipTable, false);
+			AsyncLoader.AddTask("Table/DropList", m_DropListTable, false);
 			AsyncLoader.Execute(callback);
 		}
 
@@ -150,36 +153,11 @@ namespace XMainClient
 			}
 		}
 
-		private static DropList m_DropListTable;
-
 		// The items that the drops give at the player's level (the Level range of a DropList row
 		// holds it); false when they give none.
 		public static bool TryGetDropConfLimitByLevel(uint[] dropIDs, ref List<DropList.RowData> list)
 		{
-			if (m_DropListTable == null)
-			{
-				m_DropListTable = new DropList();
-				XTableAsyncLoader loader = new XTableAsyncLoader();
-				loader.AddTask("Table/DropList", m_DropListTable, false);
-				loader.Execute(null);
-			}
-			if (list == null)
-			{
-				list = new List<DropList.RowData>();
-			}
-			list.Clear();
-			uint level = XSingleton<XAttributeMgr>.singleton.XPlayerData.Level;
-			for (int i = 0; i < dropIDs.Length; i++)
-			{
-				foreach (DropList.RowData row in m_DropListTable.Table)
-				{
-					if (row.DropID == dropIDs[i] && level >= row.Level[0] && level <= row.Level[1])
-					{
-						list.Add(row);
-					}
-				}
-			}
-			return list.Count > 0;
+			return XBagDocument.FindDrops(dropIDs, true, ref list);
 		}
 
 		// The items of the drop for the player's level; false when it gives none at that level.
@@ -191,23 +169,22 @@ namespace XMainClient
 		// The items that the drops give, whatever the player's level; false when they give none.
 		public static bool TryGetDropConf(uint[] dropIDs, ref List<DropList.RowData> list)
 		{
-			if (m_DropListTable == null)
-			{
-				m_DropListTable = new DropList();
-				XTableAsyncLoader loader = new XTableAsyncLoader();
-				loader.AddTask("Table/DropList", m_DropListTable, false);
-				loader.Execute(null);
-			}
+			return XBagDocument.FindDrops(dropIDs, false, ref list);
+		}
+
+		private static bool FindDrops(uint[] dropIDs, bool atPlayerLevel, ref List<DropList.RowData> list)
+		{
 			if (list == null)
 			{
 				list = new List<DropList.RowData>();
 			}
 			list.Clear();
+			uint level = XSingleton<XAttributeMgr>.singleton.XPlayerData.Level;
 			for (int i = 0; i < dropIDs.Length; i++)
 			{
 				foreach (DropList.RowData row in m_DropListTable.Table)
 				{
-					if (row.DropID == dropIDs[i])
+					if (row.DropID == dropIDs[i] && (!atPlayerLevel || (level >= row.Level[0] && level <= row.Level[1])))
 					{
 						list.Add(row);
 					}
