@@ -1,10 +1,9 @@
-using System.Collections.Generic;
 using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
 {
-	internal class XJokerKingDocument : XDocComponent
+	internal class XJokerKingDocument : XJokerMatchDocument
 	{
 		public static readonly uint uuID = XSingleton<XCommon>.singleton.XHash("XJokerKingDocument");
 
@@ -14,30 +13,6 @@ namespace XMainClient
 			{
 				return XJokerKingDocument.uuID;
 			}
-		}
-
-		public bool bAvaiableIconWhenShow;
-
-		public List<uint> BestCards { get; private set; } = new List<uint>();
-
-		public string BestRole { get; private set; }
-
-		public List<string> RankNames { get; private set; } = new List<string>();
-
-		public List<uint> RankPoints { get; private set; } = new List<uint>();
-
-		public GuildCardMatchNtf MatchInfo { get; private set; }
-
-		public void SetBestJocker(List<uint> bestCards, string bestRole)
-		{
-			this.BestCards = new List<uint>(bestCards);
-			this.BestRole = bestRole;
-		}
-
-		public void ReceiveJokerRank(List<string> name, List<uint> point)
-		{
-			this.RankNames = new List<string>(name);
-			this.RankPoints = new List<uint>(point);
 		}
 
 		public void ReceiveJokerKingMatchInfo(GuildCardMatchNtf data)
