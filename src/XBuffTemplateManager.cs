@@ -11,9 +11,7 @@ namespace XMainClient
 
 		public XBuffTemplateManager()
 		{
-			XTableAsyncLoader loader = new XTableAsyncLoader();
-			loader.AddTask("Table/BuffTable", this._buffTable, false);
-			loader.Execute(null);
+			XTableAsyncLoader.Load("Table/BuffTable", this._buffTable);
 		}
 
 		public BuffTable.RowData GetBuffData(int buffID, int buffLevel)

@@ -41,10 +41,7 @@ namespace XMainClient
 			{
 				if (this._entityStatistics == null)
 				{
-					this._entityStatistics = new XEntityStatistics();
-					XTableAsyncLoader loader = new XTableAsyncLoader();
-					loader.AddTask("Table/XEntityStatistics", this._entityStatistics, false);
-					loader.Execute(null);
+					this._entityStatistics = XTableAsyncLoader.Load("Table/XEntityStatistics", new XEntityStatistics());
 				}
 				return this._entityStatistics;
 			}
@@ -71,10 +68,7 @@ namespace XMainClient
 			{
 				if (this._roleInfo == null)
 				{
-					this._roleInfo = new ProfessionTable();
-					XTableAsyncLoader loader = new XTableAsyncLoader();
-					loader.AddTask("Table/Profession", this._roleInfo, false);
-					loader.Execute(null);
+					this._roleInfo = XTableAsyncLoader.Load("Table/Profession", new ProfessionTable());
 				}
 				return this._roleInfo;
 			}
@@ -89,10 +83,7 @@ namespace XMainClient
 			{
 				if (this._entityInfo == null)
 				{
-					this._entityInfo = new XEntityPresentation();
-					XTableAsyncLoader loader = new XTableAsyncLoader();
-					loader.AddTask("Table/XEntityPresentation", this._entityInfo, false);
-					loader.Execute(null);
+					this._entityInfo = XTableAsyncLoader.Load("Table/XEntityPresentation", new XEntityPresentation());
 				}
 				return this._entityInfo;
 			}

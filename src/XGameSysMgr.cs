@@ -26,10 +26,7 @@ namespace XMainClient
 			{
 				if (this._openSystemTable == null)
 				{
-					this._openSystemTable = new OpenSystemTable();
-					XTableAsyncLoader loader = new XTableAsyncLoader();
-					loader.AddTask("Table/OpenSystem", this._openSystemTable, false);
-					loader.Execute(null);
+					this._openSystemTable = XTableAsyncLoader.Load("Table/OpenSystem", new OpenSystemTable());
 				}
 				return this._openSystemTable;
 			}

@@ -12,9 +12,7 @@ namespace XMainClient
 
 		public XPowerPointCalculator()
 		{
-			XTableAsyncLoader loader = new XTableAsyncLoader();
-			loader.AddTask("Table/PowerPointCoeff", this._coeffTable, false);
-			loader.Execute(null);
+			XTableAsyncLoader.Load("Table/PowerPointCoeff", this._coeffTable);
 		}
 
 		public double GetPPT(XItemChangeAttr attr, XAttributes attributes = null)

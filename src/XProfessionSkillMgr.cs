@@ -16,10 +16,7 @@ namespace XMainClient
 			{
 				if (this._profSkillTable == null)
 				{
-					this._profSkillTable = new ProfSkillTable();
-					XTableAsyncLoader loader = new XTableAsyncLoader();
-					loader.AddTask("Table/ProfSkillTable", this._profSkillTable, false);
-					loader.Execute(null);
+					this._profSkillTable = XTableAsyncLoader.Load("Table/ProfSkillTable", new ProfSkillTable());
 				}
 				return this._profSkillTable;
 			}

@@ -14,10 +14,7 @@ namespace XMainClient
 		{
 			if (this._sceneList == null)
 			{
-				this._sceneList = new SceneList();
-				XTableAsyncLoader loader = new XTableAsyncLoader();
-				loader.AddTask("Table/SceneList", this._sceneList, false);
-				loader.Execute(null);
+				this._sceneList = XTableAsyncLoader.Load("Table/SceneList", new SceneList());
 			}
 			return this._sceneList.GetBySceneID(sceneID);
 		}

@@ -11,9 +11,7 @@ namespace XMainClient
 
 		public XSkillEffectMgr()
 		{
-			XTableAsyncLoader loader = new XTableAsyncLoader();
-			loader.AddTask("Table/SkillList", this._skillList, false);
-			loader.Execute(null);
+			XTableAsyncLoader.Load("Table/SkillList", this._skillList);
 		}
 
 		public SkillList.RowData GetSkillConfig(uint skillHash, uint skillLevel)

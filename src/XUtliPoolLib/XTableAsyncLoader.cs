@@ -37,5 +37,15 @@ namespace XUtliPoolLib
 			}
 			return true;
 		}
+
+		// Reads one table at once and gives it back, for the managers that read theirs when first
+		// asked for it.
+		public static T Load<T>(string location, T reader) where T : XTableReader
+		{
+			XTableAsyncLoader loader = new XTableAsyncLoader();
+			loader.AddTask(location, reader, false);
+			loader.Execute(null);
+			return reader;
+		}
 	}
 }
