@@ -6,8 +6,8 @@ using XUtliPoolLib;
 namespace XMainClient
 {
 	/// <summary>
-	/// The top dragon nest: the nests of the top rune view (Table/TopDragonNestList) with their rank
-	/// rewards, the server's state of each nest, the first-clear team and the first-clear rank.
+	/// The top rune expeditions: the expeditions of the top rune view (Table/TopDragonNestList) with
+	/// their rank rewards, the server's state of each, the first-clear team and the first-clear rank.
 	/// </summary>
 	internal class XDragonNestDocument : XDocComponent
 	{

@@ -422,7 +422,7 @@ namespace XMainClient.Tests
 				Assert.Equal(3, tabs.Count);
 				Assert.Equal(new[] { false, false, true }, tabs.ConvertAll(t => t.Find("BgNormal/Lock").gameObject.activeSelf));
 				Assert.True(tabs[1].Find("BgSelected").gameObject.activeSelf);
-				Assert.Equal("Red Dragon Nest II", ui.m_NestName.GetText());
+				Assert.Equal("Red Cavern II", ui.m_NestName.GetText());
 				// Table power 200000 at strength 50.
 				Assert.Equal("[ff0000]100000[-]", ui.m_SugPPT.GetText());
 				Assert.Equal("Water", ui.m_SugAttr.GetText());
@@ -479,7 +479,7 @@ namespace XMainClient.Tests
 				XDragonNestTopRuneBehaviour ui = OpenTopRune(server);
 				// A level limit tells the expedition's level, not the limit's own.
 				Rows(ui.m_TabTplPool)[2].gameObject.SendMessage("OnClick");
-				Assert.Equal("Unlocks at level 50: Red Dragon Nest III", GameStart.TipText);
+				Assert.Equal("Unlocks at level 50: Red Cavern III", GameStart.TipText);
 
 				server.QueueReply(TopRune, Nests(ErrorCode.ERR_FAILED, new TopDragonNestInfo { type = 2u, donatecount = 99 }));
 				ui.m_DonateBtn.gameObject.SendMessage("OnClick");
