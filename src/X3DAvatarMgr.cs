@@ -77,13 +77,19 @@ namespace XMainClient
 			dummy.Attributes = new XAttributes();
 			dummy.Attributes.RoleID = roleID;
 			dummy.Attributes.Profession = (RoleType)profession;
+			this.Dress(dummy, outlook);
+			this.EnableCommonDummy(dummy, snapshot, true);
+			return dummy;
+		}
+
+		// The model wears the outlook's display fashions, and nothing when it carries none.
+		private void Dress(XDummy dummy, OutLook outlook)
+		{
 			dummy.DisplayFashions.Clear();
 			if (outlook != null && outlook.display_fashion != null)
 			{
 				dummy.DisplayFashions.AddRange(outlook.display_fashion.display_fashions);
 			}
-			this.EnableCommonDummy(dummy, snapshot, true);
-			return dummy;
 		}
 
 		// A role's model: the present of its profession, the last digit of its unit type.
@@ -95,10 +101,12 @@ namespace XMainClient
 			return created;
 		}
 
-		// A role's model as the charm show presents it.
+		// A role's model as the charm show presents it, wearing the fashions of its outlook.
 		public XDummy CreateCharmRoleDummy(int pool, UnitAppearance unit, IUIDummy snapshot, XDummy dummy)
 		{
-			return this.CreateCommonRoleDummy(pool, unit, snapshot, dummy);
+			XDummy created = this.CreateCommonRoleDummy(pool, unit, snapshot, dummy);
+			this.Dress(created, unit.outlook);
+			return created;
 		}
 
 		public void EnableCommonDummy(XDummy dummy, IUIDummy snapshot, bool enable)

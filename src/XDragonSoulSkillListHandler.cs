@@ -173,7 +173,7 @@ namespace XMainClient
             // A skill may start only when the player has no forced state and the outlook state is
             // Normal.
             if (XSingleton<XEntityMgr>.singleton.Player.Machine.Current != XForceState.stInvalid ||
-                    XSingleton<XAttributeMgr>.singleton.XPlayerData.Outlook.state.type != TALNEVEX.XPlayerState.Normal)
+                    XSingleton<XAttributeMgr>.singleton.XPlayerData.Outlook.state.type != TALNEVEX.OutLookStateType.OutLook_Normal)
             {
                 XSingleton<UiUtility>.singleton.ShowSystemTip(XSingleton<XStringTable>.singleton.GetString("OnlyNormalStatusCanPlayDragonSoulSkill"), "fece00");
                 return;

@@ -5,6 +5,6 @@ namespace XMainClient
 	/// </summary>
 	internal class XOutlookState
 	{
-		public TALNEVEX.XPlayerState type;
+		public TALNEVEX.OutLookStateType type;
 	}
 }

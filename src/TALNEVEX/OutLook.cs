@@ -10,5 +10,8 @@ namespace TALNEVEX
 
 		[ProtoMember(2)]
 		public OutLookGuild guild { get; set; }
+
+		[ProtoMember(3)]
+		public OutLookState state { get; set; }
 	}
 }

@@ -230,8 +230,7 @@ namespace XMainClient.Tests
 
 				// The player's outlook turns to the showcase: the bar fills, moves are locked.
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
-				XDragonSpiritDocument.OnPlaySkill(true, player);
-				Assert.True(Doc.PlayskingSkill);
+				GameStart.PushOutlookState(server, OutLookStateType.OutLook_DragonSoulSkill, () => Doc.PlayskingSkill);
 				Assert.True(main.uiBehaviour.m_DragonSoulBar.IsVisible());
 				Assert.True(XSingleton<XInput>.singleton.Freezed);
 				Assert.True(XSingleton<XAudioMgr>.singleton.BGMPaused);
@@ -241,8 +240,8 @@ namespace XMainClient.Tests
 				Assert.Equal(OutLookStateType.OutLook_Normal, Sent<DragonSoulSkillArg>(server, Skill, 2)[1].type);
 				Assert.False(main.uiBehaviour.m_DragonSoulBar.IsVisible());
 
-				XDragonSpiritDocument.OnPlaySkill(false, player);
-				Assert.False(Doc.PlayskingSkill);
+				// The outlook back to normal ends it.
+				GameStart.PushOutlookState(server, OutLookStateType.OutLook_Normal, () => !Doc.PlayskingSkill);
 				Assert.False(XSingleton<XInput>.singleton.Freezed);
 				Assert.False(XSingleton<XAudioMgr>.singleton.BGMPaused);
 				main.SetVisible(false, true);
@@ -318,43 +317,49 @@ namespace XMainClient.Tests
 		[Fact]
 		public void TheSkillListHoldsReachedShowcasesAndRefusesOneCoolingDownOrWhilePlaying()
 		{
-			GameStart.Start();
-			Hall();
-			XMainInterface main = DlgBase<XMainInterface, XMainInterfaceBehaviour>.singleton;
-			main.UnLoad();
-			main.SetVisible(true, true);
-			Assert.False(main.uiBehaviour.m_DragonSoulBtn.IsVisible());
-			main._dragonSoulSkillHandler.SetVisible(true);
-			// Spirit 2 at level 1 has not reached its showcase stage, so only spirit 1 is listed.
-			Reply(Info(1u, 2u, 0u, 2u), Info(2u, 1u));
-			Assert.True(main.uiBehaviour.m_DragonSoulBtn.IsVisible());
-			Transform list = main._dragonSoulSkillHandler.PanelObject.transform.Find("MotionFrame/MotionSV/MotionList");
-			List<Transform> rows = new List<Transform>();
-			for (int i = 0; i < list.childCount; i++)
+			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				if (list.GetChild(i).gameObject.activeSelf)
+				Hall();
+				XMainInterface main = DlgBase<XMainInterface, XMainInterfaceBehaviour>.singleton;
+				main.UnLoad();
+				main.SetVisible(true, true);
+				Assert.False(main.uiBehaviour.m_DragonSoulBtn.IsVisible());
+				main._dragonSoulSkillHandler.SetVisible(true);
+				// Spirit 2 at level 1 has not reached its showcase stage, so only spirit 1 is listed.
+				Reply(Info(1u, 2u, 0u, 2u), Info(2u, 1u));
+				Assert.True(main.uiBehaviour.m_DragonSoulBtn.IsVisible());
+				Transform list = main._dragonSoulSkillHandler.PanelObject.transform.Find("MotionFrame/MotionSV/MotionList");
+				List<Transform> rows = new List<Transform>();
+				for (int i = 0; i < list.childCount; i++)
 				{
-					rows.Add(list.GetChild(i));
+					if (list.GetChild(i).gameObject.activeSelf)
+					{
+						rows.Add(list.GetChild(i));
+					}
 				}
+				Assert.Single(rows);
+				Assert.False(rows[0].Find("Select").gameObject.activeSelf);
+
+				Click(rows[0].GetComponent("XUISprite"));
+				Assert.Equal("This spirit skill is cooling down: 2s", GameStart.TipText);
+				GameStart.Frames(25);
+				Assert.True(rows[0].Find("Select").gameObject.activeSelf);
+
+				// Cooled down, a tap asks to play it and closes the list; while it plays, another tap is refused.
+				Reply(Info(1u, 2u));
+				Click(rows[0].GetComponent("XUISprite"));
+				Assert.False(main._dragonSoulSkillHandler.IsVisible());
+				GameStart.PushOutlookState(server, OutLookStateType.OutLook_DragonSoulSkill, () => Doc.PlayskingSkill);
+				main._dragonSoulSkillHandler.SetVisible(true);
+				Click(rows[0].GetComponent("XUISprite"));
+				Assert.Equal("A spirit skill is already playing", GameStart.TipText);
+				// Back to normal and then in the fishing state, the outlook state refuses the tap.
+				GameStart.PushOutlookState(server, OutLookStateType.OutLook_Normal, () => !Doc.PlayskingSkill);
+				GameStart.PushOutlookState(server, OutLookStateType.OutLook_Fish, () => XSingleton<XAttributeMgr>.singleton.XPlayerData.Outlook.state.type == OutLookStateType.OutLook_Fish);
+				Click(rows[0].GetComponent("XUISprite"));
+				Assert.Equal("Spirit skills play only in the normal state", GameStart.TipText);
+				main.SetVisible(false, true);
 			}
-			Assert.Single(rows);
-			Assert.False(rows[0].Find("Select").gameObject.activeSelf);
-
-			Click(rows[0].GetComponent("XUISprite"));
-			Assert.Equal("This spirit skill is cooling down: 2s", GameStart.TipText);
-			GameStart.Frames(25);
-			Assert.True(rows[0].Find("Select").gameObject.activeSelf);
-
-			// Cooled down, a tap asks to play it and closes the list; while it plays, another tap is refused.
-			Reply(Info(1u, 2u));
-			Click(rows[0].GetComponent("XUISprite"));
-			Assert.False(main._dragonSoulSkillHandler.IsVisible());
-			XDragonSpiritDocument.OnPlaySkill(true, XSingleton<XEntityMgr>.singleton.Player);
-			main._dragonSoulSkillHandler.SetVisible(true);
-			Click(rows[0].GetComponent("XUISprite"));
-			Assert.Equal("A spirit skill is already playing", GameStart.TipText);
-			XDragonSpiritDocument.OnPlaySkill(false, XSingleton<XEntityMgr>.singleton.Player);
-			main.SetVisible(false, true);
 		}
 
 		[Fact]

@@ -137,6 +137,8 @@ namespace XMainClient.Tests
 				Assert.Equal(7UL, Sent<GetUnitAppearanceArg>(server, GetAppearance).roleid);
 
 				UnitAppearance me = new UnitAppearance { unitType = 2u, unitName = "Me", CharmShow = new CharmShowInfo { selfsprite = new SpriteInfo { SpriteID = 3001u } } };
+				me.outlook = new OutLook { display_fashion = new OutLookDisplayFashion() };
+				me.outlook.display_fashion.display_fashions.AddRange(new uint[] { 501u, 502u });
 				server.QueueReply(GetAppearance, GameStart.Bytes(new GetUnitAppearanceRes { UnitAppearance = me }));
 				Click(Copies(RankView.uiBehaviour.transform.Find("Bg/Right/Rank/Panel/NormalList"), "Tpl")[1], "");
 				GetUnitAppearanceArg arg = Sent<GetUnitAppearanceArg>(server, GetAppearance, 2);
@@ -146,6 +148,7 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => Shown(RankView.uiBehaviour.m_PlayerDummy) != null));
 				Assert.Equal("Me", Shown(RankView.uiBehaviour.m_PlayerDummy).Name);
 				Assert.Equal(2u, Shown(RankView.uiBehaviour.m_PlayerDummy).PresentID);
+				Assert.Equal(new uint[] { 501u, 502u }, Shown(RankView.uiBehaviour.m_PlayerDummy).DisplayFashions);
 				Assert.Equal(4001u, Shown(RankView.uiBehaviour.m_SpriteDummy).PresentID);
 				Assert.Null(Shown(RankView.uiBehaviour.m_PetDummy));
 			}

@@ -151,6 +151,14 @@ namespace XMainClient.Tests
 			Assert.True(GameStart.FramesUntil(done));
 		}
 
+		// The server pushes an outlook change that puts the player in the state; frames run until the condition holds.
+		public static void PushOutlookState(GameServer.GameServer server, TALNEVEX.OutLookStateType type, Func<bool> done)
+		{
+			TALNEVEX.OutLook outlook = new TALNEVEX.OutLook { state = new TALNEVEX.OutLookState { type = type } };
+			TALNEVEX.OutLookChangeNtf ntf = new TALNEVEX.OutLookChangeNtf { roleid = XSingleton<XEntityMgr>.singleton.Player.ID, outlook = outlook };
+			GameStart.Push(server, new PtcG2C_OutLookChangeNtf(), ntf, done);
+		}
+
 		// Runs a notification through its protocol class as the network would after decoding it.
 		public static void Notify<T>(Protocol ptc, T data)
 		{

@@ -104,6 +104,9 @@ namespace XMainClient.Tests
 				Assert.Equal(GuildFishOperation.Join, GameStart.Message<ReqGuildFishArg>(server.WaitFor(RequestGuildFish, 5000).Data).operation);
 				Assert.True(GameStart.FramesUntil(() => Player.GetXComponent(XFishingComponent.uuID) != null));
 				Assert.True(Doc.IsFishing);
+				// The server puts the player's outlook in the fishing state.
+				GameStart.PushOutlookState(server, OutLookStateType.OutLook_Fish, () => Player.Attributes.Outlook.state.type == OutLookStateType.OutLook_Fish);
+				Assert.True(Doc.IsFishing);
 				Assert.True(ui.m_InFishingFrame.activeSelf && ui.m_AutoFishingTips.activeSelf);
 				Assert.True(XSingleton<XInput>.singleton.Freezed);
 				Assert.Equal("Warrior_fishing_idle", Player.SpecifiedAnimation);
@@ -122,9 +125,8 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => Doc.CacheFishersDataList.Count == 0));
 				Assert.Equal(0f, ui.m_GuildAutoTimeProgress.value);
 
-				// No first-commit notification calls it: the outlook change that ends fishing would.
-				XGuildFishingDocument.OnFishingStateStop(OutLookStateType.OutLook_Normal, Player);
-				Assert.False(Doc.IsFishing);
+				// The outlook change out of the fishing state ends it.
+				GameStart.PushOutlookState(server, OutLookStateType.OutLook_Normal, () => !Doc.IsFishing);
 				Assert.Null(Player.GetXComponent(XFishingComponent.uuID));
 				Assert.True(ui.m_NotFishingFrame.activeSelf && !ui.m_InFishingFrame.activeSelf);
 				Assert.False(XSingleton<XInput>.singleton.Freezed);

@@ -1,7 +1,0 @@
-namespace TALNEVEX
-{
-	public enum XPlayerState
-	{
-		Normal
-	}
-}
