@@ -134,7 +134,7 @@ namespace XMainClient
 
         public void ReqTaskList()
         {
-
+            XSingleton<XClientNetwork>.singleton.Send(new RpcC2G_GetSpActivityInfo());
         }
 
         public void ReqInfo()

@@ -31,7 +31,7 @@ namespace XMainClient
 			public List<ItemRecord> Items = new List<ItemRecord>();
 		}
 
-		// The week login panel that shows this document; set by whoever creates it.
+		// The week login panel that shows this document; the panel sets it when it is made.
 		public WeeklyLoginRewardHandler WeekLoginHandler;
 
 		private List<WeeklyLoginData> _weeklyLogin;

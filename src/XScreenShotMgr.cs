@@ -17,9 +17,6 @@ namespace XMainClient
 			}
 		}
 
-		// The file last shared.
-		public string SharedFile { get; private set; }
-
 		// The file of an earlier capture goes first, so that its existence tells this one is written.
 		public void CaptureScreenshot(object callback = null)
 		{
@@ -34,8 +31,7 @@ namespace XMainClient
 		// nothing here depends on it.
 		public void ShareScreen(bool flag)
 		{
-			this.SharedFile = this.FilePath;
-			XSingleton<XDebug>.singleton.AddLog("Share the screenshot ", this.FilePath);
+			XSingleton<XUpdater.XUpdater>.singleton.XPlatform.SharePicture(this.FilePath);
 		}
 	}
 }

@@ -39,8 +39,11 @@ namespace XMainClient
 		// The chest the map offers for sale; 0 while none is offered.
 		public int SurpriseChestID { get; private set; }
 
-		// No message of this build carries the refresh count, so it stays 0.
+		// The refreshes made, one for each refresh the server answered.
 		public int SurpriseChestRefreshCount { get; private set; }
+
+		// The surprise box that shows the chest; the box sets it when it is made.
+		public SuperriskSurpriseBoxHandler SurpriseBoxHandler;
 
 		public RiskMapChestTable.RowData GetMapChestRow(int chestId)
 		{
@@ -71,6 +74,11 @@ namespace XMainClient
 				return;
 			}
 			this.SurpriseChestID = oRes.chestID;
+			this.SurpriseChestRefreshCount++;
+			if (this.SurpriseBoxHandler != null)
+			{
+				this.SurpriseBoxHandler.SetDataAndRefresh(oRes.chestID, true);
+			}
 		}
 
 		public void ReqBuyOnlineBox()
@@ -80,7 +88,7 @@ namespace XMainClient
 			XSingleton<XClientNetwork>.singleton.Send(rpc);
 		}
 
-		// A bought chest is no longer on offer.
+		// A bought chest is no longer on offer, so its box closes.
 		public void BuyOnlineBoxBack(RiskBuyRequestRes oRes)
 		{
 			if (this.ShowFailure(oRes == null ? ErrorCode.ERR_FAILED : oRes.errorcode))
@@ -88,6 +96,10 @@ namespace XMainClient
 				return;
 			}
 			this.SurpriseChestID = 0;
+			if (this.SurpriseBoxHandler != null)
+			{
+				this.SurpriseBoxHandler.SetVisible(false);
+			}
 		}
 
 		private bool ShowFailure(ErrorCode errorcode)

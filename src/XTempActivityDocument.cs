@@ -49,6 +49,7 @@ namespace XMainClient
 			}
 			row.items = new SeqListRef<uint>(items);
 			List<SuperNewActivityTask.RowData> rows = new List<SuperNewActivityTask.RowData>(this.TaskTable.Table);
+			rows.RemoveAll(r => r.actid == row.actid && r.taskid == row.taskid);
 			rows.Add(row);
 			this.TaskTable.Table = rows.ToArray();
 		}
@@ -90,6 +91,14 @@ namespace XMainClient
 			uint state;
 			this.TaskState.TryGetValue(XTempActivityDocument.Key(actid, taskid), out state);
 			return state;
+		}
+
+		// A task's progress and state, as the change notice carries them.
+		public void OnTaskChange(SpActivityChangeNtf ntf)
+		{
+			this.TaskProgress[XTempActivityDocument.Key(ntf.actid, ntf.taskid)] = ntf.progress;
+			this.TaskState[XTempActivityDocument.Key(ntf.actid, ntf.taskid)] = ntf.state;
+			XDocuments.GetSpecificDocument<XInviteCodeEventDocument>(XInviteCodeEventDocument.uuID).refreshTask();
 		}
 
 		public void GetActivityAwards(uint actid, uint taskid)

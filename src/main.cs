@@ -738,6 +738,8 @@ namespace XMainClient
 			{
 				specificDocument.ReadTableInfo();
 			}
+			// The invite code event sorts its tasks again from the table just filled.
+			XDocuments.GetSpecificDocument<XInviteCodeEventDocument>(XInviteCodeEventDocument.uuID).LoadTask();
 		}
 		public static void OnTimeout(TALNEVEX.GetSpActivityInfoArg oArg)
 		{

@@ -69,6 +69,7 @@ namespace XMainClient.UI
 		{
 			base.OnShow();
 			mDay = 1;
+			m_doc.ReqTaskList();
 			m_doc.ReqInfo();
 		}
 

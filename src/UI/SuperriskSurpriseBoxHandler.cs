@@ -43,6 +43,7 @@ namespace XMainClient.UI
 		protected override void Init()
 		{
 			m_doc = XSuperRiskDocument.Doc;
+			m_doc.SurpriseBoxHandler = this;
 
 			var trans = PanelObject.transform;
             m_fxParent = trans;

@@ -31,6 +31,7 @@ namespace XMainClient.UI
         {
             base.Init();
             _doc = XDocuments.GetSpecificDocument<XOperatingActivityDocument>(XOperatingActivityDocument.uuID);
+            _doc.WeekLoginHandler = this;
             _topBar = PanelObject.transform.Find("Bg0").GetComponent("XUITexture") as IXUITexture;
             _ruleBtn = PanelObject.transform.Find("rule/btn").GetComponent("XUIButton") as IXUIButton;
             _ruleBtnText = PanelObject.transform.Find("rule/t").GetComponent("XUILabel") as IXUILabel;

@@ -18,6 +18,41 @@ namespace XMainClient.UI
 			}
 		}
 
+		public override void RegisterEvent()
+		{
+			base.RegisterEvent();
+			base.uiBehaviour.btnSave.RegisterClickEventHandler(this.OnSaveClick);
+			base.uiBehaviour.btnShare.RegisterClickEventHandler(this.OnShareClick);
+			base.uiBehaviour.btnClose.RegisterClickEventHandler(this.OnCloseClick);
+		}
+
+		// The tips tell of the reward that sharing this picture still brings.
+		protected override void OnShow()
+		{
+			base.OnShow();
+			base.uiBehaviour.spTips.SetVisible(XDocuments.GetSpecificDocument<XShareGameDocument>(XShareGameDocument.uuID).IsAward());
+		}
+
+		private bool OnSaveClick(IXUIButton btn)
+		{
+			XShareGameDocument doc = XDocuments.GetSpecificDocument<XShareGameDocument>(XShareGameDocument.uuID);
+			XSingleton<XUpdater.XUpdater>.singleton.XPlatform.SavePicture(XSingleton<XScreenShotMgr>.singleton.FilePath, doc.OnRealSave);
+			return true;
+		}
+
+		private bool OnShareClick(IXUIButton btn)
+		{
+			XSingleton<XScreenShotMgr>.singleton.CaptureScreenshot(null);
+			XSingleton<XScreenShotMgr>.singleton.ShareScreen(false);
+			return true;
+		}
+
+		private bool OnCloseClick(IXUIButton btn)
+		{
+			this.SetVisible(false, true);
+			return true;
+		}
+
 		public void Show()
 		{
 			this.SetVisible(true, true);

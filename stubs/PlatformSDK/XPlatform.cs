@@ -1,5 +1,7 @@
-// Stand-in for the platform SDK behind XUpdater.XPlatform (ads, billing, sign-in): it records what
-// it is sent. A payment answers unpaid; only a test's own call (AnswerPaid) makes it answer otherwise.
+// Stand-in for the platform SDK behind XUpdater.XPlatform (ads, billing, sign-in, the player's album
+// and sharing): it records what it is sent. A payment answers unpaid; only a test's own call
+// (AnswerPaid) makes it answer otherwise.
+using System;
 using System.Collections.Generic;
 
 namespace PlatformSDK
@@ -46,6 +48,24 @@ namespace PlatformSDK
 		public void Login(bool auto)
 		{
 			this.Logins.Add(auto);
+		}
+
+		// The pictures it was asked to save to the player's album, each a file path; it answers at
+		// once through the callback, which writes the picture there.
+		public List<string> SavedPictures { get; } = new List<string>();
+
+		public void SavePicture(string path, Action onSaved)
+		{
+			this.SavedPictures.Add(path);
+			onSaved();
+		}
+
+		// The pictures it was asked to share.
+		public List<string> SharedPictures { get; } = new List<string>();
+
+		public void SharePicture(string path)
+		{
+			this.SharedPictures.Add(path);
 		}
 	}
 }

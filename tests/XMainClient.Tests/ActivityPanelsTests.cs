@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading;
 using PlatformSDK;
 using TALNEVEX;
 using UnityEngine;
@@ -15,6 +16,7 @@ namespace XMainClient.Tests
 		private const uint WeekLoginInfo = 8812u;
 		private const uint WeekLoginReward = 6114u;
 		private const uint RiskBuyRequest = 42935u;
+		private const uint RefreshRiskChest = 60082u;
 
 		private static ThanksgivingDlg Thanks
 		{
@@ -35,7 +37,6 @@ namespace XMainClient.Tests
 		{
 			WeeklyLoginRewardHandler handler = null;
 			DlgHandlerBase.EnsureCreate(ref handler, new GameObject("OperatingActivityDlg"), null, false);
-			XOperatingActivityDocument.Doc.WeekLoginHandler = handler;
 			GetSpWeekLoginInfoRes res = new GetSpWeekLoginInfoRes();
 			res.weeklogin.AddRange(tasks);
 			server.QueueReply(WeekLoginInfo, GameStart.Bytes(res));
@@ -131,11 +132,36 @@ namespace XMainClient.Tests
 				server.Push(7205u, GameStart.Bytes(new SpActivityWeekLoginState { taskid = 7u, state = (uint)WeekLoginType.WEEKLOGIN_ALREADYGET }));
 				Assert.True(GameStart.FramesUntil(() => GameStart.Label(Cards(week)[0], "status/status_name") == "Claimed"));
 				Assert.False(Cards(week)[0].Find("Btn_lingqu").gameObject.activeSelf);
+			}
+		}
 
+		[Fact]
+		public void SurpriseBoxShowsTheRefreshedChestAndClosesOnceBought()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GameStart.Push(server, new PtcG2C_RiskBuyNtf(), new RiskBuyData { chestID = 1 }, () => XSuperRiskDocument.Doc.SurpriseChestID == 1);
 				SuperriskSurpriseBoxHandler box = OpenBox(1);
+				Transform panel = box.PanelObject.transform;
+				server.QueueReply(RefreshRiskChest, GameStart.Bytes(new RefreshRiskChestRes { chestID = 2 }));
+				GameStart.Click(panel, "BtPayRefresh");
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Label") == "Pearl Chest"));
+				Assert.Equal("Refreshes left: 2/3", GameStart.Label(panel, "RefreshNum"));
+				Assert.Equal("20", GameStart.Label(panel, "BtPayRefresh/Pay"));
+
+				// The buy button waits out the refresh button's cooldown.
+				Thread.Sleep(600);
+				GameStart.HideTip();
+				server.QueueReply(RiskBuyRequest, GameStart.Bytes(new RiskBuyRequestRes { errorcode = ErrorCode.ERR_FAILED }));
+				GameStart.Click(panel, "BuyButton");
+				Assert.Equal(2, GameStart.Message<RiskBuyRequestArg>(server.WaitFor(RiskBuyRequest, 5000).Data).chestID);
+				GameStart.TipIs("Operation failed");
+				Assert.True(box.IsVisible());
+				Thread.Sleep(600);
 				server.QueueReply(RiskBuyRequest, GameStart.Bytes(new RiskBuyRequestRes()));
-				box.PanelObject.transform.Find("BuyButton").gameObject.SendMessage("OnClick");
-				Assert.NotNull(server.WaitFor(RiskBuyRequest, 5000));
+				GameStart.Click(panel, "BuyButton");
+				Assert.True(GameStart.FramesUntil(() => !box.IsVisible()));
+				Assert.Equal(0, XSuperRiskDocument.Doc.SurpriseChestID);
 			}
 		}
 

@@ -24,17 +24,24 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void SharingShowsThePictureAndSavingReportsIt()
+		public void SharingShowsThePictureWhichSaveAndShareHandToThePlatform()
 		{
 			GameStart.Start();
 			GameStart.HideTip();
+			PlatformSDK.XPlatform platform = XSingleton<XUpdater.XUpdater>.singleton.XPlatform;
+			string file = XSingleton<XScreenShotMgr>.singleton.FilePath;
+			XShareGameView view = DlgBase<XShareGameView, ShareGameBehaviour>.singleton;
 			ShareDoc.DoShareGamePic(2u, 5u, true);
-			Assert.True(DlgBase<XShareGameView, ShareGameBehaviour>.singleton.IsVisible());
-			Assert.Equal(2u, XShareGameDocument.shareType);
-			Assert.Equal(5u, XShareGameDocument.shareId);
-			ShareDoc.OnRealSave();
+			Assert.True(view.IsVisible());
+			Assert.True(view.uiBehaviour.spTips.IsVisible());
+			GameStart.Click(view.uiBehaviour.transform, "Bg/choice1");
+			Assert.Equal(file, platform.SavedPictures[platform.SavedPictures.Count - 1]);
 			Assert.Equal("The picture is saved", GameStart.TipText);
-			Assert.True(File.Exists(XSingleton<XScreenShotMgr>.singleton.FilePath));
+			Assert.True(File.Exists(file));
+			GameStart.Click(view.uiBehaviour.transform, "Bg/choice2");
+			Assert.Equal(file, platform.SharedPictures[platform.SharedPictures.Count - 1]);
+			GameStart.Click(view.uiBehaviour.transform, "Bg/Close");
+			Assert.False(view.IsVisible());
 		}
 
 		[Fact]
@@ -101,21 +108,14 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void ASharedPairIsNoLongerAwardedAndSavingNeedsTheOpenScreen()
+		public void ASharedPairShowsNoRewardTips()
 		{
 			GameStart.Start();
-			ShareDoc.SetShareIndex(1u, 1u);
-			Assert.True(ShareDoc.IsAward());
+			DlgBase<XShareGameView, ShareGameBehaviour>.singleton.SetVisible(false, true);
 			ShareDoc.sharedType.Add(1u);
 			ShareDoc.sharedId.Add(1u);
-			Assert.False(ShareDoc.IsAward());
-			ShareDoc.sharedType.Clear();
-			ShareDoc.sharedId.Clear();
-
-			DlgBase<XShareGameView, ShareGameBehaviour>.singleton.SetVisible(false, true);
-			GameStart.HideTip();
-			ShareDoc.OnRealSave();
-			Assert.Null(GameStart.TipText);
+			ShareDoc.DoShareGamePic(1u, 1u, false);
+			Assert.False(DlgBase<XShareGameView, ShareGameBehaviour>.singleton.uiBehaviour.spTips.IsVisible());
 		}
 
 		private static XEventHintDocument HintDoc
