@@ -1,4 +1,6 @@
 using TALNEVEX;
+using XMainClient.UI;
+using XMainClient.UI.UICommon;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -31,9 +33,21 @@ namespace XMainClient
 			XSingleton<XClientNetwork>.singleton.Send(rpc);
 		}
 
+		// The menu opens for the role the appearance belongs to, or, open, turns to it.
 		public void OnGetUnitAppearance(GetUnitAppearanceRes oRes)
 		{
 			this.Appearance = oRes.UnitAppearance;
+			XCharacterCommonMenuView menu = DlgBase<XCharacterCommonMenuView, XCharacterCommonMenuBehaviour>.singleton;
+			menu.RoleID = oRes.UnitAppearance.uID;
+			if (menu.IsVisible())
+			{
+				menu.SetBlock();
+				menu.RefreshBtns();
+			}
+			else
+			{
+				menu.SetVisible(true, true);
+			}
 		}
 	}
 }

@@ -272,6 +272,24 @@ namespace XMainClient
             if (View != null && View.IsVisible())
                 View.RefreshInviteUI();
         }
+
+        /// <summary>
+        /// The team invites follow the reply to ignore-all or refuse-all, which lists those still
+        /// open; they stay last, as OnGetInfo puts them.
+        /// </summary>
+        public void OnInvHistory(InvHistoryRes Res)
+        {
+            _invitelist.RemoveAll(info => info.type == InviteType.TeamInvite);
+            TeaminviteCount = Res.invUnfH.Count;
+            for (int i = 0; i < Res.invUnfH.Count; i++)
+            {
+                InviteInfo data = new InviteInfo();
+                data.SetTeamInvite(Res.invUnfH[i]);
+                _invitelist.Add(data);
+            }
+            if (View != null && View.IsVisible())
+                View.RefreshInviteUI();
+        }
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using TALNEVEX;
 using XMainClient.UI;
+using XMainClient.UI.UICommon;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -91,11 +92,17 @@ namespace XMainClient
 			this.AllDegree.Remove(friendroleid);
 		}
 
+		// An open character menu follows the block list, as after an unblock.
 		public void AddBlockFriendRes(ulong black)
 		{
 			if (!this.BlockIDs.Contains(black))
 			{
 				this.BlockIDs.Add(black);
+			}
+			if (DlgBase<XCharacterCommonMenuView, XCharacterCommonMenuBehaviour>.singleton.IsVisible())
+			{
+				DlgBase<XCharacterCommonMenuView, XCharacterCommonMenuBehaviour>.singleton.SetBlock();
+				DlgBase<XCharacterCommonMenuView, XCharacterCommonMenuBehaviour>.singleton.RefreshBtns();
 			}
 		}
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -31,8 +32,14 @@ namespace XMainClient
 
 		// Each tab's list is rebuilt from the reply's rows; a role is marked a friend or a guild mate
 		// when the reply's friend or guild list holds it (no list of the reply names partners).
+		// An error shows its tip and keeps the lists.
 		public void OnGetInviteList(TeamInviteListRes oRes)
 		{
+			if (oRes.ret != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.ret, "fece00");
+				return;
+			}
 			this.InviteListRes = oRes;
 			List<TeamInvRoleInfoNew>[] rows = new List<TeamInvRoleInfoNew>[] { oRes.recommend, oRes.friend, oRes.guild };
 			for (int tab = 0; tab < rows.Length; tab++)
@@ -62,15 +69,15 @@ namespace XMainClient
 			this.InvitesComing.Add(invite);
 		}
 
-		// The invitation history last received, with the request that asked for it.
-		public InvHistoryArg InvHistoryArg { get; private set; }
-
-		public InvHistoryRes InvHistoryRes { get; private set; }
-
+		// The invites still open after the inbox's ignore-all or refuse-all; the inbox follows them.
 		public void OnInvHistoryReq(InvHistoryArg oArg, InvHistoryRes oRes)
 		{
-			this.InvHistoryArg = oArg;
-			this.InvHistoryRes = oRes;
+			if (oRes.ret != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.ret, "fece00");
+				return;
+			}
+			XDocuments.GetSpecificDocument<XEventHintDocument>(XEventHintDocument.uuID).OnInvHistory(oRes);
 		}
 	}
 }

@@ -5,5 +5,7 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class AddBlackListArg
 	{
+		[ProtoMember(1)]
+		public ulong otherroleid { get; set; }
 	}
 }

@@ -11,7 +11,6 @@ namespace XMainClient.Tests
 	{
 		private const uint ZiCaiDonateHistory = 8752u;
 		private const uint ZiCaiDonate = 16221u;
-		private const uint InvHistory = 29978u;
 		private const uint JustDance = 43613u;
 		private const uint KMatchCommon = 57822u;
 		private const uint LotteryDraw = 47060u;
@@ -61,25 +60,6 @@ namespace XMainClient.Tests
 				Assert.NotNull(server.WaitFor(ZiCaiDonate, 5000));
 				Assert.NotNull(server.WaitFor(KMatchCommon, 5000));
 				Assert.NotNull(server.WaitFor(LuckToy, 5000));
-			}
-		}
-
-		[Fact]
-		public void InviteHistoryReachesTheInviteDocumentErrorsIncludedButNotAnInvalidRequest()
-		{
-			using (GameServer.GameServer server = GameStart.StartOnline())
-			{
-				XTeamInviteDocument doc = GameStart.Doc<XTeamInviteDocument>(XTeamInviteDocument.uuID);
-				Call(server, new RpcC2M_InvHistoryC2MReq(), InvHistory, GameStart.Bytes(new InvHistoryRes { ret = ErrorCode.ERR_FAILED }));
-				Assert.True(GameStart.FramesUntil(() => doc.InvHistoryRes != null));
-				Assert.Equal(ErrorCode.ERR_FAILED, doc.InvHistoryRes.ret);
-				Assert.NotNull(doc.InvHistoryArg);
-
-				GameStart.HideTip();
-				Call(server, new RpcC2M_InvHistoryC2MReq(), InvHistory, GameStart.Bytes(new InvHistoryRes { ret = ErrorCode.ERR_INVALID_REQUEST }));
-				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
-				Assert.Equal("The request was refused: XMainClient.Process_RpcC2M_InvHistoryC2MReq", GameStart.TipText);
-				Assert.Equal(ErrorCode.ERR_FAILED, doc.InvHistoryRes.ret);
 			}
 		}
 

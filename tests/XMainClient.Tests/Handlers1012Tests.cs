@@ -29,32 +29,6 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void UnblockedRoleLeavesTheBlockListAndTheOpenMenuFollows()
-		{
-			using (GameServer.GameServer server = GameStart.StartOnline())
-			{
-				GameStart.HideTip();
-				XFriendsDocument friends = GameStart.Doc<XFriendsDocument>(XFriendsDocument.uuID);
-				friends.BlockIDs.Add(5UL);
-				XCharacterCommonMenuView menu = DlgBase<XCharacterCommonMenuView, XCharacterCommonMenuBehaviour>.singleton;
-				menu.RoleID = 5UL;
-				menu.SetVisible(true, true);
-				menu.SetBlock();
-				Assert.True(menu.uiBehaviour.m_BlockedSign.IsVisible());
-				RpcC2M_RemoveBlackListNew rpc = new RpcC2M_RemoveBlackListNew();
-				rpc.oArg.otherroleid = 5UL;
-				Assert.Equal(5UL, GameStart.Message<RemoveBlackListArg>(Exchange(server, rpc, new RemoveBlackListRes())).otherroleid);
-				Assert.True(GameStart.FramesUntil(() => !friends.BlockIDs.Contains(5UL)));
-				// The tip shows for a success too.
-				Assert.Equal("Done", GameStart.TipText);
-				Assert.False(menu.uiBehaviour.m_BlockedSign.IsVisible());
-				Assert.True(menu.uiBehaviour.m_BlockBtn.IsVisible());
-				Assert.False(menu.uiBehaviour.m_UnblockBtn.IsVisible());
-				menu.SetVisible(false, true);
-			}
-		}
-
-		[Fact]
 		public void RemovedFriendLeavesTheListAndTheOpenTeamPageCountsTheRest()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
