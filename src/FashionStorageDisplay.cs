@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -24,6 +25,11 @@ namespace XMainClient
         public override int GetCount()
         {
             return GetItems().Count;
+        }
+
+        public override List<uint> GetItems()
+        {
+            return XDocuments.GetSpecificDocument<XFashionStorageDocument>(XFashionStorageDocument.uuID).GetPartItems(m_position);
         }
 
         public override string GetName()

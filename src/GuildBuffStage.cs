@@ -3,7 +3,8 @@ namespace XMainClient
 	internal enum GuildBuffStage
 	{
 		None,
-		ReadyForRoll,
+		// A buff queued for the roll is one that has not been rolled yet.
+		ReadyForRoll = None,
 		Rolling,
 		CounitngEndTime
 	}

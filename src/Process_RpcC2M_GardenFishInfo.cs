@@ -14,7 +14,7 @@ namespace XMainClient
     {
         public static void OnReply(TALNEVEX.GardenFishInfoArg oArg, TALNEVEX.GardenFishInfoRes oRes)
         {
-            XGuildFishingDocument doc = XDocuments.GetSpecificDocument<XGuildFishingDocument>(XGuildFishingDocument.uuID);
+            XHomeFishingDocument doc = XDocuments.GetSpecificDocument<XHomeFishingDocument>(XHomeFishingDocument.uuID);
             // A missing or failed reply also ends fishing through ErrorLeaveFishing before the tip
             // shows. The invalid-request branch below shows its notice but leaves fishing state
             // alone.

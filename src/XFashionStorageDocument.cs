@@ -19,6 +19,19 @@ namespace XMainClient
 			}
 		}
 
+		public static XTableAsyncLoader AsyncLoader = new XTableAsyncLoader();
+
+		private static FashionList m_FashionList = new FashionList();
+
+		private static FashionHair m_FashionHair = new FashionHair();
+
+		public static void Execute(OnLoadedCallback callback = null)
+		{
+			XFashionStorageDocument.AsyncLoader.AddTask("Table/FashionList", XFashionStorageDocument.m_FashionList, false);
+			XFashionStorageDocument.AsyncLoader.AddTask("Table/FashionHair", XFashionStorageDocument.m_FashionHair, false);
+			XFashionStorageDocument.AsyncLoader.Execute(callback);
+		}
+
 		public List<uint> DisplayFashion { get; private set; } = new List<uint>();
 
 		// The part's name is the string keyed by the part's number.
@@ -42,12 +55,30 @@ namespace XMainClient
 			}
 		}
 
-		// The last display update the server pushed.
-		public UpdateDisplayItems LastDisplayUpdate { get; private set; }
-
 		public void UpdateDisplay(UpdateDisplayItems data)
 		{
-			this.LastDisplayUpdate = data;
+			this.DisplayFashion = new List<uint>(data.item_id);
+		}
+
+		// The stored fashions worn on the part, by the fashion table.
+		public List<uint> GetPartItems(FashionStoragePosition position)
+		{
+			return this.DisplayFashion.FindAll(delegate(uint itemID)
+			{
+				FashionList.RowData row = XFashionStorageDocument.m_FashionList.GetByItemID((int)itemID);
+				return row != null && row.EquipPos == XFastEnumIntEqualityComparer<FashionStoragePosition>.ToInt(position);
+			});
+		}
+
+		// A tab for each hair of the hair table.
+		public List<FashionStorageHairColor> GetHairTabs()
+		{
+			List<FashionStorageHairColor> tabs = new List<FashionStorageHairColor>();
+			foreach (FashionHair.RowData row in XFashionStorageDocument.m_FashionHair.Table)
+			{
+				tabs.Add(new FashionStorageHairColor(row));
+			}
+			return tabs;
 		}
 	}
 }

@@ -938,12 +938,23 @@ namespace XMainClient
 		}
 
 		/// <summary>
-		/// Only reacts while near the fish pool. At most the guild level number of items is
-		/// examined, capped at the count received. That count also picks the GuildFishShow row. For
-		/// example, level 3 with 2 items uses row index 1 and checks 2 items.
+		/// What comes while fishing, bait aside, is kept as the catch. The rest only reacts while
+		/// near the fish pool. At most the guild level number of items is examined, capped at the
+		/// count received. That count also picks the GuildFishShow row. For example, level 3 with 2
+		/// items uses row index 1 and checks 2 items.
 		/// </summary>
 		protected bool OnAddItem(XEventArgs args)
 		{
+			if (this.IsFishing)
+			{
+				foreach (ItemBrief item in (args as XAddItemEventArgs).items)
+				{
+					if (item.itemID != (uint)XGuildFishingDocument.stoshID)
+					{
+						this._fishList.Add(item);
+					}
+				}
+			}
 			if (!this._nearFishPoolState)
 			{
 				return true;
@@ -1096,13 +1107,6 @@ namespace XMainClient
 			FISHING_PULL,
 			FISHING_SUC,
 			FISHING_SUCEND
-		}
-
-		// The fishing level and its experience, as the server sent them.
-		public void SetLevelExpInfo(uint level, uint exp)
-		{
-			this.FishingLevel = level;
-			this.CurrentExp = exp;
 		}
 	}
 }

@@ -62,10 +62,16 @@ namespace XMainClient
 			return this._replies.TryGetValue(type, out res) ? res : null;
 		}
 
-		// No message of this build lists the unlearned skills, so the list is always empty.
+		// The setup's skills, as its last reply gave them, that the player's skill record lacks.
 		public List<uint> GetUnlearnedSkills(int type)
 		{
-			return new List<uint>();
+			RecommendSkillOperRes res = this.GetRecommendSkillsRes(type);
+			if (res == null)
+			{
+				return new List<uint>();
+			}
+			SkillRecord record = XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).SkillRecord;
+			return res.skills.FindAll(skill => record == null || !record.skills.Contains(skill));
 		}
 	}
 }

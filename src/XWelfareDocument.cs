@@ -66,10 +66,10 @@ namespace XMainClient
 			this.PayMemberPrivilege = data;
 		}
 
-		// No message of this build says which privileges the player owns, so none is owned.
+		// As the last privilege notice said; none before one came.
 		public bool IsOwnMemberPrivilege(MemberPrivilege privilege)
 		{
-			return false;
+			return this.PayMemberPrivilege != null && this.PayMemberPrivilege.privileges.Contains((int)privilege);
 		}
 
 		public void OnGetPayFirstAward(PayFirstAwardRes oRes)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -5,5 +6,8 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class PayMemberPrivilege
 	{
+		// The member privileges the player has.
+		[ProtoMember(1)]
+		public List<int> privileges { get; } = new List<int>();
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -7,5 +8,9 @@ namespace TALNEVEX
 	{
 		[ProtoMember(1)]
 		public ErrorCode errorcode { get; set; }
+
+		// The skills of the setup, by id.
+		[ProtoMember(2)]
+		public List<uint> skills { get; } = new List<uint>();
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -5,5 +6,8 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class SkillRecord
 	{
+		// The skills learned, by id.
+		[ProtoMember(1)]
+		public List<uint> skills { get; } = new List<uint>();
 	}
 }

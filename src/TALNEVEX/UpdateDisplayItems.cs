@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -5,5 +6,8 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class UpdateDisplayItems
 	{
+		// Every fashion in the storage.
+		[ProtoMember(1)]
+		public List<uint> item_id { get; } = new List<uint>();
 	}
 }

@@ -589,7 +589,6 @@ namespace XMainClient.UI
 
 		public void BeginFishing()
 		{
-			this._doc.FishList.Clear();
 			this.Refresh();
 			this._doc.StartFishing();
 		}
@@ -625,6 +624,8 @@ namespace XMainClient.UI
 			// sees an active first cast.
 			this._doc.IsFirstCast = true;
 			this._doc.IsFishing = true;
+			// Each catch's start reply begins fishing again; the catch is kept from here.
+			this._doc.FishList.Clear();
 			this.uiBehaviour.m_InFishingFrame.SetActive(true);
 			this._doc.RefreshRedpackH5ButtonState(XSysDefine.XSys_GuildBoon_RedPacket);
 			this.uiBehaviour.m_NotFishingFrame.SetActive(false);

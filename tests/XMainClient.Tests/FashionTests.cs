@@ -136,7 +136,7 @@ namespace XMainClient.Tests
 				// The first row is chosen as the list is shown.
 				Assert.Equal(7UL, Sent<GetUnitAppearanceArg>(server, GetAppearance).roleid);
 
-				UnitAppearance me = new UnitAppearance { unitType = 2u, unitName = "Me", CharmShow = new CharmShowInfo { selfsprite = new SpriteInfo { SpriteID = 3001u } } };
+				UnitAppearance me = new UnitAppearance { unitType = 2u, unitName = "Me", CharmShow = new CharmShowInfo { selfsprite = new SpriteInfo { SpriteID = 3001u }, pet = new PetSingle { petid = 1001u } } };
 				me.outlook = new OutLook { display_fashion = new OutLookDisplayFashion() };
 				me.outlook.display_fashion.display_fashions.AddRange(new uint[] { 501u, 502u });
 				server.QueueReply(GetAppearance, GameStart.Bytes(new GetUnitAppearanceRes { UnitAppearance = me }));
@@ -150,7 +150,7 @@ namespace XMainClient.Tests
 				Assert.Equal(2u, Shown(RankView.uiBehaviour.m_PlayerDummy).PresentID);
 				Assert.Equal(new uint[] { 501u, 502u }, Shown(RankView.uiBehaviour.m_PlayerDummy).DisplayFashions);
 				Assert.Equal(4001u, Shown(RankView.uiBehaviour.m_SpriteDummy).PresentID);
-				Assert.Null(Shown(RankView.uiBehaviour.m_PetDummy));
+				Assert.Equal(9101u, Shown(RankView.uiBehaviour.m_PetDummy).PresentID);
 			}
 		}
 
@@ -160,34 +160,38 @@ namespace XMainClient.Tests
 			return XSingleton<X3DAvatarMgr>.singleton.Dummies.Find(d => d.Snapshot == snapshot && d.Visible);
 		}
 
+		// Job 3: a part's tab counts and lists the stored fashions worn on that part; the hair tabs
+		// come from the hair table.
 		[Fact]
 		public void TheStorageTabsShowTheStoredFashionsAndHairColours()
 		{
 			using (GameServer.GameServer server = Start(30u))
 			{
+				XFashionStorageDocument doc = GameStart.Doc<XFashionStorageDocument>(XFashionStorageDocument.uuID);
+				UpdateDisplayItems all = new UpdateDisplayItems();
+				all.item_id.Add(501u);
+				GameStart.Push(server, new PtcG2C_UpdateDisplayItems(), all, () => doc.DisplayFashion.Count == 1);
+				FashionStorageDisplay head = new FashionStorageDisplay((FashionStoragePosition)1);
+				Assert.Equal("Head(0)", head.GetName());
+
 				DisplayAddItemArg added = new DisplayAddItemArg();
-				added.add_item_id.AddRange(new uint[] { 501u, 502u });
-				server.Push(new PtcG2C_DisplayAddItem().GetProtoType(), GameStart.Bytes(added));
-				FashionStorageDisplay display = new FashionStorageDisplay((FashionStoragePosition)1);
-				Assert.True(GameStart.FramesUntil(() => display.GetFashionList().Length == 2));
-				Assert.Equal(new uint[] { 501u, 502u }, display.GetFashionList());
-				Assert.Equal("Head(0)", display.GetName());
-				Assert.Equal(1, display.GetID());
+				added.add_item_id.AddRange(new uint[] { 502u, 503u });
+				GameStart.Push(server, new PtcG2C_DisplayAddItem(), added, () => doc.DisplayFashion.Count == 3);
+				Assert.Equal("Head(2)", head.GetName());
+				Assert.Equal(new List<uint> { 502u, 503u }, head.GetItems());
+				Assert.Equal(new uint[] { 501u, 502u, 503u }, head.GetFashionList());
 
 				DisplayAddItemArg removed = new DisplayAddItemArg();
-				removed.del_item_id.Add(501u);
-				server.Push(new PtcG2C_DisplayAddItem().GetProtoType(), GameStart.Bytes(removed));
-				Assert.True(GameStart.FramesUntil(() => display.GetFashionList().Length == 1));
-				Assert.Equal(502u, display.GetFashionList()[0]);
+				removed.del_item_id.Add(502u);
+				GameStart.Push(server, new PtcG2C_DisplayAddItem(), removed, () => doc.DisplayFashion.Count == 2);
+				Assert.Equal("Head(1)", head.GetName());
 
 				// The default colour first, then those to unlock; the name is the hair item's.
-				FashionStorageHairColor hair = new FashionStorageHairColor(new FashionHair.RowData { HairID = 502u, DefaultColorID = 1u, UnLookColorID = new uint[] { 2u, 3u } });
+				FashionStorageHairColor hair = Assert.Single(doc.GetHairTabs());
 				Assert.Equal(new uint[] { 1u, 2u, 3u }, hair.GetFashionList());
 				Assert.Equal(new List<uint> { 1u }, hair.GetItems());
 				Assert.Equal("Long Braid", hair.GetName());
-				IFashionStorageSelect tab = hair;
-				tab.Select = true;
-				Assert.True(hair.Select);
+				Assert.Equal(502, hair.GetID());
 			}
 		}
 

@@ -198,6 +198,66 @@ namespace XMainClient.Tests
 			}
 		}
 
+		// Job 1: a buff notice starts the roll; the wheel stopped in the hit zone sends the buff request.
+		[Fact]
+		public void ABuffNoticeRollsAndAHitAsksForTheBuff()
+		{
+			using (GameServer.GameServer server = StartAtThePond(1))
+			{
+				GuildFishingBehaviour ui = Dlg.uiBehaviour;
+				Push(server, Info(UpdateGuildFishType.Notify, new GuildBuffData { bufftype = GuildFishBuffType.GuildBuffMultiple, remaintime = 30, value = 2u }));
+				Assert.True(GameStart.FramesUntil(() => ui.m_roll.activeSelf));
+				Assert.StartsWith("Stop the wheel for a double catch:", ui.m_Tips.GetText());
+				ui.m_rollFx.localEulerAngles = new Vector3(0f, 0f, 44f);
+				Click(ui.m_rollBtn);
+				Assert.Equal(GuildFishBuffType.GuildBuffMultiple, GameStart.Sent<GuildFishBuffArg>(server, GetGuildFishBuff).bufftype);
+				Assert.Empty(Doc.GuildFishBuffDatasList);
+			}
+		}
+
+		// Job 1: the court tip shows on starting only once the privilege notice gives the privilege.
+		[Fact]
+		public void TheCourtTipShowsForAPlayerWithThePrivilege()
+		{
+			using (GameServer.GameServer server = StartAtThePond(2))
+			{
+				Click(Dlg.uiBehaviour.m_StartFishingBtn);
+				GameStart.Frames(3);
+				Assert.Null(GameStart.TipText);
+				Dlg.LeaveFishing();
+
+				PayMemberPrivilege privilege = new PayMemberPrivilege();
+				privilege.privileges.Add(0);
+				GameStart.Push(server, new PtcG2C_PayMemberPrivilegeNtf(), privilege, () => XWelfareDocument.Doc.PayMemberPrivilege != null);
+				Click(Dlg.uiBehaviour.m_StartFishingBtn);
+				GameStart.TipIs("Court privilege: your catch is worth more");
+			}
+		}
+
+		// Job 2: the home fishing reply fills the home fishing document; guild fishing goes on, and a
+		// failed reply stops fishing at home only.
+		[Fact]
+		public void TheHomeFishingReplyLeavesGuildFishingAsItWas()
+		{
+			using (GameServer.GameServer server = StartAtThePond(2))
+			{
+				server.QueueReply(RequestGuildFish, GameStart.Bytes(new ReqGuildFishRes()));
+				Click(Dlg.uiBehaviour.m_StartFishingBtn);
+				Assert.True(GameStart.FramesUntil(() => Player.GetXComponent(XFishingComponent.uuID) != null));
+				XHomeFishingDocument home = GameStart.Doc<XHomeFishingDocument>(XHomeFishingDocument.uuID);
+				GameStart.Call(server, new RpcC2M_GardenFishInfo(), new GardenFishInfoRes { fish_level = 6u, experiences = 120u }, () => home.FishingLevel == 6u);
+				Assert.Equal(120u, home.CurrentExp);
+				Assert.Equal(1u, Doc.FishingLevel);
+
+				GameStart.Call(server, new RpcC2M_GardenFishInfo(), new GardenFishInfoRes { result = ErrorCode.ERR_FAILED, fish_level = 9u }, () => GameStart.TipText != null);
+				Assert.Equal("Operation failed", GameStart.TipText);
+				Assert.NotNull(server.WaitFor(new PtcC2M_GardenFishStop().GetProtoType(), 5000));
+				Assert.Equal(6u, home.FishingLevel);
+				Assert.True(Doc.IsFishing && Dlg.uiBehaviour.m_InFishingFrame.activeSelf);
+				Assert.Equal(1, GameStart.Count(server, RequestGuildFish));
+			}
+		}
+
 		// The start button needs bait; the start reply begins fishing only on success.
 		[Fact]
 		public void StartNeedsBaitAndASuccessfulReply()

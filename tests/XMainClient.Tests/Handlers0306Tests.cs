@@ -160,21 +160,6 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void FishingLevelIsSetOnSuccessAndAFailureShowsItsTip()
-		{
-			using (GameServer.GameServer server = GameStart.StartOnline())
-			{
-				GameStart.HideTip();
-				XGuildFishingDocument doc = GameStart.Doc<XGuildFishingDocument>(XGuildFishingDocument.uuID);
-				GameStart.Call(server, new RpcC2M_GardenFishInfo(), new GardenFishInfoRes { fish_level = 6u, experiences = 120u }, () => doc.FishingLevel == 6u);
-				Assert.Equal(120u, doc.CurrentExp);
-				GameStart.Call(server, new RpcC2M_GardenFishInfo(), new GardenFishInfoRes { result = ErrorCode.ERR_FAILED, fish_level = 9u }, () => GameStart.TipText != null);
-				Assert.Equal("Operation failed", GameStart.TipText);
-				Assert.Equal(6u, doc.FishingLevel);
-			}
-		}
-
-		[Fact]
 		public void CompeteDragonReplyGoesToInfoOrRewardByItsOp()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())

@@ -354,11 +354,9 @@ namespace XMainClient.Tests
 				server.Push(41146u, GameStart.Bytes(new StartRollNtfData { info = new ItemBrief { itemID = 55u, itemCount = 1u } }));
 				server.Push(48628u, GameStart.Bytes(new RemoteNestClentData()));
 				server.Push(197u, GameStart.Bytes(new SpriteChanged()));
-				server.Push(12217u, GameStart.Bytes(new UpdateDisplayItems()));
-				Assert.True(GameStart.FramesUntil(() => GameStart.Doc<XFashionStorageDocument>(XFashionStorageDocument.uuID).LastDisplayUpdate != null));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Doc<XSpriteSystemDocument>(XSpriteSystemDocument.uuID).LastSpriteChange != null));
 				Assert.Equal(55u, GameStart.Doc<XRollDocument>(XRollDocument.uuID).RollItem.itemID);
 				Assert.NotNull(XRemoteNestDocument.Doc.BaseInfo);
-				Assert.NotNull(GameStart.Doc<XSpriteSystemDocument>(XSpriteSystemDocument.uuID).LastSpriteChange);
 				RpcC2M_TopDragonNestDonate donate = new RpcC2M_TopDragonNestDonate();
 				Exchange(server, donate, new TopDragonNestDonateRes());
 				RpcC2T_UpLoadAudioToGate upload = new RpcC2T_UpLoadAudioToGate();

@@ -18,6 +18,16 @@ namespace XMainClient.Tests
 			return XSingleton<XCommon>.singleton.XHash(name);
 		}
 
+		private static SkillRecord Record(params string[] skills)
+		{
+			SkillRecord record = new SkillRecord();
+			foreach (string skill in skills)
+			{
+				record.skills.Add(Hash(skill));
+			}
+			return record;
+		}
+
 		private static BuffTable.RowData BuffRow(string activeSkills)
 		{
 			BuffTable table = new BuffTable();
@@ -45,12 +55,23 @@ namespace XMainClient.Tests
 				Assert.False(view.uiBehaviour.LearnBtn.gameObject.activeSelf);
 				Assert.NotNull(XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).BlackHouse);
 
-				server.QueueReply(RecommendSkillOper, GameStart.Bytes(new RecommendSkillOperRes()));
+				// Job 4: the setup's skills that the player's record lacks are listed.
+				RecommendSkillOperRes setup = new RecommendSkillOperRes();
+				setup.skills.AddRange(new uint[] { Hash("skill_slash"), Hash("skill_whirl"), Hash("mecha_dash") });
+				GameStart.Call(server, new RpcC2G_ChangeSkillSet(), new ChangeSkillSetRes { record = Record("mecha_dash") }, () => XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).SkillRecord != null);
+				server.QueueReply(RecommendSkillOper, GameStart.Bytes(setup));
 				view.uiBehaviour.UseBtn.gameObject.SendMessage("OnClick");
 				Assert.Equal(5u, GameStart.Message<RecommendSkillOperArg>(server.WaitFor(RecommendSkillOper, 5000).Data).op);
-				Assert.True(GameStart.FramesUntil(() => XSkillsRecommendedDocument.Doc.GetRecommendSkillsRes(3) != null));
-				// No message lists unlearned skills, so the refreshed view shows no row.
-				Assert.False(rows[0].gameObject.activeSelf);
+				Assert.True(GameStart.FramesUntil(() => rows[0].gameObject.activeSelf));
+				Assert.Equal("Slash", GameStart.Label(rows[0], "SkillName"));
+				Assert.Equal("Whirlwind", GameStart.Label(rows[1], "SkillName"));
+				Assert.False(rows[2].gameObject.activeSelf);
+
+				// Once the record holds them, none is listed.
+				GameStart.Call(server, new RpcC2G_ChangeSkillSet(), new ChangeSkillSetRes { record = Record("skill_slash", "skill_whirl", "mecha_dash") }, () => XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).SkillRecord.skills.Count == 3);
+				server.QueueReply(RecommendSkillOper, GameStart.Bytes(setup));
+				view.uiBehaviour.UseBtn.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => !rows[0].gameObject.activeSelf));
 				Assert.True(view.IsVisible());
 
 				view.uiBehaviour.BlockBtn.gameObject.SendMessage("OnClick");
