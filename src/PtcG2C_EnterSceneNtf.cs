@@ -1,6 +1,7 @@
 using System.IO;
 using ProtoBuf;
 using TALNEVEX;
+using XUtliPoolLib;
 
 namespace XMainClient
 {
@@ -25,7 +26,7 @@ namespace XMainClient
 
 		public override void Process()
 		{
-			// This build has no handler for this notification.
+			XSingleton<XGame>.singleton.OnEnterScene(this.Data.sceneID, this.Data.sceneType);
 		}
 	}
 }

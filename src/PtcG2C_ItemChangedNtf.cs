@@ -25,7 +25,7 @@ namespace XMainClient
 
 		public override void Process()
 		{
-			// This build has no handler for this notification.
+			XBagDocument.BagDoc.ChangeItems(this.Data);
 		}
 	}
 }

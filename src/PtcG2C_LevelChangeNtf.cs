@@ -1,6 +1,7 @@
 using System.IO;
 using ProtoBuf;
 using TALNEVEX;
+using XUtliPoolLib;
 
 namespace XMainClient
 {
@@ -25,7 +26,11 @@ namespace XMainClient
 
 		public override void Process()
 		{
-			// This build has no handler for this notification.
+			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = this.Data.level;
+			XPlayerLevelChangedEventArgs args = XEventPool<XPlayerLevelChangedEventArgs>.GetEvent();
+			args.level = this.Data.level;
+			args.Firer = XSingleton<XGame>.singleton.Doc;
+			XSingleton<XEventMgr>.singleton.FireEvent(args);
 		}
 	}
 }

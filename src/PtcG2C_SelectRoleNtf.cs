@@ -1,6 +1,7 @@
 using System.IO;
 using ProtoBuf;
 using TALNEVEX;
+using XUtliPoolLib;
 
 namespace XMainClient
 {
@@ -25,7 +26,9 @@ namespace XMainClient
 
 		public override void Process()
 		{
-			// This build has no handler for this notification.
+			XSingleton<XAttributeMgr>.singleton.XPlayerData.Init(this.Data.roleData.Brief);
+			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
+			XBagDocument.BagDoc.Init(this.Data.roleData.Bag);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TALNEVEX;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -119,6 +120,12 @@ namespace XMainClient
 				case ItemType.ANCIENT:
 					item = XDataPool<XAncientItem>.GetData();
 					break;
+				case ItemType.EQUIP:
+					item = XDataPool<XEquipItem>.GetData();
+					break;
+				case ItemType.SPRITEEQUIP:
+					item = XDataPool<XSpriteEquipItem>.GetData();
+					break;
 				default:
 					item = XDataPool<XNormalItem>.GetData();
 					break;
@@ -127,6 +134,124 @@ namespace XMainClient
 			item.itemID = itemID;
 			item.bBinding = bBinding;
 			return item;
+		}
+
+		// An item as the server sends it, of the class of its kind.
+		public static XItem MakeXItem(Item data)
+		{
+			XItem item = XBagDocument.MakeXItem((int)data.itemID, data.isbind);
+			XBagDocument.SetItem(item, data);
+			return item;
+		}
+
+		// The item takes what the server sent of it, each kind what its class holds.
+		private static void SetItem(XItem item, Item data)
+		{
+			item.Init();
+			item.uid = data.uid;
+			item.itemID = (int)data.itemID;
+			item.itemCount = (int)data.itemCount;
+			item.bBinding = data.isbind;
+			XAttrItem attrItem = item as XAttrItem;
+			if (attrItem != null)
+			{
+				foreach (TALNEVEX.ItemChangeAttr attr in data.changeAttr)
+				{
+					attrItem.changeAttr.Add(new XItemChangeAttr { AttrID = attr.AttrID, AttrValue = attr.AttrValue });
+				}
+			}
+			XEquipItem equip = item as XEquipItem;
+			if (equip != null)
+			{
+				if (data.authentic != null)
+				{
+					foreach (AuthenticAttr attr in data.authentic.attrs)
+					{
+						equip.authenticInfo.RandAttr.Add(new XAuthenticTuple { Type = attr.type, AttrId = attr.num1, AttrValue = attr.num2, Quality = attr.quality, Color = XEquipReforgeDoc.Doc.GetAttrColor(attr.quality), AddPercent = attr.addPercent, AddQuality = attr.addQuality });
+					}
+					equip.authenticInfo.PPT = data.authentic.ppt;
+				}
+				foreach (ItemStunt stunt in data.stunts)
+				{
+					if (stunt.active)
+					{
+						equip.stuntInfo.ActiveIndex = equip.stuntInfo.Tuples.Count;
+					}
+					equip.stuntInfo.Tuples.Add(new XEquipStuntTuple { BuffId = stunt.buffID, BuffLevel = stunt.buffLevel, Type = stunt.type });
+				}
+				equip.injuectPsychic.CurLevel = (int)data.psychicLevel;
+			}
+			XSpriteEquipItem spriteEquip = item as XSpriteEquipItem;
+			if (spriteEquip != null && data.authentic != null)
+			{
+				foreach (AuthenticAttr attr in data.authentic.attrs)
+				{
+					SpriteEquipSingleRanAttr randAttr = new SpriteEquipSingleRanAttr(attr.type, attr.num1, attr.num2);
+					randAttr.SetRange(data.itemID);
+					spriteEquip.randomAttrInfo.RandAttr.Add(randAttr);
+				}
+			}
+		}
+
+		// The role's bag at login: what it carries, and what it wears in the slot of its kind's table
+		// (equipment its EquipList position, an artifact its ArtifactList one).
+		public void Init(BagContent bag)
+		{
+			this.ItemBag.Clear();
+			this.EquipBag = new XBodyBag();
+			this.ArtifactBag = new XBodyBag();
+			foreach (Item data in bag.Items)
+			{
+				this.AddItem(XBagDocument.MakeXItem(data));
+			}
+			foreach (Item data in bag.Equips)
+			{
+				XItem item = XBagDocument.MakeXItem(data);
+				int slot = item.Type == ItemType.ARTIFACT ? (int)ArtifactDocument.GetArtifactListRowData(data.itemID).ArtifactPos : XBagDocument.GetEquipConf(item.itemID).EquipPos;
+				item.Description.BodyBag[slot] = item;
+			}
+		}
+
+		// The server's change of the bag: items come, change or go; then the documents get the item
+		// events of what changed.
+		public void ChangeItems(ItemChangedNtf change)
+		{
+			XAddItemEventArgs added = XEventPool<XAddItemEventArgs>.GetEvent();
+			foreach (Item data in change.AddItems)
+			{
+				this.AddItem(XBagDocument.MakeXItem(data));
+				added.items.Add(new ItemBrief { itemID = data.itemID, itemCount = data.itemCount, isbind = data.isbind });
+			}
+			bool numChanged = false;
+			foreach (Item data in change.ChangeItems)
+			{
+				XItem item = this.GetItemByUID(data.uid);
+				if (item != null)
+				{
+					numChanged |= item.itemCount != (int)data.itemCount;
+					XBagDocument.SetItem(item, data);
+				}
+			}
+			int removed = this.ItemBag.RemoveAll(item => change.RemoveItems.Contains(item.uid));
+			if (added.items.Count > 0)
+			{
+				this.FireItemEvent(added);
+			}
+			if (numChanged)
+			{
+				this.FireItemEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_ItemNumChanged });
+			}
+			if (removed > 0)
+			{
+				this.FireItemEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_RemoveItem });
+			}
+			this.FireItemEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_ItemChangeFinished });
+		}
+
+		private void FireItemEvent(XEventArgs args)
+		{
+			args.Firer = base.Host;
+			XSingleton<XEventMgr>.singleton.FireEvent(args);
 		}
 
 		// True when the bag holds the item; items gets every stack of it.

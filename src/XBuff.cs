@@ -18,5 +18,24 @@ namespace XMainClient
 		}
 
 		public UIBuffInfo UIBuff;
+
+		// The timer that ends the buff when its time is up; 0 for a buff that lasts until removed.
+		public uint TimerToken;
+
+		public void OnAdd(XEntity entity)
+		{
+			for (int i = 0; i < this._effects.Count; i++)
+			{
+				this._effects[i].OnAdd(entity, new CombatEffectHelper());
+			}
+		}
+
+		public void OnRemove(XEntity entity, bool isReplaced)
+		{
+			for (int i = 0; i < this._effects.Count; i++)
+			{
+				this._effects[i].OnRemove(entity, isReplaced);
+			}
+		}
 	}
 }

@@ -43,6 +43,7 @@ namespace XMainClient
 		{
 			this.MyGuild = roPtc.Data;
 			this.bInGuild = this.MyGuild != null;
+			this.Level = this.MyGuild.level;
 		}
 
 		public bool CheckInGuild()

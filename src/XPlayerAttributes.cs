@@ -12,5 +12,14 @@ namespace XMainClient
 		{
 			this.ReallyOpenedSystems.Add(sysID);
 		}
+
+		// The role the player logs in with.
+		public void Init(TALNEVEX.RoleBrief brief)
+		{
+			this.RoleID = brief.roleid;
+			this.Name = brief.name;
+			this.Profession = (TALNEVEX.RoleType)brief.profession;
+			this.Level = brief.level;
+		}
 	}
 }

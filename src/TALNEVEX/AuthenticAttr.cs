@@ -16,5 +16,12 @@ namespace TALNEVEX
 
 		[ProtoMember(4)]
 		public uint quality { get; set; }
+
+		// The same-attribute bonus of an item's attribute and the quality of that bonus.
+		[ProtoMember(5)]
+		public uint addPercent { get; set; }
+
+		[ProtoMember(6)]
+		public uint addQuality { get; set; }
 	}
 }

@@ -5,5 +5,7 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class LevelChangeNtf
 	{
+		[ProtoMember(1)]
+		public uint level { get; set; }
 	}
 }

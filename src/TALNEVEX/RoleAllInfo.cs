@@ -7,5 +7,8 @@ namespace TALNEVEX
 	{
 		[ProtoMember(1)]
 		public RoleBrief Brief { get; set; }
+
+		[ProtoMember(2)]
+		public BagContent Bag { get; set; }
 	}
 }

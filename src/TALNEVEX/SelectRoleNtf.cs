@@ -5,5 +5,7 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class SelectRoleNtf
 	{
+		[ProtoMember(1)]
+		public RoleAllInfo roleData { get; set; }
 	}
 }

@@ -22,11 +22,9 @@ namespace XMainClient.Tests
 
 		// A level 30 player of the first profession in the hall, where the spirit system (open at
 		// level 20) asks for the spirits.
-		private static void Hall(uint level = 30u)
+		private static void Hall(GameServer.GameServer server, uint level = 30u)
 		{
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = level;
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.Profession = (RoleType)1;
-			XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+			GameStart.Hall(server, level, 1u);
 		}
 
 		private static TALNEVEX.DragonSoulInfo Info(uint id, uint level, uint lucky = 0u, uint cd = 0u)
@@ -101,7 +99,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Hall();
+				Hall(server);
 				XDragonSpiritBehaviour ui = Open(server, Souls(Info(1u, 2u, 5u))).uiBehaviour;
 
 				// One request on entering the hall, one on opening.
@@ -153,8 +151,8 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Hall();
-				GameStart.AddItem(2101, 5);
+				Hall(server);
+				GameStart.AddItems(server, GameStart.Item(1UL, 2101, 5));
 				XDragonSpiritDlg dlg = Open(server, Souls());
 				XDragonSpiritBehaviour ui = dlg.uiBehaviour;
 				Assert.Equal("[00ff00]5[-]/2", GameStart.Label(Rows(ui.m_costItemPool)[0], "Num"));
@@ -198,7 +196,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Hall();
+				Hall(server);
 				XDragonSpiritDlg dlg = Open(server, Souls(Info(1u, 2u)));
 				// FillCostItems hides the use button at every refresh; its click still sends.
 				server.QueueReply(Operator, OpReply(null));
@@ -258,8 +256,8 @@ namespace XMainClient.Tests
 		[Fact]
 		public void TotalsNextLevelGainsAndRedPointsFollowTheLevelUpTableAndTheBag()
 		{
-			GameStart.Start();
-			Hall();
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Hall(server);
 			Reply(Info(1u, 3u), Info(2u, 1u));
 			List<XItemChangeAttr> total = Doc.GetTotalAttr();
 			Assert.Equal(new[] { "1=260", "3=1100", "2=140" }, total.ConvertAll(a => a.AttrID + "=" + a.AttrValue));
@@ -281,18 +279,18 @@ namespace XMainClient.Tests
 			Assert.True(Doc.GetSoulInfo(2u).IsHadRedPoint());
 			Assert.True(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_DragonSpirit));
 			Reply(Info(1u, 0u), Info(2u, 1u));
-			GameStart.AddItem(2102, 1);
+			GameStart.AddItems(server, GameStart.Item(2UL, 2102, 1));
 			Assert.True(Doc.GetSoulInfo(2u).IsHadRedPoint());
 			Assert.False(Doc.GetSoulInfo(1u).IsHadRedPoint());
-			GameStart.AddItem(2101, 2);
+			GameStart.AddItems(server, GameStart.Item(1UL, 2101, 2));
 			Assert.True(Doc.GetSoulInfo(1u).IsHadRedPoint());
 		}
 
 		[Fact]
 		public void FailedRepliesShowTheirTipAndKeepTheSpiritsAndMissingItemsBlockActivation()
 		{
-			GameStart.Start();
-			Hall();
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Hall(server);
 			Reply(Info(1u, 1u));
 			Process_RpcC2G_GetDragonSoul.OnReply(new GetDragonSoulArg(), new GetDragonSoulRes { error = ErrorCode.ERR_FAILED, record = new DragonSoulRecord() });
 			Assert.Equal("Operation failed", GameStart.TipText);
@@ -309,7 +307,7 @@ namespace XMainClient.Tests
 			dlg.UnLoad();
 			dlg.SetVisible(true, true);
 			Reply(Info(1u, 0u));
-			GameStart.AddItem(2101, 1);
+			GameStart.AddItems(server, GameStart.Item(1UL, 2101, 1));
 			Click(dlg.uiBehaviour.m_activeBtn.gameObject.transform);
 			Assert.Equal("Not enough Dragon Scale", GameStart.TipText);
 			dlg.SetVisible(false, true);
@@ -318,8 +316,8 @@ namespace XMainClient.Tests
 		[Fact]
 		public void TheSkillListHoldsReachedShowcasesAndRefusesOneCoolingDownOrWhilePlaying()
 		{
-			GameStart.Start();
-			Hall();
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Hall(server);
 			XMainInterface main = DlgBase<XMainInterface, XMainInterfaceBehaviour>.singleton;
 			main.UnLoad();
 			main.SetVisible(true, true);
@@ -362,7 +360,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Hall(10u);
+				Hall(server, 10u);
 				GameStart.HideTip();
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
 				PtcG2C_DragonSoulSkillNtf ntf = new PtcG2C_DragonSoulSkillNtf();
@@ -382,7 +380,8 @@ namespace XMainClient.Tests
 
 				// Below the system's open level the hall asks nothing; at it, it asks for the spirits.
 				Assert.Empty(server.Received.FindAll(f => f.Type == GetSoul));
-				Hall(20u);
+				GameStart.LevelChange(server, 20u);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				Sent<GetDragonSoulArg>(server, GetSoul, 1);
 			}
 		}
@@ -400,7 +399,7 @@ namespace XMainClient.Tests
 		// unlocked tab and is selected; nest 3 (level 60) is locked.
 		private static XDragonNestTopRuneBehaviour OpenTopRune(GameServer.GameServer server)
 		{
-			Hall(45u);
+			Hall(server, 45u);
 			server.QueueReply(TopRune, Nests(ErrorCode.ERR_SUCCESS, new TopDragonNestInfo { type = 1u, ispass = true }, new TopDragonNestInfo { type = 2u, strength = 50u, donatecount = 10, maxweak = 3u }));
 			XDragonNestTopRuneView view = DlgBase<XDragonNestTopRuneView, XDragonNestTopRuneBehaviour>.singleton;
 			XDocuments.GetSpecificDocument<XDragonNestDocument>(XDragonNestDocument.uuID).CurrTopRuneDNType = 0;
@@ -487,7 +486,7 @@ namespace XMainClient.Tests
 				Assert.Equal(10, XDocuments.GetSpecificDocument<XDragonNestDocument>(XDragonNestDocument.uuID).GetInfoByType(2).donatecount);
 
 				// Below the nest's level the enter button matches nothing.
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 35u;
+				GameStart.LevelChange(server, 35u);
 				Click((Component)ui.m_EnterBtn);
 				Assert.Equal("Locked", GameStart.TipText);
 				GameStart.Frames(3);

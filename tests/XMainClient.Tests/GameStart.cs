@@ -181,9 +181,67 @@ namespace XMainClient.Tests
 			Assert.Equal(text, GameStart.TipText);
 		}
 
-		public static void AddItem(int itemID, int count)
+		public static TALNEVEX.Item Item(ulong uid, int itemID, int count)
 		{
-			XBagDocument.BagDoc.AddItem(new XItem { uid = (ulong)itemID, itemID = itemID, itemCount = count });
+			return new TALNEVEX.Item { uid = uid, itemID = (uint)itemID, itemCount = (uint)count };
+		}
+
+		public const ulong RoleID = 1001UL;
+
+		// A role of the level and profession, carrying the items given.
+		public static TALNEVEX.RoleAllInfo Role(uint level, uint profession, params TALNEVEX.Item[] bag)
+		{
+			TALNEVEX.RoleAllInfo role = new TALNEVEX.RoleAllInfo { Brief = new TALNEVEX.RoleBrief { roleid = GameStart.RoleID, level = level, profession = profession }, Bag = new TALNEVEX.BagContent() };
+			role.Bag.Items.AddRange(bag);
+			return role;
+		}
+
+		// The server pushes the role the player logs in with; frames run until the client has made its player.
+		public static void Login(GameServer.GameServer server, TALNEVEX.RoleAllInfo role)
+		{
+			XPlayer before = XSingleton<XEntityMgr>.singleton.Player;
+			GameStart.Push(server, new PtcG2C_SelectRoleNtf(), new TALNEVEX.SelectRoleNtf { roleData = role }, () => XSingleton<XEntityMgr>.singleton.Player != before);
+		}
+
+		public static void Login(GameServer.GameServer server, uint level, uint profession, params TALNEVEX.Item[] bag)
+		{
+			GameStart.Login(server, GameStart.Role(level, profession, bag));
+		}
+
+		// The server pushes the items that come into the bag; frames run until the bag holds them.
+		public static void AddItems(GameServer.GameServer server, params TALNEVEX.Item[] items)
+		{
+			TALNEVEX.ItemChangedNtf change = new TALNEVEX.ItemChangedNtf();
+			change.AddItems.AddRange(items);
+			GameStart.Push(server, new PtcG2C_ItemChangedNtf(), change, () => items.All(item => XBagDocument.BagDoc.GetItemByUID(item.uid) != null));
+		}
+
+		// The server pushes the changed items; frames run until the condition holds.
+		public static void ChangeItems(GameServer.GameServer server, Func<bool> done, params TALNEVEX.Item[] items)
+		{
+			TALNEVEX.ItemChangedNtf change = new TALNEVEX.ItemChangedNtf();
+			change.ChangeItems.AddRange(items);
+			GameStart.Push(server, new PtcG2C_ItemChangedNtf(), change, done);
+		}
+
+		// The server takes the player into the scene; frames run until the client has entered it.
+		public static void EnterScene(GameServer.GameServer server, uint sceneID, TALNEVEX.SceneType type)
+		{
+			XStage before = XSingleton<XGame>.singleton.CurrentStage;
+			GameStart.Push(server, new PtcG2C_EnterSceneNtf(), new TALNEVEX.EnterSceneNtf { sceneID = sceneID, sceneType = type }, () => XSingleton<XGame>.singleton.CurrentStage != before);
+		}
+
+		// The player logs in at the level and profession with the items given and enters the hall.
+		public static void Hall(GameServer.GameServer server, uint level, uint profession, params TALNEVEX.Item[] bag)
+		{
+			GameStart.Login(server, level, profession, bag);
+			GameStart.EnterScene(server, 1u, TALNEVEX.SceneType.SCENE_HALL);
+		}
+
+		// The server changes the player's level; frames run until the client has it.
+		public static void LevelChange(GameServer.GameServer server, uint level)
+		{
+			GameStart.Push(server, new PtcG2C_LevelChangeNtf(), new TALNEVEX.LevelChangeNtf { level = level }, () => XSingleton<XAttributeMgr>.singleton.XPlayerData.Level == level);
 		}
 
 		// The label's text, its component found by class name.

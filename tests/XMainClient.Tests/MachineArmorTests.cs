@@ -14,10 +14,9 @@ namespace XMainClient.Tests
 		private const uint MechaOperation = 33871u;
 
 		// The player at level 30 in the hall, owning the machines given (as the login data would).
-		private static XMachineArmorDocument Hall(params MechaOne[] owned)
+		private static XMachineArmorDocument Hall(GameServer.GameServer server, params MechaOne[] owned)
 		{
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 30u;
-			XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+			GameStart.Hall(server, 30u, 0u);
 			XMachineArmorDocument doc = XMachineArmorDocument.Doc;
 			doc.AllMechaInfoList = new List<MechaOne>(owned);
 			return doc;
@@ -80,8 +79,8 @@ namespace XMainClient.Tests
 		[Fact]
 		public void DialogShowsTheOwnedMachineFirstWithItsLevelChipsSkinAndSkills()
 		{
-			GameStart.Start();
-			XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 1u, 102u, 101u, 102u));
+			using GameServer.GameServer server = GameStart.StartOnline();
+			XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 1u, 102u, 101u, 102u));
 			doc.FightingMechaid = 1u;
 			Transform[] rows;
 			Transform[] skills;
@@ -116,9 +115,8 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 1u, 101u, 101u));
-				GameStart.AddItem(901, 2);
-				GameStart.AddItem(902, 5);
+				XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 1u, 101u, 101u));
+				GameStart.AddItems(server, GameStart.Item(1UL, 901, 2), GameStart.Item(2UL, 902, 5));
 				Transform[] rows;
 				Transform[] skills;
 				XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
@@ -167,9 +165,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+				XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
 				// A scene whose fights the server drives (SceneList's SyncMode): the transform is asked of it.
-				XSingleton<XGame>.singleton.OnEnterScene(2u, SceneType.SCENE_WORLDBOSS);
+				GameStart.EnterScene(server, 2u, SceneType.SCENE_WORLDBOSS);
 				doc.FightingMechaid = 1u;
 				BattleMain battle = DlgBase<BattleMain, BattleMainBehaviour>.singleton;
 				battle.SetVisible(true, true);
@@ -187,15 +185,15 @@ namespace XMainClient.Tests
 				Assert.Equal(XMechaFightingState.Finished, doc.MechaFightingState);
 				Assert.Equal(XMechaFightingState.Finished, battle.MechaFightState);
 				battle.SetVisible(false, true);
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 			}
 		}
 
 		[Fact]
 		public void SkillPreviewAndIntroTipShowTheSelectedMachinesSkillsAndText()
 		{
-			GameStart.Start();
-			Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
 			Transform[] rows;
 			Transform[] skills;
 			XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
@@ -232,8 +230,8 @@ namespace XMainClient.Tests
 		[Fact]
 		public void LevelUpReplyAddsAChipUntilTheStarIsFullThenBreaksAndStopsAtTheTopStar()
 		{
-			GameStart.Start();
-			XMachineArmorDocument doc = Hall(Mecha(1u, 2u, 0u, 101u, 101u), Mecha(2u, 0u, 0u, 201u, 201u));
+			using GameServer.GameServer server = GameStart.StartOnline();
+			XMachineArmorDocument doc = Hall(server, Mecha(1u, 2u, 0u, 101u, 101u), Mecha(2u, 0u, 0u, 201u, 201u));
 			MechaOperationArg levelUp2 = new MechaOperationArg { type = MechaOpType.MechaOpType_LevelUp, mechaID = 2u };
 			Process_RpcC2G_MechaOperation.OnReply(levelUp2, new MechaOperationRes());
 			Assert.Equal(1u, doc.GetCurrentChipLevel(2u, 0u));
@@ -254,14 +252,13 @@ namespace XMainClient.Tests
 		[Fact]
 		public void LevelUpConditionsNameTheFirstMissingItemAndSetTheSystemRedPoint()
 		{
-			GameStart.Start();
-			XMachineArmorDocument doc = Hall(Mecha(1u, 0u, 0u, 101u, 101u));
+			using GameServer.GameServer server = GameStart.StartOnline();
+			XMachineArmorDocument doc = Hall(server, Mecha(1u, 0u, 0u, 101u, 101u));
 			Assert.Equal(902, doc.IsLevelUpConditionsMet(1u));
 			Assert.Equal(901, doc.IsLevelUpConditionsMet(2u));
 			Assert.False(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_Machine));
 
-			GameStart.AddItem(902, 2);
-			XSingleton<XEventMgr>.singleton.FireEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_AddItem, Firer = XSingleton<XGame>.singleton.Doc });
+			GameStart.AddItems(server, GameStart.Item(2UL, 902, 2));
 			Assert.Equal(0, doc.IsLevelUpConditionsMet(1u));
 			Assert.True(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_Machine));
 
@@ -273,20 +270,20 @@ namespace XMainClient.Tests
 		[Fact]
 		public void ShowingListKeepsMachinesOfThePlayersLevelOwnedFirstThenByQuality()
 		{
-			GameStart.Start();
-			XMachineArmorDocument doc = Hall();
+			using GameServer.GameServer server = GameStart.StartOnline();
+			XMachineArmorDocument doc = Hall(server);
 			Assert.Equal(new[] { 2u, 1u }, doc.GetShowingMechaList());
 			doc.AllMechaInfoList = new List<MechaOne> { Mecha(1u, 0u, 0u, 101u, 101u) };
 			Assert.Equal(new[] { 1u, 2u }, doc.GetShowingMechaList());
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 15u;
+			GameStart.LevelChange(server, 15u);
 			Assert.Equal(new[] { 1u }, doc.GetShowingMechaList());
 		}
 
 		[Fact]
 		public void SkillsUnlockWithTheOwnedStarAndTheNextStarMarksNewAndRaisedSkills()
 		{
-			GameStart.Start();
-			XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+			using GameServer.GameServer server = GameStart.StartOnline();
+			XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
 			List<MechaSkillData> skills = doc.GetMachineSkills(1u);
 			Assert.Equal(new uint[] { 2u, 1u, 1u }, skills.ConvertAll(s => s.skillLevel));
 			Assert.Equal(new[] { false, false, true }, skills.ConvertAll(s => s.isLocked));
@@ -302,12 +299,12 @@ namespace XMainClient.Tests
 		[Fact]
 		public void SkinRepliesActivateAndChooseAndTheRedDotNeedsTheItemOrTheStar()
 		{
-			GameStart.Start();
-			XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+			using GameServer.GameServer server = GameStart.StartOnline();
+			XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
 			doc.FightingMechaid = 1u;
 			Assert.False(doc.TheSkinHadRedDot(1u, 102u));
 			Assert.False(doc.TheSkinHadRedDot(1u, 103u));
-			GameStart.AddItem(903, 1);
+			GameStart.AddItems(server, GameStart.Item(3UL, 903, 1));
 			Assert.True(doc.TheSkinHadRedDot(1u, 102u));
 
 			Process_RpcC2G_MechaOperation.OnReply(new MechaOperationArg { type = MechaOpType.MechaOpType_ActiveSkin, mechaID = 1u, skinID = 102u }, new MechaOperationRes());
@@ -324,8 +321,8 @@ namespace XMainClient.Tests
 		[Fact]
 		public void OfflineTheTransformFollowsTheMachineBuffAndEndingItRestoresHpAndMpRatios()
 		{
-			GameStart.Start();
-			XMachineArmorDocument doc = Hall(Mecha(1u, 1u, 0u, 101u, 101u));
+			using GameServer.GameServer server = GameStart.StartOnline();
+			XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
 			doc.FightingMechaid = 1u;
 			XAttributes attrs = XSingleton<XAttributeMgr>.singleton.XPlayerData;
 			attrs.SetAttr(XAttributeDefine.XAttr_CurrentHP_Basic, 400.0);
