@@ -224,9 +224,7 @@ namespace XMainClient.Tests
 				ui.m_CloseButton.gameObject.SendMessage("OnClick");
 				Assert.False(view.IsVisible());
 
-				XItem tokens = XBagDocument.MakeXItem(901, false);
-				tokens.itemCount = 25;
-				XBagDocument.BagDoc.AddItem(tokens);
+				GameStart.AddItems(server, GameStart.Item(1UL, 901, 25));
 				GameStart.Click(book, "Right/Top/AddBtn");
 				Assert.True(view.IsVisible());
 				Assert.Equal(new[] { "10", "10" }, new[] { ui.m_UnitPrice.GetText(), ui.m_TotalPrice.GetText() });
@@ -307,7 +305,7 @@ namespace XMainClient.Tests
 				Reply(server, Task, new BattlePassTaskRes { error_code = ErrorCode.ERR_FAILED });
 				Reply(server, Task, new BattlePassTaskRes { error_code = ErrorCode.ERR_SYS_NOTOPEN });
 				Reply(server, Task, TaskRes(11u, 1u, 10u));
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				Assert.True(GameStart.FramesUntil(() => Doc.Exp == 40u));
 				Assert.Equal(new uint[] { 1u, 2u, 3u }, server.Received.Where(f => f.Type == Task).Select(f => GameStart.Message<BattlePassTaskArg>(f.Data).type));
 				Assert.Null(GameStart.TipText);
@@ -371,7 +369,7 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => GameStart.Text(tasks, "Row1/Title") != ""));
 				Assert.Equal("Not done yet", GameStart.Text(tasks, "Row0/LinkTo"));
 				// Task 2 links to system 6, which opens at level 30.
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 12u;
+				GameStart.LevelChange(server, 12u);
 				GameStart.Click(tasks, "Row1/LinkTo");
 				Assert.Equal("Opens at level 30", GameStart.TipText);
 				GameStart.HideTip();

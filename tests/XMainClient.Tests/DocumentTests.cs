@@ -38,20 +38,22 @@ namespace XMainClient.Tests
 			Assert.False(events.FireEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_Invalid, Firer = XSingleton<XGame>.singleton.Doc }));
 		}
 
+		// Job 4: entering the hall runs the documents' scene entry: the random boss invitations and
+		// the dragon spirit (open at level 20) ask the server.
 		[Fact]
 		public void EnteringTheHallReachesTheDocumentsWithThePlayersLevel()
 		{
-			const uint GetDragonSoul = 17355u;
+			const uint GetDragonSoul = 17355u, RandomBossRequest = 28256u;
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				// The dragon spirit opens at level 20: its document asks for its info in the hall only then.
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 10u;
-				XSingleton<XGame>.singleton.OnEnterScene(1u, TALNEVEX.SceneType.SCENE_HALL);
+				GameStart.Login(server, 10u, 0u);
+				GameStart.EnterScene(server, 1u, TALNEVEX.SceneType.SCENE_HALL);
+				Assert.NotNull(server.WaitFor(RandomBossRequest, 5000));
 				Assert.Null(server.WaitFor(GetDragonSoul, 300));
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 30u;
-				XSingleton<XGame>.singleton.OnEnterScene(2u, TALNEVEX.SceneType.SCENE_GUILD_HALL);
+				GameStart.LevelChange(server, 30u);
+				GameStart.EnterScene(server, 2u, TALNEVEX.SceneType.SCENE_GUILD_HALL);
 				Assert.Null(server.WaitFor(GetDragonSoul, 300));
-				XSingleton<XGame>.singleton.OnEnterScene(1u, TALNEVEX.SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, TALNEVEX.SceneType.SCENE_HALL);
 				Assert.NotNull(server.WaitFor(GetDragonSoul, 5000));
 				Assert.Equal(1u, XSingleton<XScene>.singleton.SceneID);
 			}
@@ -65,7 +67,7 @@ namespace XMainClient.Tests
 			{
 				// In a guild boss scene the random boss document asks for the boss's time left on
 				// entering and again on each reconnect.
-				XSingleton<XGame>.singleton.OnEnterScene(2401u, TALNEVEX.SceneType.SCENE_WORLDBOSS);
+				GameStart.EnterScene(server, 2401u, TALNEVEX.SceneType.SCENE_WORLDBOSS);
 				Assert.NotNull(server.WaitFor(RandomGuildBossReq, 5000));
 				Assert.True(XSingleton<XClientNetwork>.singleton.Reconnect());
 				Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == RandomGuildBossReq).Count == 2));
@@ -76,11 +78,9 @@ namespace XMainClient.Tests
 		[Fact]
 		public void BagCountsItemsById()
 		{
-			GameStart.Start();
+			using GameServer.GameServer server = GameStart.StartOnline();
+			GameStart.AddItems(server, GameStart.Item(1UL, 7, 3), GameStart.Item(2UL, 7, 4), GameStart.Item(3UL, 8, 1));
 			XBagDocument bag = XSingleton<XGame>.singleton.Doc.XBagDoc;
-			bag.AddItem(new XItem { uid = 1UL, itemID = 7, itemCount = 3 });
-			bag.AddItem(new XItem { uid = 2UL, itemID = 7, itemCount = 4 });
-			bag.AddItem(new XItem { uid = 3UL, itemID = 8, itemCount = 1 });
 			Assert.Equal(7UL, XBagDocument.BagDoc.GetItemCount(7));
 			Assert.Equal(0UL, XBagDocument.BagDoc.GetItemCount(9));
 			Assert.Equal(8, bag.GetItemByUID(3UL).itemID);

@@ -25,7 +25,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				// Scene 2 is driven by the server (SceneList's SyncMode).
-				XSingleton<XGame>.singleton.OnEnterScene(2u, SceneType.SCENE_WORLDBOSS);
+				GameStart.EnterScene(server, 2u, SceneType.SCENE_WORLDBOSS);
 				Query(server, ErrorCode.ERR_SUCCESS, 90);
 				Assert.True(GameStart.FramesUntil(() => XSingleton<XGame>.singleton.Doc.XBattleDoc.SceneTime == 90));
 				Assert.Equal(90, XSingleton<XGame>.singleton.Doc.XSpectateSceneDoc.SceneTime);
@@ -37,11 +37,11 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XSingleton<XGame>.singleton.OnEnterScene(2u, SceneType.SCENE_WORLDBOSS);
+				GameStart.EnterScene(server, 2u, SceneType.SCENE_WORLDBOSS);
 				Query(server, ErrorCode.ERR_FAILED, 40);
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				Query(server, ErrorCode.ERR_SUCCESS, 50);
-				XSingleton<XGame>.singleton.OnEnterScene(2u, SceneType.SCENE_CASTLE_WAIT);
+				GameStart.EnterScene(server, 2u, SceneType.SCENE_CASTLE_WAIT);
 				Query(server, ErrorCode.ERR_SUCCESS, 60);
 				Assert.Equal(0, XSingleton<XGame>.singleton.Doc.XBattleDoc.SceneTime);
 				Assert.Equal(0, XSingleton<XGame>.singleton.Doc.XSpectateSceneDoc.SceneTime);
@@ -53,7 +53,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XSingleton<XGame>.singleton.OnEnterScene(2u, SceneType.SCENE_RIFT);
+				GameStart.EnterScene(server, 2u, SceneType.SCENE_RIFT);
 				Query(server, ErrorCode.ERR_SUCCESS, -5);
 				XRiftDocument rift = XDocuments.GetSpecificDocument<XRiftDocument>(XRiftDocument.uuID);
 				Assert.True(GameStart.FramesUntil(() => rift.SceneTime == -5));

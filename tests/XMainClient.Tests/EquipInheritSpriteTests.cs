@@ -20,16 +20,11 @@ namespace XMainClient.Tests
 
 		private const ulong Boots = 61UL;
 
-		// A piece of equipment in the bag at the infusion level given (as the bag data would bring it).
-		private static XEquipItem Equip(ulong uid, int itemID, int psychicLevel)
+		// A piece of equipment as the server sends it, at the infusion level given.
+		private static Item Equip(ulong uid, int itemID, int psychicLevel)
 		{
-			XEquipItem equip = new XEquipItem();
-			equip.Init();
-			equip.uid = uid;
-			equip.itemID = itemID;
-			equip.itemCount = 1;
-			equip.injuectPsychic.CurLevel = psychicLevel;
-			XBagDocument.BagDoc.AddItem(equip);
+			Item equip = GameStart.Item(uid, itemID, 1);
+			equip.psychicLevel = (uint)psychicLevel;
 			return equip;
 		}
 
@@ -53,13 +48,9 @@ namespace XMainClient.Tests
 
 		// The inherit page of a level 40 warrior in the hall, with a worn-out helm in the bag and a
 		// list row ready in the page.
-		private static Transform OpenInheritPage()
+		private static Transform OpenInheritPage(GameServer.GameServer server)
 		{
-			XAttributes me = XSingleton<XAttributeMgr>.singleton.XPlayerData;
-			me.Level = 40u;
-			me.Profession = (RoleType)1;
-			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
-			Equip(Helm, 2103, 0);
+			GameStart.Hall(server, 40u, 1u, Equip(Helm, 2103, 0));
 			EquipCreateDlg dlg = EquipCreateDlg.singleton;
 			dlg.UnLoad();
 			dlg.Load();
@@ -94,7 +85,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Transform page = OpenInheritPage();
+				Transform page = OpenInheritPage(server);
 				Transform row = page.Find("ItemList/WrapContent/Row0");
 				Assert.Equal(new[] { "Warrior", "Warrior Helm", "Helm", "Warlord Helm" }, new[] { GameStart.Label(page, "Prof/V"), Suits(page)[0], Suits(page)[1], GameStart.Label(row, "Name") });
 				server.QueueReply(InheritRpc, GameStart.Bytes(new ItemInheritRes { errorCode = ErrorCode.ERR_FAILED }));
@@ -117,24 +108,20 @@ namespace XMainClient.Tests
 		[Fact]
 		public void AnInheritDotNeedsTheCostsAndTheWornEquipment()
 		{
-			GameStart.Start();
-			XAttributes me = XSingleton<XAttributeMgr>.singleton.XPlayerData;
-			me.Level = 40u;
-			me.Profession = (RoleType)1;
-			XBagDocument.BagDoc.EquipBag[1] = Equip(Helm, 2103, 0);
-			XNormalItem stones = new XNormalItem();
-			stones.uid = 70UL;
-			stones.itemID = 2111;
-			stones.itemCount = 1;
-			XBagDocument.BagDoc.AddItem(stones);
-			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			using GameServer.GameServer server = GameStart.StartOnline();
+			RoleAllInfo role = GameStart.Role(40u, 1u, GameStart.Item(70UL, 2111, 1));
+			role.Bag.Equips.Add(Equip(Helm, 2103, 0));
+			GameStart.Login(server, role);
+			GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 			EquipInheritData equip = XEquipInheritDoc.Doc.EquipInheritDataList[0];
 			Assert.Equal(new object[] { "Equipment", false }, new object[] { equip.TabName, equip.HadRedPoint });
-			stones.itemCount = 4;
-			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
-			Assert.Equal(new[] { true, false, true }, new[] { equip.HadRedPoint, equip.Get(1u)[0].HadRedPoint, equip.Get(1u)[1].HadRedPoint });
-			XBagDocument.BagDoc.EquipBag[1] = null;
-			XSingleton<XGame>.singleton.OnEnterScene(0u, SceneType.SCENE_HALL);
+			// The end of an item change checks the dots again.
+			GameStart.ChangeItems(server, () => equip.HadRedPoint, GameStart.Item(70UL, 2111, 4));
+			Assert.Equal(new[] { false, true }, new[] { equip.Get(1u)[0].HadRedPoint, equip.Get(1u)[1].HadRedPoint });
+			role.Bag.Items[0].itemCount = 4u;
+			role.Bag.Equips.Clear();
+			GameStart.Login(server, role);
+			GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 			Assert.False(equip.HadRedPoint);
 			Assert.Equal(new uint[] { 1u }, equip.Get(2u).ConvertAll(suit => suit.TabType).ToArray());
 		}
@@ -172,16 +159,15 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XEquipItem helm = Equip(Helm, 2103, 2);
+				GameStart.AddItems(server, Equip(Helm, 2103, 2));
 				Transform panel = OpenPsychicPanel(Helm);
 				Assert.Equal(new[] { "Knight Helm", "2", string.Empty }, new[] { GameStart.Label(panel, "Top/Name"), GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Result") });
 
-				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes()));
 				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 1u);
 				EquipInjectPsychicArg inject = Sent<EquipInjectPsychicArg>(server, InjectRpc);
 				Assert.Equal(new object[] { 1u, Helm, 0UL }, new object[] { inject.operatorType, inject.uid, inject.ticketUID });
-				// The server's item update raises the level before its reply.
-				helm.injuectPsychic.CurLevel = 4;
+				// Job 2: the server's item change raises the level before its reply.
+				GameStart.ReplyWithChange(server, server.WaitFor(InjectRpc, 5000), new EquipInjectPsychicRes(), Equip(Helm, 2103, 4));
 				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion raised 2 level(s)"));
 				Assert.Equal("4", GameStart.Label(panel, "Top/Level"));
 
@@ -197,7 +183,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Equip(Helm, 2103, 1);
+				GameStart.AddItems(server, Equip(Helm, 2103, 1));
 				Transform panel = OpenPsychicPanel(Helm);
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_TICKETPYSCHICFAIL }));
 				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 2u);
@@ -214,9 +200,8 @@ namespace XMainClient.Tests
 		[Fact]
 		public void EquipmentThatCannotTakeInfusionIsNotSelected()
 		{
-			GameStart.Start();
-			Equip(Helm, 2103, 0);
-			Equip(Boots, 2104, 0);
+			using GameServer.GameServer server = GameStart.StartOnline();
+			GameStart.AddItems(server, Equip(Helm, 2103, 0), Equip(Boots, 2104, 0));
 			EquipInjectPsychicDocument doc = EquipInjectPsychicDocument.Doc;
 			doc.SelectEquip(Helm, 0UL, false);
 			doc.SelectEquip(Boots, 0UL, false);
@@ -227,8 +212,9 @@ namespace XMainClient.Tests
 		[Fact]
 		public void PsychicTablesGiveTheLoopLevelTheRowAndTheEffect()
 		{
-			GameStart.Start();
-			XEquipItem helm = Equip(Helm, 2103, 2);
+			using GameServer.GameServer server = GameStart.StartOnline();
+			GameStart.AddItems(server, Equip(Helm, 2103, 2));
+			XItem helm = XBagDocument.BagDoc.GetItemByUID(Helm);
 			EquipInjectPsychicDocument doc = EquipInjectPsychicDocument.Doc;
 			// Quality 4 slot 1: the highest protected level; quality 2 slot 3: the first row with both protections.
 			Assert.Equal(new[] { 3, 4, -1 }, new[] { doc.GetLoopMaxLevel(4u, 1u), doc.GetLoopMaxLevel(2u, 3u), doc.GetLoopMaxLevel(4u, 2u) });
@@ -305,11 +291,7 @@ namespace XMainClient.Tests
 			SpriteInfo fox = Sprite(10UL, 0u);
 			fox.SpriteID = 3002u;
 			PushSprites(server, owl, fox);
-			XNormalItem stone = new XNormalItem();
-			stone.uid = 71UL;
-			stone.itemID = 2111;
-			stone.itemCount = stones;
-			XBagDocument.BagDoc.AddItem(stone);
+			GameStart.AddItems(server, GameStart.Item(71UL, 2111, stones));
 			SpriteAdvanceHandler panel = null;
 			DlgHandlerBase.EnsureCreate(ref panel, new GameObject("SpriteSystemDlg"), null, true);
 			return panel;
@@ -359,19 +341,14 @@ namespace XMainClient.Tests
 
 		private const ulong Charm = 95UL;
 
-		// A sprite charm in the bag with one random attack attribute of 90 (its range is 40..100).
-		private static XSpriteEquipItem BagCharm()
+		// A sprite charm comes into the bag with one random attack attribute of 90 (its range is 40..100).
+		private static XSpriteEquipItem BagCharm(GameServer.GameServer server, ulong uid = Charm)
 		{
-			XSpriteEquipItem charm = XDataPool<XSpriteEquipItem>.GetData();
-			charm.Init();
-			charm.uid = Charm;
-			charm.itemID = 3102;
-			charm.itemCount = 1;
-			SpriteEquipSingleRanAttr attr = new SpriteEquipSingleRanAttr(1u, 1u, 90u);
-			attr.SetRange(3102u);
-			charm.randomAttrInfo.RandAttr.Add(attr);
-			XBagDocument.BagDoc.AddItem(charm);
-			return charm;
+			Item charm = GameStart.Item(uid, 3102, 1);
+			charm.authentic = new ItemAuthentic();
+			charm.authentic.attrs.Add(new AuthenticAttr { type = 1u, num1 = 1u, num2 = 90u });
+			GameStart.AddItems(server, charm);
+			return (XSpriteEquipItem)XBagDocument.BagDoc.GetItemByUID(uid);
 		}
 
 		private static Transform ActiveChild(Transform parent, string prefix)
@@ -386,7 +363,7 @@ namespace XMainClient.Tests
 			{
 				Protocol.RegistProtocol(new PtcG2C_SpriteChangedNtf());
 				PushSprites(server, Sprite(9UL, 0u, 90UL, 3101UL, 1UL));
-				XSpriteEquipItem charm = BagCharm();
+				XSpriteEquipItem charm = BagCharm(server);
 				XSingleton<UiUtility>.singleton.ShowTooltipDialog(charm, null, null, true, 0u, false);
 				SpriteEquipToolTipDlg dlg = SpriteEquipToolTipDlg.singleton;
 				Transform tip = dlg.uiBehaviour.m_MainToolTip.transform;
@@ -442,7 +419,7 @@ namespace XMainClient.Tests
 				Protocol.RegistProtocol(new PtcG2C_SpriteChangedNtf());
 				XDocuments.GetSpecificDocument<XRechargeDocument>(XRechargeDocument.uuID).VipLevel = 1u;
 				XBagDocument.BagDoc.BagExpand.Add(new BagExpandData { Type = BagType.EquipBag, ExpandNum = 5u });
-				BagCharm();
+				BagCharm(server);
 				XSpriteEquipBagHandler bag = OpenSpriteBag();
 				Transform t = bag.PanelObject.transform;
 				Assert.Equal("1[-]/35", GameStart.Label(t, "BagNum"));
@@ -462,12 +439,11 @@ namespace XMainClient.Tests
 		[Fact]
 		public void TheBagCountTurnsRedAtTheLimitAndStaysWithoutAVipRow()
 		{
-			GameStart.Start();
+			using GameServer.GameServer server = GameStart.StartOnline();
 			XRechargeDocument recharge = XDocuments.GetSpecificDocument<XRechargeDocument>(XRechargeDocument.uuID);
 			recharge.VipLevel = 2u;
-			BagCharm();
-			XSpriteEquipItem second = BagCharm();
-			second.uid = 96UL;
+			BagCharm(server);
+			BagCharm(server, 96UL);
 			XSpriteEquipBagHandler bag = OpenSpriteBag();
 			Assert.Equal("[ff4366]2[-]/2", GameStart.Label(bag.PanelObject.transform, "BagNum"));
 			recharge.VipLevel = 7u;

@@ -20,37 +20,33 @@ namespace XMainClient.Tests
 
 		private const ulong Helm = 50UL;
 
-		// A Knight Helm in the bag with the random attributes and stunts given (as the bag data would bring it).
-		private static XEquipItem Equip(ulong uid, int itemID, params XAuthenticTuple[] attrs)
+		// A piece of equipment as the server sends it, with the random attributes given.
+		private static Item Equip(ulong uid, int itemID, params AuthenticAttr[] attrs)
 		{
-			XEquipItem equip = new XEquipItem();
-			equip.Init();
-			equip.uid = uid;
-			equip.itemID = itemID;
-			equip.itemCount = 1;
-			equip.authenticInfo.RandAttr.AddRange(attrs);
-			XBagDocument.BagDoc.AddItem(equip);
+			Item equip = GameStart.Item(uid, itemID, 1);
+			equip.authentic = new ItemAuthentic();
+			equip.authentic.attrs.AddRange(attrs);
 			return equip;
 		}
 
-		private static XAuthenticTuple Attr(uint type, uint attrID, uint value, uint quality, string color)
+		private static AuthenticAttr Attr(uint type, uint attrID, uint value, uint quality)
 		{
-			return new XAuthenticTuple { Type = type, AttrId = attrID, AttrValue = value, Quality = quality, Color = color };
+			return new AuthenticAttr { type = type, num1 = attrID, num2 = value, quality = quality };
 		}
 
-		private static XEquipStuntTuple Stunt(uint buffID, uint level, uint type)
+		private static ItemStunt Stunt(uint buffID, uint level, uint type, bool active = false)
 		{
-			return new XEquipStuntTuple { BuffId = buffID, BuffLevel = level, Type = type };
+			return new ItemStunt { buffID = buffID, buffLevel = level, type = type, active = active };
 		}
 
 		private static AuthenticAttr Rolled(uint attrID, uint value, uint quality)
 		{
-			return new AuthenticAttr { type = 1u, num1 = attrID, num2 = value, quality = quality };
+			return Attr(1u, attrID, value, quality);
 		}
 
-		private static void AddItem(int itemID, int count)
+		private static Item Stack(int itemID, int count)
 		{
-			XBagDocument.BagDoc.AddItem(new XItem { uid = (ulong)(1000 + itemID), itemID = itemID, itemCount = count });
+			return GameStart.Item((ulong)(1000 + itemID), itemID, count);
 		}
 
 		// The item system dialog, loaded anew for this start's documents; the reforge panel's prefab
@@ -116,10 +112,11 @@ namespace XMainClient.Tests
 		[Fact]
 		public void ReforgePanelShowsTheRandomAttributesWithTheirRangesAndTheCost()
 		{
-			GameStart.Start();
-			Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u, "0099ff"), Attr(4u, 7101u, 1u, 0u, "ffffff"), new XAuthenticTuple { Type = 2u, AttrId = 2u, AttrValue = 100u, Quality = 1u, Color = "00ff00", AddPercent = 10u, AddQuality = 1u });
-			AddItem(2100, 5000);
-			AddItem(2111, 1);
+			using GameServer.GameServer server = GameStart.StartOnline();
+			AuthenticAttr bonus = Attr(2u, 2u, 100u, 1u);
+			bonus.addPercent = 10u;
+			bonus.addQuality = 1u;
+			GameStart.AddItems(server, Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u), Attr(4u, 7101u, 1u, 0u), bonus), Stack(2100, 5000), Stack(2111, 1));
 			ItemSystemDlg dlg = OpenItemSystem();
 			XEquipReforgeDoc.Doc.SelectEquip(Helm);
 
@@ -145,10 +142,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XEquipItem helm = Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u, "0099ff"), Attr(1u, 2u, 100u, 1u, "00ff00"));
-				helm.authenticInfo.PPT = 270u;
-				AddItem(2100, 5000);
-				AddItem(2111, 10);
+				Item helm = Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u), Attr(1u, 2u, 100u, 1u));
+				helm.authentic.ppt = 270u;
+				GameStart.AddItems(server, helm, Stack(2100, 5000), Stack(2111, 10));
 				ItemSystemDlg dlg = OpenItemSystem();
 				XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
 				doc.SelectEquip(Helm);
@@ -173,12 +169,12 @@ namespace XMainClient.Tests
 				Assert.True(ReplaceUI.m_rightPPT.transform.Find("Up").gameObject.activeSelf);
 				Assert.True(ReplaceUI.m_replaceBtn.IsVisible());
 
-				// The server's item update brings the kept roll into the bag before its reply.
-				helm.authenticInfo.RandAttr[0] = Attr(1u, 1u, 80u, 3u, "ff9900");
-				helm.authenticInfo.PPT = 310u;
-				server.QueueReply(ReforgeRpc, GameStart.Bytes(new EquipReforgeRes()));
 				ReplaceUI.m_replaceBtn.gameObject.SendMessage("OnClick");
 				EquipReforgeArg replace = Sent<EquipReforgeArg>(server, ReforgeRpc, 1);
+				// Job 2: the server's item change brings the kept roll into the bag before its reply.
+				helm.authentic.attrs[0] = Attr(1u, 1u, 80u, 3u);
+				helm.authentic.ppt = 310u;
+				GameStart.ReplyWithChange(server, GameStart.Request(server, ReforgeRpc, 1), new EquipReforgeRes(), helm);
 				Assert.Equal(2u, replace.opType);
 				Assert.Empty(replace.luckIndex);
 				Assert.True(GameStart.FramesUntil(() => doc.ReforgeTempDataList.Count == 0 && !ReplaceUI.m_replaceBtn.IsVisible()));
@@ -196,9 +192,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u, "0099ff"));
-				AddItem(2100, 5000);
-				AddItem(2111, 1);
+				GameStart.AddItems(server, Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u)), Stack(2100, 5000), Stack(2111, 1));
 				ItemSystemDlg dlg = OpenItemSystem();
 				XEquipReforgeDoc.Doc.SelectEquip(Helm);
 
@@ -213,9 +207,10 @@ namespace XMainClient.Tests
 		[Fact]
 		public void ReforgeRepliesShowErrorsAndARollOfOneAttributeThriceGetsTheSameAttributeBonus()
 		{
-			GameStart.Start();
-			XEquipItem helm = Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u, "0099ff"));
-			helm.changeAttr.Add(new XItemChangeAttr { AttrID = 2u, AttrValue = 100u });
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Item helm = Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u));
+			helm.changeAttr.Add(new TALNEVEX.ItemChangeAttr { AttrID = 2u, AttrValue = 100u });
+			GameStart.AddItems(server, helm);
 			XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
 			doc.SelectEquip(Helm);
 			EquipReforgeArg reforge = new EquipReforgeArg { opType = 1u };
@@ -244,9 +239,8 @@ namespace XMainClient.Tests
 		[Fact]
 		public void LocksPickTheCostRowUpToTheTablesMostAndOnlyTabledEquipmentIsReforged()
 		{
-			GameStart.Start();
-			Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u, "0099ff"), Attr(1u, 2u, 100u, 1u, "00ff00"), Attr(1u, 3u, 500u, 1u, "00ff00"));
-			Equip(51UL, 2104);
+			using GameServer.GameServer server = GameStart.StartOnline();
+			GameStart.AddItems(server, Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u), Attr(1u, 2u, 100u, 1u), Attr(1u, 3u, 500u, 1u)), Equip(51UL, 2104));
 			ItemSystemDlg dlg = OpenItemSystem();
 			XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
 			doc.SelectEquip(Helm);
@@ -274,10 +268,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XEquipItem helm = Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u, "0099ff"));
-				helm.authenticInfo.PPT = 1000u;
-				AddItem(2100, 5000);
-				AddItem(2111, 10);
+				Item helm = Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u));
+				helm.authentic.ppt = 1000u;
+				GameStart.AddItems(server, helm, Stack(2100, 5000), Stack(2111, 10));
 				OpenItemSystem();
 				XEquipReforgeDoc.Doc.SelectEquip(Helm);
 				EquipReforgeRes roll = new EquipReforgeRes { authenticAttr = new ItemAuthentic() };
@@ -313,11 +306,11 @@ namespace XMainClient.Tests
 		[Fact]
 		public void StuntPanelListsTheEquipmentsStuntsWithTheActiveOneMarked()
 		{
-			GameStart.Start();
-			XEquipItem helm = Equip(Helm, 2103);
-			helm.stuntInfo.Tuples.Add(Stunt(7101u, 1u, 1u));
-			helm.stuntInfo.Tuples.Add(Stunt(7102u, 2u, 2u));
-			helm.stuntInfo.ActiveIndex = 1;
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Item helm = Equip(Helm, 2103);
+			helm.stunts.Add(Stunt(7101u, 1u, 1u));
+			helm.stunts.Add(Stunt(7102u, 2u, 2u, true));
+			GameStart.AddItems(server, helm);
 			ItemSystemDlg dlg = OpenItemSystem();
 			XEquipStuntDoc.Doc.SelectEquip(Helm);
 
@@ -335,11 +328,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XEquipItem helm = Equip(Helm, 2103);
-				helm.stuntInfo.Tuples.Add(Stunt(7101u, 1u, 1u));
-				helm.stuntInfo.ActiveIndex = 0;
-				AddItem(2100, 1000);
-				AddItem(2121, 3);
+				Item helm = Equip(Helm, 2103);
+				helm.stunts.Add(Stunt(7101u, 1u, 1u, true));
+				GameStart.AddItems(server, helm, Stack(2100, 1000), Stack(2121, 3));
 				ItemSystemDlg dlg = OpenItemSystem();
 				XEquipStuntDoc doc = XEquipStuntDoc.Doc;
 				doc.SelectEquip(Helm);
@@ -353,12 +344,12 @@ namespace XMainClient.Tests
 				GameStart.Click(bg, "Preview");
 				Assert.Equal("Flame I\nFlame II", GameStart.Label(bg, "AttrPanel/Detail/AttrName"));
 
-				server.QueueReply(StuntRpc, GameStart.Bytes(new EquipStuntRes { stuntType = 2u }));
 				GameStart.Click(bg, "BtnOK");
-				// The server's item update brings the new stunt into the bag before its reply.
-				helm.stuntInfo.Tuples.Add(Stunt(7102u, 1u, 2u));
 				EquipStuntArg apply = Sent<EquipStuntArg>(server, StuntRpc, 0);
 				Assert.Equal(new object[] { 1u, Helm, 2121u }, new object[] { apply.opType, apply.equipUid, apply.keyID });
+				// Job 2: the server's item change brings the new stunt into the bag before its reply.
+				helm.stunts.Add(Stunt(7102u, 1u, 2u));
+				GameStart.ReplyWithChange(server, GameStart.Request(server, StuntRpc, 0), new EquipStuntRes { stuntType = 2u }, helm);
 				Transform result = bg.Find("Parent/StuntResultPanel");
 				Assert.True(GameStart.FramesUntil(() => result.gameObject.activeSelf));
 				Assert.Equal(2u, doc.NewStuntType);
@@ -369,11 +360,12 @@ namespace XMainClient.Tests
 				GameStart.Click(bg, "BtnActivation");
 				Transform active = bg.Find("Parent/StuntActivationPanel");
 				Assert.Equal(new[] { "Flame I", "Frost I" }, Texts(active.Find("BagPanel"), "Attr"));
-				server.QueueReply(StuntRpc, GameStart.Bytes(new EquipStuntRes()));
 				GameStart.Click(Rows(active.Find("BagPanel"))[1], "InfoTpl");
-				helm.stuntInfo.ActiveIndex = 1;
 				EquipStuntArg activate = Sent<EquipStuntArg>(server, StuntRpc, 1);
 				Assert.Equal(new object[] { 2u, 2u }, new object[] { activate.opType, activate.keyID });
+				helm.stunts[0].active = false;
+				helm.stunts[1].active = true;
+				GameStart.ReplyWithChange(server, GameStart.Request(server, StuntRpc, 1), new EquipStuntRes(), helm);
 				// The refill takes the pool's rows in another order, so they are found by their text.
 				Assert.True(GameStart.FramesUntil(() => Row(active.Find("BagPanel"), "Attr", "Frost I").Find("Sprite").gameObject.activeSelf));
 				Assert.False(Row(active.Find("BagPanel"), "Attr", "Flame I").Find("Sprite").gameObject.activeSelf);
@@ -383,14 +375,10 @@ namespace XMainClient.Tests
 		[Fact]
 		public void StoneListShowsTheStonesThatFitAndAddAStuntHighestSortFirst()
 		{
-			GameStart.Start();
-			XEquipItem helm = Equip(Helm, 2103);
-			helm.stuntInfo.Tuples.Add(Stunt(7101u, 1u, 1u));
-			AddItem(2100, 1000);
-			AddItem(2121, 1);
-			AddItem(2122, 1);
-			AddItem(2123, 1);
-			AddItem(2111, 1);
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Item helm = Equip(Helm, 2103);
+			helm.stunts.Add(Stunt(7101u, 1u, 1u));
+			GameStart.AddItems(server, helm, Stack(2100, 1000), Stack(2121, 1), Stack(2122, 1), Stack(2123, 1), Stack(2111, 1));
 			ItemSystemDlg dlg = OpenItemSystem();
 			XEquipStuntDoc.Doc.SelectEquip(Helm);
 			Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
@@ -412,12 +400,10 @@ namespace XMainClient.Tests
 		[Fact]
 		public void StuntChecksRunBeforeSendingAndRepliesShowTheirErrors()
 		{
-			GameStart.Start();
-			XEquipItem helm = Equip(Helm, 2103);
-			helm.stuntInfo.Tuples.Add(Stunt(7101u, 3u, 1u));
-			Equip(51UL, 2104);
-			AddItem(2121, 1);
-			AddItem(2122, 2);
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Item helm = Equip(Helm, 2103);
+			helm.stunts.Add(Stunt(7101u, 3u, 1u));
+			GameStart.AddItems(server, helm, Equip(51UL, 2104), Stack(2121, 1), Stack(2122, 2));
 			ItemSystemDlg dlg = OpenItemSystem();
 			XEquipStuntDoc doc = XEquipStuntDoc.Doc;
 			doc.SelectEquip(Helm);

@@ -167,12 +167,12 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 50u;
+				GameStart.LevelChange(server, 50u);
 				HintDoc.OnGetInfo(Inbox());
 				HintDoc.ReqAgree(2);
 				Assert.Equal("Your level is too high to learn from this mentor", GameStart.TipText);
 				Assert.Equal(2, HintDoc.InviteList.Count);
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 30u;
+				GameStart.LevelChange(server, 30u);
 				HintDoc.OnGetInfo(Inbox());
 				HintDoc.ReqRefuse(2);
 				AceptGuildInheritArg arg = GameStart.Message<AceptGuildInheritArg>(server.WaitFor(new RpcC2M_AceptGuildInherit().GetRpcType(), 5000).Data);
@@ -186,7 +186,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 40u;
+				GameStart.LevelChange(server, 40u);
 				RecruitRequestRes res = new RecruitRequestRes { recruitcode = "ABC123", backrolenum = 6, masstype = 2 };
 				res.chest.Add(5u);
 				server.QueueReply(new RpcC2G_RecruitRequest().GetRpcType(), GameStart.Bytes(res));

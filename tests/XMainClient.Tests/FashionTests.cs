@@ -46,8 +46,9 @@ namespace XMainClient.Tests
 			DlgBase<WeekFashionShowDlg, WeekFashionShowBehaviour>.singleton.UnLoad();
 			DlgBase<WeekFashionVs, WeekFashionVsBehaviour>.singleton.UnLoad();
 			GameServer.GameServer server = GameStart.StartOnline();
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.RoleID = 5UL;
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = level;
+			TALNEVEX.RoleAllInfo role = GameStart.Role(level, 0u);
+			role.Brief.roleid = 5UL;
+			GameStart.Login(server, role);
 			GameStart.HideTip();
 			// The ranking drops requests within 0.2 s of game time of the last one.
 			GameStart.Frames(3);
@@ -398,9 +399,7 @@ namespace XMainClient.Tests
 				Assert.Equal("Bob", Shown(b.right.snap).Name);
 				Assert.Equal("0/10", b.rewardlabel.GetText());
 
-				XItem flower = XBagDocument.MakeXItem(1101, false);
-				flower.itemCount = 1;
-				XBagDocument.BagDoc.AddItem(flower);
+				GameStart.AddItems(server, GameStart.Item(1UL, 1101, 1));
 				server.QueueReply(ShowLike, GameStart.Bytes(new CharmShowPkRes { roleidl = 9UL, roleidr = 10UL }));
 				server.QueueReply(GetAppearance, Looks(1u, "Cid"));
 				server.QueueReply(GetAppearance, Looks(2u, "Dee"));

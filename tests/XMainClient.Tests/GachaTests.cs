@@ -33,9 +33,9 @@ namespace XMainClient.Tests
 		}
 
 		// The panel as the mall opens it: a part of the mall dialog, made visible.
-		private static GameMallGachaHandler Open(int level)
+		private static GameMallGachaHandler Open(GameServer.GameServer server, int level)
 		{
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = (uint)level;
+			GameStart.Login(server, (uint)level, 0u);
 			GameMallGachaHandler handler = null;
 			DlgHandlerBase.EnsureCreate(ref handler, new GameObject("GameMallDlg"), null, true);
 			return handler;
@@ -93,7 +93,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				GameMallGachaHandler h = Open(30);
+				GameMallGachaHandler h = Open(server, 30);
 				Assert.Equal(GachaQueryType.GachaQueryInfo, Sent(server, 1).query_type);
 				// Type 1 and the limited type 2 are open; type 2's ended twin, the level 40 type and the other panel's type are not.
 				Assert.True(Shown(h, "List/Part01/01") && Shown(h, "List/Part01/02"));
@@ -120,7 +120,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				GameMallGachaHandler h = Open(30);
+				GameMallGachaHandler h = Open(server, 30);
 				GameStart.Frames(31);
 				server.QueueReply(QueryGacha, GameStart.Bytes(Drawn(701u)));
 				Click(h, "Button/once");
@@ -145,7 +145,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				GameMallGachaHandler h = Open(30);
+				GameMallGachaHandler h = Open(server, 30);
 				GameStart.Frames(31);
 				GameStart.HideTip();
 				server.Push(new PtcG2C_GachaClickNtf().GetProtoType(), GameStart.Bytes(new click_notify_info()));
@@ -177,13 +177,11 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				GameMallGachaHandler h = Open(30);
+				GameMallGachaHandler h = Open(server, 30);
 				Assert.Equal("[icon=1] 200", Symbol(h, "Button/once/price/num"));
 				Assert.Equal("[icon=1] 1800", Symbol(h, "Button/ten/price/num"));
 
-				XItem ticket = XBagDocument.MakeXItem(901, false);
-				ticket.itemCount = 1;
-				XBagDocument.BagDoc.AddItem(ticket);
+				GameStart.AddItems(server, GameStart.Item(1UL, 901, 1));
 				server.QueueReply(QueryGacha, GameStart.Bytes(new GachaRes { gachainfo = { new GachaTypeInfo { type = 1u, last_start_cd_time = 600 } } }));
 				Doc.QueryGachaInfo(1u);
 				Assert.True(GameStart.FramesUntil(() => Doc.GachaData.Count == 1));
@@ -192,7 +190,9 @@ namespace XMainClient.Tests
 				Assert.Equal("[icon=901] x1 (have 1)", Symbol(h, "Button/Tip2"));
 				Assert.Equal("[icon=1] 1800", Symbol(h, "Button/ten/price/num"));
 
-				XBagDocument.BagDoc.ItemBag.Remove(ticket);
+				ItemChangedNtf used = new ItemChangedNtf();
+				used.RemoveItems.Add(1UL);
+				GameStart.Push(server, new PtcG2C_ItemChangedNtf(), used, () => XBagDocument.BagDoc.GetItemCount(901) == 0UL);
 				server.QueueReply(QueryGacha, GameStart.Bytes(new GachaRes { gachainfo = { new GachaTypeInfo { type = 1u, last_start_cd_time = 600 } } }));
 				Doc.QueryGachaInfo(1u);
 				Assert.True(GameStart.FramesUntil(() => Symbol(h, "Button/Tip2") == "Free in 10:00"));

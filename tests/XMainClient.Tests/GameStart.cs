@@ -224,6 +224,22 @@ namespace XMainClient.Tests
 			GameStart.Push(server, new PtcG2C_ItemChangedNtf(), change, done);
 		}
 
+		// The request of the type the server received as the index-th, once it has come.
+		public static GameServer.ReceivedFrame Request(GameServer.GameServer server, uint type, int index = 0)
+		{
+			Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == type).Count > index));
+			return server.Received.FindAll(f => f.Type == type)[index];
+		}
+
+		// The server answers the request: first the change of the items it changed, then the reply.
+		public static void ReplyWithChange(GameServer.GameServer server, GameServer.ReceivedFrame request, object reply, params TALNEVEX.Item[] changed)
+		{
+			TALNEVEX.ItemChangedNtf change = new TALNEVEX.ItemChangedNtf();
+			change.ChangeItems.AddRange(changed);
+			Assert.True(server.Push(new PtcG2C_ItemChangedNtf().GetProtoType(), GameStart.Bytes(change)));
+			Assert.True(server.ReplyTo(request, GameStart.Bytes(reply)));
+		}
+
 		// The server takes the player into the scene; frames run until the client has entered it.
 		public static void EnterScene(GameServer.GameServer server, uint sceneID, TALNEVEX.SceneType type)
 		{

@@ -15,6 +15,8 @@ namespace XMainClient.Tests
 		private const uint GetGuildFishBuff = 1018u;
 		private const uint LeaveFromGuild = 2565u;
 		private const uint UpdateGuildFishInfo = 29709u;
+		private const ulong Bait = 90UL;
+		private const ulong Me = GameStart.RoleID;
 
 		private static XGuildFishingDocument Doc
 		{
@@ -31,25 +33,15 @@ namespace XMainClient.Tests
 			get { return XSingleton<XEntityMgr>.singleton.Player; }
 		}
 
-		// A role of the first profession at level 20 with the bait given, in a level 3 guild, with the
-		// fishing dialog open.
+		// A role of the first profession at level 20 with the bait given, in a level 3 guild (the
+		// guild's login notice), with the fishing dialog open.
 		private static GameServer.GameServer StartAtThePond(int bait)
 		{
 			// The dialog of an earlier start still holds that start's documents.
 			Dlg.UnLoad();
 			GameServer.GameServer server = GameStart.StartOnline();
-			// The login guild notice is not in the build; the guild is set as it would set it.
-			XGuildDocument guild = XDocuments.GetSpecificDocument<XGuildDocument>(XGuildDocument.uuID);
-			guild.bInGuild = true;
-			guild.Level = 3u;
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.Profession = (RoleType)1;
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 20u;
-			if (bait > 0)
-			{
-				XItem item = XBagDocument.MakeXItem(901, false);
-				item.itemCount = bait;
-				XBagDocument.BagDoc.AddItem(item);
-			}
+			GameStart.Push(server, new PtcM2C_LoginGuildInfo(), new MyGuild { level = 3u }, () => XDocuments.GetSpecificDocument<XGuildDocument>(XGuildDocument.uuID).Level == 3u);
+			GameStart.Login(server, 20u, 1u, bait > 0 ? new[] { GameStart.Item(Bait, 901, bait) } : new Item[0]);
 			Dlg.SetVisible(true, true);
 			GameStart.HideTip();
 			return server;
@@ -82,7 +74,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = StartAtThePond(2))
 			{
 				GuildFishingBehaviour ui = Dlg.uiBehaviour;
-				Push(server, Info(UpdateGuildFishType.UpdateAll, null, 0UL, 11UL, 12UL, 13UL, 14UL, 15UL));
+				Push(server, Info(UpdateGuildFishType.UpdateAll, null, Me, 11UL, 12UL, 13UL, 14UL, 15UL));
 				Assert.True(GameStart.FramesUntil(() => Doc.CacheFishersDataList.Count == 6));
 				Assert.Equal("6", ui.m_CurFishingMemberNumLb.GetText());
 				Assert.Equal("5%", ui.m_RareRateAdditionLb.GetText());
@@ -110,7 +102,7 @@ namespace XMainClient.Tests
 				Assert.Equal("Rod_idle", Player.Equipment.FishingRodAnimation);
 
 				// The player's line goes in: the bar counts down the time the server gives.
-				GuildFishInfo add = Info(UpdateGuildFishType.Add, null, 0UL);
+				GuildFishInfo add = Info(UpdateGuildFishType.Add, null, Me);
 				add.remaintime = 10u;
 				Push(server, add);
 				Assert.True(GameStart.FramesUntil(() => Doc.CacheFishersDataList.Count == 1));
@@ -118,7 +110,7 @@ namespace XMainClient.Tests
 				Assert.Equal("1", ui.m_CurFishingMemberNumLb.GetText());
 
 				// The catch comes out: the bar is emptied and the player leaves the list.
-				Push(server, Info(UpdateGuildFishType.Remove, null, 0UL));
+				Push(server, Info(UpdateGuildFishType.Remove, null, Me));
 				Assert.True(GameStart.FramesUntil(() => Doc.CacheFishersDataList.Count == 0));
 				Assert.Equal(0f, ui.m_GuildAutoTimeProgress.value);
 
@@ -141,7 +133,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = StartAtThePond(1))
 			{
 				GuildFishingBehaviour ui = Dlg.uiBehaviour;
-				Push(server, Info(UpdateGuildFishType.UpdateAll, new GuildBuffData { bufftype = GuildFishBuffType.GuildBuffReduceCD, remaintime = 3, value = 5u }, 0UL, 11UL, 12UL));
+				Push(server, Info(UpdateGuildFishType.UpdateAll, new GuildBuffData { bufftype = GuildFishBuffType.GuildBuffReduceCD, remaintime = 3, value = 5u }, Me, 11UL, 12UL));
 				Assert.True(GameStart.FramesUntil(() => Doc.CacheFishersDataList.Count == 3));
 				Assert.Equal("3", ui.m_CurFishingMemberNumLb.GetText());
 				// The countdown tip is counted down once before it shows.
@@ -207,9 +199,7 @@ namespace XMainClient.Tests
 				Assert.True(DlgBase<ItemAccessDlg, ItemAccessDlgBehaviour>.singleton.IsVisible());
 				Assert.False(Doc.IsFishing);
 
-				XItem item = XBagDocument.MakeXItem(901, false);
-				item.itemCount = 1;
-				XBagDocument.BagDoc.AddItem(item);
+				GameStart.AddItems(server, GameStart.Item(Bait, 901, 1));
 				server.QueueReply(RequestGuildFish, GameStart.Bytes(new ReqGuildFishRes { result = ErrorCode.ERR_GUILDFISHLIMIT }));
 				Click(Dlg.uiBehaviour.m_StartFishingBtn);
 				GameStart.TipIs("No more fishing today");
@@ -229,20 +219,44 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => Doc.IsFishing && Player.GetXComponent(XFishingComponent.uuID) != null));
 				GameStart.Frames(11);
 				Assert.Equal("Warrior_fishing_cast", Player.SpecifiedAnimation);
-				Push(server, Info(UpdateGuildFishType.Remove, null, 0UL));
+				Push(server, Info(UpdateGuildFishType.Remove, null, Me));
 				Assert.True(GameStart.FramesUntil(() => Player.SpecifiedAnimation == "Warrior_fishing_wait"));
 				GameStart.Frames(21);
-				Push(server, Info(UpdateGuildFishType.Remove, null, 0UL));
+				Push(server, Info(UpdateGuildFishType.Remove, null, Me));
 				Assert.True(GameStart.FramesUntil(() => Player.SpecifiedAnimation == "Warrior_fishing_pull"));
-				Push(server, Info(UpdateGuildFishType.Remove, null, 0UL));
+				Push(server, Info(UpdateGuildFishType.Remove, null, Me));
 				Assert.True(GameStart.FramesUntil(() => GameStart.Count(server, RequestGuildFish) == 2));
 				Assert.Equal("Warrior_fishing_win", Player.SpecifiedAnimation);
 
-				XBagDocument.BagDoc.ItemBag.Clear();
-				Push(server, Info(UpdateGuildFishType.Remove, null, 0UL));
+				ItemChangedNtf eaten = new ItemChangedNtf();
+				eaten.RemoveItems.Add(Bait);
+				GameStart.Push(server, new PtcG2C_ItemChangedNtf(), eaten, () => XBagDocument.BagDoc.GetItemCount(901) == 0UL);
+				Push(server, Info(UpdateGuildFishType.Remove, null, Me));
 				GameStart.TipIs("No bait left: get some in the guild shop");
 				Assert.False(Dlg.uiBehaviour.m_AutoFishingTips.activeSelf);
 				Assert.Equal(2, GameStart.Count(server, RequestGuildFish));
+			}
+		}
+
+		// Job 4: near the pond of the guild hall a spare fish that comes into the bag sets off the
+		// firework; leaving the scene ends that.
+		[Fact]
+		public void NearThePondASpareFishSetsOffTheFireworkUntilTheSceneIsLeft()
+		{
+			using (GameServer.GameServer server = StartAtThePond(1))
+			{
+				GameStart.EnterScene(server, 3u, SceneType.SCENE_GUILD_HALL);
+				// What the pond's trigger in the scene calls; the scene is not in this build.
+				Doc.SetFishingUIState(true);
+				Transform firework = Dlg.uiBehaviour.m_FxFirework.transform;
+				GameStart.AddItems(server, GameStart.Item(91UL, 904, 1));
+				Assert.Equal(1, firework.childCount);
+				GameObject played = firework.GetChild(0).gameObject;
+
+				// The item change that follows the leave comes after it.
+				Assert.True(server.Push(new PtcG2C_LeaveSceneNtf().GetProtoType(), GameStart.Bytes(new LeaveSceneNtf())));
+				GameStart.AddItems(server, GameStart.Item(92UL, 904, 1));
+				Assert.Same(played, firework.GetChild(firework.childCount - 1).gameObject);
 			}
 		}
 

@@ -122,11 +122,11 @@ namespace XMainClient.Tests
 				main.SetVisible(true, true);
 				main.CurExploreLeftTime = 30f;
 				// Outside the hall the notice changes nothing.
-				XSingleton<XGame>.singleton.OnEnterScene(2u, SceneType.SCENE_RIFT);
+				GameStart.EnterScene(server, 2u, SceneType.SCENE_RIFT);
 				server.Push(48125u, GameStart.Bytes(new ResWarEnemyTime()));
 				Assert.False(GameStart.FramesUntil(() => begin.IsVisible()));
 				Assert.Equal(30f, main.CurExploreLeftTime);
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				server.Push(48125u, GameStart.Bytes(new ResWarEnemyTime()));
 				Assert.True(GameStart.FramesUntil(() => begin.IsVisible()));
 				Assert.Equal(0f, main.CurExploreLeftTime);

@@ -20,13 +20,12 @@ namespace XMainClient.Tests
 			return (go.transform.Find(path).GetComponent("XUILabel") as IXUILabel).GetText();
 		}
 
-		private static XItem Carried(int itemID, ulong uid)
+		// The role logs in wearing the first items given and carrying the others.
+		private static void Login(GameServer.GameServer server, TALNEVEX.Item[] worn, params TALNEVEX.Item[] carried)
 		{
-			XItem item = XBagDocument.MakeXItem(itemID, false);
-			item.uid = uid;
-			item.itemCount = 1;
-			XBagDocument.BagDoc.AddItem(item);
-			return item;
+			TALNEVEX.RoleAllInfo role = GameStart.Role(1u, 0u, carried);
+			role.Bag.Equips.AddRange(worn);
+			GameStart.Login(server, role);
 		}
 
 		[Fact]
@@ -65,10 +64,11 @@ namespace XMainClient.Tests
 		[Fact]
 		public void AnItemWithAttributesShowsThemAndTheirPower()
 		{
-			GameStart.Start();
-			XAncientItem relic = (XAncientItem)Carried(701, 9UL);
-			relic.changeAttr.Add(new XItemChangeAttr { AttrID = 1u, AttrValue = 10u });
-			relic.changeAttr.Add(new XItemChangeAttr { AttrID = 2u, AttrValue = 20u });
+			using GameServer.GameServer server = GameStart.StartOnline();
+			TALNEVEX.Item relic = GameStart.Item(9UL, 701, 1);
+			relic.changeAttr.Add(new TALNEVEX.ItemChangeAttr { AttrID = 1u, AttrValue = 10u });
+			relic.changeAttr.Add(new TALNEVEX.ItemChangeAttr { AttrID = 2u, AttrValue = 20u });
+			GameStart.AddItems(server, relic);
 			XSingleton<UiUtility>.singleton.ShowTooltipDialog(XBagDocument.BagDoc.GetItemByUID(9UL), null, null, false, 0u, false);
 			GameObject tip = MainTip(AncientTooltipDlg.singleton);
 			Assert.Equal("[ff3e3e]Ancient Relic[-]", Text(tip, "TopFrame/Name"));
@@ -81,16 +81,15 @@ namespace XMainClient.Tests
 		[Fact]
 		public void ArtifactDocumentAnswersSlotAttributesAndSuitFromItsTables()
 		{
-			GameStart.Start();
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Login(server, new[] { GameStart.Item(1UL, 601, 1), GameStart.Item(2UL, 602, 1) }, GameStart.Item(3UL, 603, 1));
 			Assert.Equal(1u, ArtifactDocument.GetArtifactListRowData(602u).ArtifactPos);
 			List<XItemChangeAttr> attrs = ArtifactDocument.Doc.GetArtifactAttrs(601u);
 			Assert.Equal(new[] { 1u, 100u, 3u, 500u }, new[] { attrs[0].AttrID, attrs[0].AttrValue, attrs[1].AttrID, attrs[1].AttrValue });
 			Assert.Equal("Dawn", ArtifactDocument.Doc.GetArtifactSuit(603u).Name);
 			Assert.Null(ArtifactDocument.Doc.GetArtifactSuit(101u));
 			Assert.Empty(ArtifactDocument.Doc.GetArtifactAttrs(101u));
-			XBagDocument.BagDoc.ArtifactBag[0] = Carried(601, 1UL);
-			XBagDocument.BagDoc.ArtifactBag[1] = Carried(602, 2UL);
-			XSingleton<UiUtility>.singleton.ShowTooltipDialog(Carried(603, 3UL), null, null, false, 0u, false);
+			XSingleton<UiUtility>.singleton.ShowTooltipDialog(XBagDocument.BagDoc.GetItemByUID(3UL), null, null, false, 0u, false);
 			GameObject suit = MainTip(ArtifactToolTipDlg.singleton).transform.Find("ScrollPanel/SuitFrame").gameObject;
 			Assert.Equal("Dawn (2/3)", Text(suit, "Title"));
 			// The 2-piece effect is lit by the two artifacts worn, the 3-piece one is grey.
@@ -102,10 +101,10 @@ namespace XMainClient.Tests
 		[Fact]
 		public void SearchingCompareShowsTheItemWornInTheSameSlot()
 		{
-			GameStart.Start();
-			XItem worn = Carried(201, 5UL);
-			XBagDocument.BagDoc.EquipBag[0] = worn;
-			XSingleton<UiUtility>.singleton.ShowTooltipDialogWithSearchingCompare(Carried(201, 6UL), null);
+			using GameServer.GameServer server = GameStart.StartOnline();
+			Login(server, new[] { GameStart.Item(5UL, 201, 1) }, GameStart.Item(6UL, 201, 1));
+			XItem worn = XBagDocument.BagDoc.EquipBag[0];
+			XSingleton<UiUtility>.singleton.ShowTooltipDialogWithSearchingCompare(XBagDocument.BagDoc.GetItemByUID(6UL), null);
 			TooltipDlgBehaviour behaviour = EquipTooltipDlg.singleton.uiBehaviour;
 			Assert.True(behaviour.m_CompareToolTip.activeSelf);
 			Assert.False(XSingleton<TooltipParam>.singleton.bEquiped);
@@ -135,6 +134,7 @@ namespace XMainClient.Tests
 			GameStart.Start();
 			Assert.IsType<XNormalItem>(XBagDocument.MakeXItem(101, false));
 			Assert.IsType<XAncientItem>(XBagDocument.MakeXItem(701, false));
+			Assert.IsType<XEquipItem>(XBagDocument.MakeXItem(201, false));
 			XLotteryBoxItem box = (XLotteryBoxItem)XBagDocument.MakeXItem(801, true);
 			XItem slot = box.itemList[7];
 			slot.itemID = 101;
@@ -149,7 +149,7 @@ namespace XMainClient.Tests
 		[Fact]
 		public void ArtifactListsSortByLevelColourAndComposeShortfall()
 		{
-			GameStart.Start();
+			using GameServer.GameServer server = GameStart.StartOnline();
 			List<ArtifactSuitData> suits = new List<ArtifactSuitData> { new ArtifactSuitData { Level = 1u }, new ArtifactSuitData { Level = 3u } };
 			suits.Sort();
 			Assert.Equal(3u, suits[0].Level);
@@ -161,12 +161,11 @@ namespace XMainClient.Tests
 			ArtifactSingleData single = new ArtifactSingleData();
 			Assert.Equal(int.MinValue, single.CompareValue);
 			single.ItemComposeData = new ItemComposeTable.RowData { SrcItem1 = new[] { 101, 5 }, SrcItem2 = new[] { 201, 1 }, SrcItem3 = new[] { 301, 0 }, Coin = 100, Level = 2 };
-			XBagDocument.BagDoc.AddItem(new XItem { uid = 1UL, itemID = 101, itemCount = 3 });
+			GameStart.AddItems(server, GameStart.Item(1UL, 101, 3));
 			Assert.Equal(-2, single.CompareValue);
-			XBagDocument.BagDoc.AddItem(new XItem { uid = 2UL, itemID = 101, itemCount = 3 });
-			XBagDocument.BagDoc.AddItem(new XItem { uid = 3UL, itemID = 201, itemCount = 1 });
+			GameStart.AddItems(server, GameStart.Item(2UL, 101, 3), GameStart.Item(3UL, 201, 1));
 			Assert.Equal(-100, single.CompareValue);
-			XBagDocument.BagDoc.AddItem(new XItem { uid = 4UL, itemID = 1, itemCount = 130 });
+			GameStart.AddItems(server, GameStart.Item(4UL, 1, 130));
 			// 1 + 0 + 0 + 30 left over
 			Assert.Equal(31, single.CompareValue);
 			ArtifactSingleData lower = new ArtifactSingleData { ItemComposeData = new ItemComposeTable.RowData { SrcItem1 = new[] { 101, 0 }, SrcItem2 = new[] { 201, 0 }, SrcItem3 = new[] { 301, 0 }, Coin = 0, Level = 1 } };

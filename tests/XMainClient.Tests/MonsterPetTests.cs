@@ -265,7 +265,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
 				XMonsterPet pet = CarryWolf(server);
 				Assert.Equal("Grey Wolf", pet.Name);
@@ -356,13 +356,13 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => XSingleton<XAttributeMgr>.singleton.PlayerMonsterPet.carry_combo_skill == 0u));
 
 				uint skillSyn = new PtcG2C_FollowerSkillSyn().GetProtoType();
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				server.Push(skillSyn, GameStart.Bytes(new FollowerSkillPara { leftcd = 20f, wiatpercent = 50u }));
 				GameStart.Frames(3);
 				Assert.Equal(0f, Doc.LeftCD);
 
 				// In a scene whose pet skill the server drives, the first cooldown is the whole of it.
-				XSingleton<XGame>.singleton.OnEnterScene(2u, SceneType.SCENE_WORLDBOSS);
+				GameStart.EnterScene(server, 2u, SceneType.SCENE_WORLDBOSS);
 				server.Push(skillSyn, GameStart.Bytes(new FollowerSkillPara { leftcd = 20f, wiatpercent = 50u }));
 				Assert.True(GameStart.FramesUntil(() => Doc.LeftCD == 20f));
 				server.Push(skillSyn, GameStart.Bytes(new FollowerSkillPara { leftcd = 5f, wiatpercent = 100u }));
@@ -373,7 +373,7 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => Doc.CanCastSkill));
 				server.Push(skillSyn, GameStart.Bytes(new FollowerSkillPara { leftcd = 0f, wiatpercent = 150u }));
 				Assert.True(GameStart.FramesUntil(() => !Doc.CanCastSkill));
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 			}
 		}
 
@@ -382,7 +382,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				XMonsterPet pet = CarryWolf(server);
 				PushTalk(server, MonsterTalkType.Hall_Type, MonsterTalkType.Enter_Scene_Type);
 				Assert.True(GameStart.FramesUntil(() => ChatText(pet) == "Home at last!"));

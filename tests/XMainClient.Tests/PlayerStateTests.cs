@@ -109,7 +109,9 @@ namespace XMainClient.Tests
 				buffs.buffs.Add(new ClientOnlyBuffInfo { buffID = 7201, buffLevel = 1, effecttime = 1 });
 				GameStart.Push(server, new PtcG2C_ClientOnlyBuffNotify(), buffs, () => player.Buffs.GetBuffByID(7201) != null);
 				Assert.Equal(15f, player.Buffs.GetBuffByID(7002).BuffInfo.BuffDuration);
+				Assert.Equal(2, player.Skill.ActiveStateSkills.Count);
 				Assert.Equal(Hash("skill_slash"), player.Skill.ActiveStateSkills[Hash("skill_slash_ex")]);
+				Assert.Equal(Hash("skill_whirl"), player.Skill.ActiveStateSkills[Hash("skill_whirl_ex")]);
 
 				GameStart.Frames(11);
 				Assert.Null(player.Buffs.GetBuffByID(7201));

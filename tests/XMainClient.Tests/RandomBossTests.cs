@@ -55,8 +55,9 @@ namespace XMainClient.Tests
 		private static GameServer.GameServer Start()
 		{
 			GameServer.GameServer server = GameStart.StartOnline();
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 40u;
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.RoleID = Me;
+			RoleAllInfo role = GameStart.Role(40u, 0u);
+			role.Brief.roleid = Me;
+			GameStart.Login(server, role);
 			XSingleton<XScene>.singleton.SetScene(0u, SceneType.SCENE_HALL);
 			GameStart.HideTip();
 			return server;
@@ -179,7 +180,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = RandomBossTests.Start())
 			{
-				XSingleton<XGame>.singleton.OnEnterScene(2301u, SceneType.SCENE_WORLDBOSS);
+				GameStart.EnterScene(server, 2301u, SceneType.SCENE_WORLDBOSS);
 				RandomBossTeamHandler team = null;
 				DlgHandlerBase.EnsureCreate(ref team, XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/Battle/RandomBossTeamFrame"), null, true);
 				Assert.Equal(2301u, RandomBossTests.Answer(server, 0, RandomBossReqType.RandomBoss_TeamFetchSelfTeam, r => r.self = RandomBossTests.Team(77UL, Me, Me, 2UL)).sceneid);
@@ -297,7 +298,7 @@ namespace XMainClient.Tests
 
 				DlgBase<BattleMain, BattleMainBehaviour>.singleton.SetVisible(true, true);
 				n = server.Received.Count;
-				XSingleton<XGame>.singleton.OnEnterScene(2401u, SceneType.SCENE_WORLDBOSS);
+				GameStart.EnterScene(server, 2401u, SceneType.SCENE_WORLDBOSS);
 				GameServer.ReceivedFrame leftTime = RandomBossTests.Frame(server, n, RandomGuildBossReq);
 				Assert.Equal(new uint[] { 2u, 2401u }, new uint[] { GameStart.Message<RandomGuildBossArg>(leftTime.Data).request, GameStart.Message<RandomGuildBossArg>(leftTime.Data).sceneID });
 				server.ReplyTo(leftTime, GameStart.Bytes(new RandomGuildBossRes { lefttime = 300u }));
@@ -322,7 +323,7 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.RareBossInfoList.Count == 4));
 				Assert.Equal(new uint[] { 3u, 9u, 7u, 5u }, RandomBossTests.Doc.RareBossInfoList.Select(b => b.sceneid));
 
-				XSingleton<XGame>.singleton.OnEnterScene(2501u, SceneType.SCENE_RIFT);
+				GameStart.EnterScene(server, 2501u, SceneType.SCENE_RIFT);
 				int n = server.Received.Count;
 				RandomBossTests.Doc.ReqRandomBoss();
 				RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_FetchInfo, r => r.bossinfos.Add(RandomBossTests.Boss(4u, 9101u, true)));
@@ -337,8 +338,10 @@ namespace XMainClient.Tests
 		[Fact]
 		public void TeamNoticesTipWhenAnotherRoleOfTheSceneJoinsLeavesOrIsKicked()
 		{
-			GameStart.Start();
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.RoleID = Me;
+			using GameServer.GameServer server = GameStart.StartOnline();
+			RoleAllInfo role = GameStart.Role(0u, 0u);
+			role.Brief.roleid = Me;
+			GameStart.Login(server, role);
 			XSingleton<XScene>.singleton.SetScene(2301u, SceneType.SCENE_WORLDBOSS);
 			Func<uint, ulong, uint, string> tip = (scene, role, op) =>
 			{

@@ -31,12 +31,15 @@ namespace XMainClient.Tests
 			return Tuple.Create(board, value);
 		}
 
-		private static void SetPlayer(ulong id, string name, uint level)
+		// The client started against the stand-in, logged in as the role given.
+		private static GameServer.GameServer StartAs(ulong id, string name, uint level)
 		{
-			XAttributes me = XSingleton<XAttributeMgr>.singleton.XPlayerData;
-			me.RoleID = id;
-			me.Name = name;
-			me.Level = level;
+			GameServer.GameServer server = GameStart.StartOnline();
+			RoleAllInfo role = GameStart.Role(level, 0u);
+			role.Brief.roleid = id;
+			role.Brief.name = name;
+			GameStart.Login(server, role);
+			return server;
 		}
 
 		[Fact]
@@ -122,8 +125,7 @@ namespace XMainClient.Tests
 		[Fact]
 		public void UnrankedPlayerGetsAnInvalidRankShownWithOwnNameAndValue()
 		{
-			GameStart.Start();
-			SetPlayer(7UL, "Me", 42u);
+			using GameServer.GameServer server = StartAs(7UL, "Me", 42u);
 			ClientQueryRankListRes res = new ClientQueryRankListRes { RankList = new RankList() };
 			res.RankList.RankData.Add(Row(11UL, "Ann", 0u, 900u));
 			XLevelRankList level = new XLevelRankList();
@@ -207,9 +209,8 @@ namespace XMainClient.Tests
 		[Fact]
 		public void MeleeGuildAndContributionRecordsFillTheirEntries()
 		{
-			using (GameServer.GameServer server = GameStart.StartOnline())
+			using (GameServer.GameServer server = StartAs(7UL, "Me", 42u))
 			{
-				SetPlayer(7UL, "Me", 42u);
 				XBigMeleeRankInfo melee = new XBigMeleeRankInfo();
 				melee.ProcessData(new MayhemRankInfo { roleid = 11UL, point = 70u, name = "Ann", svrname = "S2", pro = 3u, killcount = 4u });
 				Assert.Equal(new object[] { 11UL, 70UL, "Ann", "S2", 3u, 4u }, new object[] { melee.id, melee.value, melee.name, melee.serverName, melee.profession, melee.kill });
@@ -231,8 +232,7 @@ namespace XMainClient.Tests
 		[Fact]
 		public void PowerBoardShowsTheRowsAndAnUnrankedPlayerWithItsOwnPower()
 		{
-			GameStart.Start();
-			SetPlayer(7UL, "Me", 42u);
+			using GameServer.GameServer server = StartAs(7UL, "Me", 42u);
 			XSingleton<XAttributeMgr>.singleton.XPlayerData.SetAttr(XAttributeDefine.XAttr_POWER_POINT_Basic, 12345.6);
 			ClientQueryRankListRes res = new ClientQueryRankListRes { RankList = new RankList() };
 			res.RankList.RankData.Add(Row(11UL, "Ann", 0u, 900u));

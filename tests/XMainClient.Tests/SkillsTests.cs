@@ -93,24 +93,6 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void SkillsActiveBuffSwitchesThePlayersSkillsWhileItLasts()
-		{
-			GameStart.Start();
-			XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
-			XBuff buff = new XBuff();
-			buff.BuffInfo = BuffRow("skill_slash=skill_slash_ex|skill_whirl=skill_whirl_ex");
-			Assert.True(XBuffSkillsActive.TryCreate(buff.BuffInfo, buff));
-			XBuffSkillsActive effect = new XBuffSkillsActive(buff);
-
-			effect.OnAdd(player, new CombatEffectHelper());
-			Assert.Equal(2, player.Skill.ActiveStateSkills.Count);
-			Assert.Equal(Hash("skill_slash"), player.Skill.ActiveStateSkills[Hash("skill_slash_ex")]);
-			Assert.Equal(Hash("skill_whirl"), player.Skill.ActiveStateSkills[Hash("skill_whirl_ex")]);
-			effect.OnRemove(player, false);
-			Assert.Empty(player.Skill.ActiveStateSkills);
-		}
-
-		[Fact]
 		public void BuffWithoutSkillPairsGetsNoEffectAndTheBuffListSwitchesBothWays()
 		{
 			GameStart.Start();

@@ -169,7 +169,7 @@ namespace XMainClient.Tests
 				XScreenShotShareDocument doc = GameStart.Doc<XScreenShotShareDocument>(XScreenShotShareDocument.uuID);
 				share.SetVisible(false, true);
 				XScreenShotShareDocument.ShareIndex = 0;
-				XSingleton<XGame>.singleton.OnEnterScene(4u, SceneType.SCENE_RIFT);
+				GameStart.EnterScene(server, 4u, SceneType.SCENE_RIFT);
 				server.Push(type, GameStart.Bytes(new PushPraise { type = CommentType.COMMENT_DRAGON }));
 				Assert.True(GameStart.FramesUntil(() => XScreenShotShareDocument.ShareIndex == CommentType.COMMENT_DRAGON));
 				GameStart.Frames(3);
@@ -179,7 +179,7 @@ namespace XMainClient.Tests
 				GameStart.Frames(10);
 				Assert.Equal(CommentType.COMMENT_DRAGON, XScreenShotShareDocument.ShareIndex);
 				XScreenShotShareDocument.ShareIndex = 0;
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				server.Push(type, GameStart.Bytes(new PushPraise { type = CommentType.COMMENT_PANDORA, spriteid = 9u }));
 				Assert.True(GameStart.FramesUntil(() => doc.SpriteID == 9u));
 				Assert.Equal(ShareBgType.BG_PANDORA, doc.CurShareBgType);
