@@ -1,7 +1,6 @@
 using TALNEVEX;
 using UnityEngine;
 using XMainClient.UI;
-using XMainClient.UI.UICommon;
 using XUtliPoolLib;
 using Xunit;
 
@@ -20,7 +19,7 @@ namespace XMainClient.Tests
 		}
 
 		// A Knight Helm (equipment, worn on slot 1) at the infusion level given.
-		public static Item Helm(ulong uid, uint psychicLevel)
+		private static Item Helm(ulong uid, uint psychicLevel)
 		{
 			Item helm = GameStart.Item(uid, 2103, 1);
 			helm.psychicLevel = psychicLevel;
@@ -117,6 +116,30 @@ namespace XMainClient.Tests
 				Assert.Null(player.Buffs.GetBuffByID(7201));
 				Assert.Empty(player.Skill.ActiveStateSkills);
 				Assert.NotNull(player.Buffs.GetBuffByID(7002));
+			}
+		}
+
+		// A buff given again takes the place of the one the player has, with its own time; a buff
+		// without a table row is not given.
+		[Fact]
+		public void ABuffGivenAgainTakesThePlaceOfTheOldOneAndOneWithoutARowIsNotGiven()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GameStart.Login(server, 30u, 1u);
+				XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
+				BuffList buffs = new BuffList { roleid = GameStart.RoleID };
+				buffs.buffs.Add(new ClientOnlyBuffInfo { buffID = 7201, buffLevel = 1, effecttime = 1 });
+				GameStart.Push(server, new PtcG2C_ClientOnlyBuffNotify(), buffs, () => player.Buffs.GetBuffByID(7201) != null);
+				XBuff first = player.Buffs.GetBuffByID(7201);
+				buffs.buffs[0].effecttime = 3;
+				buffs.buffs.Add(new ClientOnlyBuffInfo { buffID = 9999, buffLevel = 1 });
+				GameStart.Push(server, new PtcG2C_ClientOnlyBuffNotify(), buffs, () => player.Buffs.GetBuffByID(7201) != first);
+				Assert.Null(player.Buffs.GetBuffByID(9999));
+
+				GameStart.Frames(11);
+				Assert.NotNull(player.Buffs.GetBuffByID(7201));
+				Assert.Equal(2, player.Skill.ActiveStateSkills.Count);
 			}
 		}
 	}
