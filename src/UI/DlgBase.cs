@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using XUtliPoolLib;
 
@@ -7,9 +8,9 @@ namespace XMainClient.UI.UICommon
 	/// <summary>
 	/// A dialog: its prefab (fileName) is loaded the first time it shows, with its behaviour
 	/// added; Init and RegisterEvent run once, then OnShow at each show, OnUpdate each frame while
-	/// it is visible and OnHide at each hide.
+	/// it is visible (then that of each shown handler created for it) and OnHide at each hide.
 	/// </summary>
-	internal abstract class DlgBase<TDlgClass, TUIBehaviour> where TDlgClass : new() where TUIBehaviour : DlgBehaviourBase, new()
+	internal abstract class DlgBase<TDlgClass, TUIBehaviour> : IParentDlg where TDlgClass : new() where TUIBehaviour : DlgBehaviourBase, new()
 	{
 		private static TDlgClass _singleton = new TDlgClass();
 
@@ -97,6 +98,8 @@ namespace XMainClient.UI.UICommon
 
 		public TUIBehaviour uiBehaviour { get; private set; }
 
+		public List<DlgHandlerBase> Handlers { get; } = new List<DlgHandlerBase>();
+
 		public bool IsLoaded()
 		{
 			return this.uiBehaviour != null;
@@ -118,13 +121,13 @@ namespace XMainClient.UI.UICommon
 				this.Load();
 				this.uiBehaviour.gameObject.SetActive(true);
 				this._visible = true;
-				XSingleton<XGameUI>.singleton.AddUpdate(this.OnUpdate);
+				XSingleton<XGameUI>.singleton.AddUpdate(this.Update);
 				this.OnShow();
 			}
 			else if (this._visible)
 			{
 				this._visible = false;
-				XSingleton<XGameUI>.singleton.RemoveUpdate(this.OnUpdate);
+				XSingleton<XGameUI>.singleton.RemoveUpdate(this.Update);
 				this.uiBehaviour.gameObject.SetActive(false);
 				this.OnHide();
 			}
@@ -162,6 +165,7 @@ namespace XMainClient.UI.UICommon
 			this.SetVisible(false, true);
 			this.UnRegisterEvent();
 			this.OnUnload();
+			this.Handlers.Clear();
 			UnityEngine.Object.Destroy(this.uiBehaviour.gameObject);
 			this.uiBehaviour = null;
 		}
@@ -196,6 +200,18 @@ namespace XMainClient.UI.UICommon
 
 		public virtual void OnUpdate()
 		{
+		}
+
+		private void Update()
+		{
+			this.OnUpdate();
+			foreach (DlgHandlerBase handler in this.Handlers.ToArray())
+			{
+				if (handler.IsVisible())
+				{
+					handler.OnUpdate();
+				}
+			}
 		}
 
 		public virtual void StackRefresh()

@@ -11,6 +11,8 @@ namespace XMainClient.UI
 	{
 		public GameObject PanelObject { get; private set; }
 
+		private IParentDlg parentDlg;
+
 		public Transform transform
 		{
 			get
@@ -38,6 +40,11 @@ namespace XMainClient.UI
 			{
 				handler = new T();
 				handler.Load(parent);
+				handler.parentDlg = parentDlg as IParentDlg;
+				if (handler.parentDlg != null)
+				{
+					handler.parentDlg.Handlers.Add(handler);
+				}
 			}
 			handler.SetVisible(visible);
 			return handler;
@@ -48,6 +55,10 @@ namespace XMainClient.UI
 			if (handler != null)
 			{
 				handler.OnUnload();
+				if (handler.parentDlg != null)
+				{
+					handler.parentDlg.Handlers.Remove(handler);
+				}
 				handler = null;
 			}
 		}

@@ -15,10 +15,29 @@ namespace UILib
 
 		private WrapItemUpdateEventHandler _itemUpdateEventHandler;
 
+		// A copy of the first row as it was before any update: the template of the rows it lacks.
+		private GameObject _tpl;
+
 		// No caller shows what the flag selects; nothing here depends on it.
 		public void SetContentCount(int count, bool flag = false)
 		{
 			this._contentCount = count;
+			if (this._tpl == null)
+			{
+				// A blank prefab makes its template when asked; a wrap content built in code without
+				// a row has none.
+				Transform first = base.transform.childCount > 0 ? base.transform.GetChild(0) : base.transform.Find("ItemTpl");
+				if (first != null)
+				{
+					this._tpl = (GameObject)Object.Instantiate(first.gameObject);
+					this._tpl.name = first.name;
+					this._tpl.SetActive(false);
+				}
+			}
+			while (this._tpl != null && base.transform.childCount < count)
+			{
+				((GameObject)Object.Instantiate(this._tpl)).transform.SetParent(base.transform);
+			}
 			for (int i = 0; i < base.transform.childCount; i++)
 			{
 				Transform item = base.transform.GetChild(i);

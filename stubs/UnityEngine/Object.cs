@@ -154,6 +154,26 @@ namespace UnityEngine
 			this.components.Add(component);
 		}
 
+		internal void Collect<T>(List<T> found, bool includeInactive) where T : class
+		{
+			if (!includeInactive && !this.activeInHierarchy)
+			{
+				return;
+			}
+			foreach (Component c in this.components)
+			{
+				T t = c as T;
+				if (t != null)
+				{
+					found.Add(t);
+				}
+			}
+			for (int i = 0; i < this.transform.childCount; i++)
+			{
+				this.transform.GetChild(i).gameObject.Collect(found, includeInactive);
+			}
+		}
+
 		internal GameObject Copy(string copyName, List<Component> made)
 		{
 			GameObject copy = new GameObject(copyName);
@@ -211,6 +231,14 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value)
 		{
 			this.gameObject.SendMessage(methodName, value);
+		}
+
+		// The components of the type that this object and those below it hold; none is made.
+		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : class
+		{
+			List<T> found = new List<T>();
+			this.gameObject.Collect(found, includeInactive);
+			return found.ToArray();
 		}
 
 		internal static Type FindType(string name)
@@ -282,6 +310,12 @@ namespace UnityEngine
 		}
 
 		public Vector3 localPosition { get; set; }
+
+		// The topmost parent, or this transform when it has none.
+		public Transform root
+		{
+			get { return this._parent == null ? this : this._parent.root; }
+		}
 
 		public int childCount
 		{

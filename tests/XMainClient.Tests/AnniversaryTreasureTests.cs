@@ -55,16 +55,6 @@ namespace XMainClient.Tests
 			return view;
 		}
 
-		private static Transform[] Rows(IXUIWrapContent wrap, int count)
-		{
-			Transform[] rows = new Transform[count];
-			for (int i = 0; i < count; i++)
-			{
-				rows[i] = wrap.gameObject.transform.Find("Row" + i);
-			}
-			return rows;
-		}
-
 		private static Transform Slot(XAnniversaryTreasureView view, int id)
 		{
 			return view.m_labellist[view.m_labelid.IndexOf(id)].gameObject.transform.parent;
@@ -95,19 +85,19 @@ namespace XMainClient.Tests
 				server.QueueReply(Record, GameStart.Bytes(records));
 				XAnniversaryTreasureView view = Open(server);
 				XAnniversaryTreasureBehaviour ui = view.uiBehaviour;
-				Transform[] recordRows = Rows(ui.m_RecordWrapContent, 3);
-				Transform[] rankRows = Rows(ui.m_RankWrapContent, 3);
 
 				Assert.NotNull(server.WaitFor(Info, 5000));
 				Assert.Equal(1u, GameStart.Message<GetTreasuresRecordArg>(server.WaitFor(Record, 5000).Data).op);
-				Assert.True(GameStart.FramesUntil(() => view.m_labellist.Count == 4 && recordRows[1].gameObject.activeSelf));
+				Transform recordList = ui.m_RecordWrapContent.gameObject.transform;
+				Transform[] recordRows = { GameStart.Row(recordList, 0), GameStart.Row(recordList, 1) };
+				Assert.Equal(4, view.m_labellist.Count);
 				Assert.Equal("0/5", GameStart.Label(Slot(view, 1), "Times"));
 				Assert.Equal("icon_box", GameStart.Sprite(Slot(view, 3), "Icon"));
 				Assert.Equal("600", ui.m_NowNumLabel.GetText());
 				Assert.Equal(0.3f, ui.m_NumProgress.value, 3);
 				Assert.Equal("Bob found a grand prize", GameStart.Label(recordRows[0], "Name"));
 				Assert.Equal("Ann found", GameStart.Label(recordRows[1], "Name"));
-				Assert.False(recordRows[2].gameObject.activeSelf);
+				Assert.Equal(2, recordList.childCount);
 
 				ClientQueryRankListRes ranks = new ClientQueryRankListRes { RankType = (uint)RankeType.TreasureTodayRank, RankList = new RankList(), RoleRankData = Row("Me", 1u, 20u) };
 				ranks.RankList.RankData.Add(Row("Cid", 0u, 30u));
@@ -115,7 +105,7 @@ namespace XMainClient.Tests
 				server.QueueReply(Rank, GameStart.Bytes(ranks));
 				ui.m_Tab3.gameObject.SendMessage("OnClick");
 				Assert.Equal((uint)RankeType.TreasureTodayRank, GameStart.Message<ClientQueryRankListArg>(server.WaitFor(Rank, 5000).Data).RankType);
-				Assert.True(GameStart.FramesUntil(() => rankRows[1].gameObject.activeSelf));
+				Transform[] rankRows = { GameStart.Row(ui.m_RankWrapContent.gameObject.transform, 0), GameStart.Row(ui.m_RankWrapContent.gameObject.transform, 1) };
 				Assert.False(recordRows[0].gameObject.activeSelf);
 				Assert.Equal("Cid", GameStart.Label(rankRows[0], "Name"));
 				Assert.Equal("N1", GameStart.Sprite(rankRows[0], "Rank"));

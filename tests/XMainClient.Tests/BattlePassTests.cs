@@ -80,9 +80,6 @@ namespace XMainClient.Tests
 				IXUICheckBox box = tabs.GetChild(i).Find("Bg").GetComponent<IXUICheckBox>();
 				if (tabs.GetChild(i).gameObject.activeSelf && box.ID == (ulong)tab)
 				{
-					// The tabs are one radio group in the prefab, which unchecks a tab when another is
-					// chosen; the stand-in boxes have no groups, so a tab left checked is unchecked first.
-					box.bChecked = false;
 					box.gameObject.SendMessage("OnClick");
 				}
 			}
@@ -117,26 +114,25 @@ namespace XMainClient.Tests
 				Assert.Equal("RoleDummy", book.Find("Left/display/avatar").GetChild(0).gameObject.name);
 
 				Transform tasks = Doc.TaskHandler.transform.Find("Right/ScrollView/WrapContent");
-				tasks.Find("Row0");
-				tasks.Find("Row1");
 				Reply(server, Task, TaskRes(1u, 2u, 1u, 2u, 0u, 1u));
 				ClickTab(BattlePassEnum.Task);
 				Assert.Equal(1u, GameStart.Sent<BattlePassTaskArg>(server, Task).type);
-				Assert.True(GameStart.FramesUntil(() => GameStart.Text(tasks, "Row1/Title") != ""));
+				Transform[] rows = { GameStart.Row(tasks, 0), GameStart.Row(tasks, 1) };
 				Assert.False(Doc.BookHandler.IsVisible());
-				Assert.Equal(new[] { "Log in today", "Win battles", "1/3" }, new[] { GameStart.Text(tasks, "Row0/Title"), GameStart.Text(tasks, "Row1/Title"), GameStart.Text(tasks, "Row1/num") });
-				Assert.True(GameStart.Shown(tasks, "Row0/Fetched"));
-				Assert.Equal("Go", GameStart.Text(tasks, "Row1/LinkTo"));
+				Assert.Equal(new[] { "Log in today", "Win battles", "1/3" }, new[] { GameStart.Text(rows[0], "Title"), GameStart.Text(rows[1], "Title"), GameStart.Text(rows[1], "num") });
+				Assert.True(GameStart.Shown(rows[0], "Fetched"));
+				Assert.Equal("Go", GameStart.Text(rows[1], "LinkTo"));
 
-				Transform season = Doc.CompetitionHandler.transform.Find("Right/TaskList/WrapContent");
-				season.Find("Row0");
 				Reply(server, Task, TaskRes(11u, 1u, 10u, 12u, 0u, 0u));
 				ClickTab(BattlePassEnum.Competition);
-				Assert.True(GameStart.FramesUntil(() => GameStart.Text(season, "Row0/Title") != ""));
+				Transform season = GameStart.Row(Doc.CompetitionHandler.transform.Find("Right/TaskList/WrapContent"), 0);
 				Assert.False(Doc.TaskHandler.IsVisible());
 				// Only the tasks of week 1 are listed, the first week being checked.
-				Assert.Equal(new[] { "Reach level 10", "10/10" }, new[] { GameStart.Text(season, "Row0/Title"), GameStart.Text(season, "Row0/num") });
-				Assert.True(GameStart.Shown(season, "Row0/btn"));
+				Assert.Equal(new[] { "Reach level 10", "10/10" }, new[] { GameStart.Text(season, "Title"), GameStart.Text(season, "num") });
+				Assert.True(GameStart.Shown(season, "btn"));
+				// The first tab, left checked at the start, comes back with one press.
+				ClickTab(BattlePassEnum.Book);
+				Assert.True(Doc.BookHandler.IsVisible() && !Doc.CompetitionHandler.IsVisible());
 			}
 		}
 
@@ -154,18 +150,17 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => GameStart.Shown(row, "top/ylq")));
 				Assert.False(Doc.TargetBookList.First(b => b.Id == 1u).canget);
 
-				Transform tasks = Doc.TaskHandler.transform.Find("Right/ScrollView/WrapContent");
-				tasks.Find("Row0");
 				Reply(server, Task, TaskRes(2u, 1u, 3u));
 				ClickTab(BattlePassEnum.Task);
-				Assert.True(GameStart.FramesUntil(() => GameStart.Text(tasks, "Row0/Title") == "Win battles"));
-				Assert.True(GameStart.Shown(tasks, "Row0/btn"));
+				Transform task = GameStart.Row(Doc.TaskHandler.transform.Find("Right/ScrollView/WrapContent"), 0);
+				Assert.Equal("Win battles", GameStart.Text(task, "Title"));
+				Assert.True(GameStart.Shown(task, "btn"));
 				Reply(server, TakeTaskReward, new BattlePassTakeTaskRewardRes { error_code = ErrorCode.ERR_SUCCESS });
 				Reply(server, Task, TaskRes(2u, 2u, 3u));
-				GameStart.Click(tasks, "Row0/btn");
+				GameStart.Click(task, "btn");
 				Assert.Equal(2u, GameStart.Sent<BattlePassTakeTaskRewardArg>(server, TakeTaskReward).task_id);
-				Assert.True(GameStart.FramesUntil(() => GameStart.Shown(tasks, "Row0/Fetched")));
-				Assert.False(GameStart.Shown(tasks, "Row0/btn"));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Shown(task, "Fetched")));
+				Assert.False(GameStart.Shown(task, "btn"));
 			}
 		}
 
@@ -364,18 +359,16 @@ namespace XMainClient.Tests
 			{
 				OpenBook(server);
 				Transform tasks = Doc.TaskHandler.transform.Find("Right/ScrollView/WrapContent");
-				tasks.Find("Row0");
-				tasks.Find("Row1");
 				Reply(server, Task, TaskRes(1u, 0u, 0u, 2u, 0u, 1u));
 				ClickTab(BattlePassEnum.Task);
-				Assert.True(GameStart.FramesUntil(() => GameStart.Text(tasks, "Row1/Title") != ""));
-				Assert.Equal("Not done yet", GameStart.Text(tasks, "Row0/LinkTo"));
+				Transform[] rows = { GameStart.Row(tasks, 0), GameStart.Row(tasks, 1) };
+				Assert.Equal("Not done yet", GameStart.Text(rows[0], "LinkTo"));
 				// Task 2 links to system 6, which opens at level 30.
 				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 12u;
-				GameStart.Click(tasks, "Row1/LinkTo");
+				GameStart.Click(rows[1], "LinkTo");
 				Assert.Equal("Opens at level 30", GameStart.TipText);
 				GameStart.HideTip();
-				GameStart.Click(tasks, "Row0/LinkTo");
+				GameStart.Click(rows[0], "LinkTo");
 				Assert.Null(GameStart.TipText);
 			}
 		}

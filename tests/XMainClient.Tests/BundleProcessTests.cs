@@ -331,8 +331,6 @@ namespace XMainClient.Tests
 				ExPackageDlg handler = null;
 				DlgHandlerBase.EnsureCreate(ref handler, new GameObject("OperatingActivityDlg"), null, false);
 				Transform wrap = handler.PanelObject.transform.Find("Main/Left/Scroll View/WrapContain");
-				wrap.Find("row2");
-				wrap.Find("row3");
 				handler.SetVisible(true);
 				IXUILabel total = handler.PanelObject.transform.Find("Main/Left/T/num").GetComponent("XUILabel") as IXUILabel;
 				Assert.True(GameStart.FramesUntil(() => total.GetText() == "900"));

@@ -51,8 +51,7 @@ namespace XMainClient.Tests
 
 		private const uint InheritRpc = 16830u;
 
-		// The inherit page of a level 40 warrior in the hall, with a worn-out helm in the bag and a
-		// list row ready in the page.
+		// The inherit page of a level 40 warrior in the hall, with a worn-out helm in the bag.
 		private static Transform OpenInheritPage()
 		{
 			XAttributes me = XSingleton<XAttributeMgr>.singleton.XPlayerData;
@@ -64,9 +63,6 @@ namespace XMainClient.Tests
 			dlg.UnLoad();
 			dlg.Load();
 			Transform page = dlg.m_equipInheritHandler.PanelObject.transform;
-			GameObject row = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/GameSystem/InheritItem");
-			row.name = "Row0";
-			row.transform.SetParent(page.Find("ItemList/WrapContent"));
 			dlg.SetVisible(true, true);
 			return page;
 		}
@@ -95,7 +91,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Transform page = OpenInheritPage();
-				Transform row = page.Find("ItemList/WrapContent/Row0");
+				Transform row = GameStart.Row(page.Find("ItemList/WrapContent"), 0);
 				Assert.Equal(new[] { "Warrior", "Warrior Helm", "Helm", "Warlord Helm" }, new[] { GameStart.Label(page, "Prof/V"), Suits(page)[0], Suits(page)[1], GameStart.Label(row, "Name") });
 				server.QueueReply(InheritRpc, GameStart.Bytes(new ItemInheritRes { errorCode = ErrorCode.ERR_FAILED }));
 				row.Find("BtnInherit").gameObject.SendMessage("OnClick");
@@ -420,15 +416,10 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// The sprite equipment bag with three cells.
+		// The sprite equipment bag.
 		private static XSpriteEquipBagHandler OpenSpriteBag()
 		{
 			GameObject parent = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/GameSystem/SpriteSystem/SpriteBag");
-			Transform wrap = parent.transform.Find("Items/ScrollView/WrapContent");
-			for (int i = 0; i < 3; i++)
-			{
-				XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/Common/ItemIconListTpl").transform.SetParent(wrap);
-			}
 			XSpriteEquipBagHandler bag = null;
 			DlgHandlerBase.EnsureCreate(ref bag, parent, null, true);
 			return bag;
@@ -447,7 +438,6 @@ namespace XMainClient.Tests
 				Transform t = bag.PanelObject.transform;
 				Assert.Equal("1[-]/35", GameStart.Label(t, "BagNum"));
 				Transform cell = t.Find("Items/ScrollView/WrapContent/equip3102");
-				Assert.NotNull(t.Find("Items/ScrollView/WrapContent/empty1"));
 				// No sprite is there to wear it, so it is not marked stronger until one is pushed.
 				Assert.Null(ActiveChild(cell.Find("Icon"), "ItemMorePowerfulTip2"));
 				PushSprites(server, Sprite(9UL, 0u, 90UL, 3101UL, 1UL));

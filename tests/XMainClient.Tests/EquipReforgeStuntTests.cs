@@ -64,10 +64,6 @@ namespace XMainClient.Tests
 			List<GameObject> slots = (List<GameObject>)typeof(XEquipReforgeHandler).GetField("m_itemGoList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg._equipReforgeHandler);
 			slots.Add(items.Find("Slot0").gameObject);
 			slots.Add(items.Find("Slot1").gameObject);
-			Transform bag = dlg._equipStuneHandler.PanelObject.transform.Find("Bg/Parent/StuntListPanel/BagPanel/WrapContent");
-			bag.Find("Item0");
-			bag.Find("Item1");
-			bag.Find("Item2");
 			dlg.SetVisible(true, true);
 			return dlg;
 		}
@@ -398,11 +394,11 @@ namespace XMainClient.Tests
 			GameStart.Click(bg, "SelectFrame/Select");
 			Transform wrap = bg.Find("Parent/StuntListPanel/BagPanel/WrapContent");
 			// The Gale stone fits only boots; the Frost stone (sort 20) comes before the Flame stone (10).
-			Assert.Equal("icon_frost_stone", (wrap.Find("Item0/ItemTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
-			Assert.Equal("icon_flame_stone", (wrap.Find("Item1/ItemTpl/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
-			Assert.False(wrap.Find("Item2").gameObject.activeSelf);
+			Assert.Equal("icon_frost_stone", GameStart.Sprite(GameStart.Row(wrap, 0), "ItemTpl/Icon"));
+			Assert.Equal("icon_flame_stone", GameStart.Sprite(GameStart.Row(wrap, 1), "ItemTpl/Icon"));
+			Assert.Equal(2, wrap.childCount);
 
-			GameStart.Click(wrap, "Item0/Bg");
+			GameStart.Click(wrap.GetChild(0), "Bg");
 			Assert.Equal(2122, XEquipStuntDoc.Doc.SelectItemId);
 			Assert.False(bg.Find("Parent/StuntListPanel").gameObject.activeSelf);
 			Assert.Equal("icon_frost_stone", (bg.Find("MaterialItem/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);

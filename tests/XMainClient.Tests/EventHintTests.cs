@@ -205,6 +205,36 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
+		public void OnePressOnAnInviteTabShowsItsPanelAndTheAcceptedCodeTurnsToTheTaskTab()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GameStart.HideTip();
+				uint type = new RpcC2G_RecruitRequest().GetRpcType();
+				server.QueueReply(type, GameStart.Bytes(new RecruitRequestRes { recruitcode = "ABC", masstype = 2 }));
+				AssemblyDlg dlg = DlgBase<AssemblyDlg, AssemblyBehaviour>.singleton;
+				dlg.UnLoad();
+				dlg.SetVisible(true, true);
+				AssemblyBehaviour ui = dlg.uiBehaviour;
+				Assert.True(GameStart.FramesUntil(() => ui.LetterCode.GetText() == "ABC"));
+				ui.m_tab[2].gameObject.SendMessage("OnClick");
+				Assert.True(ui.InputPanel.gameObject.activeSelf && !ui.LetterPanel.gameObject.activeSelf);
+
+				ui.InputCode.SetText("XYZ");
+				server.QueueReply(type, GameStart.Bytes(new RecruitRequestRes()));
+				ui.InputButton.gameObject.SendMessage("OnClick");
+				GameStart.Modal.uiBehaviour.m_OkButton.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => ui.TaskPanel.gameObject.activeSelf));
+				Assert.Equal("XYZ", GameStart.Sent<RecruitRequestArg>(server, type).recruitcode);
+				Assert.Equal(3u, dlg.currentTabID);
+				Assert.False(ui.InputPanel.gameObject.activeSelf);
+				ui.m_tab[0].gameObject.SendMessage("OnClick");
+				Assert.True(ui.LetterPanel.gameObject.activeSelf && !ui.TaskPanel.gameObject.activeSelf);
+				dlg.UnLoad();
+			}
+		}
+
+		[Fact]
 		public void SendingACodeAndTakingARewardSendTheirRequestsAndTheRepliesDecide()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())

@@ -208,6 +208,13 @@ namespace XMainClient.Tests
 			return t.Find(path).gameObject.activeInHierarchy;
 		}
 
+		// Row i of a list, once the list shows it.
+		public static Transform Row(Transform list, int index)
+		{
+			Assert.True(GameStart.FramesUntil(() => list.childCount > index && list.GetChild(index).gameObject.activeSelf));
+			return list.GetChild(index);
+		}
+
 		public static void Click(Transform t, string path)
 		{
 			t.Find(path).gameObject.SendMessage("OnClick");

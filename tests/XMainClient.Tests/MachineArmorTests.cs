@@ -30,23 +30,22 @@ namespace XMainClient.Tests
 			return mecha;
 		}
 
-		// Opens the dialog with two machine rows of three chip slots and three skill rows.
+		// Opens the dialog (its machine row template holding three chip slots) and returns its two
+		// machine rows and three skill rows.
 		private static XMachineArmorDlg OpenDlg(out Transform[] rows, out Transform[] skills)
 		{
 			XMachineArmorDlg dlg = XMachineArmorDlg.singleton;
 			dlg.UnLoad();
 			dlg.Load();
 			Transform machines = dlg.uiBehaviour.MachineWrapContent.gameObject.transform;
-			rows = new[] { machines.Find("Item0"), machines.Find("Item1") };
-			foreach (Transform row in rows)
+			for (int i = 0; i < 3; i++)
 			{
-				row.Find("Chips/chipTpl0");
-				row.Find("Chips/chipTpl1");
-				row.Find("Chips/chipTpl2");
+				machines.Find("ItemTpl/Chips/chipTpl" + i);
 			}
-			Transform skillWrap = dlg.uiBehaviour.SkillsWrapContent.gameObject.transform;
-			skills = new[] { skillWrap.Find("Item0"), skillWrap.Find("Item1"), skillWrap.Find("Item2") };
 			dlg.SetVisible(true, true);
+			rows = new[] { GameStart.Row(machines, 0), GameStart.Row(machines, 1) };
+			Transform skillWrap = dlg.uiBehaviour.SkillsWrapContent.gameObject.transform;
+			skills = new[] { GameStart.Row(skillWrap, 0), GameStart.Row(skillWrap, 1), GameStart.Row(skillWrap, 2) };
 			return dlg;
 		}
 

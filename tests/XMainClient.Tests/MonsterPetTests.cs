@@ -77,21 +77,19 @@ namespace XMainClient.Tests
 			return t.Find(path).GetComponent("XUISprite") as IXUISprite;
 		}
 
-		// Opens the pet view with its three family rows (the prefab's rows) and answers the base
-		// info requests it sends.
+		// Opens the pet view, answers the base info requests it sends and returns its three family rows.
 		private static Transform[] OpenView(GameServer.GameServer server, uint allStars)
 		{
 			MonsterPetView view = MonsterPetView.singleton;
 			// A view loaded by an earlier start still holds that start's document.
 			view.UnLoad();
 			view.Load();
-			Transform wrap = view.uiBehaviour.WrapContent.gameObject.transform;
-			Transform[] rows = { wrap.Find("Row0"), wrap.Find("Row1"), wrap.Find("Row2") };
 			FollowerReqArg arg = Answer(server, () => view.SetVisible(true, true), BaseInfo(allStars));
 			Assert.Equal(FollowerReqType.FOLLOWER_RT_BASEINFO, arg.op);
 			Assert.Equal(1u, arg.comboid);
 			Assert.True(GameStart.FramesUntil(() => Doc.BaseInfo != null && Doc.GetMonsterClinetInfo(101u) != null));
-			return rows;
+			Transform wrap = view.uiBehaviour.WrapContent.gameObject.transform;
+			return new[] { GameStart.Row(wrap, 0), GameStart.Row(wrap, 1), GameStart.Row(wrap, 2) };
 		}
 
 		private static Transform Page
@@ -188,15 +186,12 @@ namespace XMainClient.Tests
 				Assert.Equal("45.7%", Label(Detail, "Right/Process/ProcessValue").GetText());
 				Assert.Equal("Follow", Label(Detail, "Right/Bottom/Follow/Label").GetText());
 
-				// Holding the give button feeds the pet on the panel's next frame, at most one feed each 0.2 s.
+				// Holding the give button feeds the pet as the view's frames run, at most one feed each 0.2 s.
 				GameStart.Frames(2);
 				FollowerReqRes fed = new FollowerReqRes { monsterclient = Monster(101u, 2u, 0.1, 15u) };
-				FollowerReqArg arg = Answer(server, () =>
-				{
-					Detail.Find("Right/Bottom/Give").gameObject.SendMessage("OnPress", true);
-					Doc.MonsterpetDetailView.OnUpdate();
-					Detail.Find("Right/Bottom/Give").gameObject.SendMessage("OnPress", false);
-				}, fed);
+				GameObject give = Detail.Find("Right/Bottom/Give").gameObject;
+				FollowerReqArg arg = Answer(server, () => give.SendMessage("OnPress", true), fed);
+				give.SendMessage("OnPress", false);
 				Assert.Equal(FollowerReqType.FOLLOWER_RT_COST_ITEM, arg.op);
 				Assert.Equal(101u, arg.carry_monster_id);
 				Assert.True(GameStart.FramesUntil(() => Label(Detail, "Right/Process/ProcessValue").GetText() == "10%"));

@@ -48,6 +48,7 @@ namespace XMainClient.Tests
 			RandomBossTests.InvitedView.UnLoad();
 			RandomBossTests.InviteView.UnLoad();
 			DlgBase<XMainInterface, XMainInterfaceBehaviour>.singleton.UnLoad();
+			DlgBase<BattleMain, BattleMainBehaviour>.singleton.UnLoad();
 			XSingleton<XScene>.singleton.SetScene(0u, SceneType.SCENE_HALL);
 		}
 
@@ -181,7 +182,8 @@ namespace XMainClient.Tests
 			{
 				XSingleton<XGame>.singleton.OnEnterScene(2301u, SceneType.SCENE_WORLDBOSS);
 				RandomBossTeamHandler team = null;
-				DlgHandlerBase.EnsureCreate(ref team, XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/Battle/RandomBossTeamFrame"), null, true);
+				DlgBase<BattleMain, BattleMainBehaviour>.singleton.SetVisible(true, true);
+				DlgHandlerBase.EnsureCreate(ref team, XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/Battle/RandomBossTeamFrame"), DlgBase<BattleMain, BattleMainBehaviour>.singleton, true);
 				Assert.Equal(2301u, RandomBossTests.Answer(server, 0, RandomBossReqType.RandomBoss_TeamFetchSelfTeam, r => r.self = RandomBossTests.Team(77UL, Me, Me, 2UL)).sceneid);
 				Transform panel = team.transform.Find("TeamPanel");
 				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Copies(panel, "TeammateTpl(Clone)").Count == 2));
@@ -206,9 +208,8 @@ namespace XMainClient.Tests
 				GameStart.Click(rows[0], "BtnLeave");
 				Assert.Equal(77UL, RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamLeaveTeamReq).apply_teamid);
 
-				// The panel polls the team as its screen updates it.
+				// The panel polls the team as the battle screen updates it.
 				n = server.Received.Count;
-				team.OnUpdate();
 				RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamFetchSelfTeam, r => r.self = RandomBossTests.Team(77UL, 2UL, Me, 2UL));
 				Assert.True(GameStart.FramesUntil(() => !RandomBossTests.Doc.IsLeader));
 				rows = RandomBossTests.Copies(panel, "TeammateTpl(Clone)");
@@ -218,9 +219,8 @@ namespace XMainClient.Tests
 				// A member joins another team from the list of the teams in the scene.
 				n = server.Received.Count;
 				GameStart.Click(panel, "Add (1)");
-				Transform teamRow = RandomBossTests.InviteView.uiBehaviour.m_BossWrapContent.gameObject.transform.Find("Item0");
 				RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamFetchTeamList, r => r.teams.Add(RandomBossTests.Team(88UL, 5UL, 5UL, 6UL)));
-				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.TeamInBattleInfo.Count == 1));
+				Transform teamRow = GameStart.Row(RandomBossTests.InviteView.uiBehaviour.m_BossWrapContent.gameObject.transform, 0);
 				Assert.Equal("Role5's team", GameStart.Text(teamRow, "Info/TeamName"));
 				GameStart.Click(teamRow, "BtnInvite");
 				Assert.Equal(88UL, RandomBossTests.Answer(server, n, RandomBossReqType.RandomBoss_TeamApply).apply_teamid);
@@ -239,9 +239,8 @@ namespace XMainClient.Tests
 
 				RandomBossTests.InvitedView.SetVisible(true, true);
 				RandomBossTeamInvitedListBehaviour list = RandomBossTests.InvitedView.uiBehaviour;
-				Transform row = list.m_WrapContent.gameObject.transform.Find("Item0");
 				RandomBossTests.Answer(server, 0, RandomBossReqType.RandomBoss_TeamInviteListInfo, r => r.invitelist.Add(new RandombossInviteInfo { sceneid = 2301u, inviteid = 9UL, invitename = "Rival", time = sent, cnt = 2u, isleader = true }));
-				Assert.True(GameStart.FramesUntil(() => RandomBossTests.Doc.InvitedList.Count == 1 && row.gameObject.activeSelf));
+				Transform row = GameStart.Row(list.m_WrapContent.gameObject.transform, 0);
 				Assert.Equal(new[] { "Forest of Shadows", "Rival", "2/4", RandomBossTests.Clock(sent) }, new[] { "DungeonName", "Name", "MemberCount", "Time" }.Select(w => GameStart.Text(row, w)));
 				Assert.True(list.m_BtnDeny.IsVisible() && !list.m_NoInvitation.activeSelf);
 
@@ -283,7 +282,6 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => XDocuments.GetSpecificDocument<XGuildDocument>(XGuildDocument.uuID).bInGuild));
 				RandomBossTests.View.ShowRandomBoss(RandomBossType.RandomWorldBoss1);
 				Transform rank = RandomBossTests.View.uiBehaviour.transform.Find("Main/RandomWorldBossFrame/RankPanel");
-				Transform first = rank.Find("ScrollView/WrapContent/Item0");
 				n = server.Received.Count;
 				GameStart.Click(rank.parent, "RankDetail");
 				GameServer.ReceivedFrame query = RandomBossTests.Frame(server, n, QueryRankList);
@@ -291,7 +289,7 @@ namespace XMainClient.Tests
 				ClientQueryRankListRes ranks = new ClientQueryRankListRes { RankType = (uint)RankeType.WorldBossGuildRank, RankList = new RankList(), RoleRankData = new RankData { RoleName = "Mine", Rank = 4u, damage = 900f } };
 				ranks.RankList.RankData.Add(new RankData { RoleName = "Alpha", Rank = 0u, damage = 5000f });
 				server.ReplyTo(query, GameStart.Bytes(ranks));
-				Assert.True(GameStart.FramesUntil(() => XDocuments.GetSpecificDocument<XWorldBossDocument>(XWorldBossDocument.uuID).GuildRankList.rankList.Count == 1));
+				Transform first = GameStart.Row(rank.Find("ScrollView/WrapContent"), 0);
 				Assert.Equal("Alpha 5,000", GameStart.Text(first, "Name") + " " + GameStart.Text(first, "shanghai"));
 				Assert.Equal("Mine 5", GameStart.Text(rank, "Rank/Name") + " " + GameStart.Text(rank, "Rank/Rank3"));
 

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using TALNEVEX;
 using UILib;
 using UnityEngine;
@@ -39,9 +41,9 @@ namespace XMainClient.Tests
 				view.SetVisible(false, true);
 				view.SetVisible(true, true);
 				Transform wrap = view.uiBehaviour.SkillsWrapContent.gameObject.transform;
-				Transform[] rows = { wrap.Find("Item0"), wrap.Find("Item1"), wrap.Find("Item2") };
+				Func<bool> anyRow = () => Enumerable.Range(0, wrap.childCount).Any(i => wrap.GetChild(i).gameObject.activeSelf);
 				view.Refresh(3);
-				Assert.False(rows[0].gameObject.activeSelf);
+				Assert.False(anyRow());
 				Assert.False(view.uiBehaviour.LearnBtn.gameObject.activeSelf);
 				Assert.NotNull(XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).BlackHouse);
 
@@ -50,7 +52,7 @@ namespace XMainClient.Tests
 				Assert.Equal(5u, GameStart.Message<RecommendSkillOperArg>(server.WaitFor(RecommendSkillOper, 5000).Data).op);
 				Assert.True(GameStart.FramesUntil(() => XSkillsRecommendedDocument.Doc.GetRecommendSkillsRes(3) != null));
 				// No message lists unlearned skills, so the refreshed view shows no row.
-				Assert.False(rows[0].gameObject.activeSelf);
+				Assert.False(anyRow());
 				Assert.True(view.IsVisible());
 
 				view.uiBehaviour.BlockBtn.gameObject.SendMessage("OnClick");
