@@ -167,12 +167,12 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 50u;
+				GameStart.LevelChange(server, 50u);
 				HintDoc.OnGetInfo(Inbox());
 				HintDoc.ReqAgree(2);
 				Assert.Equal("Your level is too high to learn from this mentor", GameStart.TipText);
 				Assert.Equal(2, HintDoc.InviteList.Count);
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 30u;
+				GameStart.LevelChange(server, 30u);
 				HintDoc.OnGetInfo(Inbox());
 				HintDoc.ReqRefuse(2);
 				AceptGuildInheritArg arg = GameStart.Message<AceptGuildInheritArg>(server.WaitFor(new RpcC2M_AceptGuildInherit().GetRpcType(), 5000).Data);
@@ -186,7 +186,7 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XSingleton<XAttributeMgr>.singleton.XPlayerData.Level = 40u;
+				GameStart.LevelChange(server, 40u);
 				RecruitRequestRes res = new RecruitRequestRes { recruitcode = "ABC123", backrolenum = 6, masstype = 2 };
 				res.chest.Add(5u);
 				server.QueueReply(new RpcC2G_RecruitRequest().GetRpcType(), GameStart.Bytes(res));
@@ -201,6 +201,36 @@ namespace XMainClient.Tests
 				Assert.Equal(2u, InviteDoc.MyType);
 				Assert.Equal(new uint[] { 5u }, InviteDoc.GetedReward);
 				dlg.SetVisible(false, true);
+			}
+		}
+
+		[Fact]
+		public void OnePressOnAnInviteTabShowsItsPanelAndTheAcceptedCodeTurnsToTheTaskTab()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GameStart.HideTip();
+				uint type = new RpcC2G_RecruitRequest().GetRpcType();
+				server.QueueReply(type, GameStart.Bytes(new RecruitRequestRes { recruitcode = "ABC", masstype = 2 }));
+				AssemblyDlg dlg = DlgBase<AssemblyDlg, AssemblyBehaviour>.singleton;
+				dlg.UnLoad();
+				dlg.SetVisible(true, true);
+				AssemblyBehaviour ui = dlg.uiBehaviour;
+				Assert.True(GameStart.FramesUntil(() => ui.LetterCode.GetText() == "ABC"));
+				ui.m_tab[2].gameObject.SendMessage("OnClick");
+				Assert.True(ui.InputPanel.gameObject.activeSelf && !ui.LetterPanel.gameObject.activeSelf);
+
+				ui.InputCode.SetText("XYZ");
+				server.QueueReply(type, GameStart.Bytes(new RecruitRequestRes()));
+				ui.InputButton.gameObject.SendMessage("OnClick");
+				GameStart.Modal.uiBehaviour.m_OkButton.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => ui.TaskPanel.gameObject.activeSelf));
+				Assert.Equal("XYZ", GameStart.Sent<RecruitRequestArg>(server, type).recruitcode);
+				Assert.Equal(3u, dlg.currentTabID);
+				Assert.False(ui.InputPanel.gameObject.activeSelf);
+				ui.m_tab[0].gameObject.SendMessage("OnClick");
+				Assert.True(ui.LetterPanel.gameObject.activeSelf && !ui.TaskPanel.gameObject.activeSelf);
+				dlg.UnLoad();
 			}
 		}
 

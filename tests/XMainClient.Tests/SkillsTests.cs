@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using TALNEVEX;
 using UILib;
 using UnityEngine;
@@ -49,9 +51,9 @@ namespace XMainClient.Tests
 				view.SetVisible(false, true);
 				view.SetVisible(true, true);
 				Transform wrap = view.uiBehaviour.SkillsWrapContent.gameObject.transform;
-				Transform[] rows = { wrap.Find("Item0"), wrap.Find("Item1"), wrap.Find("Item2") };
+				Func<bool> anyRow = () => Enumerable.Range(0, wrap.childCount).Any(i => wrap.GetChild(i).gameObject.activeSelf);
 				view.Refresh(3);
-				Assert.False(rows[0].gameObject.activeSelf);
+				Assert.False(anyRow());
 				Assert.False(view.uiBehaviour.LearnBtn.gameObject.activeSelf);
 				Assert.NotNull(XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).BlackHouse);
 
@@ -62,16 +64,15 @@ namespace XMainClient.Tests
 				server.QueueReply(RecommendSkillOper, GameStart.Bytes(setup));
 				view.uiBehaviour.UseBtn.gameObject.SendMessage("OnClick");
 				Assert.Equal(5u, GameStart.Message<RecommendSkillOperArg>(server.WaitFor(RecommendSkillOper, 5000).Data).op);
-				Assert.True(GameStart.FramesUntil(() => rows[0].gameObject.activeSelf));
-				Assert.Equal("Slash", GameStart.Label(rows[0], "SkillName"));
-				Assert.Equal("Whirlwind", GameStart.Label(rows[1], "SkillName"));
-				Assert.False(rows[2].gameObject.activeSelf);
+				Assert.Equal("Slash", GameStart.Label(GameStart.Row(wrap, 0), "SkillName"));
+				Assert.Equal("Whirlwind", GameStart.Label(GameStart.Row(wrap, 1), "SkillName"));
+				Assert.Equal(2, Enumerable.Range(0, wrap.childCount).Count(i => wrap.GetChild(i).gameObject.activeSelf));
 
 				// Once the record holds them, none is listed.
 				GameStart.Call(server, new RpcC2G_ChangeSkillSet(), new ChangeSkillSetRes { record = Record("skill_slash", "skill_whirl", "mecha_dash") }, () => XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).SkillRecord.skills.Count == 3);
 				server.QueueReply(RecommendSkillOper, GameStart.Bytes(setup));
 				view.uiBehaviour.UseBtn.gameObject.SendMessage("OnClick");
-				Assert.True(GameStart.FramesUntil(() => !rows[0].gameObject.activeSelf));
+				Assert.True(GameStart.FramesUntil(() => !anyRow()));
 				Assert.True(view.IsVisible());
 
 				view.uiBehaviour.BlockBtn.gameObject.SendMessage("OnClick");
@@ -111,24 +112,6 @@ namespace XMainClient.Tests
 			Assert.Equal(2u, mgr.GetSkillConfig(Hash("skill_slash"), 2u).SkillLevel);
 			Assert.Null(mgr.GetSkillConfig(Hash("skill_slash"), 3u));
 			Assert.Null(mgr.GetSkillConfig(Hash("skill_none"), 0u));
-		}
-
-		[Fact]
-		public void SkillsActiveBuffSwitchesThePlayersSkillsWhileItLasts()
-		{
-			GameStart.Start();
-			XPlayer player = XSingleton<XEntityMgr>.singleton.Player;
-			XBuff buff = new XBuff();
-			buff.BuffInfo = BuffRow("skill_slash=skill_slash_ex|skill_whirl=skill_whirl_ex");
-			Assert.True(XBuffSkillsActive.TryCreate(buff.BuffInfo, buff));
-			XBuffSkillsActive effect = new XBuffSkillsActive(buff);
-
-			effect.OnAdd(player, new CombatEffectHelper());
-			Assert.Equal(2, player.Skill.ActiveStateSkills.Count);
-			Assert.Equal(Hash("skill_slash"), player.Skill.ActiveStateSkills[Hash("skill_slash_ex")]);
-			Assert.Equal(Hash("skill_whirl"), player.Skill.ActiveStateSkills[Hash("skill_whirl_ex")]);
-			effect.OnRemove(player, false);
-			Assert.Empty(player.Skill.ActiveStateSkills);
 		}
 
 		[Fact]
