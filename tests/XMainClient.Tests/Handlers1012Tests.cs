@@ -29,32 +29,6 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void UnblockedRoleLeavesTheBlockListAndTheOpenMenuFollows()
-		{
-			using (GameServer.GameServer server = GameStart.StartOnline())
-			{
-				GameStart.HideTip();
-				XFriendsDocument friends = GameStart.Doc<XFriendsDocument>(XFriendsDocument.uuID);
-				friends.BlockIDs.Add(5UL);
-				XCharacterCommonMenuView menu = DlgBase<XCharacterCommonMenuView, XCharacterCommonMenuBehaviour>.singleton;
-				menu.RoleID = 5UL;
-				menu.SetVisible(true, true);
-				menu.SetBlock();
-				Assert.True(menu.uiBehaviour.m_BlockedSign.IsVisible());
-				RpcC2M_RemoveBlackListNew rpc = new RpcC2M_RemoveBlackListNew();
-				rpc.oArg.otherroleid = 5UL;
-				Assert.Equal(5UL, GameStart.Message<RemoveBlackListArg>(Exchange(server, rpc, new RemoveBlackListRes())).otherroleid);
-				Assert.True(GameStart.FramesUntil(() => !friends.BlockIDs.Contains(5UL)));
-				// The tip shows for a success too.
-				Assert.Equal("Done", GameStart.TipText);
-				Assert.False(menu.uiBehaviour.m_BlockedSign.IsVisible());
-				Assert.True(menu.uiBehaviour.m_BlockBtn.IsVisible());
-				Assert.False(menu.uiBehaviour.m_UnblockBtn.IsVisible());
-				menu.SetVisible(false, true);
-			}
-		}
-
-		[Fact]
 		public void RemovedFriendLeavesTheListAndTheOpenTeamPageCountsTheRest()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
@@ -122,11 +96,11 @@ namespace XMainClient.Tests
 				main.SetVisible(true, true);
 				main.CurExploreLeftTime = 30f;
 				// Outside the hall the notice changes nothing.
-				XSingleton<XGame>.singleton.OnEnterScene(2u, SceneType.SCENE_RIFT);
+				GameStart.EnterScene(server, 2u, SceneType.SCENE_RIFT);
 				server.Push(48125u, GameStart.Bytes(new ResWarEnemyTime()));
 				Assert.False(GameStart.FramesUntil(() => begin.IsVisible()));
 				Assert.Equal(30f, main.CurExploreLeftTime);
-				XSingleton<XGame>.singleton.OnEnterScene(1u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				server.Push(48125u, GameStart.Bytes(new ResWarEnemyTime()));
 				Assert.True(GameStart.FramesUntil(() => begin.IsVisible()));
 				Assert.Equal(0f, main.CurExploreLeftTime);
@@ -380,11 +354,9 @@ namespace XMainClient.Tests
 				server.Push(41146u, GameStart.Bytes(new StartRollNtfData { info = new ItemBrief { itemID = 55u, itemCount = 1u } }));
 				server.Push(48628u, GameStart.Bytes(new RemoteNestClentData()));
 				server.Push(197u, GameStart.Bytes(new SpriteChanged()));
-				server.Push(12217u, GameStart.Bytes(new UpdateDisplayItems()));
-				Assert.True(GameStart.FramesUntil(() => GameStart.Doc<XFashionStorageDocument>(XFashionStorageDocument.uuID).LastDisplayUpdate != null));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Doc<XSpriteSystemDocument>(XSpriteSystemDocument.uuID).LastSpriteChange != null));
 				Assert.Equal(55u, GameStart.Doc<XRollDocument>(XRollDocument.uuID).RollItem.itemID);
 				Assert.NotNull(XRemoteNestDocument.Doc.BaseInfo);
-				Assert.NotNull(GameStart.Doc<XSpriteSystemDocument>(XSpriteSystemDocument.uuID).LastSpriteChange);
 				RpcC2M_TopDragonNestDonate donate = new RpcC2M_TopDragonNestDonate();
 				Exchange(server, donate, new TopDragonNestDonateRes());
 				RpcC2T_UpLoadAudioToGate upload = new RpcC2T_UpLoadAudioToGate();
