@@ -169,7 +169,8 @@ namespace XMainClient
 
         public void refreshTask()
         {
-            if (view != null && view.IsVisible())
+            // Only the task panel is redrawn; another tab's panel stays in front.
+            if (view != null && view.IsVisible() && view.uiBehaviour.TaskPanel.gameObject.activeSelf)
             {
                 view.SetupTaskPanel();
             }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using TALNEVEX;
+using UnityEngine;
 using XMainClient.UI;
 using XMainClient.UI.UICommon;
 using XUtliPoolLib;
@@ -232,6 +234,49 @@ namespace XMainClient.Tests
 				Assert.True(ui.LetterPanel.gameObject.activeSelf && !ui.TaskPanel.gameObject.activeSelf);
 				dlg.UnLoad();
 			}
+		}
+
+		[Fact]
+		public void InviteTasksComeWhenTheEventOpensAndTheirProgressLetsTheRewardBeTaken()
+		{
+			using (GameServer.GameServer server = GameStart.StartOnline())
+			{
+				GetSpActivityInfoRes res = new GetSpActivityInfoRes();
+				res.spacttaskconf.Add(new SpactTaskInfo { taskid = 9, actid = 501, type = 1, belong = 1, title = "Invite a friend", cnt = 3 });
+				res.spacttimeconf.Add(new SpactTimeInfo { actid = 501, type = (uint)ActivityType.StreamerActivity });
+				server.QueueReply(new RpcC2G_GetSpActivityInfo().GetRpcType(), GameStart.Bytes(res));
+				server.QueueReply(new RpcC2G_RecruitRequest().GetRpcType(), GameStart.Bytes(new RecruitRequestRes { recruitcode = "ABC123" }));
+				AssemblyDlg dlg = DlgBase<AssemblyDlg, AssemblyBehaviour>.singleton;
+				dlg.UnLoad();
+				dlg.SetVisible(true, true);
+				Assert.NotNull(server.WaitFor(new RpcC2G_GetSpActivityInfo().GetRpcType(), 5000));
+				Assert.True(GameStart.FramesUntil(() => dlg.uiBehaviour.LetterCode.GetText() == "ABC123"));
+				// Progress that comes while the letter is shown waits for the task tab.
+				GameStart.Push(server, new PtcG2C_SpActivityChangeNtf(), new SpActivityChangeNtf { actid = 501, taskid = 9, progress = 1 }, () => XTempActivityDocument.Doc.GetActivityProgress(501, 9) == 1);
+				Assert.True(dlg.uiBehaviour.LetterPanel.gameObject.activeSelf && !dlg.uiBehaviour.TaskPanel.gameObject.activeSelf);
+				GameStart.Click(dlg.uiBehaviour.transform, "LeftTabs/Grid/TabTpl02/Bg");
+				Transform row = TaskRows(dlg)[0];
+				Assert.Equal("Invite a friend", GameStart.Text(row, "Name"));
+				Assert.Equal("1/3", GameStart.Text(row, "Progress"));
+				Assert.True(GameStart.Shown(row, "Go"));
+
+				GameStart.Push(server, new PtcG2C_SpActivityChangeNtf(), new SpActivityChangeNtf { actid = 501, taskid = 9, progress = 3, state = 1 }, () => GameStart.Text(TaskRows(dlg)[0], "Progress") == "3/3");
+				row = TaskRows(dlg)[0];
+				Assert.False(GameStart.Shown(row, "Go"));
+				uint reward = new RpcC2G_GetSpActivityReward().GetRpcType();
+				server.QueueReply(reward, GameStart.Bytes(new GetSpActivityRewardRes()));
+				GameStart.Click(row, "Receive");
+				Assert.Equal(9u, GameStart.Message<GetSpActivityRewardArg>(server.WaitFor(reward, 5000).Data).taskid);
+				Assert.True(GameStart.FramesUntil(() => GameStart.Shown(TaskRows(dlg)[0], "Finish")));
+				dlg.UnLoad();
+			}
+		}
+
+		// The task rows shown, in the order of the list's children.
+		private static List<Transform> TaskRows(AssemblyDlg dlg)
+		{
+			Transform list = dlg.uiBehaviour.TaskPool._tpl.transform.parent;
+			return Enumerable.Range(0, list.childCount).Select(list.GetChild).Where(t => t.gameObject.activeSelf).ToList();
 		}
 
 		[Fact]
