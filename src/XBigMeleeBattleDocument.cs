@@ -35,16 +35,15 @@ namespace XMainClient
 			this.BattleTime = data.Data;
 		}
 
-		// How many places the battle shows: the count its last rank request asked for.
-		public static uint BATTLE_SHOW_RANK { get; private set; }
+		// How many places the battle shows, the count its rank request asks for.
+		public const uint BATTLE_SHOW_RANK = 5u;
 
 		public XBigMeleeRankList RankList = new XBigMeleeRankList();
 
-		public void ReqRankData(uint count)
+		public void ReqRankData()
 		{
-			XBigMeleeBattleDocument.BATTLE_SHOW_RANK = count;
 			RpcC2M_QueryBigMeleeRank rpc = new RpcC2M_QueryBigMeleeRank();
-			rpc.oArg.count = count;
+			rpc.oArg.count = XBigMeleeBattleDocument.BATTLE_SHOW_RANK;
 			XSingleton<XClientNetwork>.singleton.Send(rpc);
 		}
 

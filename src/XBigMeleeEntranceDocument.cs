@@ -17,16 +17,15 @@ namespace XMainClient
 		// The ready-scene group the enter reply assigned.
 		public int GroupID;
 
-		// How many places the entrance board holds: the count its last rank request asked for.
-		public static uint MAX_RANK { get; private set; }
+		// How many places the entrance board holds, the count its rank request asks for.
+		public const uint MAX_RANK = 50u;
 
 		public XBigMeleeRankList RankList = new XBigMeleeRankList();
 
-		public void ReqRankData(uint count)
+		public void ReqRankData()
 		{
-			XBigMeleeEntranceDocument.MAX_RANK = count;
 			RpcC2M_QueryBigMeleeRank rpc = new RpcC2M_QueryBigMeleeRank();
-			rpc.oArg.count = count;
+			rpc.oArg.count = XBigMeleeEntranceDocument.MAX_RANK;
 			XSingleton<XClientNetwork>.singleton.Send(rpc);
 		}
 

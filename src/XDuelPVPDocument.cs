@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -16,13 +17,21 @@ namespace XMainClient
 			}
 		}
 
-		public ClientQueryRankListRes RankInfo { get; private set; }
+		public XDuelPVPRankList RankList = new XDuelPVPRankList();
 
+		// The profession the board was asked for.
 		public int RankProfession { get; private set; }
 
+		// A failed reply keeps the board as it was.
 		public void OnGetRankInfo(ClientQueryRankListRes oRes, int profession)
 		{
-			this.RankInfo = oRes;
+			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
+				return;
+			}
+			XRankDocument.ProcessRankListData(oRes.RankList, this.RankList);
+			XRankDocument.ProcessSelfRankData(oRes, this.RankList);
 			this.RankProfession = profession;
 		}
 

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -18,13 +20,36 @@ namespace XMainClient
 			}
 		}
 
-		public ClientQueryRankListRes RankList { get; private set; }
+		// One board for each flower rank type; the activity's entries are of their own kind.
+		private Dictionary<RankeType, XBaseRankList> m_RankLists = new Dictionary<RankeType, XBaseRankList>
+		{
+			{ RankeType.FlowerRank, new XFlowerRankNormalList() },
+			{ RankeType.FlowerYesterdayRank, new XFlowerRankNormalList() },
+			{ RankeType.FlowerTotalRank, new XFlowerRankNormalList() },
+			{ RankeType.FlowerThisWeekRank, new XFlowerRankNormalList() },
+			{ RankeType.FlowerActivityRank, new XFlowerRankActivityList() }
+		};
 
 		public UnitAppearance Appearance { get; private set; }
 
+		public XBaseRankList GetRankList(RankeType type)
+		{
+			XBaseRankList rankList;
+			this.m_RankLists.TryGetValue(type, out rankList);
+			return rankList;
+		}
+
+		// A failed reply keeps the board as it was.
 		public void OnGetRankList(ClientQueryRankListRes oRes)
 		{
-			this.RankList = oRes;
+			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
+				return;
+			}
+			XBaseRankList rankList = this.GetRankList((RankeType)oRes.RankType);
+			XRankDocument.ProcessRankListData(oRes.RankList, rankList);
+			XRankDocument.ProcessSelfRankData(oRes, rankList);
 		}
 
 		public void OnGetUnitAppearance(GetUnitAppearanceRes oRes)

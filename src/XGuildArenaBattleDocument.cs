@@ -1,5 +1,6 @@
 using TALNEVEX;
 using XMainClient.UI;
+using XMainClient.UI.UICommon;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -39,9 +40,14 @@ namespace XMainClient
 
 		public InspireRes Inspire { get; private set; }
 
+		// The guild arena is fought on the home server: its rows rank the roles by their pk points.
 		public void OnUpdateGuildArenaBattle(GmfRoleDatas data)
 		{
 			this.RoleDatas = data;
+			if (DlgBase<BattleMain, BattleMainBehaviour>.singleton.IsVisible())
+			{
+				DlgBase<BattleMain, BattleMainBehaviour>.singleton.SetupGVGRanks(data.roles, new InnerGVGBattleMember());
+			}
 		}
 
 		public void ReceiveGuildCombatNotify(GmfGuildCombatPara data)

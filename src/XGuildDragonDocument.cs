@@ -47,11 +47,18 @@ namespace XMainClient
 			this.ChallengeResult = data;
 		}
 
-		public ClientQueryRankListRes GuildBossRoleRank { get; private set; }
+		public XGuildDragonGuildRoleRankList GuildBossRoleRankList = new XGuildDragonGuildRoleRankList();
 
+		// A failed reply keeps the board as it was.
 		public void OnGuildBossRoleRank(ClientQueryRankListRes oRes)
 		{
-			this.GuildBossRoleRank = oRes;
+			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
+				return;
+			}
+			XRankDocument.ProcessRankListData(oRes.RankList, this.GuildBossRoleRankList);
+			XRankDocument.ProcessSelfRankData(oRes, this.GuildBossRoleRankList);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -23,13 +24,21 @@ namespace XMainClient
 			}
 		}
 
-		public ClientQueryRankListRes RankInfo { get; private set; }
+		public XNightmareYardRankList RankList = new XNightmareYardRankList();
 
+		// The profession the board was asked for.
 		public int RankProfession { get; private set; }
 
+		// A failed reply keeps the board as it was.
 		public void OnGetRankInfo(ClientQueryRankListRes oRes, int profession)
 		{
-			this.RankInfo = oRes;
+			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
+				return;
+			}
+			XRankDocument.ProcessRankListData(oRes.RankList, this.RankList);
+			XRankDocument.ProcessSelfRankData(oRes, this.RankList);
 			this.RankProfession = profession;
 		}
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using TALNEVEX;
+using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -16,21 +17,37 @@ namespace XMainClient
 			}
 		}
 
-		public ClientQueryRankListRes RankInfo { get; private set; }
+		public XQualifyingRankList RankList = new XQualifyingRankList();
 
+		// The profession the board was asked for.
 		public int RankProfession { get; private set; }
 
-		public ClientQueryRankListRes LastSeasonRankInfo { get; private set; }
+		public XQualifyingRankList LastSeasonRankList = new XQualifyingRankList();
 
 		public void OnGetRankInfo(ClientQueryRankListRes oRes, int profession)
 		{
-			this.RankInfo = oRes;
-			this.RankProfession = profession;
+			if (this.FillRankList(oRes, this.RankList))
+			{
+				this.RankProfession = profession;
+			}
 		}
 
 		public void OnGetLastSeasonRankInfo(ClientQueryRankListRes oRes)
 		{
-			this.LastSeasonRankInfo = oRes;
+			this.FillRankList(oRes, this.LastSeasonRankList);
+		}
+
+		// A failed reply keeps the board as it was.
+		private bool FillRankList(ClientQueryRankListRes oRes, XBaseRankList rankList)
+		{
+			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
+				return false;
+			}
+			XRankDocument.ProcessRankListData(oRes.RankList, rankList);
+			XRankDocument.ProcessSelfRankData(oRes, rankList);
+			return true;
 		}
 
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TALNEVEX;
 using XMainClient.UI;
 using XUtliPoolLib;
@@ -64,11 +65,49 @@ namespace XMainClient
 			}
 		}
 
-		public ClientQueryRankListRes RankListRes { get; private set; }
+		// The boards of the rank types the rank reply router hands this document.
+		private Dictionary<RankeType, XBaseRankList> m_RankLists = new Dictionary<RankeType, XBaseRankList>
+		{
+			{ RankeType.PowerPointRank, new XPPTRankList() },
+			{ RankeType.LevelRank, new XLevelRankList() },
+			{ RankeType.GuildBossRank, new XGuildBossRankList() },
+			{ RankeType.FashionPowerPointRank, new XFashionRankList() },
+			{ RankeType.TowerRank, new XTeamTowerRankList() },
+			{ RankeType.PetPowerPointRank, new XPetRankList() },
+			{ RankeType.SkyCityRank, new XSkyArenaList() },
+			{ RankeType.CampDuelRank1, new XCampDuelRankLeftList() },
+			{ RankeType.CampDuelRank2, new XCampDuelRankRightList() },
+			{ RankeType.ItemScoreRank, new XItemScoreRankList() },
+			{ RankeType.ItemPsychicRank, new XItemPsychicRankList() },
+			{ RankeType.WorldBossDamageRank, new XWorldBossDamageRankList() },
+			{ RankeType.PkRank, new XQualifyingRankList() },
+			{ RankeType.DuelPvpRank, new XDuelPVPRankList() },
+			{ RankeType.NightMoreRank, new XNightmareYardRankList() },
+			{ RankeType.RiftRank, new XRiftRankList() }
+		};
 
+		public XBaseRankList GetRankList(RankeType type)
+		{
+			XBaseRankList rankList;
+			this.m_RankLists.TryGetValue(type, out rankList);
+			return rankList;
+		}
+
+		// A failed reply keeps the board as it was.
 		public void OnGetRankList(ClientQueryRankListRes oRes)
 		{
-			this.RankListRes = oRes;
+			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
+				return;
+			}
+			XBaseRankList rankList = this.GetRankList((RankeType)oRes.RankType);
+			if (rankList == null)
+			{
+				return;
+			}
+			XRankDocument.ProcessRankListData(oRes.RankList, rankList);
+			XRankDocument.ProcessSelfRankData(oRes, rankList);
 		}
 
 		// The appearance of the entry chosen on the board.

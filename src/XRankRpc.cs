@@ -102,6 +102,9 @@ namespace XMainClient
 				return;
 			}
 			case TALNEVEX.RankeType.WorldBossDamageRank:
+			case TALNEVEX.RankeType.WorldBossDamageRank1:
+			case TALNEVEX.RankeType.WorldBossDamageRank2:
+			case TALNEVEX.RankeType.WorldBossDamageRank3:
 				// A TimeStamp of 1 marks a query from the world boss screen for its latest
 				// standings; any other value is the main leaderboard asking.
 				if (oArg.TimeStamp == 1U)
@@ -114,6 +117,12 @@ namespace XMainClient
 					XRankDocument rankDocument = XDocuments.GetSpecificDocument<XRankDocument>(XRankDocument.uuID);
 					rankDocument.OnGetRankList(oRes);
 				}
+				return;
+			case TALNEVEX.RankeType.RandomGuildBossGuildRank1:
+			case TALNEVEX.RankeType.RandomGuildBossGuildRank2:
+			case TALNEVEX.RankeType.RandomGuildBossRoleRank1:
+			case TALNEVEX.RankeType.RandomGuildBossRoleRank2:
+				XDocuments.GetSpecificDocument<XRandomBossDocument>(XRandomBossDocument.uuID).OnGetRankInfo(oArg, oRes);
 				return;
 			case TALNEVEX.RankeType.GuildBossRoleRank:
 			{

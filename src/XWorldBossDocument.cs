@@ -158,6 +158,7 @@ namespace XMainClient
 			this.LatestRankInfo = oRes;
 			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
 			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
 				return;
 			}
 			XBaseRankList rankList = null;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -5,5 +6,7 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class GmfRoleDatas
 	{
+		[ProtoMember(1)]
+		public List<GmfRole> roles { get; set; } = new List<GmfRole>();
 	}
 }

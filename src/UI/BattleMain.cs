@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using TALNEVEX;
 using UILib;
 using XMainClient.UI.UICommon;
 using XUtliPoolLib;
@@ -58,6 +60,7 @@ namespace XMainClient.UI
 			DlgHandlerBase.EnsureUnload<BattleSkillHandler>(ref this._skillHandler);
 			DlgHandlerBase.EnsureUnload<XTeamMonitorHandler>(ref this.TeamMonitor);
 			DlgHandlerBase.EnsureUnload<MobaBattleHandler>(ref this.m_MobaBattleHandler);
+			DlgHandlerBase.EnsureUnload<CrossGVGBattleRankFrame>(ref this.GVGRankFrame);
 			base.OnUnload();
 		}
 
@@ -103,5 +106,14 @@ namespace XMainClient.UI
 		public XTeamMonitorHandler TeamMonitor;
 
 		public MobaBattleHandler m_MobaBattleHandler;
+
+		public CrossGVGBattleRankFrame GVGRankFrame;
+
+		// The rank board of a guild battle, shown from the first roles the battle sends.
+		public void SetupGVGRanks(List<GmfRole> roles, GVGBattleMemberBase member)
+		{
+			DlgHandlerBase.EnsureCreate<CrossGVGBattleRankFrame>(ref this.GVGRankFrame, base.uiBehaviour.m_GVGRankPanel, true, this);
+			this.GVGRankFrame.SetupRanks(roles, member);
+		}
 	}
 }

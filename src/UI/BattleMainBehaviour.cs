@@ -11,11 +11,14 @@ namespace XMainClient.UI
 
 		public Transform m_MobaPanel;
 
+		public Transform m_GVGRankPanel;
+
 		private void Awake()
 		{
 			this.m_SkillPanel = base.transform.Find("SkillPanel");
 			this.m_TeamMonitorPanel = base.transform.Find("TeamMonitor");
 			this.m_MobaPanel = base.transform.Find("Moba");
+			this.m_GVGRankPanel = base.transform.Find("GVGRank");
 		}
 	}
 }

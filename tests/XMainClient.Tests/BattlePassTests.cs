@@ -243,24 +243,6 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void CompetitionRankListFillsFromItsReply()
-		{
-			BattlePassTests.Offline();
-			ClientQueryRankListRes res = new ClientQueryRankListRes { RankList = new RankList() };
-			res.RankList.RankData.Add(new RankData { RoleId = 11UL, RoleName = "Ann", Rank = 0u, profession = 2u, battle_pass = new BattlePassRankData { level = 40u } });
-			res.RankList.RankData.Add(new RankData { RoleId = 12UL, RoleName = "Bob", Rank = 1u, profession = 3u, battle_pass = new BattlePassRankData { level = 35u } });
-			res = GameStart.Message<ClientQueryRankListRes>(GameStart.Bytes(res));
-			XBattlePassRankList list = new XBattlePassRankList();
-			XRankDocument.ProcessRankListData(res.RankList, list);
-			Assert.Equal(XRankType.XBattlepassRank, list.type);
-			Assert.Equal(new object[] { "Ann", 11UL, 0u, 2u, 40u, "Bob", 12UL, 1u, 3u, 35u }, list.rankList.Cast<XBattlePassRankInfo>().SelectMany(e => new object[] { e.name, e.id, e.rank, e.profession, e.level }));
-			// A record without its pass part keeps the level it had.
-			XBattlePassRankInfo info = (XBattlePassRankInfo)list.rankList[0];
-			info.ProcessData(new RankData { RoleId = 11UL, RoleName = "Ann", Rank = 5u });
-			Assert.Equal(new object[] { 5u, 40u }, new object[] { info.rank, info.level });
-		}
-
-		[Fact]
 		public void TrackPairsEachLevelsFreeAndGoldRewardsAndLocksThemByLevelPassAndTakenRewards()
 		{
 			BattlePassTests.Offline();

@@ -293,6 +293,18 @@ namespace XMainClient.Tests
 				Transform first = GameStart.Row(rank.Find("ScrollView/WrapContent"), 0);
 				Assert.Equal("Alpha 5,000", GameStart.Text(first, "Name") + " " + GameStart.Text(first, "shanghai"));
 				Assert.Equal("Mine 5", GameStart.Text(rank, "Rank/Name") + " " + GameStart.Text(rank, "Rank/Rank3"));
+				// The damage tab asks for the damage rank of the boss shown, and its reply fills the rows.
+				n = server.Received.Count;
+				GameStart.Click(rank, "TabTpl/ToggleFriend");
+				query = RandomBossTests.Frame(server, n, QueryRankList);
+				Assert.Equal(new uint[] { (uint)RankeType.WorldBossDamageRank1, 1u }, new[] { GameStart.Message<ClientQueryRankListArg>(query.Data).RankType, GameStart.Message<ClientQueryRankListArg>(query.Data).TimeStamp });
+				ranks = new ClientQueryRankListRes { RankType = (uint)RankeType.WorldBossDamageRank1, RankList = new RankList(), RoleRankData = new RankData { RoleId = Me, RoleName = "Mine", Rank = 1u, damage = 3000f } };
+				ranks.RankList.RankData.Add(new RankData { RoleName = "Beta", Rank = 0u, damage = 7000f });
+				ranks.RankList.RankData.Add(new RankData { RoleId = Me, RoleName = "Mine", Rank = 1u, damage = 3000f });
+				server.ReplyTo(query, GameStart.Bytes(ranks));
+				Transform second = GameStart.Row(rank.Find("ScrollView/WrapContent"), 1);
+				Assert.Equal("Beta 7,000 Mine 3,000", GameStart.Text(first, "Name") + " " + GameStart.Text(first, "shanghai") + " " + GameStart.Text(second, "Name") + " " + GameStart.Text(second, "shanghai"));
+				Assert.Equal(new[] { "Mine 3,000", "N2" }, new[] { GameStart.Text(rank, "Rank/Name") + " " + GameStart.Text(rank, "Rank/shanghai"), GameStart.Sprite(rank, "Rank/Rank") });
 
 				DlgBase<BattleMain, BattleMainBehaviour>.singleton.SetVisible(true, true);
 				n = server.Received.Count;

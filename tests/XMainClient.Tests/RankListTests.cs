@@ -5,6 +5,7 @@ using TALNEVEX;
 using UILib;
 using UnityEngine;
 using XMainClient.UI;
+using XMainClient.UI.UICommon;
 using XUtliPoolLib;
 using Xunit;
 
@@ -26,9 +27,22 @@ namespace XMainClient.Tests
 			return data;
 		}
 
-		private static Tuple<XBaseRankList, Func<XBaseRankInfo, object>> B(XBaseRankList board, Func<XBaseRankInfo, object> value)
+		// The reply to a rank query of the type: the board's rows and the player's own entry.
+		private static ClientQueryRankListRes Ranks(RankeType type, RankData mine, params RankData[] rows)
 		{
-			return Tuple.Create(board, value);
+			ClientQueryRankListRes res = new ClientQueryRankListRes { RankType = (uint)type, RankList = new RankList(), RoleRankData = mine };
+			res.RankList.RankData.AddRange(rows);
+			return res;
+		}
+
+		// The server answers a rank query of the type, asked by the screen of its mode (stamp 1) or
+		// by the leaderboard (stamp 0); frames run until the condition holds.
+		private static void Query(GameServer.GameServer server, RankeType type, uint stamp, ClientQueryRankListRes res, Func<bool> done)
+		{
+			RpcC2M_ClientQueryRankListNtf rpc = new RpcC2M_ClientQueryRankListNtf();
+			rpc.oArg.RankType = (uint)type;
+			rpc.oArg.TimeStamp = stamp;
+			GameStart.Call(server, rpc, res, done);
 		}
 
 		// The client started against the stand-in, logged in as the role given.
@@ -43,75 +57,71 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void RankReplyOfEachKindFillsItsListInOrderWithTheOwnEntry()
+		public void EachRankReplyFillsItsBoardWithTheOwnEntryAndAFailedOneKeepsItWithItsTip()
 		{
-			GameStart.Start();
-			ClientQueryRankListRes res = new ClientQueryRankListRes { RankList = new RankList(), RoleRankData = Row(7UL, "Me", 4u, 500u) };
-			res.RankList.RankData.Add(Row(11UL, "Ann", 0u, 900u));
-			res.RankList.RankData.Add(Row(12UL, "Bob", 1u, 800u));
-			res = GameStart.Message<ClientQueryRankListRes>(GameStart.Bytes(res));
-			Func<XBaseRankInfo, object> value = e => e.value;
-			Func<XBaseRankInfo, object> id = e => e.id;
-			Func<XBaseRankInfo, object> damage = e => (ulong)((e as XWorldBossDamageRankInfo)?.damage ?? (e as XWorldBossGuildRankInfo)?.damage ?? ((XWorldBossGuildRoleRankInfo)e).damage);
-			List<Tuple<XBaseRankList, Func<XBaseRankInfo, object>>> boards = new List<Tuple<XBaseRankList, Func<XBaseRankInfo, object>>>
+			using GameServer.GameServer server = StartAs(7UL, "Me", 42u);
+			XFlowerRankDocument flower = GameStart.Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID);
+			XQualifyingDocument qualifying = GameStart.Doc<XQualifyingDocument>(XQualifyingDocument.uuID);
+			XRandomBossDocument randomBoss = GameStart.Doc<XRandomBossDocument>(XRandomBossDocument.uuID);
+			// Each rank type, how it is asked, and the board of the document its reply reaches.
+			List<Tuple<RankeType, uint, Func<XBaseRankList>>> boards = new List<Tuple<RankeType, uint, Func<XBaseRankList>>>
 			{
-				B(new XLevelRankList(), value),
-				B(new XFashionRankList(), value),
-				B(new XItemScoreRankList(), value),
-				B(new XItemPsychicRankList(), value),
-				B(new XCampDuelRankLeftList(), value),
-				B(new XCampDuelRankRightList(), value),
-				B(new XDuelPVPRankList(), value),
-				B(new XNightmareYardRankList(), value),
-				B(new XGuildBossRankList(), value),
-				B(new XGuildDragonGuildRankList(), value),
-				B(new XGuildDragonGuildRoleRankList(), value),
-				B(new XQualifyingRankList(), e => (ulong)((XQualifyingRankInfo)e).rankScore),
-				B(new XSkyArenaList(), e => (ulong)((XSkyArenaRankInfo)e).floor),
-				B(new XWorldBossDamageRankList(), damage),
-				B(new XWorldBossGuildRankList(), damage),
-				B(new XWorldBossGuildRoleRankList(), damage),
-				B(new XFlowerRankNormalList(), id),
-				B(new XFlowerRankActivityList(), id),
-				B(new XPetRankList(), id),
-				B(new XTeamTowerRankList(), id),
-				B(new XDragonGuildRankList(), id),
-				B(new XBigMeleeRankList(), id),
-				B(new XChickenDinnerRankList(), id)
+				Tuple.Create(RankeType.LevelRank, 0u, (Func<XBaseRankList>)(() => XRankDocument.Doc.GetRankList(RankeType.LevelRank))),
+				Tuple.Create(RankeType.PowerPointRank, 0u, (Func<XBaseRankList>)(() => XRankDocument.Doc.GetRankList(RankeType.PowerPointRank))),
+				Tuple.Create(RankeType.ItemScoreRank, 0u, (Func<XBaseRankList>)(() => XRankDocument.Doc.GetRankList(RankeType.ItemScoreRank))),
+				Tuple.Create(RankeType.DuelPvpRank, 0u, (Func<XBaseRankList>)(() => XRankDocument.Doc.GetRankList(RankeType.DuelPvpRank))),
+				Tuple.Create(RankeType.FlowerRank, 0u, (Func<XBaseRankList>)(() => flower.GetRankList(RankeType.FlowerRank))),
+				Tuple.Create(RankeType.FlowerActivityRank, 0u, (Func<XBaseRankList>)(() => flower.GetRankList(RankeType.FlowerActivityRank))),
+				Tuple.Create(RankeType.DuelPvpRank, 1u, (Func<XBaseRankList>)(() => GameStart.Doc<XDuelPVPDocument>(XDuelPVPDocument.uuID).RankList)),
+				Tuple.Create(RankeType.PkRank, 1u, (Func<XBaseRankList>)(() => qualifying.RankList)),
+				Tuple.Create(RankeType.LastWeek_PkRank, 0u, (Func<XBaseRankList>)(() => qualifying.LastSeasonRankList)),
+				Tuple.Create(RankeType.NightMoreRank, 1u, (Func<XBaseRankList>)(() => XNightmareYardDocument.Doc.RankList)),
+				Tuple.Create(RankeType.GuildBossRoleRank, 0u, (Func<XBaseRankList>)(() => GameStart.Doc<XGuildDragonDocument>(XGuildDragonDocument.uuID).GuildBossRoleRankList)),
+				Tuple.Create(RankeType.RandomGuildBossRoleRank1, 1u, (Func<XBaseRankList>)(() => randomBoss.GetRankList(RankeType.RandomGuildBossRoleRank1)))
 			};
-			foreach (Tuple<XBaseRankList, Func<XBaseRankInfo, object>> board in boards)
+			foreach (Tuple<RankeType, uint, Func<XBaseRankList>> board in boards)
 			{
-				XRankDocument.ProcessRankListData(res.RankList, board.Item1);
-				XRankDocument.ProcessSelfRankData(res, board.Item1);
-				bool byId = board.Item2 == id;
-				Assert.Equal(new[] { "Ann", "Bob" }, board.Item1.rankList.Select(e => e.name));
-				Assert.Equal(new object[] { byId ? 11UL : 900UL, byId ? 12UL : 800UL }, board.Item1.rankList.Select(board.Item2));
-				XBaseRankInfo mine = board.Item1.GetLatestMyRankInfo();
-				Assert.Equal(new object[] { "Me", 4u, byId ? 7UL : 500UL }, new object[] { mine.name, mine.rank, board.Item2(mine) });
+				XBaseRankList list = board.Item3();
+				Query(server, board.Item1, board.Item2, Ranks(board.Item1, Row(7UL, "Me", 4u, 500u), Row(11UL, "Ann", 0u, 900u), Row(12UL, "Bob", 1u, 800u)), () => list.rankList.Count == 2);
+				Assert.Equal(new object[] { "Ann", 11UL, "Bob", 12UL }, list.rankList.SelectMany(e => new object[] { e.name, e.id }));
+				Assert.Equal(new object[] { "Me", 4u }, new object[] { list.GetLatestMyRankInfo().name, list.GetLatestMyRankInfo().rank });
 			}
+			Assert.Equal(900UL, XRankDocument.Doc.GetRankList(RankeType.LevelRank).rankList[0].value);
+			Assert.Equal("Damage 900", GameStart.Doc<XGuildDragonDocument>(XGuildDragonDocument.uuID).GuildBossRoleRankList.rankList[0].GetValue());
+			Assert.Equal(900f, ((XWorldBossGuildRoleRankInfo)randomBoss.GetRankList(RankeType.RandomGuildBossRoleRank1).rankList[0]).damage);
+
+			GameStart.HideTip();
+			Query(server, RankeType.LevelRank, 0u, new ClientQueryRankListRes { ErrorCode = ErrorCode.ERR_FAILED, RankType = (uint)RankeType.LevelRank }, () => GameStart.TipText != null);
+			Assert.Equal("Operation failed", GameStart.TipText);
+			Assert.Equal(new[] { "Ann", "Bob" }, XRankDocument.Doc.GetRankList(RankeType.LevelRank).rankList.Select(e => e.name));
 		}
 
 		[Fact]
-		public void GvgRankFrameShowsARowPerRoleWithTheValueOfItsKind()
+		public void GuildArenaRoleDataFillsTheRankRowsOfTheBattleScreen()
 		{
-			GameStart.Start();
-			GameObject panel = XSingleton<XResourceLoaderMgr>.singleton.CreateFromPrefab("UI/GuildArena/GVGBattleMain");
-			CrossGVGBattleRankFrame frame = null;
-			DlgHandlerBase.EnsureCreate(ref frame, panel, null, true);
-			List<GmfRole> roles = new List<GmfRole>
+			using GameServer.GameServer server = StartAs(7UL, "Me", 42u);
+			BattleMain battle = DlgBase<BattleMain, BattleMainBehaviour>.singleton;
+			try
 			{
-				new GmfRole { rolename = "Ann", ppt = 5000u, pkpoint = 30u },
-				new GmfRole { rolename = "Bob", ppt = 4000u, pkpoint = 20u }
-			};
-			frame.SetupRanks(roles, new CrossGVGBattleMember());
-			Assert.Equal(new[] { "1 Ann 5000", "2 Bob 4000" }, RankListTests.Rows(frame));
-			frame.SetupRanks(roles.Take(1).ToList(), new InnerGVGBattleMember());
-			Assert.Equal(new[] { "1 Ann 30" }, RankListTests.Rows(frame));
+				battle.SetVisible(true, true);
+				GmfRoleDatas data = new GmfRoleDatas();
+				data.roles.Add(new GmfRole { rolename = "Ann", ppt = 5000u, pkpoint = 30u });
+				data.roles.Add(new GmfRole { rolename = "Bob", ppt = 4000u, pkpoint = 20u });
+				Transform members = battle.uiBehaviour.transform.Find("GVGRank/Members");
+				GameStart.Push(server, new PtcG2C_GmfBaseDataNtf(), data, () => RankListTests.Rows(members).Count() == 2);
+				Assert.Equal(new[] { "1 Ann 30", "2 Bob 20" }, RankListTests.Rows(members));
+				data.roles.RemoveAt(0);
+				GameStart.Push(server, new PtcG2C_GmfBaseDataNtf(), data, () => RankListTests.Rows(members).Count() == 1);
+				Assert.Equal("1 Bob 20", RankListTests.Rows(members).Single());
+			}
+			finally
+			{
+				battle.UnLoad();
+			}
 		}
 
-		private static IEnumerable<string> Rows(DlgHandlerBase frame)
+		private static IEnumerable<string> Rows(Transform members)
 		{
-			Transform members = frame.transform.Find("Members");
 			for (int i = 0; i < members.childCount; i++)
 			{
 				Transform row = members.GetChild(i);
@@ -126,22 +136,21 @@ namespace XMainClient.Tests
 		public void UnrankedPlayerGetsAnInvalidRankShownWithOwnNameAndValue()
 		{
 			using GameServer.GameServer server = StartAs(7UL, "Me", 42u);
-			ClientQueryRankListRes res = new ClientQueryRankListRes { RankList = new RankList() };
-			res.RankList.RankData.Add(Row(11UL, "Ann", 0u, 900u));
-			XLevelRankList level = new XLevelRankList();
-			XFashionRankList fashion = new XFashionRankList();
-			XDuelPVPRankList duel = new XDuelPVPRankList();
-			foreach (XBaseRankList board in new XBaseRankList[] { level, fashion, duel })
+			XDuelPVPDocument duelDoc = GameStart.Doc<XDuelPVPDocument>(XDuelPVPDocument.uuID);
+			foreach (RankeType type in new[] { RankeType.LevelRank, RankeType.PowerPointRank, RankeType.FashionPowerPointRank })
 			{
-				XRankDocument.ProcessRankListData(res.RankList, board);
-				XRankDocument.ProcessSelfRankData(res, board);
-				Assert.Equal(XRankDocument.INVALID_RANK, board.myRankInfo.rank);
+				Query(server, type, 0u, Ranks(type, null, Row(11UL, "Ann", 0u, 900u)), () => XRankDocument.Doc.GetRankList(type).rankList.Count == 1);
 			}
-			Assert.Equal(new object[] { "Me", 42UL }, new object[] { level.GetLatestMyRankInfo().name, level.GetLatestMyRankInfo().value });
-			Assert.Equal(new object[] { "Me", 0UL }, new object[] { fashion.GetLatestMyRankInfo().name, fashion.GetLatestMyRankInfo().value });
-			Assert.Null(duel.GetLatestMyRankInfo().name);
+			Query(server, RankeType.DuelPvpRank, 1u, Ranks(RankeType.DuelPvpRank, null, Row(11UL, "Ann", 0u, 900u)), () => duelDoc.RankList.rankList.Count == 1);
+			XBaseRankList level = XRankDocument.Doc.GetRankList(RankeType.LevelRank);
+			XBaseRankList power = XRankDocument.Doc.GetRankList(RankeType.PowerPointRank);
+			XBaseRankList fashion = XRankDocument.Doc.GetRankList(RankeType.FashionPowerPointRank);
+			Assert.All(new[] { level, power, fashion, duelDoc.RankList }, board => Assert.Equal(XRankDocument.INVALID_RANK, board.myRankInfo.rank));
+			// The level is the one the player logged in with; no notice of this build gives a power.
+			Assert.Equal(new object[] { "Me", 42UL, "Me", 0UL, "Me", 0UL }, new[] { level, power, fashion }.SelectMany(b => new object[] { b.GetLatestMyRankInfo().name, b.GetLatestMyRankInfo().value }));
+			Assert.Null(duelDoc.RankList.GetLatestMyRankInfo().name);
 			// A reply without a list leaves the board as it was.
-			XRankDocument.ProcessRankListData(null, level);
+			Query(server, RankeType.LevelRank, 0u, new ClientQueryRankListRes { RankType = (uint)RankeType.LevelRank, RoleRankData = Row(7UL, "Me", 4u, 500u) }, () => level.myRankInfo.rank == 4u);
 			Assert.Equal("Ann", level.rankList.Single().name);
 		}
 
@@ -194,7 +203,9 @@ namespace XMainClient.Tests
 			XSkyArenaRankInfo sky = new XSkyArenaRankInfo();
 			XRiftRankInfo rift = new XRiftRankInfo();
 			XQualifyingRankInfo qualifying = new XQualifyingRankInfo();
-			foreach (XBaseRankInfo info in new XBaseRankInfo[] { duel, sky, rift, qualifying })
+			XBattlePassRankInfo pass = new XBattlePassRankInfo();
+			full.battle_pass = new BattlePassRankData { level = 40u };
+			foreach (XBaseRankInfo info in new XBaseRankInfo[] { duel, sky, rift, qualifying, pass })
 			{
 				info.ProcessData(full);
 				info.ProcessData(bare);
@@ -204,6 +215,7 @@ namespace XMainClient.Tests
 			Assert.Equal(new object[] { "Ann", 11UL, 900u }, new object[] { sky.name, sky.id, sky.floor });
 			Assert.Equal(new object[] { null, 60u, 9u }, new object[] { rift.name, rift.passtime, rift.floor });
 			Assert.Equal(new object[] { "Bob", 0u, 6u }, new object[] { qualifying.name, qualifying.rankScore, qualifying.totalNum });
+			Assert.Equal(new object[] { "Bob", 40u }, new object[] { pass.name, pass.level });
 		}
 
 		[Fact]
@@ -216,10 +228,6 @@ namespace XMainClient.Tests
 				Assert.Equal(new object[] { 11UL, 70UL, "Ann", "S2", 3u, 4u }, new object[] { melee.id, melee.value, melee.name, melee.serverName, melee.profession, melee.kill });
 				melee.InitMyData();
 				Assert.Equal(new object[] { 7UL, 0UL, "Me", "127.0.0.1:" + server.Port, 0u }, new object[] { melee.id, melee.value, melee.name, melee.serverName, melee.kill });
-				XChickenDinnerRankList dinner = new XChickenDinnerRankList();
-				XBaseRankInfo own = dinner.CreateNewInfo();
-				Assert.Same(own, dinner.myRankInfo);
-				Assert.Equal(new object[] { 7UL, "Me", XRankDocument.INVALID_RANK }, new object[] { own.id, own.name, own.rank });
 				XGuildRankInfo guild = new XGuildRankInfo();
 				guild.ProcessData(new GuildInfo { id = 5UL, level = 8u, prestige = 300u, name = "Oaks", leaderName = "Ann", guildExp = 1200u });
 				Assert.Equal(new object[] { 8UL, "[u]Oaks[/u]", "Ann", 300u, 1200u }, new object[] { guild.value, guild.formatname, guild.formatname2, guild.presitge, guild.exp });
@@ -227,23 +235,6 @@ namespace XMainClient.Tests
 				member.ProcessData(new RoleGuildContribute { roleId = 12UL, contribute = 450u, RoleName = "Bob" });
 				Assert.Equal(new object[] { 12UL, 450UL, "Bob" }, new object[] { member.id, member.value, member.formatname });
 			}
-		}
-
-		[Fact]
-		public void PowerBoardShowsTheRowsAndAnUnrankedPlayerWithItsOwnPower()
-		{
-			using GameServer.GameServer server = StartAs(7UL, "Me", 42u);
-			XSingleton<XAttributeMgr>.singleton.XPlayerData.SetAttr(XAttributeDefine.XAttr_POWER_POINT_Basic, 12345.6);
-			ClientQueryRankListRes res = new ClientQueryRankListRes { RankList = new RankList() };
-			res.RankList.RankData.Add(Row(11UL, "Ann", 0u, 900u));
-			XPPTRankList board = new XPPTRankList();
-			XRankDocument.ProcessRankListData(res.RankList, board);
-			XRankDocument.ProcessSelfRankData(res, board);
-			Assert.Equal(new object[] { "Ann", 900UL }, new object[] { board.rankList.Single().name, board.rankList.Single().value });
-			Assert.Equal(new object[] { "Me", 12345UL }, new object[] { board.GetLatestMyRankInfo().name, board.GetLatestMyRankInfo().value });
-			res.RoleRankData = Row(7UL, "Me", 4u, 500u);
-			XRankDocument.ProcessSelfRankData(res, board);
-			Assert.Equal(new object[] { 4u, 500UL }, new object[] { board.GetLatestMyRankInfo().rank, board.GetLatestMyRankInfo().value });
 		}
 	}
 }

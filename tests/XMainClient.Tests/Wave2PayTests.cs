@@ -140,47 +140,46 @@ namespace XMainClient.Tests
 				XBigMeleeEntranceDocument entrance = XDocuments.GetSpecificDocument<XBigMeleeEntranceDocument>(XBigMeleeEntranceDocument.uuID);
 				uint type = new RpcC2M_QueryBigMeleeRank().GetRpcType();
 				server.QueueReply(type, GameStart.Bytes(RankReply(77UL)));
-				entrance.ReqRankData(50u);
-				Assert.Equal(50u, GameStart.Message<QueryMayhemRankArg>(server.WaitFor(type, 5000).Data).count);
+				entrance.ReqRankData();
+				Assert.Equal(XBigMeleeEntranceDocument.MAX_RANK, GameStart.Message<QueryMayhemRankArg>(server.WaitFor(type, 5000).Data).count);
 				Assert.True(GameStart.FramesUntil(() => entrance.RankList.rankList.Count == 1));
 				XBigMeleeRankInfo row = (XBigMeleeRankInfo)entrance.RankList.rankList[0];
-				Assert.Equal(900UL, row.value);
-				Assert.Equal("S1", row.serverName);
-				Assert.Equal(7u, row.kill);
+				Assert.Equal(new object[] { 900UL, "S1", 7u }, new object[] { row.value, row.serverName, row.kill });
 				Assert.Equal(XRankDocument.INVALID_RANK, entrance.RankList.myRankInfo.rank);
 				Assert.Empty(battle.RankList.rankList);
 				ulong me = XSingleton<XAttributeMgr>.singleton.XPlayerData.RoleID;
 				server.QueueReply(type, GameStart.Bytes(RankReply(me)));
-				battle.ReqRankData(5u);
+				battle.ReqRankData();
 				Assert.True(GameStart.FramesUntil(() => battle.RankList.rankList.Count == 1));
+				Assert.Equal(XBigMeleeBattleDocument.BATTLE_SHOW_RANK, GameStart.Sent<QueryMayhemRankArg>(server, type).count);
 				Assert.Same(battle.RankList.rankList[0], battle.RankList.myRankInfo);
 			}
 		}
 
 		[Fact]
-		public void BigMeleeRankOfAnUnknownCountAnEmptyReplyOrAnInvalidRequestFillsNoBoard()
+		public void BigMeleeRankOfAnotherCountThanEitherScreenAsksOrAnInvalidRequestFillsNoBoard()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				XBigMeleeBattleDocument battle = XDocuments.GetSpecificDocument<XBigMeleeBattleDocument>(XBigMeleeBattleDocument.uuID);
 				XBigMeleeEntranceDocument entrance = XDocuments.GetSpecificDocument<XBigMeleeEntranceDocument>(XBigMeleeEntranceDocument.uuID);
-				battle.ReqRankData(5u);
-				entrance.ReqRankData(50u);
 				uint type = new RpcC2M_QueryBigMeleeRank().GetRpcType();
-				RpcC2M_QueryBigMeleeRank rpc = new RpcC2M_QueryBigMeleeRank();
-				rpc.oArg.count = 9u;
-				rpc.oRes = RankReply(1UL);
-				rpc.Process();
+				RpcC2M_QueryBigMeleeRank other = new RpcC2M_QueryBigMeleeRank();
+				other.oArg.count = XBigMeleeEntranceDocument.MAX_RANK + 1u;
+				server.QueueReply(type, GameStart.Bytes(RankReply(1UL)));
+				GameStart.Send(other);
+				// Replies come in order: once the entrance board has the second, the first was dropped.
+				server.QueueReply(type, GameStart.Bytes(RankReply(2UL)));
+				entrance.ReqRankData();
+				Assert.True(GameStart.FramesUntil(() => entrance.RankList.rankList.Count == 1));
+				Assert.Equal(2UL, entrance.RankList.rankList[0].id);
 				Assert.Empty(battle.RankList.rankList);
-				Assert.Empty(entrance.RankList.rankList);
 				GameStart.HideTip();
 				new RpcC2M_QueryBigMeleeRank().Process();
-				Assert.Equal("Operation failed", GameStart.TipText);
-				GameStart.HideTip();
+				GameStart.TipIs("Operation failed");
 				server.QueueReply(type, GameStart.Bytes(new QueryMayhemRankRes { err = ErrorCode.ERR_INVALID_REQUEST }));
-				battle.ReqRankData(5u);
-				Assert.True(GameStart.FramesUntil(() => GameStart.TipText != null));
-				Assert.Equal("The request was refused: XMainClient.Process_RpcC2M_QueryBigMeleeRank", GameStart.TipText);
+				battle.ReqRankData();
+				GameStart.TipIs("The request was refused: XMainClient.Process_RpcC2M_QueryBigMeleeRank");
 				Assert.Empty(battle.RankList.rankList);
 			}
 		}
