@@ -169,8 +169,7 @@ namespace XMainClient
 
         public void refreshTask()
         {
-            // Only the task panel is redrawn; another tab's panel stays in front.
-            if (view != null && view.IsVisible() && view.uiBehaviour.TaskPanel.gameObject.activeSelf)
+            if (view != null && view.IsVisible())
             {
                 view.SetupTaskPanel();
             }

@@ -251,9 +251,9 @@ namespace XMainClient.Tests
 				dlg.SetVisible(true, true);
 				Assert.NotNull(server.WaitFor(new RpcC2G_GetSpActivityInfo().GetRpcType(), 5000));
 				Assert.True(GameStart.FramesUntil(() => dlg.uiBehaviour.LetterCode.GetText() == "ABC123"));
-				// Progress that comes while the letter is shown waits for the task tab.
-				GameStart.Push(server, new PtcG2C_SpActivityChangeNtf(), new SpActivityChangeNtf { actid = 501, taskid = 9, progress = 1 }, () => XTempActivityDocument.Doc.GetActivityProgress(501, 9) == 1);
-				Assert.True(dlg.uiBehaviour.LetterPanel.gameObject.activeSelf && !dlg.uiBehaviour.TaskPanel.gameObject.activeSelf);
+				// Progress that comes while the letter is shown brings the task panel forward.
+				GameStart.Push(server, new PtcG2C_SpActivityChangeNtf(), new SpActivityChangeNtf { actid = 501, taskid = 9, progress = 1 }, () => dlg.uiBehaviour.TaskPanel.gameObject.activeSelf);
+				Assert.False(dlg.uiBehaviour.LetterPanel.gameObject.activeSelf);
 				GameStart.Click(dlg.uiBehaviour.transform, "LeftTabs/Grid/TabTpl02/Bg");
 				Transform row = TaskRows(dlg)[0];
 				Assert.Equal("Invite a friend", GameStart.Text(row, "Name"));
