@@ -6,7 +6,7 @@ namespace XMainClient
 	{
 		public static void OnReply(SpriteOperationArg oArg, SpriteOperationRes oRes)
 		{
-			// This build has no handler for this reply.
+			XSpriteSystemDocument.Doc.OnSpriteOperation(oArg, oRes);
 		}
 
 		public static void OnTimeout(SpriteOperationArg oArg)

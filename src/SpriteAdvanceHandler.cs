@@ -28,6 +28,7 @@ namespace XMainClient
 			transform = this.PanelObject.transform.Find("ResultPanel/Tpl");
 			this.m_AptitudePool.SetupPool(transform.parent.gameObject, transform.gameObject, 3U, false);
 			this.m_doc = XDocuments.GetSpecificDocument<XSpriteSystemDocument>(XSpriteSystemDocument.uuID);
+			this.m_doc.m_AdvanceHandler = this;
 			this.closeBtn = (this.PanelObject.transform.Find("Close").GetComponent("XUISprite") as IXUISprite);
 			this.m_Icon = (this.PanelObject.transform.Find("SpiritItem/Icon/Icon").GetComponent("XUISprite") as IXUISprite);
 			this.m_Fight = this.PanelObject.transform.Find("SpiritItem/Icon/Shangzhen").gameObject;

@@ -227,6 +227,22 @@ namespace XMainClient
 			XSingleton<XClientNetwork>.singleton.Send(rpc);
 		}
 
+		// An error shows its tip; an advance that went through redraws the advance panel at the new
+		// tier and plays the effect of the cost layout it was asked with.
+		public void OnSpriteOperation(SpriteOperationArg oArg, SpriteOperationRes oRes)
+		{
+			if (oRes.errorcode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.errorcode, "fece00");
+				return;
+			}
+			if (oArg.Type == SpriteType.Sprite_Advance && this.m_AdvanceHandler != null && this.m_AdvanceHandler.IsVisible())
+			{
+				this.m_AdvanceHandler.RefreshData();
+				this.m_AdvanceHandler.ShowFx(this.IndexForUIFx);
+			}
+		}
+
 		// Asks the server for the egg purchase's cooldown: the buy request with nothing to buy.
 		public void QueryBuyEggCD()
 		{
@@ -235,6 +251,9 @@ namespace XMainClient
 
 		// The sprite equipment bag shown, which sets itself here when made.
 		public XSpriteEquipBagHandler m_bagHandler;
+
+		// The advance panel, which sets itself here when made.
+		public SpriteAdvanceHandler m_AdvanceHandler;
 
 		// The sprite equipment marked new.
 		public XNewItemTipsMgr AvailableItems = new XNewItemTipsMgr();

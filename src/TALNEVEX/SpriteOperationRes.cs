@@ -5,5 +5,7 @@ namespace TALNEVEX
 	[ProtoContract]
 	public class SpriteOperationRes
 	{
+		[ProtoMember(1)]
+		public ErrorCode errorcode { get; set; }
 	}
 }

@@ -298,7 +298,7 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void AdvanceShowsTheCostsSendsTheSpritesGivenUpAndThePushedTierShowsTheRaisedLimit()
+		public void AdvanceSendsTheSpritesGivenUpAnErrorShowsItsTipAndTheReplyShowsTheNewTierWithTheEffect()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
@@ -310,18 +310,26 @@ namespace XMainClient.Tests
 				Transform attr = t.Find("ResultPanel/Grid").GetChild(0);
 				Assert.Equal(new[] { "Max HP limit", "50(+0%)", "75(+50%)" }, new[] { GameStart.Label(attr, "Now"), GameStart.Label(attr, "Now/NowValue"), GameStart.Label(attr, "AfterValue") });
 
-				server.QueueReply(SpriteOperationRpc, GameStart.Bytes(new SpriteOperationRes()));
-				t.Find("Empty/BtnObtain").gameObject.SendMessage("OnClick");
+				GameStart.HideTip();
+				server.QueueReply(SpriteOperationRpc, GameStart.Bytes(new SpriteOperationRes { errorcode = ErrorCode.ERR_FAILED }));
+				GameStart.Click(t, "Empty/BtnObtain");
 				SpriteOperationArg arg = Sent<SpriteOperationArg>(server, SpriteOperationRpc);
 				Assert.Equal(new object[] { SpriteType.Sprite_Advance, 9UL, 10UL }, new object[] { arg.Type, arg.uid, arg.uids[0] });
-				Assert.Equal(1, XSpriteSystemDocument.Doc.IndexForUIFx);
+				GameStart.TipIs("Operation failed");
+				GameObject fx = t.Find("CostRoot/NeedOne/OneFx").gameObject;
+				Assert.Equal(new object[] { "50(+0%)", false }, new object[] { GameStart.Label(attr, "Now/NowValue"), fx.activeSelf });
 
+				// The server sends the advanced sprite, then its reply.
+				GameStart.Click(t, "Empty/BtnObtain");
 				SpriteInfo advanced = Sprite(9UL, 1u);
 				advanced.AttrID.Add(1u);
 				advanced.AddValue.Add(30.0);
-				PushSprites(server, advanced);
-				panel.RefreshData();
-				Assert.Equal(new object[] { true, false, "75(+50%)" }, new object[] { t.Find("Empty/TopTips").gameObject.activeSelf, t.Find("CostRoot").gameObject.activeSelf, GameStart.Label(t.Find("ResultPanel/Grid").GetChild(0), "Now/NowValue") });
+				SpriteChanged changed = new SpriteChanged();
+				changed.sprites.Add(advanced);
+				Assert.True(server.Push(SpriteChangedNtf, GameStart.Bytes(changed)));
+				Assert.True(server.ReplyTo(GameStart.Request(server, SpriteOperationRpc, 1), GameStart.Bytes(new SpriteOperationRes())));
+				Assert.True(GameStart.FramesUntil(() => fx.activeInHierarchy));
+				Assert.Equal(new[] { "75(+50%)", "100(+100%)" }, new[] { GameStart.Label(attr, "Now/NowValue"), GameStart.Label(attr, "AfterValue") });
 			}
 		}
 
