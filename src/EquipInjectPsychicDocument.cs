@@ -307,6 +307,10 @@ namespace XMainClient
 				XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.errorCode, "fece00");
 				return;
 			}
+			if (this.m_handler != null && this.m_handler.IsVisible())
+			{
+				this.m_handler.RefreshUI(false, false, 0);
+			}
 		}
 
 		/// <summary>

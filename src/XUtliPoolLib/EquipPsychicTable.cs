@@ -8,6 +8,8 @@ namespace XUtliPoolLib
 			public uint Level;
 			public uint[] EquipPos;
 			public uint[] Protect;
+			// Rows of item id and count that an infusion at this level takes.
+			public SeqListRef<uint> NeedItem;
 		}
 	}
 }

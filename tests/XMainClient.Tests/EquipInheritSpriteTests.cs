@@ -28,15 +28,32 @@ namespace XMainClient.Tests
 			return equip;
 		}
 
-		private static Transform OpenPsychicPanel(ulong uid)
+		private const ulong Pearls = 72UL;
+
+		// The item system with the psychic panel shown beside the equipment list, whose rows are
+		// made first.
+		private static Transform OpenPsychicPanel(int rows)
 		{
 			ItemSystemDlg dlg = ItemSystemDlg.singleton;
 			dlg.UnLoad();
 			dlg.Load();
+			for (int i = 0; i < rows; i++)
+			{
+				EquipRow(i);
+			}
 			dlg.SetVisible(true, true);
-			EquipInjectPsychicDocument.Doc.SelectEquip(uid, 0UL, false);
-			Assert.True(dlg._equipInjectPsychicHandler.IsVisible());
+			dlg.ShowRightPopView(dlg._equipInjectPsychicHandler);
 			return dlg._equipInjectPsychicHandler.PanelObject.transform;
+		}
+
+		private static Transform EquipRow(int index)
+		{
+			return ItemSystemDlg.singleton._equipHandler.PanelObject.transform.Find("WrapContent/Item" + index);
+		}
+
+		private static void ChooseEquip(int index)
+		{
+			GameStart.Click(EquipRow(index), "ItemTpl/Icon");
 		}
 
 		private static T Sent<T>(GameServer.GameServer server, uint type)
@@ -155,45 +172,56 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void InjectSendsTheRequestAndThePanelShowsTheRaisedLevelThenReturnSendsItsRequest()
+		public void InfusingTheChosenEquipmentSendsTheRequestAndTheReplyShowsTheNewLevelAndReturnDoesTheSame()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				GameStart.AddItems(server, Equip(Helm, 2103, 2));
-				Transform panel = OpenPsychicPanel(Helm);
-				Assert.Equal(new[] { "Knight Helm", "2", string.Empty }, new[] { GameStart.Label(panel, "Top/Name"), GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Result") });
+				GameStart.AddItems(server, Equip(Helm, 2103, 2), GameStart.Item(Pearls, 2102, 4));
+				Transform panel = OpenPsychicPanel(1);
+				ChooseEquip(0);
+				Assert.Equal(new[] { "Knight Helm", "2", "Dragon Pearl [00ff00]4[-]/2", string.Empty }, new[] { GameStart.Label(panel, "Top/Name"), GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Cost"), GameStart.Label(panel, "Result") });
 
-				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 1u);
-				EquipInjectPsychicArg inject = Sent<EquipInjectPsychicArg>(server, InjectRpc);
+				GameStart.Click(panel, "InjectBtn");
+				GameServer.ReceivedFrame request = GameStart.Request(server, InjectRpc);
+				EquipInjectPsychicArg inject = GameStart.Message<EquipInjectPsychicArg>(request.Data);
 				Assert.Equal(new object[] { 1u, Helm, 0UL }, new object[] { inject.operatorType, inject.uid, inject.ticketUID });
-				// Job 2: the server's item change raises the level before its reply.
-				GameStart.ReplyWithChange(server, server.WaitFor(InjectRpc, 5000), new EquipInjectPsychicRes(), Equip(Helm, 2103, 4));
-				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion raised 2 level(s)"));
-				Assert.Equal("4", GameStart.Label(panel, "Top/Level"));
+				// The server's item change raises the level and takes the pearls before its reply.
+				GameStart.ReplyWithChange(server, request, new EquipInjectPsychicRes(), Equip(Helm, 2103, 3), GameStart.Item(Pearls, 2102, 2));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion raised 1 level(s)"));
+				Assert.Equal(new[] { "3", "Dragon Pearl [00ff00]2[-]/2" }, new[] { GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Cost") });
 
-				server.QueueReply(ReturnRpc, GameStart.Bytes(new ReturnPsychicStoneRes { errorCode = ErrorCode.ERR_EUQIPSAMEBUFF }));
-				EquipInjectPsychicDocument.Doc.ReqPsychicReturn(Helm);
-				Assert.Equal(Helm, Sent<ReturnPsychicStoneArg>(server, ReturnRpc).uid);
-				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
+				GameStart.Click(panel, "ReturnBtn");
+				request = GameStart.Request(server, ReturnRpc);
+				Assert.Equal(Helm, GameStart.Message<ReturnPsychicStoneArg>(request.Data).uid);
+				GameStart.ReplyWithChange(server, request, new ReturnPsychicStoneRes(), Equip(Helm, 2103, 0), GameStart.Item(Pearls, 2102, 5));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Top/Level") == "0"));
+				Assert.Equal("Dragon Pearl [00ff00]5[-]/2", GameStart.Label(panel, "Cost"));
 			}
 		}
 
 		[Fact]
-		public void AFailedInfusionShowsTheFailureAndAnErrorShowsOnlyATip()
+		public void AFailedInfusionShowsTheFailureAnErrorOnlyATipAndTooFewPearlsSendNothing()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				GameStart.AddItems(server, Equip(Helm, 2103, 1));
-				Transform panel = OpenPsychicPanel(Helm);
+				GameStart.AddItems(server, Equip(Helm, 2103, 1), GameStart.Item(Pearls, 2102, 2));
+				Transform panel = OpenPsychicPanel(1);
+				ChooseEquip(0);
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_TICKETPYSCHICFAIL }));
-				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 2u);
+				GameStart.Click(panel, "InjectBtn");
 				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion failed"));
 
 				GameStart.HideTip();
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_EUQIPSAMEBUFF }));
-				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 2u);
-				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
+				GameStart.Click(panel, "InjectBtn");
+				GameStart.TipIs("The equipment already had this stunt");
 				Assert.Equal("Psychic infusion failed", GameStart.Label(panel, "Result"));
+
+				GameStart.ChangeItems(server, () => XBagDocument.BagDoc.GetItemCount(2102) == 1UL, GameStart.Item(Pearls, 2102, 1));
+				GameStart.Click(panel, "InjectBtn");
+				Assert.Equal("Not enough Dragon Pearl", GameStart.TipText);
+				GameStart.Frames(3);
+				Assert.Equal(2, GameStart.Count(server, InjectRpc));
 			}
 		}
 
@@ -202,11 +230,11 @@ namespace XMainClient.Tests
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
 			GameStart.AddItems(server, Equip(Helm, 2103, 0), Equip(Boots, 2104, 0));
-			EquipInjectPsychicDocument doc = EquipInjectPsychicDocument.Doc;
-			doc.SelectEquip(Helm, 0UL, false);
-			doc.SelectEquip(Boots, 0UL, false);
+			Transform panel = OpenPsychicPanel(2);
+			ChooseEquip(0);
+			ChooseEquip(1);
 			Assert.Equal("This equipment cannot take psychic infusion", GameStart.TipText);
-			Assert.Equal(Helm, doc.SelectUid);
+			Assert.Equal(new object[] { Helm, "Knight Helm" }, new object[] { EquipInjectPsychicDocument.Doc.SelectUid, GameStart.Label(panel, "Top/Name") });
 		}
 
 		[Fact]
