@@ -91,7 +91,7 @@ namespace XMainClient
         public void OnEquipAuthenBack(ulong uid, AuthenticateEquipRes oRes)
         {
             // An invalid request goes to the shared handler under this class's full name. Any
-            // other failure shows a tip, and success needs no handling here.
+            // other failure shows a tip; success shows the item as it is now in the tooltip.
             if (oRes.errorcode == ErrorCode.ERR_INVALID_REQUEST)
             {
                 string CmdHandlerName = System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName;
@@ -103,6 +103,7 @@ namespace XMainClient
                 XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.errorcode, "fece00");
                 return;
             }
+            EquipTooltipDlg.singleton.Refresh();
         }
 
         // 解锁装备返回
@@ -120,6 +121,7 @@ namespace XMainClient
                 XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.errorcode, "fece00");
                 return;
             }
+            EquipTooltipDlg.singleton.Refresh();
         }
     }
 }

@@ -257,16 +257,46 @@ namespace XMainClient.Tests
 			Assert.Equal("Effects/psychic_high", path);
 		}
 
-		[Fact]
-		public void DesealSendsTheItemAndAnErrorReplyShowsItsTip()
+		private const uint AuthenRpc = 44849u;
+
+		// A bound helm, with the random attributes given.
+		private static Item BoundHelm(bool bound, params AuthenticAttr[] attrs)
 		{
-			using (GameServer.GameServer server = GameStart.StartOnline())
-			{
-				server.QueueReply(DesealRpc, GameStart.Bytes(new RelieveItemRes { errorcode = ErrorCode.ERR_EUQIPSAMEBUFF }));
-				XEquipAuthenDoc.Doc.ReqEquipDeseal(Helm);
-				Assert.Equal(Helm, Sent<RelieveItemArg>(server, DesealRpc).uid);
-				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
-			}
+			Item helm = GameStart.Item(Helm, 2103, 1);
+			helm.isbind = bound;
+			helm.authentic = new ItemAuthentic();
+			helm.authentic.attrs.AddRange(attrs);
+			return helm;
+		}
+
+		[Fact]
+		public void AuthenticateAndUnsealSendTheirRequestsForTheEquipmentAndItsTooltipShowsTheResult()
+		{
+			using GameServer.GameServer server = GameStart.StartOnline();
+			GameStart.AddItems(server, BoundHelm(true));
+			XSingleton<UiUtility>.singleton.ShowTooltipDialog(XBagDocument.BagDoc.GetItemByUID(Helm), null, null, true, 0u, false);
+			Transform tip = EquipTooltipDlg.singleton.uiBehaviour.m_MainToolTip.transform;
+			Assert.Equal(new object[] { "Authenticate", "Unseal", true }, new object[] { GameStart.Label(tip, "Buttons/Button0/Text"), GameStart.Label(tip, "Buttons/Button1/Text"), GameStart.Shown(tip, "TopFrame/Bind") });
+
+			GameStart.Click(tip, "Buttons/Button0");
+			GameServer.ReceivedFrame request = GameStart.Request(server, AuthenRpc);
+			Assert.Equal(Helm, GameStart.Message<AuthenticateEquipArg>(request.Data).uid);
+			AuthenticAttr rolled = new AuthenticAttr { type = 1u, num1 = 1u, num2 = 30u, quality = 1u };
+			GameStart.ReplyWithChange(server, request, new AuthenticateEquipRes(), BoundHelm(true, rolled));
+			Assert.True(GameStart.FramesUntil(() => ActiveChild(tip.Find("ScrollPanel"), "AttrFrameTpl") != null));
+			Transform attrs = ActiveChild(tip.Find("ScrollPanel"), "AttrFrameTpl");
+			Assert.Equal(new[] { "Random attributes", "[00ff00]Attack[-]", "[00ff00]+30[-]" }, new[] { GameStart.Label(attrs, "Title"), GameStart.Label(attrs, "Attr0/Text"), GameStart.Label(attrs, "Attr0/Value") });
+			Assert.False((tip.Find("Buttons/Button0").GetComponent("XUIButton") as IXUIButton).IsVisible());
+
+			GameStart.HideTip();
+			server.QueueReply(DesealRpc, GameStart.Bytes(new RelieveItemRes { errorcode = ErrorCode.ERR_FAILED }));
+			GameStart.Click(tip, "Buttons/Button1");
+			Assert.Equal(Helm, GameStart.Message<RelieveItemArg>(GameStart.Request(server, DesealRpc).Data).uid);
+			GameStart.TipIs("Operation failed");
+			GameStart.Click(tip, "Buttons/Button1");
+			GameStart.ReplyWithChange(server, GameStart.Request(server, DesealRpc, 1), new RelieveItemRes(), BoundHelm(false, rolled));
+			Assert.True(GameStart.FramesUntil(() => !GameStart.Shown(tip, "TopFrame/Bind")));
+			Assert.False((tip.Find("Buttons/Button1").GetComponent("XUIButton") as IXUIButton).IsVisible());
 		}
 
 		private const uint SpriteChangedNtf = 197u;
@@ -492,6 +522,7 @@ namespace XMainClient.Tests
 			ItemSystemDlg.singleton.UnLoad();
 			EquipCreateDlg.singleton.UnLoad();
 			SpriteEquipToolTipDlg.singleton.UnLoad();
+			EquipTooltipDlg.singleton.UnLoad();
 		}
 	}
 }
