@@ -318,6 +318,63 @@ namespace XMainClient.Tests
 			Assert.Equal("Now wearing Crimson", GameStart.TipText);
 		}
 
+		// Each shown skin row: its name, then "owned" and "worn" as its marks show, then the
+		// buttons it shows.
+		private static List<string> SkinRows()
+		{
+			List<string> texts = new List<string>();
+			Transform skins = XMachineSkinView.singleton.uiBehaviour.transform.Find("Bg/Skins");
+			for (int i = 0; i < skins.childCount; i++)
+			{
+				Transform row = skins.GetChild(i);
+				if (row.gameObject.activeSelf)
+				{
+					string text = GameStart.Label(row, "Name");
+					foreach (string part in new[] { "Owned", "Worn", "ActiveBtn", "ChooseBtn" })
+					{
+						text += Shown(row, part) ? " " + part : string.Empty;
+					}
+					texts.Add(text);
+				}
+			}
+			return texts;
+		}
+
+		[Fact]
+		public void TheSkinViewListsTheMachinesSkinsActivatesOneByTheReplyAndWearsTheChosenOne()
+		{
+			using GameServer.GameServer server = GameStart.StartOnline();
+			GameStart.Hall(server, 30u, 0u);
+			GameStart.AddItems(server, GameStart.Item(1UL, 901, 1));
+			Transform[] rows;
+			Transform[] skills;
+			XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
+			// The server's reply gives the player the machine, wearing its default skin.
+			server.QueueReply(MechaOperation, GameStart.Bytes(new MechaOperationRes()));
+			rows[1].gameObject.SendMessage("OnClick");
+			ui.ActiveBtn.gameObject.SendMessage("OnClick");
+			Assert.Equal(1u, Sent(server, 0).mechaID);
+			Assert.True(GameStart.FramesUntil(() => !XMachineArmorDocument.Doc.MachineNotActivedYet(1u)));
+
+			ui.SkinBtn.gameObject.SendMessage("OnClick");
+			Assert.Equal(new[] { "Steel Owned Worn", "Crimson ActiveBtn", "Golden ActiveBtn" }, SkinRows());
+			Transform skins = XMachineSkinView.singleton.uiBehaviour.transform.Find("Bg/Skins");
+			GameStart.HideTip();
+			server.QueueReply(MechaOperation, GameStart.Bytes(new MechaOperationRes()));
+			GameStart.Click(skins.GetChild(2), "ActiveBtn");
+			MechaOperationArg active = Sent(server, 1);
+			Assert.Equal(new object[] { MechaOpType.MechaOpType_ActiveSkin, 1u, 102u }, new object[] { active.type, active.mechaID, active.skinID });
+			GameStart.TipIs("Skin activated");
+			Assert.Equal("Crimson Owned ChooseBtn", SkinRows()[1]);
+
+			server.QueueReply(MechaOperation, GameStart.Bytes(new MechaOperationRes()));
+			GameStart.Click(skins.GetChild(2), "ChooseBtn");
+			MechaOperationArg choose = Sent(server, 2);
+			Assert.Equal(new object[] { MechaOpType.MechaOpType_ChooseSkin, 102u }, new object[] { choose.type, choose.skinID });
+			GameStart.TipIs("Now wearing Crimson");
+			Assert.Equal(new[] { "Steel Owned ChooseBtn", "Crimson Owned Worn", "Golden ActiveBtn" }, SkinRows());
+		}
+
 		[Fact]
 		public void OfflineTheTransformFollowsTheMachineBuffAndEndingItRestoresHpAndMpRatios()
 		{
