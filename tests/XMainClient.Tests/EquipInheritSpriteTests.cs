@@ -30,30 +30,20 @@ namespace XMainClient.Tests
 
 		private const ulong Pearls = 72UL;
 
-		// The item system with the psychic panel shown beside the equipment list, whose rows are
-		// made first.
-		private static Transform OpenPsychicPanel(int rows)
+		// The item system with the psychic panel shown beside the equipment list.
+		private static Transform OpenPsychicPanel()
 		{
 			ItemSystemDlg dlg = ItemSystemDlg.singleton;
 			dlg.UnLoad();
 			dlg.Load();
-			for (int i = 0; i < rows; i++)
-			{
-				EquipRow(i);
-			}
 			dlg.SetVisible(true, true);
 			dlg.ShowRightPopView(dlg._equipInjectPsychicHandler);
 			return dlg._equipInjectPsychicHandler.PanelObject.transform;
 		}
 
-		private static Transform EquipRow(int index)
-		{
-			return ItemSystemDlg.singleton._equipHandler.PanelObject.transform.Find("WrapContent/Item" + index);
-		}
-
 		private static void ChooseEquip(int index)
 		{
-			GameStart.Click(EquipRow(index), "ItemTpl/Icon");
+			GameStart.Click(GameStart.Row(ItemSystemDlg.singleton._equipHandler.PanelObject.transform.Find("WrapContent"), index), "ItemTpl/Icon");
 		}
 
 		private static T Sent<T>(GameServer.GameServer server, uint type)
@@ -173,7 +163,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.AddItems(server, Equip(Helm, 2103, 2), GameStart.Item(Pearls, 2102, 4));
-				Transform panel = OpenPsychicPanel(1);
+				Transform panel = OpenPsychicPanel();
 				ChooseEquip(0);
 				Assert.Equal(new[] { "Knight Helm", "2", "Dragon Pearl [00ff00]4[-]/2", string.Empty }, new[] { GameStart.Label(panel, "Top/Name"), GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Cost"), GameStart.Label(panel, "Result") });
 
@@ -201,7 +191,7 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.AddItems(server, Equip(Helm, 2103, 1), GameStart.Item(Pearls, 2102, 2));
-				Transform panel = OpenPsychicPanel(1);
+				Transform panel = OpenPsychicPanel();
 				ChooseEquip(0);
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_TICKETPYSCHICFAIL }));
 				GameStart.Click(panel, "InjectBtn");
@@ -226,7 +216,7 @@ namespace XMainClient.Tests
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
 			GameStart.AddItems(server, Equip(Helm, 2103, 0), Equip(Boots, 2104, 0));
-			Transform panel = OpenPsychicPanel(2);
+			Transform panel = OpenPsychicPanel();
 			ChooseEquip(0);
 			ChooseEquip(1);
 			Assert.Equal("This equipment cannot take psychic infusion", GameStart.TipText);

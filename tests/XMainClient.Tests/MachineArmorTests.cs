@@ -345,12 +345,14 @@ namespace XMainClient.Tests
 			using GameServer.GameServer server = GameStart.StartOnline();
 			GameStart.Hall(server, 30u, 0u);
 			GameStart.AddItems(server, GameStart.Item(1UL, 901, 1));
-			Transform[] rows;
-			Transform[] skills;
-			XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
+			XMachineArmorDlg dlg = XMachineArmorDlg.singleton;
+			dlg.UnLoad();
+			dlg.Load();
+			dlg.SetVisible(true, true);
+			XMachineArmorDlgBehavior ui = dlg.uiBehaviour;
 			// The server's reply gives the player the machine, wearing its default skin.
 			server.QueueReply(MechaOperation, GameStart.Bytes(new MechaOperationRes()));
-			rows[1].gameObject.SendMessage("OnClick");
+			GameStart.Row(ui.MachineWrapContent.gameObject.transform, 1).gameObject.SendMessage("OnClick");
 			ui.ActiveBtn.gameObject.SendMessage("OnClick");
 			Assert.Equal(1u, Sent(server, 0).mechaID);
 			Assert.True(GameStart.FramesUntil(() => !XMachineArmorDocument.Doc.MachineNotActivedYet(1u)));
