@@ -28,15 +28,22 @@ namespace XMainClient.Tests
 			return equip;
 		}
 
-		private static Transform OpenPsychicPanel(ulong uid)
+		private const ulong Pearls = 72UL;
+
+		// The item system with the psychic panel shown beside the equipment list.
+		private static Transform OpenPsychicPanel()
 		{
 			ItemSystemDlg dlg = ItemSystemDlg.singleton;
 			dlg.UnLoad();
 			dlg.Load();
 			dlg.SetVisible(true, true);
-			EquipInjectPsychicDocument.Doc.SelectEquip(uid, 0UL, false);
-			Assert.True(dlg._equipInjectPsychicHandler.IsVisible());
+			dlg.ShowRightPopView(dlg._equipInjectPsychicHandler);
 			return dlg._equipInjectPsychicHandler.PanelObject.transform;
+		}
+
+		private static void ChooseEquip(int index)
+		{
+			GameStart.Click(GameStart.Row(ItemSystemDlg.singleton._equipHandler.PanelObject.transform.Find("WrapContent"), index), "ItemTpl/Icon");
 		}
 
 		private static T Sent<T>(GameServer.GameServer server, uint type)
@@ -151,45 +158,56 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void InjectSendsTheRequestAndThePanelShowsTheRaisedLevelThenReturnSendsItsRequest()
+		public void InfusingTheChosenEquipmentSendsTheRequestAndTheReplyShowsTheNewLevelAndReturnDoesTheSame()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				GameStart.AddItems(server, Equip(Helm, 2103, 2));
-				Transform panel = OpenPsychicPanel(Helm);
-				Assert.Equal(new[] { "Knight Helm", "2", string.Empty }, new[] { GameStart.Label(panel, "Top/Name"), GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Result") });
+				GameStart.AddItems(server, Equip(Helm, 2103, 2), GameStart.Item(Pearls, 2102, 4));
+				Transform panel = OpenPsychicPanel();
+				ChooseEquip(0);
+				Assert.Equal(new[] { "Knight Helm", "2", "Dragon Pearl [00ff00]4[-]/2", string.Empty }, new[] { GameStart.Label(panel, "Top/Name"), GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Cost"), GameStart.Label(panel, "Result") });
 
-				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 1u);
-				EquipInjectPsychicArg inject = Sent<EquipInjectPsychicArg>(server, InjectRpc);
+				GameStart.Click(panel, "InjectBtn");
+				GameServer.ReceivedFrame request = GameStart.Request(server, InjectRpc);
+				EquipInjectPsychicArg inject = GameStart.Message<EquipInjectPsychicArg>(request.Data);
 				Assert.Equal(new object[] { 1u, Helm, 0UL }, new object[] { inject.operatorType, inject.uid, inject.ticketUID });
-				// Job 2: the server's item change raises the level before its reply.
-				GameStart.ReplyWithChange(server, server.WaitFor(InjectRpc, 5000), new EquipInjectPsychicRes(), Equip(Helm, 2103, 4));
-				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion raised 2 level(s)"));
-				Assert.Equal("4", GameStart.Label(panel, "Top/Level"));
+				// The server's item change raises the level and takes the pearls before its reply.
+				GameStart.ReplyWithChange(server, request, new EquipInjectPsychicRes(), Equip(Helm, 2103, 3), GameStart.Item(Pearls, 2102, 2));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion raised 1 level(s)"));
+				Assert.Equal(new[] { "3", "Dragon Pearl [00ff00]2[-]/2" }, new[] { GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Cost") });
 
-				server.QueueReply(ReturnRpc, GameStart.Bytes(new ReturnPsychicStoneRes { errorCode = ErrorCode.ERR_EUQIPSAMEBUFF }));
-				EquipInjectPsychicDocument.Doc.ReqPsychicReturn(Helm);
-				Assert.Equal(Helm, Sent<ReturnPsychicStoneArg>(server, ReturnRpc).uid);
-				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
+				GameStart.Click(panel, "ReturnBtn");
+				request = GameStart.Request(server, ReturnRpc);
+				Assert.Equal(Helm, GameStart.Message<ReturnPsychicStoneArg>(request.Data).uid);
+				GameStart.ReplyWithChange(server, request, new ReturnPsychicStoneRes(), Equip(Helm, 2103, 0), GameStart.Item(Pearls, 2102, 5));
+				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Top/Level") == "0"));
+				Assert.Equal("Dragon Pearl [00ff00]5[-]/2", GameStart.Label(panel, "Cost"));
 			}
 		}
 
 		[Fact]
-		public void AFailedInfusionShowsTheFailureAndAnErrorShowsOnlyATip()
+		public void AFailedInfusionShowsTheFailureAnErrorOnlyATipAndTooFewPearlsSendNothing()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				GameStart.AddItems(server, Equip(Helm, 2103, 1));
-				Transform panel = OpenPsychicPanel(Helm);
+				GameStart.AddItems(server, Equip(Helm, 2103, 1), GameStart.Item(Pearls, 2102, 2));
+				Transform panel = OpenPsychicPanel();
+				ChooseEquip(0);
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_TICKETPYSCHICFAIL }));
-				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 2u);
+				GameStart.Click(panel, "InjectBtn");
 				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion failed"));
 
 				GameStart.HideTip();
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_EUQIPSAMEBUFF }));
-				EquipInjectPsychicDocument.Doc.ReqInjectPsychic(Helm, 0UL, 2u);
-				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
+				GameStart.Click(panel, "InjectBtn");
+				GameStart.TipIs("The equipment already had this stunt");
 				Assert.Equal("Psychic infusion failed", GameStart.Label(panel, "Result"));
+
+				GameStart.ChangeItems(server, () => XBagDocument.BagDoc.GetItemCount(2102) == 1UL, GameStart.Item(Pearls, 2102, 1));
+				GameStart.Click(panel, "InjectBtn");
+				Assert.Equal("Not enough Dragon Pearl", GameStart.TipText);
+				GameStart.Frames(3);
+				Assert.Equal(2, GameStart.Count(server, InjectRpc));
 			}
 		}
 
@@ -198,11 +216,11 @@ namespace XMainClient.Tests
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
 			GameStart.AddItems(server, Equip(Helm, 2103, 0), Equip(Boots, 2104, 0));
-			EquipInjectPsychicDocument doc = EquipInjectPsychicDocument.Doc;
-			doc.SelectEquip(Helm, 0UL, false);
-			doc.SelectEquip(Boots, 0UL, false);
+			Transform panel = OpenPsychicPanel();
+			ChooseEquip(0);
+			ChooseEquip(1);
 			Assert.Equal("This equipment cannot take psychic infusion", GameStart.TipText);
-			Assert.Equal(Helm, doc.SelectUid);
+			Assert.Equal(new object[] { Helm, "Knight Helm" }, new object[] { EquipInjectPsychicDocument.Doc.SelectUid, GameStart.Label(panel, "Top/Name") });
 		}
 
 		[Fact]
@@ -225,16 +243,46 @@ namespace XMainClient.Tests
 			Assert.Equal("Effects/psychic_high", path);
 		}
 
-		[Fact]
-		public void DesealSendsTheItemAndAnErrorReplyShowsItsTip()
+		private const uint AuthenRpc = 44849u;
+
+		// A bound helm, with the random attributes given.
+		private static Item BoundHelm(bool bound, params AuthenticAttr[] attrs)
 		{
-			using (GameServer.GameServer server = GameStart.StartOnline())
-			{
-				server.QueueReply(DesealRpc, GameStart.Bytes(new RelieveItemRes { errorcode = ErrorCode.ERR_EUQIPSAMEBUFF }));
-				XEquipAuthenDoc.Doc.ReqEquipDeseal(Helm);
-				Assert.Equal(Helm, Sent<RelieveItemArg>(server, DesealRpc).uid);
-				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "The equipment already had this stunt"));
-			}
+			Item helm = GameStart.Item(Helm, 2103, 1);
+			helm.isbind = bound;
+			helm.authentic = new ItemAuthentic();
+			helm.authentic.attrs.AddRange(attrs);
+			return helm;
+		}
+
+		[Fact]
+		public void AuthenticateAndUnsealSendTheirRequestsForTheEquipmentAndItsTooltipShowsTheResult()
+		{
+			using GameServer.GameServer server = GameStart.StartOnline();
+			GameStart.AddItems(server, BoundHelm(true));
+			XSingleton<UiUtility>.singleton.ShowTooltipDialog(XBagDocument.BagDoc.GetItemByUID(Helm), null, null, true, 0u, false);
+			Transform tip = EquipTooltipDlg.singleton.uiBehaviour.m_MainToolTip.transform;
+			Assert.Equal(new object[] { "Authenticate", "Unseal", true }, new object[] { GameStart.Label(tip, "Buttons/Button0/Text"), GameStart.Label(tip, "Buttons/Button1/Text"), GameStart.Shown(tip, "TopFrame/Bind") });
+
+			GameStart.Click(tip, "Buttons/Button0");
+			GameServer.ReceivedFrame request = GameStart.Request(server, AuthenRpc);
+			Assert.Equal(Helm, GameStart.Message<AuthenticateEquipArg>(request.Data).uid);
+			AuthenticAttr rolled = new AuthenticAttr { type = 1u, num1 = 1u, num2 = 30u, quality = 1u };
+			GameStart.ReplyWithChange(server, request, new AuthenticateEquipRes(), BoundHelm(true, rolled));
+			Assert.True(GameStart.FramesUntil(() => ActiveChild(tip.Find("ScrollPanel"), "AttrFrameTpl") != null));
+			Transform attrs = ActiveChild(tip.Find("ScrollPanel"), "AttrFrameTpl");
+			Assert.Equal(new[] { "Random attributes", "[00ff00]Attack[-]", "[00ff00]+30[-]" }, new[] { GameStart.Label(attrs, "Title"), GameStart.Label(attrs, "Attr0/Text"), GameStart.Label(attrs, "Attr0/Value") });
+			Assert.False((tip.Find("Buttons/Button0").GetComponent("XUIButton") as IXUIButton).IsVisible());
+
+			GameStart.HideTip();
+			server.QueueReply(DesealRpc, GameStart.Bytes(new RelieveItemRes { errorcode = ErrorCode.ERR_FAILED }));
+			GameStart.Click(tip, "Buttons/Button1");
+			Assert.Equal(Helm, GameStart.Message<RelieveItemArg>(GameStart.Request(server, DesealRpc).Data).uid);
+			GameStart.TipIs("Operation failed");
+			GameStart.Click(tip, "Buttons/Button1");
+			GameStart.ReplyWithChange(server, GameStart.Request(server, DesealRpc, 1), new RelieveItemRes(), BoundHelm(false, rolled));
+			Assert.True(GameStart.FramesUntil(() => !GameStart.Shown(tip, "TopFrame/Bind")));
+			Assert.False((tip.Find("Buttons/Button1").GetComponent("XUIButton") as IXUIButton).IsVisible());
 		}
 
 		private const uint SpriteChangedNtf = 197u;
@@ -294,7 +342,7 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void AdvanceShowsTheCostsSendsTheSpritesGivenUpAndThePushedTierShowsTheRaisedLimit()
+		public void AdvanceSendsTheSpritesGivenUpAnErrorShowsItsTipAndTheReplyShowsTheNewTierWithTheEffect()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
@@ -306,18 +354,26 @@ namespace XMainClient.Tests
 				Transform attr = t.Find("ResultPanel/Grid").GetChild(0);
 				Assert.Equal(new[] { "Max HP limit", "50(+0%)", "75(+50%)" }, new[] { GameStart.Label(attr, "Now"), GameStart.Label(attr, "Now/NowValue"), GameStart.Label(attr, "AfterValue") });
 
-				server.QueueReply(SpriteOperationRpc, GameStart.Bytes(new SpriteOperationRes()));
-				t.Find("Empty/BtnObtain").gameObject.SendMessage("OnClick");
+				GameStart.HideTip();
+				server.QueueReply(SpriteOperationRpc, GameStart.Bytes(new SpriteOperationRes { errorcode = ErrorCode.ERR_FAILED }));
+				GameStart.Click(t, "Empty/BtnObtain");
 				SpriteOperationArg arg = Sent<SpriteOperationArg>(server, SpriteOperationRpc);
 				Assert.Equal(new object[] { SpriteType.Sprite_Advance, 9UL, 10UL }, new object[] { arg.Type, arg.uid, arg.uids[0] });
-				Assert.Equal(1, XSpriteSystemDocument.Doc.IndexForUIFx);
+				GameStart.TipIs("Operation failed");
+				GameObject fx = t.Find("CostRoot/NeedOne/OneFx").gameObject;
+				Assert.Equal(new object[] { "50(+0%)", false }, new object[] { GameStart.Label(attr, "Now/NowValue"), fx.activeSelf });
 
+				// The server sends the advanced sprite, then its reply.
+				GameStart.Click(t, "Empty/BtnObtain");
 				SpriteInfo advanced = Sprite(9UL, 1u);
 				advanced.AttrID.Add(1u);
 				advanced.AddValue.Add(30.0);
-				PushSprites(server, advanced);
-				panel.RefreshData();
-				Assert.Equal(new object[] { true, false, "75(+50%)" }, new object[] { t.Find("Empty/TopTips").gameObject.activeSelf, t.Find("CostRoot").gameObject.activeSelf, GameStart.Label(t.Find("ResultPanel/Grid").GetChild(0), "Now/NowValue") });
+				SpriteChanged changed = new SpriteChanged();
+				changed.sprites.Add(advanced);
+				Assert.True(server.Push(SpriteChangedNtf, GameStart.Bytes(changed)));
+				Assert.True(server.ReplyTo(GameStart.Request(server, SpriteOperationRpc, 1), GameStart.Bytes(new SpriteOperationRes())));
+				Assert.True(GameStart.FramesUntil(() => fx.activeInHierarchy));
+				Assert.Equal(new[] { "75(+50%)", "100(+100%)" }, new[] { GameStart.Label(attr, "Now/NowValue"), GameStart.Label(attr, "AfterValue") });
 			}
 		}
 
@@ -446,6 +502,7 @@ namespace XMainClient.Tests
 			ItemSystemDlg.singleton.UnLoad();
 			EquipCreateDlg.singleton.UnLoad();
 			SpriteEquipToolTipDlg.singleton.UnLoad();
+			EquipTooltipDlg.singleton.UnLoad();
 		}
 	}
 }
