@@ -28,7 +28,8 @@ namespace XMainClient
 		{
 			XSingleton<XAttributeMgr>.singleton.XPlayerData.Init(this.Data.roleData.Brief);
 			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
-			XBagDocument.BagDoc.Init(this.Data.roleData.Bag);
+			// A role that carries and wears nothing comes with no bag.
+			XBagDocument.BagDoc.Init(this.Data.roleData.Bag ?? new BagContent());
 		}
 	}
 }

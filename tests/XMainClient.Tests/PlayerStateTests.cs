@@ -51,6 +51,10 @@ namespace XMainClient.Tests
 				Transform panel = dlg._equipInjectPsychicHandler.PanelObject.transform;
 				Assert.Equal(new[] { "Knight Helm", "2" }, new[] { GameStart.Label(panel, "Top/Name"), GameStart.Label(panel, "Top/Level") });
 				dlg.UnLoad();
+
+				// A role that carries nothing comes with no bag, and logs in with an empty one.
+				GameStart.Login(server, new RoleAllInfo { Brief = new RoleBrief { roleid = 1002UL, level = 2u } });
+				Assert.Equal(0UL, XBagDocument.BagDoc.GetItemCount(2111));
 			}
 		}
 
