@@ -59,7 +59,7 @@ namespace XMainClient.Tests
 			RoleAllInfo role = GameStart.Role(40u, 0u);
 			role.Brief.roleid = Me;
 			GameStart.Login(server, role);
-			XSingleton<XScene>.singleton.SetScene(0u, SceneType.SCENE_HALL);
+			GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 			GameStart.HideTip();
 			return server;
 		}
@@ -352,7 +352,7 @@ namespace XMainClient.Tests
 			RoleAllInfo role = GameStart.Role(0u, 0u);
 			role.Brief.roleid = Me;
 			GameStart.Login(server, role);
-			XSingleton<XScene>.singleton.SetScene(2301u, SceneType.SCENE_WORLDBOSS);
+			GameStart.EnterScene(server, 2301u, SceneType.SCENE_WORLDBOSS);
 			Func<uint, ulong, uint, string> tip = (scene, role, op) =>
 			{
 				GameStart.HideTip();

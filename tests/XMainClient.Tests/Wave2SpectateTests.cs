@@ -156,12 +156,12 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				Battle.UnLoad();
-				XSingleton<XScene>.singleton.SetScene(0u, SceneType.SCENE_HALL);
+				GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 				Battle.SetVisible(true, true);
 				PushAndHandle(server, MobaAddExp, GameStart.Bytes(new MobaAddExpNtf { addexp = 20.0, posxz = 7u }), 9004u);
 				Assert.Null(Battle.m_MobaBattleHandler);
 				Battle.UnLoad();
-				XSingleton<XScene>.singleton.SetScene(0u, SceneType.SCENE_MOBA);
+				GameStart.EnterScene(server, 0u, SceneType.SCENE_MOBA);
 				try
 				{
 					Battle.SetVisible(true, true);
