@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TALNEVEX;
-using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -25,14 +24,10 @@ namespace XMainClient
 		// A failed reply keeps the board as it was.
 		public void OnGetRankInfo(ClientQueryRankListRes oRes, int profession)
 		{
-			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
+			if (XRankDocument.FillRankList(oRes, this.RankList))
 			{
-				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
-				return;
+				this.RankProfession = profession;
 			}
-			XRankDocument.ProcessRankListData(oRes.RankList, this.RankList);
-			XRankDocument.ProcessSelfRankData(oRes, this.RankList);
-			this.RankProfession = profession;
 		}
 
 		// The duel main panel's data, as the last reply carried it.

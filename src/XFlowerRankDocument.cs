@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TALNEVEX;
-using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -42,14 +41,7 @@ namespace XMainClient
 		// A failed reply keeps the board as it was.
 		public void OnGetRankList(ClientQueryRankListRes oRes)
 		{
-			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
-			{
-				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
-				return;
-			}
-			XBaseRankList rankList = this.GetRankList((RankeType)oRes.RankType);
-			XRankDocument.ProcessRankListData(oRes.RankList, rankList);
-			XRankDocument.ProcessSelfRankData(oRes, rankList);
+			XRankDocument.FillRankList(oRes, this.GetRankList((RankeType)oRes.RankType));
 		}
 
 		public void OnGetUnitAppearance(GetUnitAppearanceRes oRes)

@@ -52,13 +52,7 @@ namespace XMainClient
 		// A failed reply keeps the board as it was.
 		public void OnGuildBossRoleRank(ClientQueryRankListRes oRes)
 		{
-			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
-			{
-				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
-				return;
-			}
-			XRankDocument.ProcessRankListData(oRes.RankList, this.GuildBossRoleRankList);
-			XRankDocument.ProcessSelfRankData(oRes, this.GuildBossRoleRankList);
+			XRankDocument.FillRankList(oRes, this.GuildBossRoleRankList);
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using TALNEVEX;
-using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -32,14 +31,10 @@ namespace XMainClient
 		// A failed reply keeps the board as it was.
 		public void OnGetRankInfo(ClientQueryRankListRes oRes, int profession)
 		{
-			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
+			if (XRankDocument.FillRankList(oRes, this.RankList))
 			{
-				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
-				return;
+				this.RankProfession = profession;
 			}
-			XRankDocument.ProcessRankListData(oRes.RankList, this.RankList);
-			XRankDocument.ProcessSelfRankData(oRes, this.RankList);
-			this.RankProfession = profession;
 		}
 
 		public NigArg AllPageRequest { get; private set; }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TALNEVEX;
-using XMainClient.UI;
 using XUtliPoolLib;
 
 namespace XMainClient
@@ -26,7 +25,7 @@ namespace XMainClient
 
 		public void OnGetRankInfo(ClientQueryRankListRes oRes, int profession)
 		{
-			if (this.FillRankList(oRes, this.RankList))
+			if (XRankDocument.FillRankList(oRes, this.RankList))
 			{
 				this.RankProfession = profession;
 			}
@@ -34,20 +33,7 @@ namespace XMainClient
 
 		public void OnGetLastSeasonRankInfo(ClientQueryRankListRes oRes)
 		{
-			this.FillRankList(oRes, this.LastSeasonRankList);
-		}
-
-		// A failed reply keeps the board as it was.
-		private bool FillRankList(ClientQueryRankListRes oRes, XBaseRankList rankList)
-		{
-			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
-			{
-				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
-				return false;
-			}
-			XRankDocument.ProcessRankListData(oRes.RankList, rankList);
-			XRankDocument.ProcessSelfRankData(oRes, rankList);
-			return true;
+			XRankDocument.FillRankList(oRes, this.LastSeasonRankList);
 		}
 
 

@@ -57,6 +57,19 @@ namespace XMainClient
 			rankList.myRankInfo = info;
 		}
 
+		// A failed reply shows its error and keeps the board as it was; a good one fills it.
+		public static bool FillRankList(ClientQueryRankListRes oRes, XBaseRankList rankList)
+		{
+			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
+			{
+				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
+				return false;
+			}
+			XRankDocument.ProcessRankListData(oRes.RankList, rankList);
+			XRankDocument.ProcessSelfRankData(oRes, rankList);
+			return true;
+		}
+
 		public static XRankDocument Doc
 		{
 			get
