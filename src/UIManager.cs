@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using XMainClient.UI;
 using XMainClient.UI.UICommon;
 using XUtliPoolLib;
 
@@ -16,9 +17,28 @@ namespace XMainClient
 
 		private readonly List<GameObject> _hidden = new List<GameObject>();
 
+		// The shown dialogs, in the order they were shown.
+		private readonly List<IParentDlg> _shown = new List<IParentDlg>();
+
 		public void AddDialog(DlgBehaviourBase dialog)
 		{
 			this._dialogs.Add(dialog);
+		}
+
+		public void OnDialogShown(IParentDlg dialog)
+		{
+			this._shown.Add(dialog);
+		}
+
+		// A stacked dialog that closes has the dialog shown before it, which still shows, redraw.
+		public void OnDialogHidden(IParentDlg dialog, bool pushstack)
+		{
+			int index = this._shown.IndexOf(dialog);
+			this._shown.Remove(dialog);
+			if (pushstack && index > 0)
+			{
+				this._shown[index - 1].StackRefresh();
+			}
 		}
 
 		public void HideAllUIWithOutCall()

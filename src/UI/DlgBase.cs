@@ -122,6 +122,7 @@ namespace XMainClient.UI.UICommon
 				this.uiBehaviour.gameObject.SetActive(true);
 				this._visible = true;
 				XSingleton<XGameUI>.singleton.AddUpdate(this.Update);
+				XSingleton<UIManager>.singleton.OnDialogShown(this);
 				this.OnShow();
 			}
 			else if (this._visible)
@@ -130,6 +131,7 @@ namespace XMainClient.UI.UICommon
 				XSingleton<XGameUI>.singleton.RemoveUpdate(this.Update);
 				this.uiBehaviour.gameObject.SetActive(false);
 				this.OnHide();
+				XSingleton<UIManager>.singleton.OnDialogHidden(this, this.pushstack);
 			}
 		}
 
@@ -214,8 +216,13 @@ namespace XMainClient.UI.UICommon
 			}
 		}
 
+		// The dialog comes back to the top of the stack: its shown handlers redraw.
 		public virtual void StackRefresh()
 		{
+			foreach (DlgHandlerBase handler in this.Handlers.FindAll((DlgHandlerBase h) => h.IsVisible()))
+			{
+				handler.StackRefresh();
+			}
 		}
 
 		public TUIBehaviour m_uiBehaviour

@@ -180,6 +180,10 @@ namespace XMainClient.Tests
 				// The lock that took effect on the roll stays on.
 				Assert.True(doc.ReforgeDataList[1].IsLock);
 				Assert.False(ReplaceUI.m_rightPPT.activeSelf);
+
+				// Closing the replace dialog redraws the reforge panel below it with the kept roll.
+				ReplaceUI.m_closedBtn.gameObject.SendMessage("OnClick");
+				Assert.Equal("[ff9900]80[-]", GameStart.Label(Row(panel.Find("AttrParent"), "Name", "Attack"), "Value"));
 			}
 		}
 

@@ -418,6 +418,12 @@ namespace XMainClient.Tests
 				Assert.True(GameStart.FramesUntil(() => b.right.rolename.GetText() == "Dee"));
 				Assert.Equal("Cid", b.left.rolename.GetText());
 				Assert.False(b.dzfx.gameObject.activeSelf);
+
+				// Closing the versus has the show below it ask for its info again and show it.
+				server.QueueReply(ShowData, GameStart.Bytes(new CharmShowData { rank = 2u, likenum = 50u, star = 3u }));
+				server.QueueReply(GetAppearance, Looks(1u, "Me"));
+				b.close.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => ShowDlg.uiBehaviour.ticketnum.GetText() == "50/60"));
 			}
 		}
 
