@@ -18,6 +18,8 @@ namespace XMainClient.UI
 			base.Init();
 			this.m_OperateList[0, 0] = new TooltipButtonEquipAuthen();
 			this.m_OperateList[0, 1] = new TooltipButtonEquipDeseal();
+			this.m_OperateList[0, 2] = new TooltipButtonEquipReforge();
+			this.m_OperateList[0, 3] = new TooltipButtonEquipStunt();
 		}
 
 		protected override void SetupToolTipButtons(GameObject goToolTip, XItem item, bool bMain)

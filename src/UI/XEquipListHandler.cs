@@ -7,7 +7,7 @@ namespace XMainClient.UI
 {
 	/// <summary>
 	/// The equipment in the bag, one row each, with the selected one marked. A click on one goes
-	/// to the handler a panel registered, or shows its tooltip when none is.
+	/// to the handler a panel registered, or shows its tooltip, with its buttons, when none is.
 	/// </summary>
 	internal class XEquipListHandler : DlgHandlerBase
 	{
@@ -66,7 +66,7 @@ namespace XMainClient.UI
 				this.m_itemClickHandler(icon);
 				return;
 			}
-			XSingleton<UiUtility>.singleton.ShowTooltipDialog(XBagDocument.BagDoc.GetItemByUID(icon.ID), null, icon, false, 0u, false);
+			XSingleton<UiUtility>.singleton.ShowTooltipDialog(XBagDocument.BagDoc.GetItemByUID(icon.ID), null, icon, true, 0u, false);
 		}
 	}
 }

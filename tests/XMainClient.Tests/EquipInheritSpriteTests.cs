@@ -260,7 +260,9 @@ namespace XMainClient.Tests
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
 			GameStart.AddItems(server, BoundHelm(true));
-			XSingleton<UiUtility>.singleton.ShowTooltipDialog(XBagDocument.BagDoc.GetItemByUID(Helm), null, null, true, 0u, false);
+			ItemSystemDlg.singleton.UnLoad();
+			ItemSystemDlg.singleton.SetVisible(true, true);
+			ChooseEquip(0);
 			Transform tip = EquipTooltipDlg.singleton.uiBehaviour.m_MainToolTip.transform;
 			Assert.Equal(new object[] { "Authenticate", "Unseal", true }, new object[] { GameStart.Label(tip, "Buttons/Button0/Text"), GameStart.Label(tip, "Buttons/Button1/Text"), GameStart.Shown(tip, "TopFrame/Bind") });
 

@@ -64,6 +64,46 @@ namespace XMainClient.Tests
 			return dlg;
 		}
 
+		private static void PressEquip(int index)
+		{
+			GameStart.Click(GameStart.Row(ItemSystemDlg.singleton._equipHandler.PanelObject.transform.Find("WrapContent"), index), "ItemTpl/Icon");
+		}
+
+		// The buttons that the equipment's tooltip shows.
+		private static List<Transform> TooltipButtons()
+		{
+			Transform tip = EquipTooltipDlg.singleton.uiBehaviour.m_MainToolTip.transform;
+			List<Transform> shown = new List<Transform>();
+			for (int i = 0; i < 4; i++)
+			{
+				Transform button = tip.Find("Buttons/Button" + i);
+				if ((button.GetComponent("XUIButton") as IXUIButton).IsVisible())
+				{
+					shown.Add(button);
+				}
+			}
+			return shown;
+		}
+
+		private static List<string> TooltipTexts()
+		{
+			return TooltipButtons().ConvertAll(button => GameStart.Label(button, "Text"));
+		}
+
+		private static void PressTooltip(string text)
+		{
+			Transform button = TooltipButtons().Find(b => GameStart.Label(b, "Text") == text);
+			Assert.NotNull(button);
+			button.gameObject.SendMessage("OnClick");
+		}
+
+		// The list's equipment pressed, then its tooltip's button of the text given.
+		private static void Choose(int index, string text)
+		{
+			PressEquip(index);
+			PressTooltip(text);
+		}
+
 		// The shown copies of a pool's template.
 		private static List<Transform> Rows(Transform parent)
 		{
@@ -114,9 +154,13 @@ namespace XMainClient.Tests
 			bonus.addQuality = 1u;
 			GameStart.AddItems(server, Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u), Attr(4u, 7101u, 1u, 0u), bonus), Stack(2100, 5000), Stack(2111, 1));
 			ItemSystemDlg dlg = OpenItemSystem();
-			XEquipReforgeDoc.Doc.SelectEquip(Helm);
+			PressEquip(0);
+			// The helm has its random attributes and is not bound: no authenticate, no unseal.
+			Assert.Equal(new[] { "Reforge", "Stunt" }, TooltipTexts());
+			PressTooltip("Reforge");
 
 			Transform panel = dlg._equipReforgeHandler.PanelObject.transform;
+			Assert.False(EquipTooltipDlg.singleton.IsVisible());
 			Assert.True(dlg._equipReforgeHandler.IsVisible());
 			Assert.Equal("icon_knight_helm", (panel.Find("Top/SmeltItem/Icon").GetComponent("XUISprite") as IXUISprite).spriteName);
 			Transform attrs = panel.Find("AttrParent");
@@ -143,7 +187,7 @@ namespace XMainClient.Tests
 				GameStart.AddItems(server, helm, Stack(2100, 5000), Stack(2111, 10));
 				ItemSystemDlg dlg = OpenItemSystem();
 				XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
-				doc.SelectEquip(Helm);
+				Choose(0, "Reforge");
 				Transform panel = dlg._equipReforgeHandler.PanelObject.transform;
 
 				GameStart.Click(Rows(panel.Find("AttrParent"))[1], "Lock/UnLock");
@@ -190,7 +234,7 @@ namespace XMainClient.Tests
 			{
 				GameStart.AddItems(server, Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u)), Stack(2100, 5000), Stack(2111, 1));
 				ItemSystemDlg dlg = OpenItemSystem();
-				XEquipReforgeDoc.Doc.SelectEquip(Helm);
+				Choose(0, "Reforge");
 
 				GameStart.Click(dlg._equipReforgeHandler.PanelObject.transform, "Bottom/ReforgeBtn");
 				Assert.Equal("Not enough Reforge Stone", GameStart.TipText);
@@ -239,7 +283,10 @@ namespace XMainClient.Tests
 			GameStart.AddItems(server, Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u), Attr(1u, 2u, 100u, 1u), Attr(1u, 3u, 500u, 1u)), Equip(51UL, 2104));
 			ItemSystemDlg dlg = OpenItemSystem();
 			XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
-			doc.SelectEquip(Helm);
+			// Item 2104 is in neither the reforge table nor the stunt one.
+			PressEquip(1);
+			Assert.Empty(TooltipTexts());
+			Choose(0, "Reforge");
 			Transform panel = dlg._equipReforgeHandler.PanelObject.transform;
 			List<Transform> rows = Rows(panel.Find("AttrParent"));
 
@@ -254,7 +301,7 @@ namespace XMainClient.Tests
 			GameStart.Click(rows[1], "Lock/Lock");
 			Assert.Equal("1000", GameStart.Label(panel, "Bottom/NeedGoldLab"));
 
-			doc.SelectEquip(51UL);
+			PressEquip(1);
 			Assert.Equal("This equipment cannot be reforged", GameStart.TipText);
 			Assert.Equal(Helm, doc.SelectUid);
 		}
@@ -268,7 +315,7 @@ namespace XMainClient.Tests
 				helm.authentic.ppt = 1000u;
 				GameStart.AddItems(server, helm, Stack(2100, 5000), Stack(2111, 10));
 				OpenItemSystem();
-				XEquipReforgeDoc.Doc.SelectEquip(Helm);
+				Choose(0, "Reforge");
 				EquipReforgeRes roll = new EquipReforgeRes { authenticAttr = new ItemAuthentic() };
 				roll.authenticAttr.attrs.Add(Rolled(1u, 50u, 1u));
 				Process_RpcC2G_EquipReforge.OnReply(new EquipReforgeArg { opType = 1u }, roll);
@@ -308,10 +355,12 @@ namespace XMainClient.Tests
 			helm.stunts.Add(Stunt(7102u, 2u, 2u, true));
 			GameStart.AddItems(server, helm);
 			ItemSystemDlg dlg = OpenItemSystem();
-			XEquipStuntDoc.Doc.SelectEquip(Helm);
+			Choose(0, "Stunt");
 
 			Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
+			Assert.False(EquipTooltipDlg.singleton.IsVisible());
 			Assert.True(dlg._equipStuneHandler.IsVisible());
+			Assert.Equal("icon_knight_helm", GameStart.Sprite(bg, "EquipItem/Icon"));
 			Transform list = bg.Find("Enchant/StuntList");
 			Assert.Equal(new[] { "Flame I", "Frost II" }, Texts(list, "BeforeAttr"));
 			Assert.Equal(new[] { false, true }, Rows(list).ConvertAll(row => row.Find("Sprite").gameObject.activeSelf));
@@ -329,7 +378,7 @@ namespace XMainClient.Tests
 				GameStart.AddItems(server, helm, Stack(2100, 1000), Stack(2121, 3));
 				ItemSystemDlg dlg = OpenItemSystem();
 				XEquipStuntDoc doc = XEquipStuntDoc.Doc;
-				doc.SelectEquip(Helm);
+				Choose(0, "Stunt");
 				// What picking the stone in the stone list does.
 				doc.SelectItemId = 2121;
 				doc.RefreshStuntHandler();
@@ -376,7 +425,7 @@ namespace XMainClient.Tests
 			helm.stunts.Add(Stunt(7101u, 1u, 1u));
 			GameStart.AddItems(server, helm, Stack(2100, 1000), Stack(2121, 1), Stack(2122, 1), Stack(2123, 1), Stack(2111, 1));
 			ItemSystemDlg dlg = OpenItemSystem();
-			XEquipStuntDoc.Doc.SelectEquip(Helm);
+			Choose(0, "Stunt");
 			Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
 
 			GameStart.Click(bg, "SelectFrame/Select");
@@ -402,7 +451,7 @@ namespace XMainClient.Tests
 			GameStart.AddItems(server, helm, Equip(51UL, 2104), Stack(2121, 1), Stack(2122, 2));
 			ItemSystemDlg dlg = OpenItemSystem();
 			XEquipStuntDoc doc = XEquipStuntDoc.Doc;
-			doc.SelectEquip(Helm);
+			Choose(0, "Stunt");
 			Transform bg = dlg._equipStuneHandler.PanelObject.transform.Find("Bg");
 
 			// The helm's Flame III covers all the Flame stone gives, so only the Frost stone is listed.
@@ -426,7 +475,7 @@ namespace XMainClient.Tests
 			Assert.Equal("The equipment already had this stunt", GameStart.TipText);
 			Assert.Equal(2u, doc.NewStuntType);
 
-			doc.SelectEquip(51UL);
+			PressEquip(1);
 			Assert.Equal("This equipment cannot take a stunt", GameStart.TipText);
 			Assert.Equal(0UL, doc.SelectEquipUid);
 		}
@@ -435,6 +484,7 @@ namespace XMainClient.Tests
 		public void Dispose()
 		{
 			ItemSystemDlg.singleton.UnLoad();
+			EquipTooltipDlg.singleton.UnLoad();
 			DlgBase<XEquipReforgeReplaceDlg, XequipReforgeReplaceBehaviour>.singleton.UnLoad();
 			DlgBase<ModalDlg, ModalDlgBehaviour>.singleton.SetVisible(false, true);
 		}
