@@ -30,6 +30,9 @@ namespace XMainClient
 			XSingleton<XEntityMgr>.singleton.CreatePlayer(XSingleton<XAttributeMgr>.singleton.XPlayerData);
 			// A role that carries and wears nothing comes with no bag.
 			XBagDocument.BagDoc.Init(this.Data.roleData.Bag ?? new BagContent());
+			// The machines first: the one fought with wears the skin its entry chose.
+			XMachineArmorDocument.Doc.AllMechaInfoList = this.Data.roleData.Mechas;
+			XMachineArmorDocument.Doc.FightingMechaid = this.Data.roleData.FightingMechaID;
 		}
 	}
 }

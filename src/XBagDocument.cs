@@ -47,9 +47,10 @@ namespace XMainClient
 			return count;
 		}
 
+		// Carried or worn.
 		public XItem GetItemByUID(ulong uid)
 		{
-			return this.ItemBag.Find(item => item.uid == uid);
+			return this.ItemBag.Find(item => item.uid == uid) ?? this.EquipBag.GetItemByUID(uid) ?? this.EmblemBag.GetItemByUID(uid) ?? this.ArtifactBag.GetItemByUID(uid);
 		}
 
 		public XBodyBag EquipBag = new XBodyBag();

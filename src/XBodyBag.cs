@@ -33,6 +33,11 @@ namespace XMainClient
 			}
 		}
 
+		public XItem GetItemByUID(ulong uid)
+		{
+			return this._slots.Find(item => item != null && item.uid == uid);
+		}
+
 		public bool HasItem(ulong uid)
 		{
 			return this._slots.Exists(item => item != null && item.uid == uid);

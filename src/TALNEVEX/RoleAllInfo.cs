@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace TALNEVEX
@@ -10,5 +11,12 @@ namespace TALNEVEX
 
 		[ProtoMember(2)]
 		public BagContent Bag { get; set; }
+
+		// The role's machines, and the one it fights with.
+		[ProtoMember(3)]
+		public List<MechaOne> Mechas { get; } = new List<MechaOne>();
+
+		[ProtoMember(4)]
+		public uint FightingMechaID { get; set; }
 	}
 }

@@ -26,6 +26,12 @@ namespace XMainClient.UI
 			DlgHandlerBase.EnsureCreate<XEquipInheritHandler>(ref this.m_equipInheritHandler, base.uiBehaviour.m_Pages, false, this);
 		}
 
+		protected override void OnUnload()
+		{
+			base.OnUnload();
+			DlgHandlerBase.EnsureUnload<XEquipInheritHandler>(ref this.m_equipInheritHandler);
+		}
+
 		protected override void OnShow()
 		{
 			base.OnShow();

@@ -53,10 +53,13 @@ namespace XMainClient.Tests
 
 		private const uint InheritRpc = 16830u;
 
-		// The inherit page of a level 40 warrior in the hall, with a worn-out helm in the bag.
-		private static Transform OpenInheritPage(GameServer.GameServer server)
+		private const uint ReforgeRpc = 32191u;
+
+		// The inherit page of the role in the hall.
+		private static Transform OpenInheritPage(GameServer.GameServer server, RoleAllInfo role)
 		{
-			GameStart.Hall(server, 40u, 1u, Equip(Helm, 2103, 0));
+			GameStart.Login(server, role);
+			GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
 			EquipCreateDlg dlg = EquipCreateDlg.singleton;
 			dlg.UnLoad();
 			dlg.Load();
@@ -88,7 +91,8 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				Transform page = OpenInheritPage(server);
+				// A level 40 warrior with a helm in the bag.
+				Transform page = OpenInheritPage(server, GameStart.Role(40u, 1u, Equip(Helm, 2103, 0)));
 				Transform row = GameStart.Row(page.Find("ItemList/WrapContent"), 0);
 				Assert.Equal(new[] { "Warrior", "Warrior Helm", "Helm", "Warlord Helm" }, new[] { GameStart.Label(page, "Prof/V"), Suits(page)[0], Suits(page)[1], GameStart.Label(row, "Name") });
 				server.QueueReply(InheritRpc, GameStart.Bytes(new ItemInheritRes { errorCode = ErrorCode.ERR_FAILED }));
@@ -104,6 +108,41 @@ namespace XMainClient.Tests
 				Assert.Equal(new object[] { 2, "Archer", "Guardian Helm" }, new object[] { XEquipInheritDoc.Doc.CurProf, GameStart.Label(page, "Prof/V"), GameStart.Label(row, "Name") });
 				Assert.Single(Suits(page));
 			}
+		}
+
+		// The inherit reply's item change turns the worn helm into the Warlord Helm where it is worn:
+		// the inherit row loses its dot and finds no Knight Helm to give up, and the psychic and
+		// reforge panels show the new helm and send its uid.
+		[Fact]
+		public void AnItemNoticeChangesTheWornHelmForTheInheritPsychicAndReforgePanels()
+		{
+			using GameServer.GameServer server = GameStart.StartOnline();
+			RoleAllInfo role = GameStart.Role(40u, 1u, GameStart.Item(70UL, 2111, 9), GameStart.Item(71UL, 2100, 5000));
+			role.Bag.Equips.Add(Equip(Helm, 2103, 0));
+			Transform row = GameStart.Row(OpenInheritPage(server, role).Find("ItemList/WrapContent"), 0);
+			GameObject dot = row.Find("RedPoint").gameObject;
+			Assert.True(dot.activeSelf);
+			GameStart.Click(row, "BtnInherit");
+			GameServer.ReceivedFrame request = GameStart.Request(server, InheritRpc);
+			Assert.Equal(Helm, GameStart.Message<ItemInheritArg>(request.Data).itemUID);
+			GameStart.ReplyWithChange(server, request, new ItemInheritRes(), Equip(Helm, 2132, 0));
+			Assert.True(GameStart.FramesUntil(() => !dot.activeSelf));
+			GameStart.Click(row, "BtnInherit");
+			GameStart.TipIs("No equipment to inherit");
+			Assert.Equal(1, GameStart.Count(server, InheritRpc));
+
+			// The item list shows carried equipment only: the worn helm is chosen by its uid, as a
+			// tooltip button would choose it.
+			Transform panel = OpenPsychicPanel();
+			EquipInjectPsychicDocument.Doc.SelectEquip(Helm, 0UL, false);
+			Assert.Equal("Warlord Helm", GameStart.Label(panel, "Top/Name"));
+			GameStart.Click(panel, "InjectBtn");
+			Assert.Equal(Helm, Sent<EquipInjectPsychicArg>(server, InjectRpc).uid);
+			XEquipReforgeDoc.Doc.SelectEquip(Helm);
+			Transform reforge = ItemSystemDlg.singleton._equipReforgeHandler.PanelObject.transform;
+			Assert.Equal("icon_warlord_helm", GameStart.Sprite(reforge, "Top/SmeltItem/Icon"));
+			GameStart.Click(reforge, "Bottom/ReforgeBtn");
+			Assert.Equal(Helm, Sent<EquipReforgeArg>(server, ReforgeRpc).equipUid);
 		}
 
 		// A suit's dot needs every cost item and the cost equipment worn; a class's own suits come

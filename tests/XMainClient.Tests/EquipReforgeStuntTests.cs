@@ -140,7 +140,7 @@ namespace XMainClient.Tests
 			{
 				Item helm = Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u), Attr(1u, 2u, 100u, 1u));
 				helm.authentic.ppt = 270u;
-				GameStart.AddItems(server, helm, Stack(2100, 5000), Stack(2111, 10));
+				GameStart.Login(server, 40u, 1u, helm, Stack(2100, 5000), Stack(2111, 10));
 				ItemSystemDlg dlg = OpenItemSystem();
 				XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
 				doc.SelectEquip(Helm);
@@ -206,7 +206,7 @@ namespace XMainClient.Tests
 			using GameServer.GameServer server = GameStart.StartOnline();
 			Item helm = Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u));
 			helm.changeAttr.Add(new TALNEVEX.ItemChangeAttr { AttrID = 2u, AttrValue = 100u });
-			GameStart.AddItems(server, helm);
+			GameStart.Login(server, 40u, 1u, helm);
 			XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
 			doc.SelectEquip(Helm);
 			EquipReforgeArg reforge = new EquipReforgeArg { opType = 1u };
@@ -266,7 +266,7 @@ namespace XMainClient.Tests
 			{
 				Item helm = Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u));
 				helm.authentic.ppt = 1000u;
-				GameStart.AddItems(server, helm, Stack(2100, 5000), Stack(2111, 10));
+				GameStart.Login(server, 40u, 1u, helm, Stack(2100, 5000), Stack(2111, 10));
 				OpenItemSystem();
 				XEquipReforgeDoc.Doc.SelectEquip(Helm);
 				EquipReforgeRes roll = new EquipReforgeRes { authenticAttr = new ItemAuthentic() };

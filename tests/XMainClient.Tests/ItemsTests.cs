@@ -31,7 +31,8 @@ namespace XMainClient.Tests
 		[Fact]
 		public void ClickingAnItemOfEachKindShowsItsNameInTheTooltipOfItsKind()
 		{
-			GameStart.Start();
+			using GameServer.GameServer server = GameStart.StartOnline();
+			GameStart.Login(server, 1u, 1u);
 			var kinds = new (int id, ITooltipDlg dlg, string name)[]
 			{
 				(101, ItemTooltipDlg.singleton, "[8fd44b]Healing Potion[-]"),
@@ -68,7 +69,7 @@ namespace XMainClient.Tests
 			TALNEVEX.Item relic = GameStart.Item(9UL, 701, 1);
 			relic.changeAttr.Add(new TALNEVEX.ItemChangeAttr { AttrID = 1u, AttrValue = 10u });
 			relic.changeAttr.Add(new TALNEVEX.ItemChangeAttr { AttrID = 2u, AttrValue = 20u });
-			GameStart.AddItems(server, relic);
+			GameStart.Login(server, 1u, 1u, relic);
 			XSingleton<UiUtility>.singleton.ShowTooltipDialog(XBagDocument.BagDoc.GetItemByUID(9UL), null, null, false, 0u, false);
 			GameObject tip = MainTip(AncientTooltipDlg.singleton);
 			Assert.Equal("[ff3e3e]Ancient Relic[-]", Text(tip, "TopFrame/Name"));

@@ -13,13 +13,16 @@ namespace XMainClient.Tests
 	{
 		private const uint MechaOperation = 33871u;
 
-		// The player at level 30 in the hall, owning the machines given (as the login data would).
-		private static XMachineArmorDocument Hall(GameServer.GameServer server, params MechaOne[] owned)
+		// The role notice's player of profession 1 at level 30, owning the machines given and fighting
+		// with the one named (0: none), in the hall.
+		private static XMachineArmorDocument Hall(GameServer.GameServer server, uint fighting, params MechaOne[] owned)
 		{
-			GameStart.Hall(server, 30u, 0u);
-			XMachineArmorDocument doc = XMachineArmorDocument.Doc;
-			doc.AllMechaInfoList = new List<MechaOne>(owned);
-			return doc;
+			RoleAllInfo role = GameStart.Role(30u, 1u);
+			role.Mechas.AddRange(owned);
+			role.FightingMechaID = fighting;
+			GameStart.Login(server, role);
+			GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
+			return XMachineArmorDocument.Doc;
 		}
 
 		private static MechaOne Mecha(uint id, uint level, uint chip, uint skin, params uint[] skins)
@@ -30,8 +33,8 @@ namespace XMainClient.Tests
 		}
 
 		// Opens the dialog (its machine row template holding three chip slots) and returns its two
-		// machine rows and three skill rows.
-		private static XMachineArmorDlg OpenDlg(out Transform[] rows, out Transform[] skills)
+		// machine rows and its list of skills.
+		private static XMachineArmorDlg OpenDlg(out Transform[] rows, out Transform skills)
 		{
 			XMachineArmorDlg dlg = XMachineArmorDlg.singleton;
 			dlg.UnLoad();
@@ -43,8 +46,7 @@ namespace XMainClient.Tests
 			}
 			dlg.SetVisible(true, true);
 			rows = new[] { GameStart.Row(machines, 0), GameStart.Row(machines, 1) };
-			Transform skillWrap = dlg.uiBehaviour.SkillsWrapContent.gameObject.transform;
-			skills = new[] { GameStart.Row(skillWrap, 0), GameStart.Row(skillWrap, 1), GameStart.Row(skillWrap, 2) };
+			skills = dlg.uiBehaviour.SkillsWrapContent.gameObject.transform;
 			return dlg;
 		}
 
@@ -76,28 +78,30 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void DialogShowsTheOwnedMachineFirstWithItsLevelChipsSkinAndSkills()
+		public void DialogShowsTheRolesMachinesOwnedTheOneFoughtWithMarkedAndTheChosenOnesSkinAndSkills()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 1u, 102u, 101u, 102u));
-			doc.FightingMechaid = 1u;
+			Hall(server, 1u, Mecha(1u, 1u, 1u, 102u, 101u, 102u), Mecha(2u, 1u, 0u, 201u, 201u));
 			Transform[] rows;
-			Transform[] skills;
+			Transform skills;
 			XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
 
-			Assert.Equal("Iron Guard", GameStart.Label(rows[0], "Name"));
-			Assert.Equal("Falcon", GameStart.Label(rows[1], "Name"));
-			Assert.Equal("avatar_iron_guard", GameStart.Sprite(rows[0], "HeadIcon"));
-			Assert.Equal("700", GameStart.Label(rows[0], "PowerPoint"));
-			Assert.True(Shown(rows[0], "Select") && Shown(rows[0], "Fight"));
-			Assert.True(Shown(rows[0], "Chips/chipTpl0"));
-			Assert.False(Shown(rows[0], "Chips/chipTpl1"));
-			Assert.False(Shown(rows[1], "Select"));
+			// Both owned at star 1, the higher quality first: power of the star and chip owned
+			// (400 and 350 Attack at 2 a point), one chip lit, the one fought with marked.
+			Assert.Equal(new[] { "Falcon", "800", "Iron Guard", "700" }, new[] { GameStart.Label(rows[0], "Name"), GameStart.Label(rows[0], "PowerPoint"), GameStart.Label(rows[1], "Name"), GameStart.Label(rows[1], "PowerPoint") });
+			Assert.True(Shown(rows[0], "Chips/chipTpl0") && Shown(rows[1], "Chips/chipTpl0"));
+			Assert.Equal(new[] { false, true }, new[] { Shown(rows[0], "Fight"), Shown(rows[1], "Fight") });
 
-			Assert.Equal("Lv.2", GameStart.Label(skills[0], "Text"));
-			Assert.Equal("icon_mecha_punch", GameStart.Sprite(skills[0], "Icon"));
-			Assert.False(Shown(skills[1], "Lock"));
-			Assert.True(Shown(skills[2], "Lock"));
+			rows[1].gameObject.SendMessage("OnClick");
+			Assert.Equal("avatar_iron_guard", GameStart.Sprite(rows[1], "HeadIcon"));
+			Assert.True(Shown(rows[1], "Select"));
+			Assert.False(Shown(rows[1], "Chips/chipTpl1"));
+			Assert.False(Shown(rows[0], "Select"));
+
+			Assert.Equal("Lv.2", GameStart.Label(GameStart.Row(skills, 0), "Text"));
+			Assert.Equal("icon_mecha_punch", GameStart.Sprite(GameStart.Row(skills, 0), "Icon"));
+			Assert.False(Shown(GameStart.Row(skills, 1), "Lock"));
+			Assert.True(Shown(GameStart.Row(skills, 2), "Lock"));
 			Assert.Equal(new[] { "Max HP 100", "Max MP 50" }, PoolRows(ui.AttributeTplUp));
 			Assert.Equal(new[] { "Max HP 250", "Max MP 50" }, PoolRows(ui.AttributeTplDown));
 			Assert.Equal("Transform lasts 25s", ui.FightTip.GetText());
@@ -114,10 +118,10 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 1u, 101u, 101u));
+				XMachineArmorDocument doc = Hall(server, 0u, Mecha(1u, 1u, 1u, 101u, 101u));
 				GameStart.AddItems(server, GameStart.Item(1UL, 901, 2), GameStart.Item(2UL, 902, 5));
 				Transform[] rows;
-				Transform[] skills;
+				Transform skills;
 				XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
 
 				rows[1].gameObject.SendMessage("OnClick");
@@ -164,10 +168,9 @@ namespace XMainClient.Tests
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
+				XMachineArmorDocument doc = Hall(server, 1u, Mecha(1u, 1u, 0u, 101u, 101u));
 				// A scene whose fights the server drives (SceneList's SyncMode): the transform is asked of it.
 				GameStart.EnterScene(server, 2u, SceneType.SCENE_WORLDBOSS);
-				doc.FightingMechaid = 1u;
 				BattleMain battle = DlgBase<BattleMain, BattleMainBehaviour>.singleton;
 				battle.SetVisible(true, true);
 
@@ -192,13 +195,13 @@ namespace XMainClient.Tests
 		public void SkillPreviewAndIntroTipShowTheSelectedMachinesSkillsAndText()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
+			Hall(server, 0u, Mecha(1u, 1u, 0u, 101u, 101u));
 			Transform[] rows;
-			Transform[] skills;
+			Transform skills;
 			XMachineArmorDlgBehavior ui = OpenDlg(out rows, out skills).uiBehaviour;
 			XMachineSkillPreviewView preview = XMachineSkillPreviewView.singleton;
 
-			skills[0].Find("Icon").gameObject.SendMessage("OnClick");
+			GameStart.Row(skills, 0).Find("Icon").gameObject.SendMessage("OnClick");
 			Assert.True(preview.IsVisible());
 			XMachineSkillPreviewBehavior tip = preview.uiBehaviour;
 			Assert.Equal("Rocket Punch(2/3)", tip.m_SkillName_L.GetText());
@@ -209,7 +212,7 @@ namespace XMainClient.Tests
 			Assert.Equal("Deals 25% attack plus 50 damage.", tip.m_SkillNextDesc.GetText());
 			Assert.False(tip.m_MechaLevelTip.gameObject.activeSelf);
 
-			skills[2].Find("Icon").gameObject.SendMessage("OnClick");
+			GameStart.Row(skills, 2).Find("Icon").gameObject.SendMessage("OnClick");
 			Assert.Equal("Energy Shield(1/1)", tip.m_SkillName_L.GetText());
 			Assert.Equal("Buff skill", tip.m_SkillType_L.GetText());
 			Assert.Equal("Max level reached", tip.m_SkillNextDesc.GetText());
@@ -230,7 +233,7 @@ namespace XMainClient.Tests
 		public void LevelUpReplyAddsAChipUntilTheStarIsFullThenBreaksAndStopsAtTheTopStar()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			XMachineArmorDocument doc = Hall(server, Mecha(1u, 2u, 0u, 101u, 101u), Mecha(2u, 0u, 0u, 201u, 201u));
+			XMachineArmorDocument doc = Hall(server, 0u, Mecha(1u, 2u, 0u, 101u, 101u), Mecha(2u, 0u, 0u, 201u, 201u));
 			MechaOperationArg levelUp2 = new MechaOperationArg { type = MechaOpType.MechaOpType_LevelUp, mechaID = 2u };
 			Process_RpcC2G_MechaOperation.OnReply(levelUp2, new MechaOperationRes());
 			Assert.Equal(1u, doc.GetCurrentChipLevel(2u, 0u));
@@ -252,7 +255,7 @@ namespace XMainClient.Tests
 		public void LevelUpConditionsNameTheFirstMissingItemAndSetTheSystemRedPoint()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			XMachineArmorDocument doc = Hall(server, Mecha(1u, 0u, 0u, 101u, 101u));
+			XMachineArmorDocument doc = Hall(server, 0u, Mecha(1u, 0u, 0u, 101u, 101u));
 			Assert.Equal(902, doc.IsLevelUpConditionsMet(1u));
 			Assert.Equal(901, doc.IsLevelUpConditionsMet(2u));
 			Assert.False(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_Machine));
@@ -261,7 +264,7 @@ namespace XMainClient.Tests
 			Assert.Equal(0, doc.IsLevelUpConditionsMet(1u));
 			Assert.True(XSingleton<XGameSysMgr>.singleton.GetSysRedPointState(XSysDefine.XSys_Machine));
 
-			doc.AllMechaInfoList = new List<MechaOne> { Mecha(1u, 2u, 0u, 101u, 101u) };
+			Hall(server, 0u, Mecha(1u, 2u, 0u, 101u, 101u));
 			Assert.Equal(-1, doc.IsLevelUpConditionsMet(1u));
 			Assert.False(doc.IsCanUpgrade(1u));
 		}
@@ -270,9 +273,9 @@ namespace XMainClient.Tests
 		public void ShowingListKeepsMachinesOfThePlayersLevelOwnedFirstThenByQuality()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			XMachineArmorDocument doc = Hall(server);
+			XMachineArmorDocument doc = Hall(server, 0u);
 			Assert.Equal(new[] { 2u, 1u }, doc.GetShowingMechaList());
-			doc.AllMechaInfoList = new List<MechaOne> { Mecha(1u, 0u, 0u, 101u, 101u) };
+			Hall(server, 0u, Mecha(1u, 0u, 0u, 101u, 101u));
 			Assert.Equal(new[] { 1u, 2u }, doc.GetShowingMechaList());
 			GameStart.LevelChange(server, 15u);
 			Assert.Equal(new[] { 1u }, doc.GetShowingMechaList());
@@ -282,7 +285,7 @@ namespace XMainClient.Tests
 		public void SkillsUnlockWithTheOwnedStarAndTheNextStarMarksNewAndRaisedSkills()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
+			XMachineArmorDocument doc = Hall(server, 0u, Mecha(1u, 1u, 0u, 101u, 101u));
 			List<MechaSkillData> skills = doc.GetMachineSkills(1u);
 			Assert.Equal(new uint[] { 2u, 1u, 1u }, skills.ConvertAll(s => s.skillLevel));
 			Assert.Equal(new[] { false, false, true }, skills.ConvertAll(s => s.isLocked));
@@ -299,8 +302,7 @@ namespace XMainClient.Tests
 		public void SkinRepliesActivateAndChooseAndTheRedDotNeedsTheItemOrTheStar()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
-			doc.FightingMechaid = 1u;
+			XMachineArmorDocument doc = Hall(server, 1u, Mecha(1u, 1u, 0u, 101u, 101u));
 			Assert.False(doc.TheSkinHadRedDot(1u, 102u));
 			Assert.False(doc.TheSkinHadRedDot(1u, 103u));
 			GameStart.AddItems(server, GameStart.Item(3UL, 903, 1));
@@ -343,7 +345,7 @@ namespace XMainClient.Tests
 		public void TheSkinViewListsTheMachinesSkinsActivatesOneByTheReplyAndWearsTheChosenOne()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			GameStart.Hall(server, 30u, 0u);
+			Hall(server, 0u);
 			GameStart.AddItems(server, GameStart.Item(1UL, 901, 1));
 			XMachineArmorDlg dlg = XMachineArmorDlg.singleton;
 			dlg.UnLoad();
@@ -380,8 +382,7 @@ namespace XMainClient.Tests
 		public void OfflineTheTransformFollowsTheMachineBuffAndEndingItRestoresHpAndMpRatios()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			XMachineArmorDocument doc = Hall(server, Mecha(1u, 1u, 0u, 101u, 101u));
-			doc.FightingMechaid = 1u;
+			XMachineArmorDocument doc = Hall(server, 1u, Mecha(1u, 1u, 0u, 101u, 101u));
 			XAttributes attrs = XSingleton<XAttributeMgr>.singleton.XPlayerData;
 			attrs.SetAttr(XAttributeDefine.XAttr_CurrentHP_Basic, 400.0);
 			attrs.SetAttr(XAttributeDefine.XAttr_MaxHP_Total, 1000.0);
