@@ -46,7 +46,7 @@ namespace XMainClient.Tests
 			const uint GetDragonSoul = 17355u, RandomBossRequest = 28256u;
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				GameStart.Login(server, 10u, 0u);
+				GameStart.Login(server, 10u, 1u);
 				GameStart.EnterScene(server, 1u, TALNEVEX.SceneType.SCENE_HALL);
 				Assert.NotNull(server.WaitFor(RandomBossRequest, 5000));
 				Assert.Null(server.WaitFor(GetDragonSoul, 300));

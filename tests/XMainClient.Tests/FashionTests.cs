@@ -46,7 +46,7 @@ namespace XMainClient.Tests
 			DlgBase<WeekFashionShowDlg, WeekFashionShowBehaviour>.singleton.UnLoad();
 			DlgBase<WeekFashionVs, WeekFashionVsBehaviour>.singleton.UnLoad();
 			GameServer.GameServer server = GameStart.StartOnline();
-			TALNEVEX.RoleAllInfo role = GameStart.Role(level, 0u);
+			TALNEVEX.RoleAllInfo role = GameStart.Role(level, 1u);
 			role.Brief.roleid = 5UL;
 			GameStart.Login(server, role);
 			GameStart.HideTip();

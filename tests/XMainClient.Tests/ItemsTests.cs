@@ -23,7 +23,7 @@ namespace XMainClient.Tests
 		// The role logs in wearing the first items given and carrying the others.
 		private static void Login(GameServer.GameServer server, TALNEVEX.Item[] worn, params TALNEVEX.Item[] carried)
 		{
-			TALNEVEX.RoleAllInfo role = GameStart.Role(1u, 0u, carried);
+			TALNEVEX.RoleAllInfo role = GameStart.Role(1u, 1u, carried);
 			role.Bag.Equips.AddRange(worn);
 			GameStart.Login(server, role);
 		}

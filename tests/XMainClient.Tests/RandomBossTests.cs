@@ -56,7 +56,7 @@ namespace XMainClient.Tests
 		private static GameServer.GameServer Start()
 		{
 			GameServer.GameServer server = GameStart.StartOnline();
-			RoleAllInfo role = GameStart.Role(40u, 0u);
+			RoleAllInfo role = GameStart.Role(40u, 1u);
 			role.Brief.roleid = Me;
 			GameStart.Login(server, role);
 			GameStart.EnterScene(server, 1u, SceneType.SCENE_HALL);
@@ -349,7 +349,7 @@ namespace XMainClient.Tests
 		public void TeamNoticesTipWhenAnotherRoleOfTheSceneJoinsLeavesOrIsKicked()
 		{
 			using GameServer.GameServer server = GameStart.StartOnline();
-			RoleAllInfo role = GameStart.Role(0u, 0u);
+			RoleAllInfo role = GameStart.Role(0u, 1u);
 			role.Brief.roleid = Me;
 			GameStart.Login(server, role);
 			GameStart.EnterScene(server, 2301u, SceneType.SCENE_WORLDBOSS);

@@ -49,7 +49,7 @@ namespace XMainClient.Tests
 		private static GameServer.GameServer StartAs(ulong id, string name, uint level)
 		{
 			GameServer.GameServer server = GameStart.StartOnline();
-			RoleAllInfo role = GameStart.Role(level, 0u);
+			RoleAllInfo role = GameStart.Role(level, 1u);
 			role.Brief.roleid = id;
 			role.Brief.name = name;
 			GameStart.Login(server, role);
