@@ -123,8 +123,8 @@ namespace XMainClient
 
         /// <summary>
         /// id is an index into InviteList, in the order OnGetInfo built it, and must be in range.
-        /// The entry is removed before any check, so on the level-check return below it stays
-        /// removed and the view is not redrawn.
+        /// The entry is removed before any check, so when the level check below blocks the request
+        /// it stays removed, and the view is redrawn without it.
         /// </summary>
         public void ReqRefuse(int id)
         {
@@ -164,7 +164,7 @@ namespace XMainClient
                         if (!XGuildInheritDocument.IsInherit(data.level))
                         {
                             XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("ERR_GUILD_INHERIT_LVL"),"fece00");
-                            return;
+                            break;
                         }
 
                         //发协议
@@ -185,7 +185,7 @@ namespace XMainClient
         }
 
         /// <summary>
-        /// Same index rule and removal order as ReqRefuse, including the level-check return.
+        /// Same index rule and removal order as ReqRefuse, including the level check.
         /// </summary>
         public void ReqAgree(int id)
         {
@@ -221,7 +221,7 @@ namespace XMainClient
                         if (!XGuildInheritDocument.IsInherit(data.level))
                         {
                             XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("ERR_GUILD_INHERIT_LVL"),"fece00");
-                            return;
+                            break;
                         }
 
                         //发协议

@@ -65,6 +65,13 @@ namespace XMainClient
 					}
 				}
 			}
+			// The answered applications leave the invite inbox, as the team invite reply's do.
+			XEventHintDocument hint = XDocuments.GetSpecificDocument<XEventHintDocument>(XEventHintDocument.uuID);
+			hint.InviteList.RemoveAll(info => info.type == InviteType.Friendinvite && oArg.roleid.Contains(info.invitorid));
+			if (hint.View != null && hint.View.IsVisible())
+			{
+				hint.View.RefreshInviteUI();
+			}
 		}
 
 		public void AddFriendRes(ErrorCode errorcode, ulong friendroleid)

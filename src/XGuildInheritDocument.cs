@@ -83,6 +83,12 @@ namespace XMainClient
 				return;
 			}
 			this.InheritList.Clear();
+			XEventHintDocument hint = XDocuments.GetSpecificDocument<XEventHintDocument>(XEventHintDocument.uuID);
+			hint.InviteList.RemoveAll(info => info.type == InviteType.GuildInherit);
+			if (hint.View != null && hint.View.IsVisible())
+			{
+				hint.View.RefreshInviteUI();
+			}
 		}
 
 		// A mentor passes on experience only to a lower level: the player must be below the mentor.

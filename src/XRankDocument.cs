@@ -106,21 +106,14 @@ namespace XMainClient
 			return rankList;
 		}
 
-		// A failed reply keeps the board as it was.
+		// A failed reply shows its tip, for a type without a board here too, and keeps the board as it was.
 		public void OnGetRankList(ClientQueryRankListRes oRes)
 		{
-			if (oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
-			{
-				XSingleton<UiUtility>.singleton.ShowErrorCode(oRes.ErrorCode);
-				return;
-			}
 			XBaseRankList rankList = this.GetRankList((RankeType)oRes.RankType);
-			if (rankList == null)
+			if (rankList != null || oRes.ErrorCode != ErrorCode.ERR_SUCCESS)
 			{
-				return;
+				XRankDocument.FillRankList(oRes, rankList);
 			}
-			XRankDocument.ProcessRankListData(oRes.RankList, rankList);
-			XRankDocument.ProcessSelfRankData(oRes, rankList);
 		}
 
 		// The appearance of the entry chosen on the board.

@@ -55,8 +55,9 @@ namespace XMainClient.Tests
 				Assert.Equal(2, hint.InviteList.Count);
 				Reply(server, InvHistory, new InvHistoryRes());
 				view.uiBehaviour.BtnIgnore.gameObject.SendMessage("OnClick");
-				Assert.True(GameStart.FramesUntil(() => hint.InviteList.Count == 1));
-				Assert.Equal("Ann", hint.InviteList[0].invitorName);
+				Transform rows = view.uiBehaviour.WrapContent.gameObject.transform;
+				Assert.True(GameStart.FramesUntil(() => !rows.GetChild(1).gameObject.activeSelf));
+				Assert.Equal("Ann", GameStart.Label(rows.GetChild(0), "Name"));
 				// Nothing is left to ignore: a third press sends no request.
 				view.uiBehaviour.BtnIgnore.gameObject.SendMessage("OnClick");
 				GameStart.Frames(5);

@@ -120,11 +120,6 @@ namespace XMainClient.Tests
 			Assert.False(DlgBase<XShareGameView, ShareGameBehaviour>.singleton.uiBehaviour.spTips.IsVisible());
 		}
 
-		private static XEventHintDocument HintDoc
-		{
-			get { return XDocuments.GetSpecificDocument<XEventHintDocument>(XEventHintDocument.uuID); }
-		}
-
 		private static XInviteCodeEventDocument InviteDoc
 		{
 			get { return XDocuments.GetSpecificDocument<XInviteCodeEventDocument>(XInviteCodeEventDocument.uuID); }
@@ -139,47 +134,69 @@ namespace XMainClient.Tests
 			return res;
 		}
 
+		// The inbox opened afresh on the server's reply, its rows once the first one shows.
+		private static Transform OpenInbox(GameServer.GameServer server, GetAllNotfyInfoRes inbox)
+		{
+			server.QueueReply(new RpcC2M_GetAllNotfyInfo().GetRpcType(), GameStart.Bytes(inbox));
+			XEventHintView view = DlgBase<XEventHintView, XEventHintViewBehaviour>.singleton;
+			view.UnLoad();
+			view.SetVisible(true, true);
+			Transform rows = view.uiBehaviour.WrapContent.gameObject.transform;
+			GameStart.Row(rows, 0);
+			return rows;
+		}
+
 		[Fact]
-		public void EventHintViewListsTheRequestsAndAgreeingSendsAndShortensTheList()
+		public void RefuseAllAnsweredWithSuccessEmptiesTheInboxAndARefusedReplyKeepsItWithItsTip()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
-				server.QueueReply(new RpcC2M_GetAllNotfyInfo().GetRpcType(), GameStart.Bytes(Inbox()));
-				DlgBase<XEventHintView, XEventHintViewBehaviour>.singleton.SetVisible(true, true);
-				Assert.True(GameStart.FramesUntil(() => HintDoc.InviteList.Count == 3));
-				Assert.Equal("Mentor", HintDoc.InviteList[2].invitorName);
-				Assert.False(DlgBase<XEventHintView, XEventHintViewBehaviour>.singleton.uiBehaviour.NoInvitation.gameObject.activeSelf);
-				HintDoc.ReqAgree(0);
-				DoAddFriendArg agree = GameStart.Message<DoAddFriendArg>(server.WaitFor(new RpcC2M_DoAddFriendNew().GetRpcType(), 5000).Data);
-				Assert.Equal(FriendOpType.Friend_AgreeApply, agree.op);
-				Assert.Equal(new ulong[] { 11 }, agree.roleid);
-				Assert.Equal(2, HintDoc.InviteList.Count);
-				DlgBase<XEventHintView, XEventHintViewBehaviour>.singleton.uiBehaviour.BtnDeny.gameObject.SendMessage("OnClick");
-				Assert.True(GameStart.FramesUntil(() => server.Received.FindAll(f => f.Type == new RpcC2M_DoAddFriendNew().GetRpcType()).Count == 2));
-				DoAddFriendArg refuse = GameStart.Message<DoAddFriendArg>(server.Received.FindLast(f => f.Type == new RpcC2M_DoAddFriendNew().GetRpcType()).Data);
-				Assert.Equal(FriendOpType.Friend_IgnoreApply, refuse.op);
-				Assert.Equal(new ulong[] { 12 }, refuse.roleid);
-				Assert.NotNull(server.WaitFor(new RpcC2M_DelGuildInherit().GetRpcType(), 5000));
+				GameStart.HideTip();
+				uint friend = new RpcC2M_DoAddFriendNew().GetRpcType();
+				uint mentor = new RpcC2M_DelGuildInherit().GetRpcType();
+				Transform rows = OpenInbox(server, Inbox());
+				XEventHintViewBehaviour ui = DlgBase<XEventHintView, XEventHintViewBehaviour>.singleton.uiBehaviour;
+				Assert.Equal("Mentor", GameStart.Label(GameStart.Row(rows, 2), "Name"));
+				GameStart.Click(rows.GetChild(0), "BtnAgree");
+				DoAddFriendArg agree = GameStart.Sent<DoAddFriendArg>(server, friend);
+				Assert.Equal(new object[] { FriendOpType.Friend_AgreeApply, 11UL }, new object[] { agree.op, agree.roleid.Single() });
+				Assert.Equal("Bob", GameStart.Label(rows.GetChild(0), "Name"));
+
+				server.QueueReply(friend, GameStart.Bytes(new DoAddFriendRes { errorcode = ErrorCode.ERR_FAILED }));
+				server.QueueReply(mentor, GameStart.Bytes(new DelGuildInheritRes { errorcode = ErrorCode.ERR_FAILED }));
+				ui.BtnDeny.gameObject.SendMessage("OnClick");
+				GameStart.TipIs("Operation failed");
+				Assert.True(GameStart.FramesUntil(() => GameStart.Count(server, mentor) == 1));
+				DoAddFriendArg refuse = GameStart.Sent<DoAddFriendArg>(server, friend);
+				Assert.Equal(new object[] { FriendOpType.Friend_IgnoreApply, 12UL }, new object[] { refuse.op, refuse.roleid.Single() });
+				Assert.Equal(new[] { "Bob", "Mentor" }, new[] { GameStart.Label(rows.GetChild(0), "Name"), GameStart.Label(rows.GetChild(1), "Name") });
+
+				server.QueueReply(friend, GameStart.Bytes(new DoAddFriendRes()));
+				server.QueueReply(mentor, GameStart.Bytes(new DelGuildInheritRes()));
+				ui.BtnDeny.gameObject.SendMessage("OnClick");
+				Assert.True(GameStart.FramesUntil(() => ui.NoInvitation.gameObject.activeSelf));
+				Assert.False(rows.GetChild(0).gameObject.activeSelf);
 			}
 		}
 
 		[Fact]
-		public void MentoringOfferAboveThePlayersLevelIsSentAndOneBelowIsRefusedWithATip()
+		public void AMentoringOfferBlockedByTheLevelCheckLeavesTheInboxRedrawnAndTheNextRowAgreesToItsOwnInvite()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
 				GameStart.LevelChange(server, 50u);
-				HintDoc.OnGetInfo(Inbox());
-				HintDoc.ReqAgree(2);
-				Assert.Equal("Your level is too high to learn from this mentor", GameStart.TipText);
-				Assert.Equal(2, HintDoc.InviteList.Count);
-				GameStart.LevelChange(server, 30u);
-				HintDoc.OnGetInfo(Inbox());
-				HintDoc.ReqRefuse(2);
-				AceptGuildInheritArg arg = GameStart.Message<AceptGuildInheritArg>(server.WaitFor(new RpcC2M_AceptGuildInherit().GetRpcType(), 5000).Data);
-				Assert.Equal(21ul, arg.roleId);
-				Assert.True(arg.refuse);
+				GetAllNotfyInfoRes inbox = Inbox();
+				inbox.inheritList.data.Add(new InheritData { roleId = 22, name = "Sage", lvl = 60 });
+				Transform rows = OpenInbox(server, inbox);
+				Assert.Equal("Sage", GameStart.Label(GameStart.Row(rows, 3), "Name"));
+				GameStart.Click(rows.GetChild(2), "BtnAgree");
+				GameStart.TipIs("Your level is too high to learn from this mentor");
+				Assert.Equal("Sage", GameStart.Label(rows.GetChild(2), "Name"));
+				Assert.False(rows.GetChild(3).gameObject.activeSelf);
+				GameStart.Click(rows.GetChild(2), "BtnAgree");
+				AceptGuildInheritArg arg = GameStart.Sent<AceptGuildInheritArg>(server, new RpcC2M_AceptGuildInherit().GetRpcType());
+				Assert.Equal(new object[] { 22UL, false }, new object[] { arg.roleId, arg.refuse });
 			}
 		}
 

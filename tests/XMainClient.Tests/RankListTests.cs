@@ -20,6 +20,7 @@ namespace XMainClient.Tests
 			data.itempsychiclevel = score;
 			data.pkpoint = score;
 			data.damage = score;
+			data.flowercount = score;
 			data.time = uint.MaxValue;
 			data.duelpvp = new DuelPvpRankData { point = score };
 			data.NigMoLine = new NigMoLineData { PassTime = score };
@@ -87,6 +88,7 @@ namespace XMainClient.Tests
 				Assert.Equal(new object[] { "Me", 4u }, new object[] { list.GetLatestMyRankInfo().name, list.GetLatestMyRankInfo().rank });
 			}
 			Assert.Equal(900UL, XRankDocument.Doc.GetRankList(RankeType.LevelRank).rankList[0].value);
+			Assert.Equal(new[] { "900", "800" }, flower.GetRankList(RankeType.FlowerRank).rankList.Select(e => e.GetValue()));
 			Assert.Equal("Damage 900", GameStart.Doc<XGuildDragonDocument>(XGuildDragonDocument.uuID).GuildBossRoleRankList.rankList[0].GetValue());
 			Assert.Equal(900f, ((XWorldBossGuildRoleRankInfo)randomBoss.GetRankList(RankeType.RandomGuildBossRoleRank1).rankList[0]).damage);
 
