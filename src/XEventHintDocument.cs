@@ -290,6 +290,16 @@ namespace XMainClient
             if (View != null && View.IsVisible())
                 View.RefreshInviteUI();
         }
+
+        /// <summary>
+        /// The invites that a successful reply answered leave the inbox, which redraws.
+        /// </summary>
+        public void RemoveInvites(System.Predicate<InviteInfo> answered)
+        {
+            _invitelist.RemoveAll(answered);
+            if (View != null && View.IsVisible())
+                View.RefreshInviteUI();
+        }
     }
 
     /// <summary>

@@ -66,12 +66,7 @@ namespace XMainClient
 				}
 			}
 			// The answered applications leave the invite inbox, as the team invite reply's do.
-			XEventHintDocument hint = XDocuments.GetSpecificDocument<XEventHintDocument>(XEventHintDocument.uuID);
-			hint.InviteList.RemoveAll(info => info.type == InviteType.Friendinvite && oArg.roleid.Contains(info.invitorid));
-			if (hint.View != null && hint.View.IsVisible())
-			{
-				hint.View.RefreshInviteUI();
-			}
+			XDocuments.GetSpecificDocument<XEventHintDocument>(XEventHintDocument.uuID).RemoveInvites(info => info.type == InviteType.Friendinvite && oArg.roleid.Contains(info.invitorid));
 		}
 
 		public void AddFriendRes(ErrorCode errorcode, ulong friendroleid)

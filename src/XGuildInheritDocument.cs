@@ -83,12 +83,7 @@ namespace XMainClient
 				return;
 			}
 			this.InheritList.Clear();
-			XEventHintDocument hint = XDocuments.GetSpecificDocument<XEventHintDocument>(XEventHintDocument.uuID);
-			hint.InviteList.RemoveAll(info => info.type == InviteType.GuildInherit);
-			if (hint.View != null && hint.View.IsVisible())
-			{
-				hint.View.RefreshInviteUI();
-			}
+			XDocuments.GetSpecificDocument<XEventHintDocument>(XEventHintDocument.uuID).RemoveInvites(info => info.type == InviteType.GuildInherit);
 		}
 
 		// A mentor passes on experience only to a lower level: the player must be below the mentor.

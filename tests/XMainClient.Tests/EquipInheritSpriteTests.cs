@@ -41,11 +41,6 @@ namespace XMainClient.Tests
 			return dlg._equipInjectPsychicHandler.PanelObject.transform;
 		}
 
-		private static void ChooseEquip(int index)
-		{
-			GameStart.Click(GameStart.Row(ItemSystemDlg.singleton._equipHandler.PanelObject.transform.Find("WrapContent"), index), "ItemTpl/Icon");
-		}
-
 		private static T Sent<T>(GameServer.GameServer server, uint type)
 		{
 			return GameStart.Message<T>(server.WaitFor(type, 5000).Data);
@@ -203,7 +198,7 @@ namespace XMainClient.Tests
 			{
 				GameStart.AddItems(server, Equip(Helm, 2103, 2), GameStart.Item(Pearls, 2102, 4));
 				Transform panel = OpenPsychicPanel();
-				ChooseEquip(0);
+				GameStart.PressEquip(0);
 				Assert.Equal(new[] { "Knight Helm", "2", "Dragon Pearl [00ff00]4[-]/2", string.Empty }, new[] { GameStart.Label(panel, "Top/Name"), GameStart.Label(panel, "Top/Level"), GameStart.Label(panel, "Cost"), GameStart.Label(panel, "Result") });
 
 				GameStart.Click(panel, "InjectBtn");
@@ -231,7 +226,7 @@ namespace XMainClient.Tests
 			{
 				GameStart.AddItems(server, Equip(Helm, 2103, 1), GameStart.Item(Pearls, 2102, 2));
 				Transform panel = OpenPsychicPanel();
-				ChooseEquip(0);
+				GameStart.PressEquip(0);
 				server.QueueReply(InjectRpc, GameStart.Bytes(new EquipInjectPsychicRes { errorCode = ErrorCode.ERR_TICKETPYSCHICFAIL }));
 				GameStart.Click(panel, "InjectBtn");
 				Assert.True(GameStart.FramesUntil(() => GameStart.Label(panel, "Result") == "Psychic infusion failed"));
@@ -256,8 +251,8 @@ namespace XMainClient.Tests
 			using GameServer.GameServer server = GameStart.StartOnline();
 			GameStart.AddItems(server, Equip(Helm, 2103, 0), Equip(Boots, 2104, 0));
 			Transform panel = OpenPsychicPanel();
-			ChooseEquip(0);
-			ChooseEquip(1);
+			GameStart.PressEquip(0);
+			GameStart.PressEquip(1);
 			Assert.Equal("This equipment cannot take psychic infusion", GameStart.TipText);
 			Assert.Equal(new object[] { Helm, "Knight Helm" }, new object[] { EquipInjectPsychicDocument.Doc.SelectUid, GameStart.Label(panel, "Top/Name") });
 		}
@@ -301,7 +296,7 @@ namespace XMainClient.Tests
 			GameStart.AddItems(server, BoundHelm(true));
 			ItemSystemDlg.singleton.UnLoad();
 			ItemSystemDlg.singleton.SetVisible(true, true);
-			ChooseEquip(0);
+			GameStart.PressEquip(0);
 			Transform tip = EquipTooltipDlg.singleton.uiBehaviour.m_MainToolTip.transform;
 			Assert.Equal(new object[] { "Authenticate", "Unseal", true }, new object[] { GameStart.Label(tip, "Buttons/Button0/Text"), GameStart.Label(tip, "Buttons/Button1/Text"), GameStart.Shown(tip, "TopFrame/Bind") });
 

@@ -64,11 +64,6 @@ namespace XMainClient.Tests
 			return dlg;
 		}
 
-		private static void PressEquip(int index)
-		{
-			GameStart.Click(GameStart.Row(ItemSystemDlg.singleton._equipHandler.PanelObject.transform.Find("WrapContent"), index), "ItemTpl/Icon");
-		}
-
 		// The buttons that the equipment's tooltip shows.
 		private static List<Transform> TooltipButtons()
 		{
@@ -100,7 +95,7 @@ namespace XMainClient.Tests
 		// The list's equipment pressed, then its tooltip's button of the text given.
 		private static void Choose(int index, string text)
 		{
-			PressEquip(index);
+			GameStart.PressEquip(index);
 			PressTooltip(text);
 		}
 
@@ -154,7 +149,7 @@ namespace XMainClient.Tests
 			bonus.addQuality = 1u;
 			GameStart.AddItems(server, Equip(Helm, 2103, Attr(1u, 1u, 60u, 2u), Attr(4u, 7101u, 1u, 0u), bonus), Stack(2100, 5000), Stack(2111, 1));
 			ItemSystemDlg dlg = OpenItemSystem();
-			PressEquip(0);
+			GameStart.PressEquip(0);
 			// The helm has its random attributes and is not bound: no authenticate, no unseal.
 			Assert.Equal(new[] { "Reforge", "Stunt" }, TooltipTexts());
 			PressTooltip("Reforge");
@@ -288,7 +283,7 @@ namespace XMainClient.Tests
 			ItemSystemDlg dlg = OpenItemSystem();
 			XEquipReforgeDoc doc = XEquipReforgeDoc.Doc;
 			// Item 2104 is in neither the reforge table nor the stunt one.
-			PressEquip(1);
+			GameStart.PressEquip(1);
 			Assert.Empty(TooltipTexts());
 			Choose(0, "Reforge");
 			Transform panel = dlg._equipReforgeHandler.PanelObject.transform;
@@ -305,7 +300,7 @@ namespace XMainClient.Tests
 			GameStart.Click(rows[1], "Lock/Lock");
 			Assert.Equal("1000", GameStart.Label(panel, "Bottom/NeedGoldLab"));
 
-			PressEquip(1);
+			GameStart.PressEquip(1);
 			Assert.Equal("This equipment cannot be reforged", GameStart.TipText);
 			Assert.Equal(Helm, doc.SelectUid);
 		}
@@ -479,7 +474,7 @@ namespace XMainClient.Tests
 			Assert.Equal("The equipment already had this stunt", GameStart.TipText);
 			Assert.Equal(2u, doc.NewStuntType);
 
-			PressEquip(1);
+			GameStart.PressEquip(1);
 			Assert.Equal("This equipment cannot take a stunt", GameStart.TipText);
 			Assert.Equal(0UL, doc.SelectEquipUid);
 		}

@@ -232,6 +232,12 @@ namespace XMainClient.Tests
 			GameStart.Push(server, new PtcG2C_ItemChangedNtf(), change, done);
 		}
 
+		// Presses the index-th equipment of the item system's equipment list.
+		public static void PressEquip(int index)
+		{
+			GameStart.Click(GameStart.Row(ItemSystemDlg.singleton._equipHandler.PanelObject.transform.Find("WrapContent"), index), "ItemTpl/Icon");
+		}
+
 		// The request of the type the server received as the index-th, once it has come.
 		public static GameServer.ReceivedFrame Request(GameServer.GameServer server, uint type, int index = 0)
 		{
