@@ -1,7 +1,14 @@
+using TALNEVEX;
+
 namespace XMainClient
 {
-	// Filled by the base entry from each RankData record.
+	// The base entry from each RankData record, valued by its flowers.
 	public class XFlowerRankActivityInfo : XBaseRankInfo
 	{
+		public override void ProcessData(RankData data)
+		{
+			base.ProcessData(data);
+			this.value = data.flowercount;
+		}
 	}
 }

@@ -99,6 +99,24 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
+		public void PetPowerBoardShowsEachEntrysPower()
+		{
+			using GameServer.GameServer server = StartAs(7UL, "Me", 42u);
+			XBaseRankList board = XRankDocument.Doc.GetRankList(RankeType.PetPowerPointRank);
+			Query(server, RankeType.PetPowerPointRank, 0u, Ranks(RankeType.PetPowerPointRank, null, Row(11UL, "Ann", 0u, 700u), Row(12UL, "Bob", 1u, 650u)), () => board.rankList.Count == 2);
+			Assert.Equal(new[] { "700", "650" }, board.rankList.Select(e => e.GetValue()));
+		}
+
+		[Fact]
+		public void FlowerActivityBoardShowsEachEntrysFlowers()
+		{
+			using GameServer.GameServer server = StartAs(7UL, "Me", 42u);
+			XBaseRankList board = GameStart.Doc<XFlowerRankDocument>(XFlowerRankDocument.uuID).GetRankList(RankeType.FlowerActivityRank);
+			Query(server, RankeType.FlowerActivityRank, 0u, Ranks(RankeType.FlowerActivityRank, null, Row(11UL, "Ann", 0u, 70u), Row(12UL, "Bob", 1u, 60u)), () => board.rankList.Count == 2);
+			Assert.Equal(new[] { "70", "60" }, board.rankList.Select(e => e.GetValue()));
+		}
+
+		[Fact]
 		public void GuildArenaRoleDataFillsTheRankRowsOfTheBattleScreen()
 		{
 			using GameServer.GameServer server = StartAs(7UL, "Me", 42u);
