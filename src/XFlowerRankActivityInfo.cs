@@ -1,14 +1,7 @@
-using TALNEVEX;
-
 namespace XMainClient
 {
-	// The base entry from each RankData record, valued by its flowers.
-	public class XFlowerRankActivityInfo : XBaseRankInfo
+	// The base entry from each RankData record, valued by its flowers as the day's board's entries are.
+	public class XFlowerRankActivityInfo : XFlowerRankNormalInfo
 	{
-		public override void ProcessData(RankData data)
-		{
-			base.ProcessData(data);
-			this.value = data.flowercount;
-		}
 	}
 }
