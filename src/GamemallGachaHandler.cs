@@ -158,6 +158,11 @@ namespace XMainClient
                 m_arrowup.SetVisible(false);
                 m_arrowdown.SetVisible(false);
             }
+            else
+            {
+                m_arrowup.SetVisible(m_tabstatedown);
+                m_arrowdown.SetVisible(!m_tabstatedown);
+            }
             // Unused slots are hidden so tabs left over from an earlier, longer list don't stay
             // visible.
             for (int k = j; k < m_TabList.Count; ++k)
@@ -249,10 +254,10 @@ namespace XMainClient
 			base.OnShow ();
             m_ResultFrame.gameObject.SetActive(false);
             _doc.ShowGachaResultFrame = false;
-            // On first show, _curGachaEnum is still its default of 0. ShowTabs then sets it to the
-            // first visible pool.
-            _doc.QueryGachaInfo(_curGachaEnum);
+            // ShowTabs sets _curGachaEnum to the first visible pool, and the query then asks for
+            // that pool.
             ShowTabs();
+            _doc.QueryGachaInfo(_curGachaEnum);
             RefreshUi();
 		}
         protected override void OnHide()
