@@ -55,8 +55,8 @@ namespace XMainClient
             // then kill-team rewards, then the killer's. For example 2, 1 and 1 items fill slots 0
             // to 1, 2 and 3.
             int j = 0;
-            // No ReturnAll is done before filling, so showing this screen again adds a new set of
-            // cells on top of the ones from before.
+            // Empties the pool first so the new cells take the place of the ones from before.
+            m_rewardListPool.ReturnAll(false);
             for (int i = 0; i < roInfo.participant_reward.Count; i++)
             {
                 CreateRewardDrop(roInfo.participant_reward[i], j,3);
