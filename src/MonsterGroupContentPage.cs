@@ -161,7 +161,7 @@ namespace XMainClient
 
                 IXUISprite carryFlagBG = memberMonsters.transform.Find("Carry").GetComponent("XUISprite") as IXUISprite;
                 // The carry flag marks the member that is the pet currently following.
-                bool bSelectedSkill =(m_doc.BaseInfo!=null && clientMonsterInfo!=null && clientMonsterInfo.monster.id==m_doc.BaseInfo.carry_monster);
+                bool bSelectedSkill =(m_doc.BaseInfo!=null && clientMonsterInfo!=null && clientMonsterInfo.monster!=null && clientMonsterInfo.monster.id==m_doc.BaseInfo.carry_monster);
                 carryFlagBG.gameObject.SetActive(bSelectedSkill);
                 memberMonsters.transform.Find("RedPoint").gameObject.SetActive(m_doc.CheckPetUpdateRedPoint(nextPetInfo));
                 IXUILabel mname = memberMonsters.transform.Find("Name").GetComponent("XUILabel") as IXUILabel;
