@@ -147,6 +147,7 @@ namespace XMainClient
 					// The sprite's ID carries the group id, which GroupIconClicked and
 					// QualityBtnClicked compare against.
 					ixuisprite.ID = (ulong)rowData.id;
+					(t.Find("Selected").GetComponent("XUISprite") as IXUISprite).SetVisible(rowData.id == this.m_doc.CurrentSelectGroupID);
 					(t.Find("Name").GetComponent("XUILabel") as IXUILabel).SetText(rowData.name);
 					(t.Find("Item/PetIcon").GetComponent("XUISprite") as IXUISprite).SetSprite(rowData.iconname, rowData.atlas, false, false);
 					(t.Find("Item/Quality").GetComponent("XUISprite") as IXUISprite).SetSprite("kuang_dj_" + rowData.quality);
