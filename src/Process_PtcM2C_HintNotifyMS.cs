@@ -32,9 +32,8 @@ namespace XMainClient
 					XDocuments.GetSpecificDocument<XJokerKingDocument>(XJokerKingDocument.uuID).bAvaiableIconWhenShow = !roPtc.Data.isremove;
 					break;
 				case XSysDefine.XSys_Home:
-					// This case stores the remove flag as is, while most others store its
-					// negation.
-					HomeMainDocument.Doc.HomeMainRedDot = roPtc.Data.isremove;
+					// This case stores the negation of the remove flag, like most others.
+					HomeMainDocument.Doc.HomeMainRedDot = !roPtc.Data.isremove;
 					break;
 				case XSysDefine.XSys_WeekNest:
 					XWeekNestDocument.Doc.HadRedDot = !roPtc.Data.isremove;

@@ -91,11 +91,10 @@ namespace XMainClient.Tests
 				XMentorshipDocument.Doc.HasRedPointOnTasks = false;
 				server.Push(new PtcM2C_HintNotifyMS().GetProtoType(), GameStart.Bytes(Hint(false, XSysDefine.XSys_WeekNest, XSysDefine.XSys_Home)));
 				Assert.True(GameStart.FramesUntil(() => XWeekNestDocument.Doc.HadRedDot));
-				// Home keeps the remove flag itself.
-				Assert.False(HomeMainDocument.Doc.HomeMainRedDot);
+				Assert.True(HomeMainDocument.Doc.HomeMainRedDot);
 				server.Push(new PtcM2C_HintNotifyMS().GetProtoType(), GameStart.Bytes(Hint(true, XSysDefine.XSys_WeekNest, XSysDefine.XSys_Home, XSysDefine.XSys_Mentorship)));
 				Assert.True(GameStart.FramesUntil(() => !XWeekNestDocument.Doc.HadRedDot));
-				Assert.True(HomeMainDocument.Doc.HomeMainRedDot);
+				Assert.False(HomeMainDocument.Doc.HomeMainRedDot);
 				Assert.True(XMentorshipDocument.Doc.HasRedPointOnTasks);
 			}
 		}
