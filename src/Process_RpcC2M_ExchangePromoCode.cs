@@ -8,7 +8,7 @@ namespace XMainClient
         public static void OnReply( ExchangePromoCodeArg oArg, ExchangePromoCodeRes oRes )
         {
             // Every error code shows the same format-error tip, and success does nothing here.
-            if(oRes.error != ErrorCode.ERR_SUCCESS)
+            if(oRes == null || oRes.error != ErrorCode.ERR_SUCCESS)
             {
                 XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("Promocode_formaterror"));
             }
