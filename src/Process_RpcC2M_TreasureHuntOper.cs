@@ -13,7 +13,7 @@ namespace XMainClient
 		{
             XAnniversaryTreasureDocument doc = XDocuments.GetSpecificDocument<XAnniversaryTreasureDocument>(XAnniversaryTreasureDocument.uuID);
 
-            if (oRes.error == ErrorCode.ERR_SUCCESS)
+            if (oRes != null && oRes.error == ErrorCode.ERR_SUCCESS)
             {
                 // An item id of 0 means the draw gave no chest.
                 if (oRes.itemid != 0)
@@ -69,7 +69,7 @@ namespace XMainClient
                     doc.ShowRewardItem = false;
                 }
 
-                if (oRes.error == ErrorCode.ERR_ITEM_NOT_ENOUGH)
+                if (oRes != null && oRes.error == ErrorCode.ERR_ITEM_NOT_ENOUGH)
                 {
                     XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("TreasureNotEnough"), "fece00");
 
@@ -77,7 +77,7 @@ namespace XMainClient
                     XItem item = XBagDocument.MakeXItem(XSingleton<XGlobalConfig>.singleton.GetSequenceList("OneHuntConsume",true)[0,0],false);
                     XSingleton<UiUtility>.singleton.ShowAcessWithoutToolTip(item);
                 }
-                else
+                else if (oRes != null)
                 {
                     XSingleton<UiUtility>.singleton.ShowSystemTip(oRes.error, "fece00");
                 }
