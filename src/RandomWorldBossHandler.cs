@@ -408,8 +408,8 @@ namespace XMainClient
 					gameObject.SetActive(false);
 					return;
 				}
-				// latestMyRankInfo is dereferenced here before the null check on the next line.
-				gameObject2.SetActive(latestMyRankInfo.rank == XRankDocument.INVALID_RANK);
+				// latestMyRankInfo is null when the player has no entry in the list.
+				gameObject2.SetActive(latestMyRankInfo == null || latestMyRankInfo.rank == XRankDocument.INVALID_RANK);
 				// In a guild, an invalid rank shows only the "out of range" frame.
 				if (latestMyRankInfo == null || latestMyRankInfo.rank == XRankDocument.INVALID_RANK)
 				{
@@ -419,7 +419,7 @@ namespace XMainClient
 			}
 			else
 			{
-				gameObject2.SetActive(latestMyRankInfo.rank == XRankDocument.INVALID_RANK);
+				gameObject2.SetActive(latestMyRankInfo == null || latestMyRankInfo.rank == XRankDocument.INVALID_RANK);
 				// For damage rank, an id of zero means the player has no entry.
 				if (latestMyRankInfo == null || latestMyRankInfo.id == 0uL)
 				{
