@@ -79,11 +79,11 @@ namespace XMainClient
 
         /// <summary>
         /// Turns the value into a percent of the range. Min 100, Max 300 and value 200 give 50. Max
-        /// below Min gives quality colour 0 and no treasure.
+        /// not above Min gives quality colour 0 and no treasure.
         /// </summary>
         private void SetColorAndTreasure()
         {
-            if (m_max < m_min)
+            if (m_max <= m_min)
             {
                 m_colorStr = XSingleton<UiUtility>.singleton.GetItemQualityRGB(0);
                 m_isTreasure = false;

@@ -180,6 +180,8 @@ namespace XMainClient.Tests
 			Assert.Equal(new object[] { 50u, 150u, "d04aff", true }, new object[] { high.Min, high.Max, high.ColorStr, high.IsTreasure });
 			Assert.Equal(new object[] { "ffffff", false }, new object[] { low.ColorStr, low.IsTreasure });
 			Assert.Equal(new object[] { 0u, 0u, false, 0u, false }, new object[] { unknown.Min, unknown.Max, unknown.IsTreasure, ground.Max, ground.IsTreasure });
+			// With no range, the colour is the lowest quality's.
+			Assert.Equal(new[] { "ffffff", "ffffff" }, new[] { unknown.ColorStr, ground.ColorStr });
 
 			XSpriteEquipItem item = XDataPool<XSpriteEquipItem>.GetData();
 			item.Init();
