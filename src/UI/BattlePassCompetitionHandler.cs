@@ -116,7 +116,10 @@ namespace XMainClient.UI
             if(WeekBox[CurrWeek].bChecked)
                 RefreshTaskList(true);
             else
+            {
                 WeekBox[CurrWeek].ForceSetFlag(true);
+                RefreshRedPoint();
+            }
         }
         
         void RefreshMiniInfo()
