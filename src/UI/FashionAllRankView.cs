@@ -514,6 +514,7 @@ namespace XMainClient.UI
                 uiBehaviour.m_MyRankSp.SetVisible(true);
                 uiBehaviour.m_MyRankLabel.SetVisible(true);
                 uiBehaviour.m_MyRankName.SetVisible(true);
+                uiBehaviour.m_MyRankGuildName.SetVisible(true);
                 uiBehaviour.m_MyRankValue.SetVisible(true);
                 uiBehaviour.m_MyRankOutOfRange.gameObject.SetActive(false);
                 uiBehaviour.m_MyRankIcon.SetSprite(XSingleton<XProfessionSkillMgr>.singleton.GetProfHeadIcon((int)data.pro));
