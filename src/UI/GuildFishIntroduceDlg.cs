@@ -137,6 +137,10 @@ namespace XMainClient.UI
             {
                 m_GoFishingBtn.SetVisible(false);
             }
+            else
+            {
+                m_GoFishingBtn.SetVisible(true);
+            }
         }
         void LayoutRewards()
         {
