@@ -96,11 +96,14 @@ namespace XMainClient.UI
 				if (transform != null)
 				{
 					ixuilabel = (transform.GetComponent("XUILabel") as IXUILabel);
-					ixuilabel.SetText(string.Empty);
+					ixuilabel.SetText(XStringDefineProxy.GetString("GUILD_MAZE_NO_GUILD_LEVEL", new object[]
+					{
+						unlockLevel
+					}));
 				}
 				// A shortcut is lit only when the player is in a guild, the guild level reaches
 				// the unlock level and the system is open. Otherwise the "OpenAtLevel" label stays
-				// visible, but it has been cleared to empty text above.
+				// visible and shows the required unlock level set above.
 				if (this._guildDoc.bInGuild && this._guildDoc.Level >= unlockLevel && XSingleton<XGameSysMgr>.singleton.IsSystemOpened(xsysDefine))
 				{
 					try
