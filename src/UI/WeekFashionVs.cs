@@ -147,6 +147,7 @@ namespace XMainClient.UI
 			this.rspritedummy = null;
 			// Pending timers are killed so that Refresh or SetDelayTime cannot fire on a hidden
 			// dialog. A token of 0 means no timer is pending.
+			this.delaytime = false;
 			if (this.timeloken != 0u)
 			{
 				XSingleton<XTimerMgr>.singleton.KillTimer(this.timeloken);
@@ -372,6 +373,11 @@ namespace XMainClient.UI
 							this.lspritedummy = null;
 						}
 					}
+					else if (this.lspritedummy != null)
+					{
+						XSingleton<X3DAvatarMgr>.singleton.DestroyDummy(this.m_dummPool, this.lspritedummy);
+						this.lspritedummy = null;
+					}
 				}
 				else
 				{
@@ -389,6 +395,11 @@ namespace XMainClient.UI
 							XSingleton<X3DAvatarMgr>.singleton.DestroyDummy(this.m_dummPool, this.rspritedummy);
 							this.rspritedummy = null;
 						}
+					}
+					else if (this.rspritedummy != null)
+					{
+						XSingleton<X3DAvatarMgr>.singleton.DestroyDummy(this.m_dummPool, this.rspritedummy);
+						this.rspritedummy = null;
 					}
 				}
 			}

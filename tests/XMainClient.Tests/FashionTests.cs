@@ -455,6 +455,12 @@ namespace XMainClient.Tests
 				Sent<EmptyData>(server, ShowPkChange, 2);
 				Assert.True(GameStart.FramesUntil(() => GameStart.TipText == "Operation failed"));
 				Assert.Equal(2, Count(server, ShowPkChange));
+				// Closed and opened again within the second, the versus takes the next change.
+				VsDlg.SetVisible(false, true);
+				VsDlg.SetVisible(true, true);
+				server.QueueReply(ShowPkChange, GameStart.Bytes(new CharmShowPkRes { error = ErrorCode.ERR_FAILED }));
+				VsDlg.uiBehaviour.changebtn.gameObject.SendMessage("OnClick");
+				Sent<EmptyData>(server, ShowPkChange, 3);
 
 				server.QueueReply(ShowJoin, GameStart.Bytes(new ErrorInfo { errorno = (uint)ErrorCode.ERR_INVALID_REQUEST }));
 				GameStart.HideTip();
