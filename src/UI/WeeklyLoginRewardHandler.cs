@@ -123,11 +123,12 @@ namespace XMainClient.UI
           
             bool status;
             int iter = 0;
-            // Runs for at least six passes so every slot from Item0 to Item5 is handled. status is
-            // true only while an item exists. With 4 items, Item0-3 are drawn and Item4-5 are
-            // hidden.
-            while ((status = iter < data.Items.Count) || iter < 6)
+            // Runs six passes, one for each slot from Item0 to Item5; items past the sixth have no
+            // slot. status is true only while an item exists. With 4 items, Item0-3 are drawn and
+            // Item4-5 are hidden.
+            while (iter < 6)
             {
+                status = iter < data.Items.Count;
                  GameObject item = rewardCard.transform.Find("Item" + iter).gameObject;
                 IXUISprite spr = rewardCard.transform.Find("Item" + iter + "/Icon").GetComponent("XUISprite") as IXUISprite;
                 item.SetActive(status);
@@ -166,6 +167,10 @@ namespace XMainClient.UI
             {
                 receivebtn.SetGrey(false);
                 receivebtn.SetEnable(false);
+            }
+            else
+            {
+                receivebtn.SetEnable(true);
             }
             // The status label shows only for already-claimed or expired entries. The claim button
             // shows only for claimable entries or state 0.
