@@ -194,11 +194,12 @@ namespace XMainClient.UI
                     thirdVal_R = 0.0f;
 
                     // Bases come from the current level's row while per-level values and the count
-                    // come from the next level's row, so the tables are indexed by the next row's
-                    // length.
+                    // come from the next level's row, so the count is the next row's length and a
+                    // current-row base is added only where that row has an entry.
                     for (int i = 0; i < nextLevelData.TipsRatio.Count; i++)
                     {
-                        skillPow_R += cfgData.TipsRatio[i, 0];
+                        if (i < cfgData.TipsRatio.Count)
+                            skillPow_R += cfgData.TipsRatio[i, 0];
                         thirdPow_R += nextLevelData.TipsRatio[i, 1];
                     }
                     skillPow_R += thirdPow_R * (skillLevel + 1);
@@ -206,7 +207,8 @@ namespace XMainClient.UI
 
                     for (int i = 0; i < nextLevelData.TipsFixed.Count; i++)
                     {
-                        skillVal_R += cfgData.TipsFixed[i, 0];
+                        if (i < cfgData.TipsFixed.Count)
+                            skillVal_R += cfgData.TipsFixed[i, 0];
                         thirdVal_R += nextLevelData.TipsFixed[i, 1];
                     }
                     skillVal_R += thirdVal_R * (skillLevel + 1);
