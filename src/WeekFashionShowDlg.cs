@@ -248,7 +248,11 @@ namespace XMainClient
                 dummy = XSingleton<X3DAvatarMgr>.singleton.CreateCommonRoleDummy(m_dummPool, data.unit, uiBehaviour.playerdummy,dummy);
                 }
                 
-                SpriteTable.RowData row = XDocuments.GetSpecificDocument<XSpriteSystemDocument>(XSpriteSystemDocument.uuID)._SpriteTable.GetBySpriteID(data.unit.sprites[0].SpriteID);
+                SpriteTable.RowData row = null;
+                if (data.unit != null && data.unit.sprites.Count > 0)
+                {
+                    row = XDocuments.GetSpecificDocument<XSpriteSystemDocument>(XSpriteSystemDocument.uuID)._SpriteTable.GetBySpriteID(data.unit.sprites[0].SpriteID);
+                }
                 if(row!=null)
                 {
                     // Passing the previous dummy lets the avatar manager replace it in place.
@@ -256,7 +260,7 @@ namespace XMainClient
                 }
                 else
                 {
-                    // When the sprite id has no table row, any companion from an earlier refresh
+                    // When there is no sprite or its id has no table row, any companion from an earlier refresh
                     // is destroyed so a stale model is not shown.
                     if(spritedummy!=null)
                     {
