@@ -536,6 +536,7 @@ namespace XMainClient
 
                 // OnBoxClick reads this row index back to find the chest's reward.
                 btn.ID = (ulong)i;
+                btn.RegisterSpriteClickEventHandler(OnBoxClick);
             }
         }
 
