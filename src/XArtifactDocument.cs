@@ -102,7 +102,7 @@ namespace XMainClient
 		}
 		/// <summary>
 		/// Sorts ascending by compose Level when both have compose data, otherwise by CompareValue.
-		/// It never returns 0, and equal values give 1.
+		/// Equal values give 0.
 		/// </summary>
 		public int CompareTo(object _other)		
 		{
@@ -112,7 +112,9 @@ namespace XMainClient
 			{
 				return ItemComposeData.Level - other.ItemComposeData.Level;
 			}
-			if (CompareValue >= other.CompareValue)
+			if (CompareValue == other.CompareValue)
+				return 0;
+			if (CompareValue > other.CompareValue)
 				return 1;
 			else
 				return -1;

@@ -171,7 +171,7 @@ namespace XMainClient.Tests
 			Assert.Equal(31, single.CompareValue);
 			ArtifactSingleData lower = new ArtifactSingleData { ItemComposeData = new ItemComposeTable.RowData { SrcItem1 = new[] { 101, 0 }, SrcItem2 = new[] { 201, 0 }, SrcItem3 = new[] { 301, 0 }, Coin = 0, Level = 1 } };
 			Assert.True(lower.CompareTo(single) < 0);
-			Assert.Equal(1, single.CompareTo(single));
+			Assert.Equal(0, single.CompareTo(single));
 		}
 	}
 }
