@@ -918,6 +918,7 @@ namespace XMainClient
 				return;
 			}
 			this._doc.CurrTopRuneDNType = (int)sp.ID;
+			cacheType = 0;
 			this._doc.SetCurTopRuneDNExpId();
 
 			if (selectTabObj != null)
@@ -990,9 +991,8 @@ namespace XMainClient
 			if (cacheType == 0)
 			{
 				index = this._doc.CurrTopRuneDNType + 1;
-				// On the first step cacheType is set to index + 1 while index itself is sent, so
-				// the next step jumps by two.
-				cacheType = index + 1;
+				// On the first step cacheType is set to the index that is sent.
+				cacheType = index;
 			}
 			else
 			{
@@ -1027,6 +1027,7 @@ namespace XMainClient
 			{
 				uiBehaviour.FirstPassObj.SetActive(true);
 			}
+			cacheType = 0;
 
 			_doc.SendTopRuneDN(this._doc.CurrTopRuneDNType, XDragonNestDocument.TopRuneReqOp.TopFirstPass);
 		}
