@@ -635,8 +635,8 @@ namespace XMainClient
                 EquipInheritDataList[i].HadRedPoint = false;
                 List<EquipInheritSuit> suits = EquipInheritDataList[i].Get((uint)CurProf);
                 // Get can return null for a tab with no rows for this class and none for class 0;
-                // this loop would then throw.
-                for (int j = 0; j < suits.Count; ++j)
+                // such a tab then has no dot.
+                for (int j = 0; suits != null && j < suits.Count; ++j)
                 {
                     EquipInheritSuit suit = suits[j];
                     suit.UpdateRedPoint(curLevel);

@@ -200,7 +200,7 @@ namespace XMainClient
 
 				// 根据装备职业获取二级标题
 				List<EquipInheritSuit> suitTypeList = tabTypeData.Get(m_curProf);
-				for (int j = 0; j < suitTypeList.Count; j++)
+				for (int j = 0; suitTypeList != null && j < suitTypeList.Count; j++)
 				{
 					EquipInheritSuit itemData = suitTypeList[j];
 					// FillContent clears m_curItemData, so the first suit of the first tab that
