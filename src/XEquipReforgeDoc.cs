@@ -470,7 +470,7 @@ namespace XMainClient
 					{
 						this.m_tempAddPercentsDic[authenticAttr3.num1] = authenticAttr3.quality;
 					}
-					if (this.m_tempAddPercentsDic[authenticAttr3.num1] > 0U)
+					if (this.m_tempAddPercentsDic[authenticAttr3.num1] == uint.MaxValue)
 					{
 						this.m_tempAddPercentsDic[authenticAttr3.num1] = 0U;
 					}

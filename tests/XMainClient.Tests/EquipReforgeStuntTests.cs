@@ -265,11 +265,11 @@ namespace XMainClient.Tests
 			roll.authenticAttr.attrs.Add(Rolled(1u, 10u, 3u));
 			roll.authenticAttr.attrs.Add(Rolled(1u, 10u, 1u));
 			Process_RpcC2G_EquipReforge.OnReply(reforge, roll);
-			// Three of one attribute (the config's count) take the bonus of quality 0 from the config: 5%.
-			Assert.Equal(new[] { 5f, 5f, 5f }, doc.ReforgeTempDataList.ConvertAll(d => d.AddPercent));
+			// Three of one attribute (the config's count) take the bonus of their lowest quality, 1, from the config: 10%.
+			Assert.Equal(new[] { 10f, 10f, 10f }, doc.ReforgeTempDataList.ConvertAll(d => d.AddPercent));
 			Assert.Equal(new[] { "0099ff", "ff9900", "00ff00" }, doc.ReforgeTempDataList.ConvertAll(d => d.Color));
-			// 3 x 10.5 Attack at 2 a point, and three attributes add 10% of the base 100 Defense at 1.5 a point.
-			Assert.Equal(78UL, doc.TempPPT);
+			// 3 x 11 Attack at 2 a point, and three attributes add 10% of the base 100 Defense at 1.5 a point.
+			Assert.Equal(81UL, doc.TempPPT);
 			Assert.True(DlgBase<XEquipReforgeReplaceDlg, XequipReforgeReplaceBehaviour>.singleton.IsVisible());
 			// The dialog fills once its effect has played.
 			GameStart.Frames(10);
