@@ -284,6 +284,11 @@ namespace XMainClient
         private bool OnClickEquipStunt(IXUIButton btn)
         {
             XItem item = m_doc.GetSelectItem();
+            if (item == null)
+            {
+                XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("EquipStuntNoStuntStone"), "fece00");
+                return false;
+            }
 
             // Any recorded shortfall blocks the request and shows where to get the missing item.
             // No request is sent.
@@ -293,7 +298,7 @@ namespace XMainClient
                 return false;
             }
 
-            // Unlike the main frame, this path doesn't check for a null stone or IsCanStunt. It
+            // Unlike the main frame, this path doesn't check IsCanStunt. It
             // relies on FillBottom having run for the current selection.
             m_doc.ReqEquipStunt(m_doc.SelectEquipUid, EquipStuntReqType.Remould, (uint)item.itemID);
             return true;

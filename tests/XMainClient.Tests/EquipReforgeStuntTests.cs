@@ -399,6 +399,10 @@ namespace XMainClient.Tests
 				Assert.Equal(2u, doc.NewStuntType);
 				Assert.Equal(new[] { "Flame I", "Frost I" }, Texts(result.Find("Detail"), "AttrAfter"));
 				Assert.Equal(new[] { false, true }, Rows(result.Find("Detail")).ConvertAll(row => row.Find("New").gameObject.activeSelf));
+				// With no stone chosen, Continue asks for one and sends nothing.
+				doc.SelectItemId = 0;
+				GameStart.Click(result, "Bottom/BtnOK");
+				Assert.Equal("Choose a stunt stone first", GameStart.TipText);
 				GameStart.Click(result, "Close");
 
 				GameStart.Click(bg, "BtnActivation");
