@@ -391,11 +391,10 @@ namespace XMainClient
 						break;
 					}
 				}
-				// The scan stops at the first fisher already cached, so fishers listed after it in
-				// the same update are not processed.
+				// A fisher already cached is skipped, and the scan moves on to the next one.
 				if (flag)
 				{
-					break;
+					continue;
 				}
 				if (!this.cacheFishersDataList.Contains(guildFishData2))
 				{

@@ -81,6 +81,9 @@ namespace XMainClient.Tests
 				Assert.Equal("3", ui.m_GuildLevelNum.GetText());
 				Assert.Equal("2", ui.m_StoshNum.GetText());
 				Assert.False(ui.m_NoStoshOnTop.activeSelf);
+				// A fisher already listed is passed over, and the new one after it is still added.
+				Push(server, Info(UpdateGuildFishType.Add, null, 11UL, 16UL));
+				Assert.True(GameStart.FramesUntil(() => Doc.CacheFishersDataList.Count == 7));
 			}
 		}
 
