@@ -219,6 +219,8 @@ namespace XMainClient.Tests
 				Assert.False(dlg.uiBehaviour.LetterCodeNO.gameObject.activeSelf);
 				Assert.Equal(2u, InviteDoc.MyType);
 				Assert.Equal(new uint[] { 5u }, InviteDoc.GetedReward);
+				dlg.uiBehaviour.LetterShareTex.gameObject.SendMessage("OnClick");
+				Assert.Equal(new KeyValuePair<string, string>("set_string_copy", "ABC123"), XSingleton<XUpdater.XUpdater>.singleton.XPlatform.GameExData[^1]);
 				dlg.SetVisible(false, true);
 			}
 		}
