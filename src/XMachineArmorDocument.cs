@@ -1396,13 +1396,14 @@ namespace XMainClient
 					if (this.MechaFightingState == XMechaFightingState.NotPlayedYet)
 					{
 						List<int> intList = XSingleton<XGlobalConfig>.singleton.GetIntList("MechaNeedRemoveBuff");
+						this._tempRemovedBuff.Clear();
 						for (int i = 0; i < intList.Count; i++)
 						{
 							XBuff buffByID = XSingleton<XEntityMgr>.singleton.Player.Buffs.GetBuffByID(intList[i]);
 							if (buffByID != null)
 							{
-								// Entries are added here but never cleared in the code shown, so
-								// later transforms add them again.
+								// The list is cleared before each transform, so it holds only the
+								// buffs removed for this one.
 								this._tempRemovedBuff.Add(new XTuple<int, int>((int)buffByID.UIBuff.buffID, (int)buffByID.UIBuff.buffLevel));
 								XBuffRemoveEventArgs @event = XEventPool<XBuffRemoveEventArgs>.GetEvent();
 								@event.xBuffID = intList[i];
