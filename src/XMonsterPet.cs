@@ -13,6 +13,7 @@ namespace XMainClient
     class XMonsterPet : XEnemy
     {
         private uint _TimeToken;
+        private List<uint> _timeTokens = new List<uint>();
         private int talkTimes;
         private bool UIclose ;
         static public int TotalCount { get; set; }
@@ -94,6 +95,11 @@ namespace XMainClient
         }      
         public override void Uninitilize()
         {
+            for (int i = 0; i < _timeTokens.Count; i++)
+            {
+                XSingleton<XTimerMgr>.singleton.KillTimer(_timeTokens[i]);
+            }
+            _timeTokens.Clear();
             base.Uninitilize();
         }
 
@@ -203,8 +209,9 @@ namespace XMainClient
                     {
                         // Timers fire at 0, 15, 30 … seconds, one per entry, and each firing shows
                         // the next entry. For example, 3 entries appear at 0 s, 15 s and 30 s.
-                        // Only the last timer's token is kept in _TimeToken.
+                        // Every token is kept in _timeTokens, so Uninitilize kills the timers still pending.
                         _TimeToken = XSingleton<XTimerMgr>.singleton.SetTimer(i*15.0f, this.SquentialImmediatelyTalk, null);
+                        _timeTokens.Add(_TimeToken);
                     }
                 }
             }
@@ -241,6 +248,7 @@ namespace XMainClient
 			if ( XSingleton<XGame>.singleton.CurrentStage.Stage == EXStage.Hall )
 			{
 				_TimeToken = XSingleton<XTimerMgr>.singleton.SetTimer(2f, this._Delay_MonsterTalk, null);
+				_timeTokens.Add(_TimeToken);
 			}
         }
         
