@@ -369,7 +369,7 @@ namespace XMainClient
 		
 		/// <summary>
 		/// On a failed upgrade, opens the item-access panel for the first cost item the player
-		/// lacks. Star 0 (not owned yet) is looked up as star 1, since the table has no star-0 row.
+		/// lacks. The cost is read from the next star's row, so star 0 (not owned yet) uses star 1.
 		/// </summary>
 		public void FollowerReqFailed(FollowerReqArg oArg, FollowerReqRes oRes)
 		{
@@ -381,7 +381,11 @@ namespace XMainClient
 				{
 					num = monsterClinetInfo.monster.star;
 				}
-				FollowerMonster.RowData monsterDataByStar = this.GetMonsterDataByStar(this.CurrentSelectMonsterID, (num == 0u) ? 1u : num);
+				FollowerMonster.RowData monsterDataByStar = this.GetMonsterDataByStar(this.CurrentSelectMonsterID, num + 1u);
+				if (monsterDataByStar == null)
+				{
+					return;
+				}
 				for (int i = 0; i < monsterDataByStar.itemcost.Count; i++)
 				{
 					ulong itemCount = XBagDocument.BagDoc.GetItemCount((int)monsterDataByStar.itemcost[i, 0]);
@@ -479,6 +483,7 @@ namespace XMainClient
 				}
 				if (XSingleton<XAttributeMgr>.singleton.PlayerMonsterPet != null)
 				{
+					XSingleton<XAttributeMgr>.singleton.PlayerMonsterPet.carry_monster = oArg.carry_monster_id;
 					List<FollowerMonsterPB> monster = XSingleton<XAttributeMgr>.singleton.PlayerMonsterPet.monster;
 					if (monster != null)
 					{
@@ -871,7 +876,7 @@ namespace XMainClient
 										if (group.condition[j, 0] == carry_combo_star)
 										{
 											SkillCondition key = (SkillCondition)group.condition[j, 1];
-											if (this.m_skillCastConditionDict.ContainsKey(key) && (long)this.m_skillCastConditionDict[key] >= (long)((ulong)group.condition[j, 2]) && !flag)
+											if (key != SkillCondition.HPPercent && this.m_skillCastConditionDict.ContainsKey(key) && (long)this.m_skillCastConditionDict[key] >= (long)((ulong)group.condition[j, 2]) && !flag)
 											{
 												this.CanCastSkill = true;
 												break;
@@ -892,7 +897,7 @@ namespace XMainClient
 							{
 								this.m_skillCastConditionDict[cd] += 1;
 							}
-							if ((long)this.m_skillCastConditionDict[cd] >= (long)((ulong)group.condition[i, 2]) && !flag)
+							if (cd != SkillCondition.HPPercent && (long)this.m_skillCastConditionDict[cd] >= (long)((ulong)group.condition[i, 2]) && !flag)
 							{
 								this.CanCastSkill = true;
 							}
@@ -903,19 +908,26 @@ namespace XMainClient
 						}
 					}
 				}
-				// The all-conditions mode checks only after every condition type has been seen. It
-				// reads the dictionary by the row index, taken as the condition type, so the row
-				// order must match the enum values.
-				if (group.condition.Count == this.m_skillCastConditionDict.Count & flag)
+				// The all-conditions mode checks every row of the carried family star; a condition
+				// type not seen yet counts as unmet.
+				if (flag)
 				{
+					bool flag2 = false;
 					this.CanCastSkill = true;
 					for (int k = 0; k < group.condition.Count; k++)
 					{
-						if ((long)this.m_skillCastConditionDict[(SkillCondition)k] < (long)((ulong)group.condition[k, 2]))
+						if (group.condition[k, 0] == carry_combo_star)
 						{
-							this.CanCastSkill = false;
+							SkillCondition key2 = (SkillCondition)group.condition[k, 1];
+							uint num2 = (key2 == SkillCondition.HPPercent) ? (100u - group.condition[k, 2]) : group.condition[k, 2];
+							flag2 = true;
+							if (!this.m_skillCastConditionDict.ContainsKey(key2) || (long)this.m_skillCastConditionDict[key2] < (long)((ulong)num2))
+							{
+								this.CanCastSkill = false;
+							}
 						}
 					}
+					this.CanCastSkill = this.CanCastSkill && flag2;
 					return;
 				}
 			}
