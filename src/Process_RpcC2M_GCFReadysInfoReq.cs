@@ -1,7 +1,9 @@
+using System.Timers;
 using XUtliPoolLib;
 using UnityEngine;
 using ProtoBuf;
 using TALNEVEX;
+using XMainClient;
 
 namespace XMainClient
 {
@@ -13,6 +15,17 @@ namespace XMainClient
 		/// </summary>
 		public static void OnReply(TALNEVEX.GCFReadyInfoArg oArg, TALNEVEX.GCFReadyInfoRes oRes)
 		{			
+            // A null reply is dropped without any tip, unlike the other territory replies that
+            // show a failure.
+            if(oRes==null)
+            {
+                return;
+            }
+            else
+            {
+                XDocuments.GetSpecificDocument<XGuildTerritoryDocument>(XGuildTerritoryDocument.uuID).RespGCFReadysInfo(oRes);
+            }
+
 		}
 		
 		
