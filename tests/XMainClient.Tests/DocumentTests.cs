@@ -38,7 +38,7 @@ namespace XMainClient.Tests
 			Assert.False(events.FireEvent(new XEventArgs { ArgsDefine = XEventDefine.XEvent_Invalid, Firer = XSingleton<XGame>.singleton.Doc }));
 		}
 
-		// Job 4: entering the hall runs the documents' scene entry: the random boss invitations and
+		// Entering the hall runs the documents' scene entry: the random boss invitations and
 		// the dragon spirit (open at level 20) ask the server.
 		[Fact]
 		public void EnteringTheHallReachesTheDocumentsWithThePlayersLevel()

@@ -206,7 +206,7 @@ namespace XMainClient.Tests
 
 				ReplaceUI.m_replaceBtn.gameObject.SendMessage("OnClick");
 				EquipReforgeArg replace = Sent<EquipReforgeArg>(server, ReforgeRpc, 1);
-				// Job 2: the server's item change brings the kept roll into the bag before its reply.
+				// The server's item change brings the kept roll into the bag before its reply.
 				helm.authentic.attrs[0] = Attr(1u, 1u, 80u, 3u);
 				helm.authentic.ppt = 310u;
 				GameStart.ReplyWithChange(server, GameStart.Request(server, ReforgeRpc, 1), new EquipReforgeRes(), helm);
@@ -391,7 +391,7 @@ namespace XMainClient.Tests
 				GameStart.Click(bg, "BtnOK");
 				EquipStuntArg apply = Sent<EquipStuntArg>(server, StuntRpc, 0);
 				Assert.Equal(new object[] { 1u, Helm, 2121u }, new object[] { apply.opType, apply.equipUid, apply.keyID });
-				// Job 2: the server's item change brings the new stunt into the bag before its reply.
+				// The server's item change brings the new stunt into the bag before its reply.
 				helm.stunts.Add(Stunt(7102u, 1u, 2u));
 				GameStart.ReplyWithChange(server, GameStart.Request(server, StuntRpc, 0), new EquipStuntRes { stuntType = 2u }, helm);
 				Transform result = bg.Find("Parent/StuntResultPanel");

@@ -161,7 +161,7 @@ namespace XMainClient.Tests
 			return XSingleton<X3DAvatarMgr>.singleton.Dummies.Find(d => d.Snapshot == snapshot && d.Visible);
 		}
 
-		// Job 3: a part's tab counts and lists the stored fashions worn on that part; the hair tabs
+		// A part's tab counts and lists the stored fashions worn on that part; the hair tabs
 		// come from the hair table.
 		[Fact]
 		public void TheStorageTabsShowTheStoredFashionsAndHairColours()

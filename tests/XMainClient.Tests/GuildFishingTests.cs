@@ -67,7 +67,7 @@ namespace XMainClient.Tests
 			button.gameObject.SendMessage("OnClick");
 		}
 
-		// Job 1: opening shows the guild shortcuts; the fishers' state the server sends fills the dialog.
+		// Opening shows the guild shortcuts; the fishers' state the server sends fills the dialog.
 		[Fact]
 		public void OpenDialogShowsTheFishingStateTheServerSends()
 		{
@@ -87,7 +87,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 2: the start request, the catch the server reports and the stop.
+		// The start request, the catch the server reports and the stop.
 		[Fact]
 		public void StartFishingSendsTheRequestAndTheServerDrivesTheCatchAndTheStop()
 		{
@@ -131,7 +131,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 3: the fish-info notice and the buff reply update the list and the buff tips.
+		// The fish-info notice and the buff reply update the list and the buff tips.
 		[Fact]
 		public void FishInfoAndBuffReplyUpdateTheListAndTheBuffTips()
 		{
@@ -153,7 +153,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 4: the introduction lists each guild level's rewards and spares from its table.
+		// The introduction lists each guild level's rewards and spares from its table.
 		[Fact]
 		public void IntroductionListsTheFishOfItsTable()
 		{
@@ -193,7 +193,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 1: what comes into the bag at each catch is kept for the session, past the start reply
+		// What comes into the bag at each catch is kept for the session, past the start reply
 		// that begins each cast again, and leaving shows it.
 		[Fact]
 		public void TwoCatchesThenLeavingShowTheRewardWithBoth()
@@ -232,7 +232,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 1: a buff notice starts the roll; the wheel stopped in the hit zone sends the buff request.
+		// A buff notice starts the roll; the wheel stopped in the hit zone sends the buff request.
 		[Fact]
 		public void ABuffNoticeRollsAndAHitAsksForTheBuff()
 		{
@@ -249,7 +249,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 1: the court tip shows on starting only once the privilege notice gives the privilege.
+		// The court tip shows on starting only once the privilege notice gives the privilege.
 		[Fact]
 		public void TheCourtTipShowsForAPlayerWithThePrivilege()
 		{
@@ -268,7 +268,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 2: the home fishing reply fills the home fishing document; guild fishing goes on, and a
+		// The home fishing reply fills the home fishing document; guild fishing goes on, and a
 		// failed reply stops fishing at home only.
 		[Fact]
 		public void TheHomeFishingReplyLeavesGuildFishingAsItWas()
@@ -342,7 +342,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 4: near the pond of the guild hall a spare fish that comes into the bag sets off the
+		// Near the pond of the guild hall a spare fish that comes into the bag sets off the
 		// firework; leaving the scene ends that.
 		[Fact]
 		public void NearThePondASpareFishSetsOffTheFireworkUntilTheSceneIsLeft()

@@ -26,7 +26,7 @@ namespace XMainClient.Tests
 			return helm;
 		}
 
-		// Job 1: the role notice fills the player and its bag, equipment as equipment.
+		// The role notice fills the player and its bag, equipment as equipment.
 		[Fact]
 		public void TheRoleNoticeFillsThePlayerAndTheBag()
 		{
@@ -58,7 +58,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 2: an item change adds, changes and removes bag items, and the machine armor's red
+		// An item change adds, changes and removes bag items, and the machine armor's red
 		// point (a machine of the player's level activated by one Gacha Ticket) follows.
 		[Fact]
 		public void AnItemChangeAddsChangesAndRemovesItemsAndTheDocumentsFollow()
@@ -77,7 +77,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 3: a level change raises the player's level: the machine of level 10 and the helm
+		// A level change raises the player's level: the machine of level 10 and the helm
 		// inherit of level 30 (its cost of 5 stones carried, its helm worn) get their red points.
 		[Fact]
 		public void ALevelChangeRaisesTheLevelAndTheDocumentsCheckIt()
@@ -98,7 +98,7 @@ namespace XMainClient.Tests
 			}
 		}
 
-		// Job 5: the client-only buff notice gives the player its buffs; the one with active skills
+		// The client-only buff notice gives the player its buffs; the one with active skills
 		// switches them while it lasts (the notice's 1 s, not its row's 10 s).
 		[Fact]
 		public void TheClientOnlyBuffNoticeGivesThePlayerItsBuffs()

@@ -57,7 +57,7 @@ namespace XMainClient.Tests
 				Assert.False(view.uiBehaviour.LearnBtn.gameObject.activeSelf);
 				Assert.NotNull(XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).BlackHouse);
 
-				// Job 4: the setup's skills that the player's record lacks are listed.
+				// The setup's skills that the player's record lacks are listed.
 				RecommendSkillOperRes setup = new RecommendSkillOperRes();
 				setup.skills.AddRange(new uint[] { Hash("skill_slash"), Hash("skill_whirl"), Hash("mecha_dash") });
 				GameStart.Call(server, new RpcC2G_ChangeSkillSet(), new ChangeSkillSetRes { record = Record("mecha_dash") }, () => XDocuments.GetSpecificDocument<XSkillTreeDocument>(XSkillTreeDocument.uuID).SkillRecord != null);
