@@ -360,18 +360,14 @@ namespace XMainClient.UI
 				{
 					this.leftdummy = XSingleton<X3DAvatarMgr>.singleton.CreateCommonRoleDummy(this.m_dummPool, data.unit, panel.snap, this.leftdummy);
 					XSpriteSystemDocument specificDocument = XDocuments.GetSpecificDocument<XSpriteSystemDocument>(XSpriteSystemDocument.uuID);
+					SpriteTable.RowData bySpriteID = null;
 					if (data.unit.sprites != null && data.unit.sprites.Count > 0)
 					{
-						SpriteTable.RowData bySpriteID = specificDocument._SpriteTable.GetBySpriteID(data.unit.sprites[0].SpriteID);
-						if (bySpriteID != null)
-						{
-							this.lspritedummy = XSingleton<X3DAvatarMgr>.singleton.CreateCommonEntityDummy(this.m_dummPool, bySpriteID.SpriteModelID, this.m_uiBehaviour.left.spritesnap, this.lspritedummy, 1f);
-						}
-						else if (this.lspritedummy != null)
-						{
-							XSingleton<X3DAvatarMgr>.singleton.DestroyDummy(this.m_dummPool, this.lspritedummy);
-							this.lspritedummy = null;
-						}
+						bySpriteID = specificDocument._SpriteTable.GetBySpriteID(data.unit.sprites[0].SpriteID);
+					}
+					if (bySpriteID != null)
+					{
+						this.lspritedummy = XSingleton<X3DAvatarMgr>.singleton.CreateCommonEntityDummy(this.m_dummPool, bySpriteID.SpriteModelID, this.m_uiBehaviour.left.spritesnap, this.lspritedummy, 1f);
 					}
 					else if (this.lspritedummy != null)
 					{
@@ -383,18 +379,14 @@ namespace XMainClient.UI
 				{
 					this.rightdummy = XSingleton<X3DAvatarMgr>.singleton.CreateCommonRoleDummy(this.m_dummPool, data.unit, panel.snap, this.rightdummy);
 					XSpriteSystemDocument specificDocument2 = XDocuments.GetSpecificDocument<XSpriteSystemDocument>(XSpriteSystemDocument.uuID);
+					SpriteTable.RowData bySpriteID2 = null;
 					if (data.unit.sprites != null && data.unit.sprites.Count > 0)
 					{
-						SpriteTable.RowData bySpriteID2 = specificDocument2._SpriteTable.GetBySpriteID(data.unit.sprites[0].SpriteID);
-						if (bySpriteID2 != null)
-						{
-							this.rspritedummy = XSingleton<X3DAvatarMgr>.singleton.CreateCommonEntityDummy(this.m_dummPool, bySpriteID2.SpriteModelID, this.m_uiBehaviour.right.spritesnap, this.rspritedummy, 1f);
-						}
-						else if (this.rspritedummy != null)
-						{
-							XSingleton<X3DAvatarMgr>.singleton.DestroyDummy(this.m_dummPool, this.rspritedummy);
-							this.rspritedummy = null;
-						}
+						bySpriteID2 = specificDocument2._SpriteTable.GetBySpriteID(data.unit.sprites[0].SpriteID);
+					}
+					if (bySpriteID2 != null)
+					{
+						this.rspritedummy = XSingleton<X3DAvatarMgr>.singleton.CreateCommonEntityDummy(this.m_dummPool, bySpriteID2.SpriteModelID, this.m_uiBehaviour.right.spritesnap, this.rspritedummy, 1f);
 					}
 					else if (this.rspritedummy != null)
 					{
