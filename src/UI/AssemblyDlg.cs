@@ -102,8 +102,9 @@ namespace XMainClient.UI
 				bg.ID = (ulong)i;
 				bg.RegisterSpriteClickEventHandler(OnDayClick);
 				go.transform.localPosition = uiBehaviour.DayPool._tpl.transform.localPosition + new Vector3(-80 * i, 0, 0);
-				go.transform.Find("Bg/TextLabel").GetComponent<IXUILabel>().SetText(XStringDefineProxy.GetString("AssemblyDlgDayDes").Replace("{0}", i.ToString()));
-				go.transform.Find("Bg/SelectedTextLabel").GetComponent<IXUILabel>().SetText(XStringDefineProxy.GetString("AssemblyDlgDayDes").Replace("{0}", i.ToString()));
+				string day = XStringDefineProxy.GetString("AssemblyDlgDayDes").Replace("{0}", i.ToString());
+				go.transform.Find("Bg/TextLabel").GetComponent<IXUILabel>().SetText(day);
+				go.transform.Find("Bg/SelectedTextLabel").GetComponent<IXUILabel>().SetText(day);
 			}
 		}
 
