@@ -123,8 +123,7 @@ namespace XMainClient
 
         /// <summary>
         /// id is an index into InviteList, in the order OnGetInfo built it, and must be in range.
-        /// The entry is removed before any check, so when the level check below blocks the request
-        /// it stays removed, and the view is redrawn without it.
+        /// The entry is removed before the request is sent, and the view is redrawn without it.
         /// </summary>
         public void ReqRefuse(int id)
         {
@@ -159,14 +158,6 @@ namespace XMainClient
                     break;
                 case InviteType.GuildInherit:
                     {
-                        // The mentoring level check also guards a refuse, so a refuse can be
-                        // blocked and the entry still dropped.
-                        if (!XGuildInheritDocument.IsInherit(data.level))
-                        {
-                            XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("ERR_GUILD_INHERIT_LVL"),"fece00");
-                            break;
-                        }
-
                         //发协议
                         RpcC2M_AceptGuildInherit rpc = new RpcC2M_AceptGuildInherit();
                         // Accept and refuse share this request; only the refuse flag tells them
@@ -185,7 +176,8 @@ namespace XMainClient
         }
 
         /// <summary>
-        /// Same index rule and removal order as ReqRefuse, including the level check.
+        /// Same index rule and removal order as ReqRefuse. A mentoring offer that the level check
+        /// blocks goes back to its place, as nothing was sent.
         /// </summary>
         public void ReqAgree(int id)
         {
@@ -221,6 +213,7 @@ namespace XMainClient
                         if (!XGuildInheritDocument.IsInherit(data.level))
                         {
                             XSingleton<UiUtility>.singleton.ShowSystemTip(XStringDefineProxy.GetString("ERR_GUILD_INHERIT_LVL"),"fece00");
+                            _invitelist.Insert(id, data);
                             break;
                         }
 

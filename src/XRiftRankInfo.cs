@@ -8,6 +8,8 @@ namespace XMainClient
 
 		public override void ProcessData(TALNEVEX.RankData data)
 		{
+			name = data.RoleName;
+			id = data.RoleId;
 			formatname = GetUnderLineName(name);
 			rank = data.Rank;
 			// passtime and floor keep their earlier values when riftRankData is absent.

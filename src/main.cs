@@ -796,15 +796,12 @@ namespace XMainClient
 			{
 				return;
 			}
-			// The flag is cleared before the visibility check, so a notice that meets an already
-			// open modal is used up without showing this prompt.
 			Process_PtcG2C_DragonChangeHelperNtf.needShowChangeHelper = false;
 			// The modal dialog is a shared singleton. If another prompt holds it, that prompt is
-			// closed and this one is not shown in its place.
+			// closed and this one is shown in its place.
 			if (XMainClient.UI.UICommon.DlgBase<XMainClient.UI.ModalDlg, XMainClient.UI.ModalDlgBehaviour>.singleton.IsVisible())
 			{
 				XMainClient.UI.UICommon.DlgBase<XMainClient.UI.ModalDlg, XMainClient.UI.ModalDlgBehaviour>.singleton.SetVisible(false, true);
-				return;
 			}
 			XMainClient.UI.UICommon.DlgBase<XMainClient.UI.ModalDlg, XMainClient.UI.ModalDlgBehaviour>.singleton.SetVisible(true, true);
 			XMainClient.UI.UICommon.DlgBase<XMainClient.UI.ModalDlg, XMainClient.UI.ModalDlgBehaviour>.singleton.SetSingleButtonMode(false);

@@ -86,6 +86,8 @@ namespace XMainClient.Tests
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
 				GameStart.HideTip();
+				// Another prompt is open when the question comes; the question takes its place.
+				XSingleton<UiUtility>.singleton.ShowModalDialog("Other", "OK");
 				server.Push(new PtcG2C_DragonChangeHelperNtf().GetProtoType(), GameStart.Bytes(new DragonChangeHelper { haveTicket = ErrorCode.ERR_FAILED }));
 				Assert.True(GameStart.FramesUntil(() => Process_PtcG2C_DragonChangeHelperNtf.needShowChangeHelper));
 				Process_PtcG2C_DragonChangeHelperNtf.OnTimeShowTip();

@@ -180,7 +180,7 @@ namespace XMainClient.Tests
 		}
 
 		[Fact]
-		public void AMentoringOfferBlockedByTheLevelCheckLeavesTheInboxRedrawnAndTheNextRowAgreesToItsOwnInvite()
+		public void AMentoringOfferBlockedByTheLevelCheckStaysUntilRefusedAndTheNextRowAgreesToItsOwnInvite()
 		{
 			using (GameServer.GameServer server = GameStart.StartOnline())
 			{
@@ -192,10 +192,16 @@ namespace XMainClient.Tests
 				Assert.Equal("Sage", GameStart.Label(GameStart.Row(rows, 3), "Name"));
 				GameStart.Click(rows.GetChild(2), "BtnAgree");
 				GameStart.TipIs("Your level is too high to learn from this mentor");
+				Assert.Equal(new[] { "Mentor", "Sage" }, new[] { GameStart.Label(rows.GetChild(2), "Name"), GameStart.Label(rows.GetChild(3), "Name") });
+				uint type = new RpcC2M_AceptGuildInherit().GetRpcType();
+				GameStart.Click(rows.GetChild(2), "BtnRefuse");
+				AceptGuildInheritArg refused = GameStart.Sent<AceptGuildInheritArg>(server, type);
+				Assert.Equal(new object[] { 21UL, true }, new object[] { refused.roleId, refused.refuse });
 				Assert.Equal("Sage", GameStart.Label(rows.GetChild(2), "Name"));
 				Assert.False(rows.GetChild(3).gameObject.activeSelf);
 				GameStart.Click(rows.GetChild(2), "BtnAgree");
-				AceptGuildInheritArg arg = GameStart.Sent<AceptGuildInheritArg>(server, new RpcC2M_AceptGuildInherit().GetRpcType());
+				Assert.True(GameStart.FramesUntil(() => GameStart.Count(server, type) == 2));
+				AceptGuildInheritArg arg = GameStart.Sent<AceptGuildInheritArg>(server, type);
 				Assert.Equal(new object[] { 22UL, false }, new object[] { arg.roleId, arg.refuse });
 			}
 		}

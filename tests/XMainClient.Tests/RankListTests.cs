@@ -233,7 +233,7 @@ namespace XMainClient.Tests
 			}
 			Assert.Equal(new object[] { "Bob", 900UL }, new object[] { duel.name, duel.value });
 			Assert.Equal(new object[] { "Ann", 11UL, 900u }, new object[] { sky.name, sky.id, sky.floor });
-			Assert.Equal(new object[] { null, 60u, 9u }, new object[] { rift.name, rift.passtime, rift.floor });
+			Assert.Equal(new object[] { "Bob", 12UL, "[u]Bob[/u]", 60u, 9u }, new object[] { rift.name, rift.id, rift.formatname, rift.passtime, rift.floor });
 			Assert.Equal(new object[] { "Bob", 0u, 6u }, new object[] { qualifying.name, qualifying.rankScore, qualifying.totalNum });
 			Assert.Equal(new object[] { "Bob", 40u }, new object[] { pass.name, pass.level });
 		}
